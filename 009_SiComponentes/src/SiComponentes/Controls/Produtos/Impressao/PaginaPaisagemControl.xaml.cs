@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using DraleRio.Models;
+
+namespace SiComponentes.Controls.Produtos.Impressao
+{
+    public partial class PaginaPaisagemControl : UserControl
+    {
+        List<DraleRio.Models.Produtos> listaProdutos = new List<DraleRio.Models.Produtos>();
+        double tamanhoPagina;
+        Empresas emp = null;
+
+        public List<DraleRio.Models.Produtos> ListaProdutos
+        {
+            get { return listaProdutos; }
+            set { listaProdutos = value; }
+        }
+
+        #region PreencherCampos
+
+        /// <summary>
+        /// Expects a current company to be loaded, because its titles are read directly. The date
+        /// is the moment the header is filled, not when the page prints.
+        /// </summary>
+        public void CarregaCabecalho()
+        {
+            textBlockTituloOS1.Text = emp.tituloOS1;
+            textBlockTituloOS2.Text = emp.tituloOS2;
+            SetaLogoEmpresa(emp);
+            textBlockData.Text = DateTime.Now.ToString("dd/MM/yyyy HH:mm");
+        }
+
+        /// <summary>
+        /// The logo is hidden when none is loaded or the company opts out of printing it. Source is
+        /// only assigned when the logo will show.
+        /// </summary>
+        public void SetaLogoEmpresa(Empresas emp)
+        {
+            System.Windows.Media.Imaging.BitmapImage logo = FentaNia.Dicionarios.DicionariosCurrent.GetLogoEmpresaCurrent();
+
+            if ((logo == null) || emp.naoImprimeLogo)
+            {
+                imageLogoEmpresa.Visibility = Visibility.Collapsed;
+            }
+            else
+            {
+                imageLogoEmpresa.Source = logo;
+                imageLogoEmpresa.Visibility = Visibility.Visible;
+            }
+        }
+
+        /// <summary>
+        /// Clears existing rows first, so calling this again never duplicates them. An empty list
+        /// leaves the page with no rows.
+        /// </summary>
+        public void MontaItensNaPagina()
+        {
+            stackPanelItens.Children.Clear();
+
+            foreach (DraleRio.Models.Produtos prod in listaProdutos)
+            {
+                ItensProdPaisagemControl ipc = new ItensProdPaisagemControl();
+
+                // With no company the row gets no price table and keeps its own default.
+                if (emp != null)
+                {
+                    ipc.TabelaPrecoProduto = emp.tabelaProdutosPadrao;
+                }
+
+                // The price table is set before the product, so it is already known when the
+                // product is assigned.
+                ipc.ProdCurrent = prod;
+
+                stackPanelItens.Children.Add(ipc);
+            }
+        }
+
+        public void AtualizarPagina(int pag, int total)
+        {
+            // For example, page 2 of 5 prints "Página 2 de 5".
+            textBlockPagina.Text = "Página " + pag + " de " + total;
+        }
+
+        #endregion
+
+        public double TamanhoPagina
+        {
+            get { return tamanhoPagina; }
+            set { tamanhoPagina = value; }
+        }
+
+        public PaginaPaisagemControl()
+        {
+            InitializeComponent();
+
+            emp = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+
+            // The column label follows the company's default price table, compared
+            // case-insensitively. "a" is wholesale, "p" is promotional, and anything else,
+            // including none, is the sale price. The two longer labels drop to font size 10.
+            if ((emp == null) || string.IsNullOrEmpty(emp.tabelaProdutosPadrao))
+            {
+                textBlockTotal_Copy1.Text = "Valor Venda";
+            }
+            else
+            {
+                if (emp.tabelaProdutosPadrao.ToLower() == "a")
+                {
+                    textBlockTotal_Copy1.Text = "Valor Atacado";
+                    textBlockTotal_Copy1.FontSize = 10;
+                }
+                else if (emp.tabelaProdutosPadrao.ToLower() == "p")
+                {
+                    textBlockTotal_Copy1.Text = "Valor Promo.";
+                    textBlockTotal_Copy1.FontSize = 10;
+                }
+                else
+                {
+                    textBlockTotal_Copy1.Text = "Valor Venda";
+                }
+            }
+        }
+    }
+}

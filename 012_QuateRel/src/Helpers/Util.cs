@@ -1,0 +1,6 @@
+namespace QuateRel.Helpers
+{
+    public class Util
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
+namespace SiAdm
+{
+    public partial class HomeControl : UserControl
+    {
+        public HomeControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace SiLib.APIs.Models
+{
+    using DraleRio.Core;
+    using DraleRio.Models;
+    using SiLib.WinForms;
+    /// <summary>
+    /// Request body naming one remote object.
+    /// </summary>
+    public class S3DownloadDado
+    {
+        public string bucketName { get; set; }
+        public string pathNuvem { get; set; }
+        public string token { get; set; }
+    }
+}

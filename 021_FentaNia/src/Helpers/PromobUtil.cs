@@ -1,0 +1,9 @@
+namespace FentaNia.Helpers
+{
+    /// <summary>
+    /// Has no members yet.
+    /// </summary>
+    public class PromobUtil
+    {
+    }
+}

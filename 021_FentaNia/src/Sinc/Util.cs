@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
+
+namespace FentaNia.Sinc
+{
+    /// <summary>
+    /// Holds no state or behaviour; the constructor does nothing.
+    /// </summary>
+    public class Util
+    {
+        #region Construtor
+        public Util()
+        {
+        }
+        #endregion
+    }
+}

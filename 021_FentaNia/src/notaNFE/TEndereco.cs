@@ -1,0 +1,66 @@
+namespace notaNFE {
+    using System.Xml.Serialization;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.portalfiscal.inf.br/nfe")]
+    public class TEndereco : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        public string xLgr;
+        
+        public string nro;
+        
+        public string xCpl;
+        
+        public string xBairro;
+        
+        public string cMun;
+        
+        public string xMun;
+        
+        public TUf UF;
+        
+        public string CEP;
+        
+        public Tpais cPais;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool cPaisSpecified;
+        
+        public string xPais;
+        
+        public string fone;
+        
+        private System.ComponentModel.PropertyChangedEventHandler propertyChanged;
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            add {
+                System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChanged;
+                System.ComponentModel.PropertyChangedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    System.ComponentModel.PropertyChangedEventHandler handler3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler2, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, handler3, handler2);
+                }
+                    while ((handler != handler2));
+            }
+            remove {
+                System.ComponentModel.PropertyChangedEventHandler handler = this.propertyChanged;
+                System.ComponentModel.PropertyChangedEventHandler handler2;
+                do {
+                    handler2 = handler;
+                    System.ComponentModel.PropertyChangedEventHandler handler3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler2, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, handler3, handler2);
+                }
+                    while ((handler != handler2));
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
