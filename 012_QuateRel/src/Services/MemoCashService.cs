@@ -22,7 +22,7 @@ namespace QuateRel.Services
             client.Headers["ContentType"] = "application/json";
             client.Headers["Accept"] = "application/json";
 
-            client.UploadStringAsync(new System.Uri("http://localhost:5000/api/MemoCash/PostMesa"), fichaStr);
+            client.UploadStringAsync(new System.Uri(Helpers.Util.EnderecoServicoMemoCash + "/api/MemoCash/PostMesa"), fichaStr);
         }
 
         static void Client_UploadStringCompleted(object sender, UploadStringCompletedEventArgs e)

@@ -29,7 +29,7 @@ namespace QuateRel.Services
                 client.UploadStringCompleted += Client_UploadStringCompleted;
                 // The method argument is passed as "post" in lower case. Errors from the request
                 // itself come through the completion event, not the catch block.
-                client.UploadStringAsync(new Uri("http://10.0.0.16:5000/api/Nota/Validar/"), "post", jsonRequestObject);
+                client.UploadStringAsync(new Uri(Helpers.Util.EnderecoServicoNotas + "/api/Nota/Validar/"), "post", jsonRequestObject);
 
                 return "";
             }
