@@ -1,11 +1,9 @@
 using System;
-using DadosLib.Utils;
 using System.Runtime.ExceptionServices;
 using System.Net.Http;
 using Windows.UI.Popups;
 using Windows.UI.Xaml;
 using Windows.Foundation;
-using DadosLib.Parametros;
 using Newtonsoft.Json;
 using Microsoft.OData.Client;
 using DadosLib.MyModels;

@@ -1,5 +1,4 @@
 using DadosLib.Helpers;
-using DadosLib.Interface;
 using DadosLib.MyModels;
 using DadosLib.VelbeVo.ApoioModels;
 using Microsoft.OData.Client;

@@ -6,9 +6,7 @@ using System.Linq;
 using DadosLib.VelbeVo.ApoioModels;
 using System.Threading.Tasks;
 using DadosLib.Helpers;
-using DadosLib.VelbeVo.CoreModels;
 using DadosLib.MyModels;
-using DadosLib.VelbeVo.CoreEnum;
 
 namespace DadosLib.Servicos
 {

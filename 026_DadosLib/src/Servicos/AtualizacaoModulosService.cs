@@ -1,6 +1,5 @@
 using Microsoft.OData.Client;
 using DadosLib.Helpers;
-using DadosLib.Interfaces;
 using DadosLib.MyModels;
 using DadosLib.VelbeVo.ApoioModels;
 
@@ -8,10 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using DadosLib.VelbeVo.Models;
 using Windows.UI.Xaml.Controls;
-using DadosLib.MyModels.Commands;
-using DadosLib.MyModels.Commands.Views;
 
 namespace DadosLib.Servicos
 {

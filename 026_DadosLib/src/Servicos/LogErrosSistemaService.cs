@@ -69,7 +69,7 @@ namespace DadosLib.Servicos
             query = Ordenar(this.query);
             // Skip uses a zero-based page index, e.g. page 2 with size 20 skips 40 rows and takes
             // the next 20.
-            IEnumerable<LogErrosSistema> items = await query.Skip(Paginacao.CurrentPage * Paginacao.PageSize).Take(Paginacao.PageSize).IncludeTotalCount().ExecuteAsync();
+            IEnumerable<LogErrosSistema> items = await ((DataServiceQuery<LogErrosSistema>)query.Skip(Paginacao.CurrentPage * Paginacao.PageSize).Take(Paginacao.PageSize)).IncludeTotalCount().ExecuteAsync();
             IEnumerable<LogErrosSistema> retorno = items;
             items = null;
             List<LogErrosSistema> retorno2 = new List<LogErrosSistema>();

@@ -16,7 +16,7 @@ namespace DadosLib.Servicos
 				{
 					// Added entities are swapped for detached clones re-added through
 					// AddToMensagens before saving.
-					var Obj = (Mensagens)item.Entity.CloneObject(typeof(Mensagens));
+					var Obj = (Mensagens)Util.CloneObject(item.Entity, typeof(Mensagens));
 					container.Detach(item.Entity);
 					container.AddToMensagens(Obj);
 				}

@@ -69,7 +69,7 @@ namespace DadosLib.Servicos
             this.query = this.Ordenar(this.query);
 
             //--Executa a query com o paginacao
-            var result = await base.query.Skip(base.Paginacao.CurrentPage * base.Paginacao.PageSize).Take(base.Paginacao.PageSize).IncludeTotalCount().ExecuteAsync();
+            var result = await ((DataServiceQuery<Modulos>)base.query.Skip(base.Paginacao.CurrentPage * base.Paginacao.PageSize).Take(base.Paginacao.PageSize)).IncludeTotalCount().ExecuteAsync();
             
             var resultQuery = result;
             List<Modulos> retornar = new List<Modulos>();

@@ -1,5 +1,4 @@
 using DadosLib.Helpers;
-using DadosLib.Interfaces;
 using DadosLib.Servicos;
 using DadosLib.VelbeVo.ApoioModels;
 using Microsoft.OData.Client;

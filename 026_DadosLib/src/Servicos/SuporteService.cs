@@ -1,4 +1,3 @@
-using DadosLib.ContainerInstances;
 using DadosLib.MyModels;
 using DadosLib.VelbeVo.ApoioModels;
 using Microsoft.OData.Client;

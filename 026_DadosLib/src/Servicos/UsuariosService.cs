@@ -14,7 +14,6 @@ using DadosLib.VelbeVo.ApoioModels;
 
 using Microsoft.OData.Client;
 
-using DadosLib.Repositorio;
 
 using DadosLib.Helpers;
 

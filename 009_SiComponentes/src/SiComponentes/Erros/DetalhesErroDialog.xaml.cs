@@ -9,7 +9,7 @@ using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Navigation;
 using DadosLib.Erros;
 
-namespace SiComponentes.Erros
+namespace LantaRel.Erros
 {
     public sealed partial class DetalhesErroDialog : ContentDialog
     {

@@ -1,10 +1,10 @@
 using DadosLib.Erros;
-using SiComponentes.Controls.Home;
-using SiComponentes.Erros;
+using LantaRel.Controls.Home;
+using LantaRel.Erros;
 using System;
 using Windows.UI.Xaml;
 
-namespace SiComponentes.Helpers
+namespace LantaRel.Helpers
 {
     /// <summary>
     /// Shows error dialogs for failed reads, sends, other actions and unhandled app exceptions;

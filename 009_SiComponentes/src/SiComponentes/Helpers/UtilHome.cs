@@ -1,10 +1,10 @@
-using SiComponentes.Controls.Home;
-using SiComponentes.Paginas.Home;
+using LantaRel.Controls.Home;
+using LantaRel.Paginas.Home;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Media;
 
-namespace SiComponentes.Helpers
+namespace LantaRel.Helpers
 {
     public class UtilHome
     {

@@ -5,7 +5,7 @@ using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Media.Imaging;
 
-namespace SiComponentes.Helpers
+namespace LantaRel.Helpers
 {
     public class UtilImage
     {

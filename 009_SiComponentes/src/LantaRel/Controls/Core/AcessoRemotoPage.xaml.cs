@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using DadosLib.Servicos;
 using DadosLib.VelbeVo.ApoioModels;
 using LantaRel.Helpers;
-using LantaRel.Pages;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.UI.Popups;
 using Windows.UI.Xaml;

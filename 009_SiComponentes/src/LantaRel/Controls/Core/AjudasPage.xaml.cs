@@ -1,7 +1,6 @@
 using DadosLib.MyModels;
 using DadosLib.Servicos;
 using DadosLib.VelbeVo.ApoioModels;
-using LantaRel.Controls.Decoracao;
 using LantaRel.Helpers;
 using System;
 using System.Collections.Generic;
@@ -58,7 +57,7 @@ namespace LantaRel.Controls.Core
             // The combo is bound to the service list before it loads, so the modules show up as
             // GetAsync fills that list.
             comboBoxModulos.ItemsSource = modulosService.Lista;
-            await modulosService.GetAsync();
+            await modulosService.GetAsync("");
 
             // CARREGA LISTA DE TELAS
             telasService = new TelasService();
@@ -66,7 +65,7 @@ namespace LantaRel.Controls.Core
             // offered in the combo.
             telasService.Paginacao.PageSize = 200;
             ComboBox comboBoxTelas = this.comboBoxTelas;
-            comboBoxTelas.ItemsSource = await telasService.GetAsync();
+            comboBoxTelas.ItemsSource = await telasService.GetAsync("");
         }
 
         public IncrementalLoadingCollection<AjudasService, Ajudas> Lista

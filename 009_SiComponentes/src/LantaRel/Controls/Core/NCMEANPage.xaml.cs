@@ -82,7 +82,7 @@ namespace LantaRel.Controls.Core
 
             // Only the service's update notification is handled. The handler may run off the UI
             // thread, so it marshals to the dispatcher before touching controls.
-            if (e.PropertyName == nameof(servico.atualizar))
+            if (e.PropertyName == "atualizar")
                 await Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () =>
                 {
                     if (servico.GetAlterado())

@@ -1,6 +1,4 @@
 using DadosLib.Helpers;
-using DadosLib.SiService;
-using Microsoft.Toolkit.Uwp.UI.Animations;
 using LantaRel.Classes;
 using LantaRel.Helpers;
 using LantaRel.MyModels;
@@ -21,7 +19,6 @@ using Windows.UI.Xaml.Hosting;
 using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Media.Animation;
 using Windows.UI.Xaml.Media.Imaging;
-using WindowsAcesso;
 
 namespace LantaRel.Controls.Home
 {

@@ -1,6 +1,6 @@
 using DadosLib.Helpers;
 using DadosLib.Servicos;
-using SiComponentes.Helpers;
+using LantaRel.Helpers;
 using System;
 using System.Threading.Tasks;
 using Windows.System;
@@ -9,7 +9,7 @@ using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Input;
 
-namespace SiComponentes.Controls.Home
+namespace LantaRel.Controls.Home
 {
     public sealed partial class AcessoControl : UserControl
     {

@@ -1,6 +1,6 @@
 using DadosLib.Helpers;
 using DadosLib.MyModels;
-using SiComponentes.Helpers;
+using LantaRel.Helpers;
 using System;
 using System.ComponentModel;
 using Windows.ApplicationModel;
@@ -10,7 +10,7 @@ using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Documents;
 using Windows.UI.Xaml.Media;
-namespace SiComponentes.Controls.Home
+namespace LantaRel.Controls.Home
 {
     public sealed partial class MenuControl : UserControl, INotifyPropertyChanged
     {

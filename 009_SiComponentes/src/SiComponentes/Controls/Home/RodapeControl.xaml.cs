@@ -5,7 +5,7 @@ using Windows.ApplicationModel;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 
-namespace SiComponentes.Controls.Home
+namespace LantaRel.Controls.Home
 {
     public sealed partial class RodapeControl : UserControl
     {
