@@ -667,6 +667,234 @@ namespace DraleRio.Models
         {
             return this._idProdutosICMS;
         }
+        
+        [Association("OrigemICMS_ProdutosICMS", "idOrigemICMS", "idOrigemICMS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public OrigemICMS OrigemICMS {
+            get {
+                if ((this._origemICMS == null)) {
+                    this._origemICMS = new EntityRef<OrigemICMS>(this, "OrigemICMS", this.FilterOrigemICMS);
+                }
+                return this._origemICMS.Entity;
+            }
+            set {
+                OrigemICMS previous = this.OrigemICMS;
+                if ((previous != value)) {
+                    this.ValidateProperty("OrigemICMS", value);
+                    if ((previous != null)) {
+                        this._origemICMS.Entity = null;
+                        previous.ProdutosICMS.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idOrigemICMS = value.idOrigemICMS;
+                    }
+                    else {
+                        this.idOrigemICMS = default(int);
+                    }
+                    this._origemICMS.Entity = value;
+                    if ((value != null)) {
+                        value.ProdutosICMS.Add(this);
+                    }
+                    this.RaisePropertyChanged("OrigemICMS");
+                }
+            }
+        }
+        
+        private EntityRef<OrigemICMS> _origemICMS;
+        
+        private bool FilterOrigemICMS(OrigemICMS entity) {
+            return (entity.idOrigemICMS == this.idOrigemICMS);
+        }
+        
+        [Association("SituacaoTributariaICMS_ProdutosICMS", "codigoSituacaoTributariaICMS", "codigoSituacaoTributariaICMS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public SituacaoTributariaICMS SituacaoTributariaICMS {
+            get {
+                if ((this._situacaoTributariaICMS == null)) {
+                    this._situacaoTributariaICMS = new EntityRef<SituacaoTributariaICMS>(this, "SituacaoTributariaICMS", this.FilterSituacaoTributariaICMS);
+                }
+                return this._situacaoTributariaICMS.Entity;
+            }
+            set {
+                SituacaoTributariaICMS previous = this.SituacaoTributariaICMS;
+                if ((previous != value)) {
+                    this.ValidateProperty("SituacaoTributariaICMS", value);
+                    if ((previous != null)) {
+                        this._situacaoTributariaICMS.Entity = null;
+                        previous.ProdutosICMS.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoSituacaoTributariaICMS = value.codigoSituacaoTributariaICMS;
+                    }
+                    else {
+                        this.codigoSituacaoTributariaICMS = default(string);
+                    }
+                    this._situacaoTributariaICMS.Entity = value;
+                    if ((value != null)) {
+                        value.ProdutosICMS.Add(this);
+                    }
+                    this.RaisePropertyChanged("SituacaoTributariaICMS");
+                }
+            }
+        }
+        
+        private EntityRef<SituacaoTributariaICMS> _situacaoTributariaICMS;
+        
+        private bool FilterSituacaoTributariaICMS(SituacaoTributariaICMS entity) {
+            return (entity.codigoSituacaoTributariaICMS == this.codigoSituacaoTributariaICMS);
+        }
+        
+        [Association("MotivoDesoneracaoICMS_ProdutosICMS", "codigoMotivoDesoneracao", "codigoMotivoDesoneracao", IsForeignKey=true)]
+        [XmlIgnore()]
+        public MotivoDesoneracaoICMS MotivoDesoneracaoICMS {
+            get {
+                if ((this._motivoDesoneracaoICMS == null)) {
+                    this._motivoDesoneracaoICMS = new EntityRef<MotivoDesoneracaoICMS>(this, "MotivoDesoneracaoICMS", this.FilterMotivoDesoneracaoICMS);
+                }
+                return this._motivoDesoneracaoICMS.Entity;
+            }
+            set {
+                MotivoDesoneracaoICMS previous = this.MotivoDesoneracaoICMS;
+                if ((previous != value)) {
+                    this.ValidateProperty("MotivoDesoneracaoICMS", value);
+                    if ((previous != null)) {
+                        this._motivoDesoneracaoICMS.Entity = null;
+                        previous.ProdutosICMS.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoMotivoDesoneracao = value.codigoMotivoDesoneracao;
+                    }
+                    else {
+                        this.codigoMotivoDesoneracao = default(Nullable<int>);
+                    }
+                    this._motivoDesoneracaoICMS.Entity = value;
+                    if ((value != null)) {
+                        value.ProdutosICMS.Add(this);
+                    }
+                    this.RaisePropertyChanged("MotivoDesoneracaoICMS");
+                }
+            }
+        }
+        
+        private EntityRef<MotivoDesoneracaoICMS> _motivoDesoneracaoICMS;
+        
+        private bool FilterMotivoDesoneracaoICMS(MotivoDesoneracaoICMS entity) {
+            return (entity.codigoMotivoDesoneracao == this.codigoMotivoDesoneracao);
+        }
+        
+        [Association("ModalidadeBaseCalculoICMS_ProdutosICMS1", "codigoModalidadeBaseCalculoICMSST", "codigoModalidadeBaseCalculoICMS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public ModalidadeBaseCalculoICMS ModalidadeBaseCalculoICMS1 {
+            get {
+                if ((this._modalidadeBaseCalculoICMS1 == null)) {
+                    this._modalidadeBaseCalculoICMS1 = new EntityRef<ModalidadeBaseCalculoICMS>(this, "ModalidadeBaseCalculoICMS1", this.FilterModalidadeBaseCalculoICMS1);
+                }
+                return this._modalidadeBaseCalculoICMS1.Entity;
+            }
+            set {
+                ModalidadeBaseCalculoICMS previous = this.ModalidadeBaseCalculoICMS1;
+                if ((previous != value)) {
+                    this.ValidateProperty("ModalidadeBaseCalculoICMS1", value);
+                    if ((previous != null)) {
+                        this._modalidadeBaseCalculoICMS1.Entity = null;
+                        previous.ProdutosICMS1.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoModalidadeBaseCalculoICMSST = value.codigoModalidadeBaseCalculoICMS;
+                    }
+                    else {
+                        this.codigoModalidadeBaseCalculoICMSST = default(Nullable<int>);
+                    }
+                    this._modalidadeBaseCalculoICMS1.Entity = value;
+                    if ((value != null)) {
+                        value.ProdutosICMS1.Add(this);
+                    }
+                    this.RaisePropertyChanged("ModalidadeBaseCalculoICMS1");
+                }
+            }
+        }
+        
+        private EntityRef<ModalidadeBaseCalculoICMS> _modalidadeBaseCalculoICMS1;
+        
+        private bool FilterModalidadeBaseCalculoICMS1(ModalidadeBaseCalculoICMS entity) {
+            return (entity.codigoModalidadeBaseCalculoICMS == this.codigoModalidadeBaseCalculoICMSST);
+        }
+        
+        [Association("ModalidadeBaseCalculoICMS_ProdutosICMS", "codigoModalidadeBaseCalculoICMS", "codigoModalidadeBaseCalculoICMS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public ModalidadeBaseCalculoICMS ModalidadeBaseCalculoICMS {
+            get {
+                if ((this._modalidadeBaseCalculoICMS == null)) {
+                    this._modalidadeBaseCalculoICMS = new EntityRef<ModalidadeBaseCalculoICMS>(this, "ModalidadeBaseCalculoICMS", this.FilterModalidadeBaseCalculoICMS);
+                }
+                return this._modalidadeBaseCalculoICMS.Entity;
+            }
+            set {
+                ModalidadeBaseCalculoICMS previous = this.ModalidadeBaseCalculoICMS;
+                if ((previous != value)) {
+                    this.ValidateProperty("ModalidadeBaseCalculoICMS", value);
+                    if ((previous != null)) {
+                        this._modalidadeBaseCalculoICMS.Entity = null;
+                        previous.ProdutosICMS.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoModalidadeBaseCalculoICMS = value.codigoModalidadeBaseCalculoICMS;
+                    }
+                    else {
+                        this.codigoModalidadeBaseCalculoICMS = default(Nullable<int>);
+                    }
+                    this._modalidadeBaseCalculoICMS.Entity = value;
+                    if ((value != null)) {
+                        value.ProdutosICMS.Add(this);
+                    }
+                    this.RaisePropertyChanged("ModalidadeBaseCalculoICMS");
+                }
+            }
+        }
+        
+        private EntityRef<ModalidadeBaseCalculoICMS> _modalidadeBaseCalculoICMS;
+        
+        private bool FilterModalidadeBaseCalculoICMS(ModalidadeBaseCalculoICMS entity) {
+            return (entity.codigoModalidadeBaseCalculoICMS == this.codigoModalidadeBaseCalculoICMS);
+        }
+        
+        [Association("RegimeTributarioProd_ProdutosICMS", "codigoRegimeTributarioProd", "codigoRegimeTributarioProd", IsForeignKey=true)]
+        [XmlIgnore()]
+        public RegimeTributarioProd RegimeTributarioProd {
+            get {
+                if ((this._regimeTributarioProd == null)) {
+                    this._regimeTributarioProd = new EntityRef<RegimeTributarioProd>(this, "RegimeTributarioProd", this.FilterRegimeTributarioProd);
+                }
+                return this._regimeTributarioProd.Entity;
+            }
+            set {
+                RegimeTributarioProd previous = this.RegimeTributarioProd;
+                if ((previous != value)) {
+                    this.ValidateProperty("RegimeTributarioProd", value);
+                    if ((previous != null)) {
+                        this._regimeTributarioProd.Entity = null;
+                        previous.ProdutosICMS.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoRegimeTributarioProd = value.codigoRegimeTributarioProd;
+                    }
+                    else {
+                        this.codigoRegimeTributarioProd = default(Nullable<int>);
+                    }
+                    this._regimeTributarioProd.Entity = value;
+                    if ((value != null)) {
+                        value.ProdutosICMS.Add(this);
+                    }
+                    this.RaisePropertyChanged("RegimeTributarioProd");
+                }
+            }
+        }
+        
+        private EntityRef<RegimeTributarioProd> _regimeTributarioProd;
+        
+        private bool FilterRegimeTributarioProd(RegimeTributarioProd entity) {
+            return (entity.codigoRegimeTributarioProd == this.codigoRegimeTributarioProd);
+        }
     }
     
     /// <summary>

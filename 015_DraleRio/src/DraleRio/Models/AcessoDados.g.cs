@@ -5096,5 +5096,309 @@ namespace DraleRio.Models {
         public override object GetIdentity() {
             return this._idParametrosGerais;
         }
+        
+        [Association("OrigemICMS_ParametrosGerais", "idOrigemICMS", "idOrigemICMS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public OrigemICMS OrigemICMS {
+            get {
+                if ((this._origemICMS == null)) {
+                    this._origemICMS = new EntityRef<OrigemICMS>(this, "OrigemICMS", this.FilterOrigemICMS);
+                }
+                return this._origemICMS.Entity;
+            }
+            set {
+                OrigemICMS previous = this.OrigemICMS;
+                if ((previous != value)) {
+                    this.ValidateProperty("OrigemICMS", value);
+                    if ((previous != null)) {
+                        this._origemICMS.Entity = null;
+                        previous.ParametrosGerais.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idOrigemICMS = value.idOrigemICMS;
+                    }
+                    else {
+                        this.idOrigemICMS = default(System.Nullable<int>);
+                    }
+                    this._origemICMS.Entity = value;
+                    if ((value != null)) {
+                        value.ParametrosGerais.Add(this);
+                    }
+                    this.RaisePropertyChanged("OrigemICMS");
+                }
+            }
+        }
+        
+        private EntityRef<OrigemICMS> _origemICMS;
+        
+        private bool FilterOrigemICMS(OrigemICMS entity) {
+            return (entity.idOrigemICMS == this.idOrigemICMS);
+        }
+        
+        [Association("FinalidadeNotaNFE_ParametrosGerais", "idFinalidadeNotaNFE", "idFinalidadeNotaNFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public FinalidadeNotaNFE FinalidadeNotaNFE {
+            get {
+                if ((this._finalidadeNotaNFE == null)) {
+                    this._finalidadeNotaNFE = new EntityRef<FinalidadeNotaNFE>(this, "FinalidadeNotaNFE", this.FilterFinalidadeNotaNFE);
+                }
+                return this._finalidadeNotaNFE.Entity;
+            }
+            set {
+                FinalidadeNotaNFE previous = this.FinalidadeNotaNFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("FinalidadeNotaNFE", value);
+                    if ((previous != null)) {
+                        this._finalidadeNotaNFE.Entity = null;
+                        previous.ParametrosGerais.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idFinalidadeNotaNFE = value.idFinalidadeNotaNFE;
+                    }
+                    else {
+                        this.idFinalidadeNotaNFE = default(System.Nullable<int>);
+                    }
+                    this._finalidadeNotaNFE.Entity = value;
+                    if ((value != null)) {
+                        value.ParametrosGerais.Add(this);
+                    }
+                    this.RaisePropertyChanged("FinalidadeNotaNFE");
+                }
+            }
+        }
+        
+        private EntityRef<FinalidadeNotaNFE> _finalidadeNotaNFE;
+        
+        private bool FilterFinalidadeNotaNFE(FinalidadeNotaNFE entity) {
+            return (entity.idFinalidadeNotaNFE == this.idFinalidadeNotaNFE);
+        }
+        
+        [Association("SituacaoTributariaICMS_ParametrosGerais", "codigoSituacaoTributariaICMS", "codigoSituacaoTributariaICMS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public SituacaoTributariaICMS SituacaoTributariaICMS {
+            get {
+                if ((this._situacaoTributariaICMS == null)) {
+                    this._situacaoTributariaICMS = new EntityRef<SituacaoTributariaICMS>(this, "SituacaoTributariaICMS", this.FilterSituacaoTributariaICMS);
+                }
+                return this._situacaoTributariaICMS.Entity;
+            }
+            set {
+                SituacaoTributariaICMS previous = this.SituacaoTributariaICMS;
+                if ((previous != value)) {
+                    this.ValidateProperty("SituacaoTributariaICMS", value);
+                    if ((previous != null)) {
+                        this._situacaoTributariaICMS.Entity = null;
+                        previous.ParametrosGerais.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoSituacaoTributariaICMS = value.codigoSituacaoTributariaICMS;
+                    }
+                    else {
+                        this.codigoSituacaoTributariaICMS = default(string);
+                    }
+                    this._situacaoTributariaICMS.Entity = value;
+                    if ((value != null)) {
+                        value.ParametrosGerais.Add(this);
+                    }
+                    this.RaisePropertyChanged("SituacaoTributariaICMS");
+                }
+            }
+        }
+        
+        private EntityRef<SituacaoTributariaICMS> _situacaoTributariaICMS;
+        
+        private bool FilterSituacaoTributariaICMS(SituacaoTributariaICMS entity) {
+            return (entity.codigoSituacaoTributariaICMS == this.codigoSituacaoTributariaICMS);
+        }
+        
+        [Association("SituacaoTributariaECF_ParametrosGerais", "codigoSituacaoTributariaECF", "codigoSituacaoTributariaECF", IsForeignKey=true)]
+        [XmlIgnore()]
+        public SituacaoTributariaECF SituacaoTributariaECF {
+            get {
+                if ((this._situacaoTributariaECF == null)) {
+                    this._situacaoTributariaECF = new EntityRef<SituacaoTributariaECF>(this, "SituacaoTributariaECF", this.FilterSituacaoTributariaECF);
+                }
+                return this._situacaoTributariaECF.Entity;
+            }
+            set {
+                SituacaoTributariaECF previous = this.SituacaoTributariaECF;
+                if ((previous != value)) {
+                    this.ValidateProperty("SituacaoTributariaECF", value);
+                    if ((previous != null)) {
+                        this._situacaoTributariaECF.Entity = null;
+                        previous.ParametrosGerais.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoSituacaoTributariaECF = value.codigoSituacaoTributariaECF;
+                    }
+                    else {
+                        this.codigoSituacaoTributariaECF = default(string);
+                    }
+                    this._situacaoTributariaECF.Entity = value;
+                    if ((value != null)) {
+                        value.ParametrosGerais.Add(this);
+                    }
+                    this.RaisePropertyChanged("SituacaoTributariaECF");
+                }
+            }
+        }
+        
+        private EntityRef<SituacaoTributariaECF> _situacaoTributariaECF;
+        
+        private bool FilterSituacaoTributariaECF(SituacaoTributariaECF entity) {
+            return (entity.codigoSituacaoTributariaECF == this.codigoSituacaoTributariaECF);
+        }
+        
+        [Association("ModalidadeBaseCalculoICMS_ParametrosGerais", "codigoModalidadeBaseCalculoICMS", "codigoModalidadeBaseCalculoICMS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public ModalidadeBaseCalculoICMS ModalidadeBaseCalculoICMS {
+            get {
+                if ((this._modalidadeBaseCalculoICMS == null)) {
+                    this._modalidadeBaseCalculoICMS = new EntityRef<ModalidadeBaseCalculoICMS>(this, "ModalidadeBaseCalculoICMS", this.FilterModalidadeBaseCalculoICMS);
+                }
+                return this._modalidadeBaseCalculoICMS.Entity;
+            }
+            set {
+                ModalidadeBaseCalculoICMS previous = this.ModalidadeBaseCalculoICMS;
+                if ((previous != value)) {
+                    this.ValidateProperty("ModalidadeBaseCalculoICMS", value);
+                    if ((previous != null)) {
+                        this._modalidadeBaseCalculoICMS.Entity = null;
+                        previous.ParametrosGerais.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoModalidadeBaseCalculoICMS = value.codigoModalidadeBaseCalculoICMS;
+                    }
+                    else {
+                        this.codigoModalidadeBaseCalculoICMS = default(System.Nullable<int>);
+                    }
+                    this._modalidadeBaseCalculoICMS.Entity = value;
+                    if ((value != null)) {
+                        value.ParametrosGerais.Add(this);
+                    }
+                    this.RaisePropertyChanged("ModalidadeBaseCalculoICMS");
+                }
+            }
+        }
+        
+        private EntityRef<ModalidadeBaseCalculoICMS> _modalidadeBaseCalculoICMS;
+        
+        private bool FilterModalidadeBaseCalculoICMS(ModalidadeBaseCalculoICMS entity) {
+            return (entity.codigoModalidadeBaseCalculoICMS == this.codigoModalidadeBaseCalculoICMS);
+        }
+        
+        [Association("TipoProduto_ParametrosGerais", "idTipoProduto", "idTipoProduto", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoProduto TipoProduto {
+            get {
+                if ((this._tipoProduto == null)) {
+                    this._tipoProduto = new EntityRef<TipoProduto>(this, "TipoProduto", this.FilterTipoProduto);
+                }
+                return this._tipoProduto.Entity;
+            }
+            set {
+                TipoProduto previous = this.TipoProduto;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoProduto", value);
+                    if ((previous != null)) {
+                        this._tipoProduto.Entity = null;
+                        previous.ParametrosGerais.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoProduto = value.idTipoProduto;
+                    }
+                    else {
+                        this.idTipoProduto = default(System.Nullable<int>);
+                    }
+                    this._tipoProduto.Entity = value;
+                    if ((value != null)) {
+                        value.ParametrosGerais.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoProduto");
+                }
+            }
+        }
+        
+        private EntityRef<TipoProduto> _tipoProduto;
+        
+        private bool FilterTipoProduto(TipoProduto entity) {
+            return (entity.idTipoProduto == this.idTipoProduto);
+        }
+        
+        [Association("FinalidadeProdutos_ParametrosGerais", "idFinalidadeProdutos", "idFinalidadeProdutos", IsForeignKey=true)]
+        [XmlIgnore()]
+        public FinalidadeProdutos FinalidadeProdutos {
+            get {
+                if ((this._finalidadeProdutos == null)) {
+                    this._finalidadeProdutos = new EntityRef<FinalidadeProdutos>(this, "FinalidadeProdutos", this.FilterFinalidadeProdutos);
+                }
+                return this._finalidadeProdutos.Entity;
+            }
+            set {
+                FinalidadeProdutos previous = this.FinalidadeProdutos;
+                if ((previous != value)) {
+                    this.ValidateProperty("FinalidadeProdutos", value);
+                    if ((previous != null)) {
+                        this._finalidadeProdutos.Entity = null;
+                        previous.ParametrosGerais.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idFinalidadeProdutos = value.idFinalidadeProdutos;
+                    }
+                    else {
+                        this.idFinalidadeProdutos = default(System.Nullable<int>);
+                    }
+                    this._finalidadeProdutos.Entity = value;
+                    if ((value != null)) {
+                        value.ParametrosGerais.Add(this);
+                    }
+                    this.RaisePropertyChanged("FinalidadeProdutos");
+                }
+            }
+        }
+        
+        private EntityRef<FinalidadeProdutos> _finalidadeProdutos;
+        
+        private bool FilterFinalidadeProdutos(FinalidadeProdutos entity) {
+            return (entity.idFinalidadeProdutos == this.idFinalidadeProdutos);
+        }
+        
+        [Association("RegimeTributarioProd_ParametrosGerais", "codigoRegimeTributarioProd", "codigoRegimeTributarioProd", IsForeignKey=true)]
+        [XmlIgnore()]
+        public RegimeTributarioProd RegimeTributarioProd {
+            get {
+                if ((this._regimeTributarioProd == null)) {
+                    this._regimeTributarioProd = new EntityRef<RegimeTributarioProd>(this, "RegimeTributarioProd", this.FilterRegimeTributarioProd);
+                }
+                return this._regimeTributarioProd.Entity;
+            }
+            set {
+                RegimeTributarioProd previous = this.RegimeTributarioProd;
+                if ((previous != value)) {
+                    this.ValidateProperty("RegimeTributarioProd", value);
+                    if ((previous != null)) {
+                        this._regimeTributarioProd.Entity = null;
+                        previous.ParametrosGerais.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoRegimeTributarioProd = value.codigoRegimeTributarioProd;
+                    }
+                    else {
+                        this.codigoRegimeTributarioProd = default(System.Nullable<int>);
+                    }
+                    this._regimeTributarioProd.Entity = value;
+                    if ((value != null)) {
+                        value.ParametrosGerais.Add(this);
+                    }
+                    this.RaisePropertyChanged("RegimeTributarioProd");
+                }
+            }
+        }
+        
+        private EntityRef<RegimeTributarioProd> _regimeTributarioProd;
+        
+        private bool FilterRegimeTributarioProd(RegimeTributarioProd entity) {
+            return (entity.codigoRegimeTributarioProd == this.codigoRegimeTributarioProd);
+        }
     }
 }

@@ -900,5 +900,43 @@ namespace DraleRio.Models
             // until the server assigns their keys.
             return this._idCedentes;
         }
+        
+        [Association("Bancos_Cedentes", "idBancos", "idBancos", IsForeignKey=true)]
+        [XmlIgnore()]
+        public Bancos Bancos {
+            get {
+                if ((this._bancos == null)) {
+                    this._bancos = new EntityRef<Bancos>(this, "Bancos", this.FilterBancos);
+                }
+                return this._bancos.Entity;
+            }
+            set {
+                Bancos previous = this.Bancos;
+                if ((previous != value)) {
+                    this.ValidateProperty("Bancos", value);
+                    if ((previous != null)) {
+                        this._bancos.Entity = null;
+                        previous.Cedentes.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idBancos = value.idBancos;
+                    }
+                    else {
+                        this.idBancos = default(int);
+                    }
+                    this._bancos.Entity = value;
+                    if ((value != null)) {
+                        value.Cedentes.Add(this);
+                    }
+                    this.RaisePropertyChanged("Bancos");
+                }
+            }
+        }
+        
+        private EntityRef<Bancos> _bancos;
+        
+        private bool FilterBancos(Bancos entity) {
+            return (entity.idBancos == this.idBancos);
+        }
     }
 }

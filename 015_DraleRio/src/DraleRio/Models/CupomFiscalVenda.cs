@@ -2384,6 +2384,82 @@ namespace DraleRio.Models {
         public override object GetIdentity() {
             return this._idCupomFiscalVenda;
         }
+        
+        [Association("DestinoNFE_CupomFiscalVenda", "idDestinoNFE", "idDestinoNFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public DestinoNFE DestinoNFE {
+            get {
+                if ((this._destinoNFE == null)) {
+                    this._destinoNFE = new EntityRef<DestinoNFE>(this, "DestinoNFE", this.FilterDestinoNFE);
+                }
+                return this._destinoNFE.Entity;
+            }
+            set {
+                DestinoNFE previous = this.DestinoNFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("DestinoNFE", value);
+                    if ((previous != null)) {
+                        this._destinoNFE.Entity = null;
+                        previous.CupomFiscalVenda.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idDestinoNFE = value.idDestinoNFE;
+                    }
+                    else {
+                        this.idDestinoNFE = default(System.Nullable<int>);
+                    }
+                    this._destinoNFE.Entity = value;
+                    if ((value != null)) {
+                        value.CupomFiscalVenda.Add(this);
+                    }
+                    this.RaisePropertyChanged("DestinoNFE");
+                }
+            }
+        }
+        
+        private EntityRef<DestinoNFE> _destinoNFE;
+        
+        private bool FilterDestinoNFE(DestinoNFE entity) {
+            return (entity.idDestinoNFE == this.idDestinoNFE);
+        }
+        
+        [Association("TipoDANFE_CupomFiscalVenda", "idTipoDANFE", "idTipoDANFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoDANFE TipoDANFE {
+            get {
+                if ((this._tipoDANFE == null)) {
+                    this._tipoDANFE = new EntityRef<TipoDANFE>(this, "TipoDANFE", this.FilterTipoDANFE);
+                }
+                return this._tipoDANFE.Entity;
+            }
+            set {
+                TipoDANFE previous = this.TipoDANFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoDANFE", value);
+                    if ((previous != null)) {
+                        this._tipoDANFE.Entity = null;
+                        previous.CupomFiscalVenda.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoDANFE = value.idTipoDANFE;
+                    }
+                    else {
+                        this.idTipoDANFE = default(System.Nullable<int>);
+                    }
+                    this._tipoDANFE.Entity = value;
+                    if ((value != null)) {
+                        value.CupomFiscalVenda.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoDANFE");
+                }
+            }
+        }
+        
+        private EntityRef<TipoDANFE> _tipoDANFE;
+        
+        private bool FilterTipoDANFE(TipoDANFE entity) {
+            return (entity.idTipoDANFE == this.idTipoDANFE);
+        }
     }
 }
 #pragma warning restore 1591

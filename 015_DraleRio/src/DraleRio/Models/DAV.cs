@@ -1370,5 +1370,43 @@ namespace DraleRio.Models
         {
             return this._idDAV;
         }
+        
+        [Association("TipoDAV_DAV", "idTipoDAV", "idTipoDAV", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoDAV TipoDAV {
+            get {
+                if ((this._tipoDAV == null)) {
+                    this._tipoDAV = new EntityRef<TipoDAV>(this, "TipoDAV", this.FilterTipoDAV);
+                }
+                return this._tipoDAV.Entity;
+            }
+            set {
+                TipoDAV previous = this.TipoDAV;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoDAV", value);
+                    if ((previous != null)) {
+                        this._tipoDAV.Entity = null;
+                        previous.DAV.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoDAV = value.idTipoDAV;
+                    }
+                    else {
+                        this.idTipoDAV = default(global::System.Nullable<int>);
+                    }
+                    this._tipoDAV.Entity = value;
+                    if ((value != null)) {
+                        value.DAV.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoDAV");
+                }
+            }
+        }
+        
+        private EntityRef<TipoDAV> _tipoDAV;
+        
+        private bool FilterTipoDAV(TipoDAV entity) {
+            return (entity.idTipoDAV == this.idTipoDAV);
+        }
     }
 }

@@ -1322,5 +1322,43 @@ namespace DraleRio.Models
             // entities both report 0 until the server assigns their keys.
             return this._idDevolucoes;
         }
+        
+        [Association("TipoDevolucoes_Devolucoes", "idTipoDevolucoes", "idTipoDevolucoes", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoDevolucoes TipoDevolucoes {
+            get {
+                if ((this._tipoDevolucoes == null)) {
+                    this._tipoDevolucoes = new EntityRef<TipoDevolucoes>(this, "TipoDevolucoes", this.FilterTipoDevolucoes);
+                }
+                return this._tipoDevolucoes.Entity;
+            }
+            set {
+                TipoDevolucoes previous = this.TipoDevolucoes;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoDevolucoes", value);
+                    if ((previous != null)) {
+                        this._tipoDevolucoes.Entity = null;
+                        previous.Devolucoes.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoDevolucoes = value.idTipoDevolucoes;
+                    }
+                    else {
+                        this.idTipoDevolucoes = default(int);
+                    }
+                    this._tipoDevolucoes.Entity = value;
+                    if ((value != null)) {
+                        value.Devolucoes.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoDevolucoes");
+                }
+            }
+        }
+        
+        private EntityRef<TipoDevolucoes> _tipoDevolucoes;
+        
+        private bool FilterTipoDevolucoes(TipoDevolucoes entity) {
+            return (entity.idTipoDevolucoes == this.idTipoDevolucoes);
+        }
     }
 }

@@ -173,6 +173,44 @@ namespace DraleRio.Models
             // their ids.
             return _idEspecieDocumentoCedentes;
         }
+        
+        [Association("Bancos_EspecieDocumentoCedentes", "idBancos", "idBancos", IsForeignKey=true)]
+        [XmlIgnore()]
+        public Bancos Bancos {
+            get {
+                if ((this._bancos == null)) {
+                    this._bancos = new EntityRef<Bancos>(this, "Bancos", this.FilterBancos);
+                }
+                return this._bancos.Entity;
+            }
+            set {
+                Bancos previous = this.Bancos;
+                if ((previous != value)) {
+                    this.ValidateProperty("Bancos", value);
+                    if ((previous != null)) {
+                        this._bancos.Entity = null;
+                        previous.EspecieDocumentoCedentes.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idBancos = value.idBancos;
+                    }
+                    else {
+                        this.idBancos = default(int);
+                    }
+                    this._bancos.Entity = value;
+                    if ((value != null)) {
+                        value.EspecieDocumentoCedentes.Add(this);
+                    }
+                    this.RaisePropertyChanged("Bancos");
+                }
+            }
+        }
+        
+        private EntityRef<Bancos> _bancos;
+        
+        private bool FilterBancos(Bancos entity) {
+            return (entity.idBancos == this.idBancos);
+        }
     }
 
     /// <summary>

@@ -866,5 +866,43 @@ namespace DraleRio.Models {
         public override object GetIdentity() {
             return this._idLogErrosAlertas;
         }
+        
+        [Association("TipoErroAlerta_LogErrosAlertas", "idTipoErroAlerta", "idTipoErroAlerta", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoErroAlerta TipoErroAlerta {
+            get {
+                if ((this._tipoErroAlerta == null)) {
+                    this._tipoErroAlerta = new EntityRef<TipoErroAlerta>(this, "TipoErroAlerta", this.FilterTipoErroAlerta);
+                }
+                return this._tipoErroAlerta.Entity;
+            }
+            set {
+                TipoErroAlerta previous = this.TipoErroAlerta;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoErroAlerta", value);
+                    if ((previous != null)) {
+                        this._tipoErroAlerta.Entity = null;
+                        previous.LogErrosAlertas.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoErroAlerta = value.idTipoErroAlerta;
+                    }
+                    else {
+                        this.idTipoErroAlerta = default(int);
+                    }
+                    this._tipoErroAlerta.Entity = value;
+                    if ((value != null)) {
+                        value.LogErrosAlertas.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoErroAlerta");
+                }
+            }
+        }
+        
+        private EntityRef<TipoErroAlerta> _tipoErroAlerta;
+        
+        private bool FilterTipoErroAlerta(TipoErroAlerta entity) {
+            return (entity.idTipoErroAlerta == this.idTipoErroAlerta);
+        }
     }
 }

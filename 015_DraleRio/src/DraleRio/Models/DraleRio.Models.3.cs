@@ -3785,5 +3785,537 @@ namespace DraleRio.Models {
         public override object GetIdentity() {
             return this._idItensNFE;
         }
+        
+        [Association("OrigemICMS_ItensNFE", "idOrigemICMS", "idOrigemICMS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public OrigemICMS OrigemICMS {
+            get {
+                if ((this._origemICMS == null)) {
+                    this._origemICMS = new EntityRef<OrigemICMS>(this, "OrigemICMS", this.FilterOrigemICMS);
+                }
+                return this._origemICMS.Entity;
+            }
+            set {
+                OrigemICMS previous = this.OrigemICMS;
+                if ((previous != value)) {
+                    this.ValidateProperty("OrigemICMS", value);
+                    if ((previous != null)) {
+                        this._origemICMS.Entity = null;
+                        previous.ItensNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idOrigemICMS = value.idOrigemICMS;
+                    }
+                    else {
+                        this.idOrigemICMS = default(Nullable<int>);
+                    }
+                    this._origemICMS.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("OrigemICMS");
+                }
+            }
+        }
+        
+        private EntityRef<OrigemICMS> _origemICMS;
+        
+        private bool FilterOrigemICMS(OrigemICMS entity) {
+            return (entity.idOrigemICMS == this.idOrigemICMS);
+        }
+        
+        [Association("ExigibilidadeISSQN_ItensNFE", "idExigibilidadeISSQN", "idExigibilidadeISSQN", IsForeignKey=true)]
+        [XmlIgnore()]
+        public ExigibilidadeISSQN ExigibilidadeISSQN {
+            get {
+                if ((this._exigibilidadeISSQN == null)) {
+                    this._exigibilidadeISSQN = new EntityRef<ExigibilidadeISSQN>(this, "ExigibilidadeISSQN", this.FilterExigibilidadeISSQN);
+                }
+                return this._exigibilidadeISSQN.Entity;
+            }
+            set {
+                ExigibilidadeISSQN previous = this.ExigibilidadeISSQN;
+                if ((previous != value)) {
+                    this.ValidateProperty("ExigibilidadeISSQN", value);
+                    if ((previous != null)) {
+                        this._exigibilidadeISSQN.Entity = null;
+                        previous.ItensNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idExigibilidadeISSQN = value.idExigibilidadeISSQN;
+                    }
+                    else {
+                        this.idExigibilidadeISSQN = default(Nullable<int>);
+                    }
+                    this._exigibilidadeISSQN.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("ExigibilidadeISSQN");
+                }
+            }
+        }
+        
+        private EntityRef<ExigibilidadeISSQN> _exigibilidadeISSQN;
+        
+        private bool FilterExigibilidadeISSQN(ExigibilidadeISSQN entity) {
+            return (entity.idExigibilidadeISSQN == this.idExigibilidadeISSQN);
+        }
+        
+        [Association("SituacaoTributariaICMS_ItensNFE", "codigoSituacaoTributariaICMS", "codigoSituacaoTributariaICMS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public SituacaoTributariaICMS SituacaoTributariaICMS {
+            get {
+                if ((this._situacaoTributariaICMS == null)) {
+                    this._situacaoTributariaICMS = new EntityRef<SituacaoTributariaICMS>(this, "SituacaoTributariaICMS", this.FilterSituacaoTributariaICMS);
+                }
+                return this._situacaoTributariaICMS.Entity;
+            }
+            set {
+                SituacaoTributariaICMS previous = this.SituacaoTributariaICMS;
+                if ((previous != value)) {
+                    this.ValidateProperty("SituacaoTributariaICMS", value);
+                    if ((previous != null)) {
+                        this._situacaoTributariaICMS.Entity = null;
+                        previous.ItensNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoSituacaoTributariaICMS = value.codigoSituacaoTributariaICMS;
+                    }
+                    else {
+                        this.codigoSituacaoTributariaICMS = default(string);
+                    }
+                    this._situacaoTributariaICMS.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("SituacaoTributariaICMS");
+                }
+            }
+        }
+        
+        private EntityRef<SituacaoTributariaICMS> _situacaoTributariaICMS;
+        
+        private bool FilterSituacaoTributariaICMS(SituacaoTributariaICMS entity) {
+            return (entity.codigoSituacaoTributariaICMS == this.codigoSituacaoTributariaICMS);
+        }
+        
+        [Association("SituacaoTributariaCOFINS_ItensNFE", "codigoSituacaoTributariaCOFINS", "codigoSituacaoTributariaCOFINS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public SituacaoTributariaCOFINS SituacaoTributariaCOFINS {
+            get {
+                if ((this._situacaoTributariaCOFINS == null)) {
+                    this._situacaoTributariaCOFINS = new EntityRef<SituacaoTributariaCOFINS>(this, "SituacaoTributariaCOFINS", this.FilterSituacaoTributariaCOFINS);
+                }
+                return this._situacaoTributariaCOFINS.Entity;
+            }
+            set {
+                SituacaoTributariaCOFINS previous = this.SituacaoTributariaCOFINS;
+                if ((previous != value)) {
+                    this.ValidateProperty("SituacaoTributariaCOFINS", value);
+                    if ((previous != null)) {
+                        this._situacaoTributariaCOFINS.Entity = null;
+                        previous.ItensNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoSituacaoTributariaCOFINS = value.codigoSituacaoTributariaCOFINS;
+                    }
+                    else {
+                        this.codigoSituacaoTributariaCOFINS = default(int);
+                    }
+                    this._situacaoTributariaCOFINS.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("SituacaoTributariaCOFINS");
+                }
+            }
+        }
+        
+        private EntityRef<SituacaoTributariaCOFINS> _situacaoTributariaCOFINS;
+        
+        private bool FilterSituacaoTributariaCOFINS(SituacaoTributariaCOFINS entity) {
+            return (entity.codigoSituacaoTributariaCOFINS == this.codigoSituacaoTributariaCOFINS);
+        }
+        
+        [Association("MotivoDesoneracaoICMS_ItensNFE", "codigoMotivoDesoneracaoICMS", "codigoMotivoDesoneracao", IsForeignKey=true)]
+        [XmlIgnore()]
+        public MotivoDesoneracaoICMS MotivoDesoneracaoICMS {
+            get {
+                if ((this._motivoDesoneracaoICMS == null)) {
+                    this._motivoDesoneracaoICMS = new EntityRef<MotivoDesoneracaoICMS>(this, "MotivoDesoneracaoICMS", this.FilterMotivoDesoneracaoICMS);
+                }
+                return this._motivoDesoneracaoICMS.Entity;
+            }
+            set {
+                MotivoDesoneracaoICMS previous = this.MotivoDesoneracaoICMS;
+                if ((previous != value)) {
+                    this.ValidateProperty("MotivoDesoneracaoICMS", value);
+                    if ((previous != null)) {
+                        this._motivoDesoneracaoICMS.Entity = null;
+                        previous.ItensNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoMotivoDesoneracaoICMS = value.codigoMotivoDesoneracao;
+                    }
+                    else {
+                        this.codigoMotivoDesoneracaoICMS = default(Nullable<int>);
+                    }
+                    this._motivoDesoneracaoICMS.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("MotivoDesoneracaoICMS");
+                }
+            }
+        }
+        
+        private EntityRef<MotivoDesoneracaoICMS> _motivoDesoneracaoICMS;
+        
+        private bool FilterMotivoDesoneracaoICMS(MotivoDesoneracaoICMS entity) {
+            return (entity.codigoMotivoDesoneracao == this.codigoMotivoDesoneracaoICMS);
+        }
+        
+        [Association("ModalidadeBaseCalculoICMS_ItensNFE1", "codigoModalidadeBaseCalculoICMSST", "codigoModalidadeBaseCalculoICMS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public ModalidadeBaseCalculoICMS ModalidadeBaseCalculoICMS1 {
+            get {
+                if ((this._modalidadeBaseCalculoICMS1 == null)) {
+                    this._modalidadeBaseCalculoICMS1 = new EntityRef<ModalidadeBaseCalculoICMS>(this, "ModalidadeBaseCalculoICMS1", this.FilterModalidadeBaseCalculoICMS1);
+                }
+                return this._modalidadeBaseCalculoICMS1.Entity;
+            }
+            set {
+                ModalidadeBaseCalculoICMS previous = this.ModalidadeBaseCalculoICMS1;
+                if ((previous != value)) {
+                    this.ValidateProperty("ModalidadeBaseCalculoICMS1", value);
+                    if ((previous != null)) {
+                        this._modalidadeBaseCalculoICMS1.Entity = null;
+                        previous.ItensNFE1.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoModalidadeBaseCalculoICMSST = value.codigoModalidadeBaseCalculoICMS;
+                    }
+                    else {
+                        this.codigoModalidadeBaseCalculoICMSST = default(Nullable<int>);
+                    }
+                    this._modalidadeBaseCalculoICMS1.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE1.Add(this);
+                    }
+                    this.RaisePropertyChanged("ModalidadeBaseCalculoICMS1");
+                }
+            }
+        }
+        
+        private EntityRef<ModalidadeBaseCalculoICMS> _modalidadeBaseCalculoICMS1;
+        
+        private bool FilterModalidadeBaseCalculoICMS1(ModalidadeBaseCalculoICMS entity) {
+            return (entity.codigoModalidadeBaseCalculoICMS == this.codigoModalidadeBaseCalculoICMSST);
+        }
+        
+        [Association("ModalidadeBaseCalculoICMS_ItensNFE", "codigoModalidadeBaseCalculoICMS", "codigoModalidadeBaseCalculoICMS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public ModalidadeBaseCalculoICMS ModalidadeBaseCalculoICMS {
+            get {
+                if ((this._modalidadeBaseCalculoICMS == null)) {
+                    this._modalidadeBaseCalculoICMS = new EntityRef<ModalidadeBaseCalculoICMS>(this, "ModalidadeBaseCalculoICMS", this.FilterModalidadeBaseCalculoICMS);
+                }
+                return this._modalidadeBaseCalculoICMS.Entity;
+            }
+            set {
+                ModalidadeBaseCalculoICMS previous = this.ModalidadeBaseCalculoICMS;
+                if ((previous != value)) {
+                    this.ValidateProperty("ModalidadeBaseCalculoICMS", value);
+                    if ((previous != null)) {
+                        this._modalidadeBaseCalculoICMS.Entity = null;
+                        previous.ItensNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoModalidadeBaseCalculoICMS = value.codigoModalidadeBaseCalculoICMS;
+                    }
+                    else {
+                        this.codigoModalidadeBaseCalculoICMS = default(Nullable<int>);
+                    }
+                    this._modalidadeBaseCalculoICMS.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("ModalidadeBaseCalculoICMS");
+                }
+            }
+        }
+        
+        private EntityRef<ModalidadeBaseCalculoICMS> _modalidadeBaseCalculoICMS;
+        
+        private bool FilterModalidadeBaseCalculoICMS(ModalidadeBaseCalculoICMS entity) {
+            return (entity.codigoModalidadeBaseCalculoICMS == this.codigoModalidadeBaseCalculoICMS);
+        }
+        
+        [Association("TipoProduto_ItensNFE", "idTipoProduto", "idTipoProduto", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoProduto TipoProduto {
+            get {
+                if ((this._tipoProduto == null)) {
+                    this._tipoProduto = new EntityRef<TipoProduto>(this, "TipoProduto", this.FilterTipoProduto);
+                }
+                return this._tipoProduto.Entity;
+            }
+            set {
+                TipoProduto previous = this.TipoProduto;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoProduto", value);
+                    if ((previous != null)) {
+                        this._tipoProduto.Entity = null;
+                        previous.ItensNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoProduto = value.idTipoProduto;
+                    }
+                    else {
+                        this.idTipoProduto = default(Nullable<int>);
+                    }
+                    this._tipoProduto.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoProduto");
+                }
+            }
+        }
+        
+        private EntityRef<TipoProduto> _tipoProduto;
+        
+        private bool FilterTipoProduto(TipoProduto entity) {
+            return (entity.idTipoProduto == this.idTipoProduto);
+        }
+        
+        [Association("TipoImportacao_ItensNFE", "idTipoImportacao", "idTipoImportacao", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoImportacao TipoImportacao {
+            get {
+                if ((this._tipoImportacao == null)) {
+                    this._tipoImportacao = new EntityRef<TipoImportacao>(this, "TipoImportacao", this.FilterTipoImportacao);
+                }
+                return this._tipoImportacao.Entity;
+            }
+            set {
+                TipoImportacao previous = this.TipoImportacao;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoImportacao", value);
+                    if ((previous != null)) {
+                        this._tipoImportacao.Entity = null;
+                        previous.ItensNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoImportacao = value.idTipoImportacao;
+                    }
+                    else {
+                        this.idTipoImportacao = default(Nullable<int>);
+                    }
+                    this._tipoImportacao.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoImportacao");
+                }
+            }
+        }
+        
+        private EntityRef<TipoImportacao> _tipoImportacao;
+        
+        private bool FilterTipoImportacao(TipoImportacao entity) {
+            return (entity.idTipoImportacao == this.idTipoImportacao);
+        }
+        
+        [Association("SituacaoTributariaIPI_ItensNFE", "idSituacaoTributariaIPI", "idSituacaoTributariaIPI", IsForeignKey=true)]
+        [XmlIgnore()]
+        public SituacaoTributariaIPI SituacaoTributariaIPI {
+            get {
+                if ((this._situacaoTributariaIPI == null)) {
+                    this._situacaoTributariaIPI = new EntityRef<SituacaoTributariaIPI>(this, "SituacaoTributariaIPI", this.FilterSituacaoTributariaIPI);
+                }
+                return this._situacaoTributariaIPI.Entity;
+            }
+            set {
+                SituacaoTributariaIPI previous = this.SituacaoTributariaIPI;
+                if ((previous != value)) {
+                    this.ValidateProperty("SituacaoTributariaIPI", value);
+                    if ((previous != null)) {
+                        this._situacaoTributariaIPI.Entity = null;
+                        previous.ItensNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idSituacaoTributariaIPI = value.idSituacaoTributariaIPI;
+                    }
+                    else {
+                        this.idSituacaoTributariaIPI = default(Nullable<int>);
+                    }
+                    this._situacaoTributariaIPI.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("SituacaoTributariaIPI");
+                }
+            }
+        }
+        
+        private EntityRef<SituacaoTributariaIPI> _situacaoTributariaIPI;
+        
+        private bool FilterSituacaoTributariaIPI(SituacaoTributariaIPI entity) {
+            return (entity.idSituacaoTributariaIPI == this.idSituacaoTributariaIPI);
+        }
+        
+        [Association("SituacaoTributariaPIS_ItensNFE", "codigoSituacaoTributariaPIS", "codigoSituacaoTributariaPIS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public SituacaoTributariaPIS SituacaoTributariaPIS {
+            get {
+                if ((this._situacaoTributariaPIS == null)) {
+                    this._situacaoTributariaPIS = new EntityRef<SituacaoTributariaPIS>(this, "SituacaoTributariaPIS", this.FilterSituacaoTributariaPIS);
+                }
+                return this._situacaoTributariaPIS.Entity;
+            }
+            set {
+                SituacaoTributariaPIS previous = this.SituacaoTributariaPIS;
+                if ((previous != value)) {
+                    this.ValidateProperty("SituacaoTributariaPIS", value);
+                    if ((previous != null)) {
+                        this._situacaoTributariaPIS.Entity = null;
+                        previous.ItensNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoSituacaoTributariaPIS = value.codigoSituacaoTributariaPIS;
+                    }
+                    else {
+                        this.codigoSituacaoTributariaPIS = default(int);
+                    }
+                    this._situacaoTributariaPIS.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("SituacaoTributariaPIS");
+                }
+            }
+        }
+        
+        private EntityRef<SituacaoTributariaPIS> _situacaoTributariaPIS;
+        
+        private bool FilterSituacaoTributariaPIS(SituacaoTributariaPIS entity) {
+            return (entity.codigoSituacaoTributariaPIS == this.codigoSituacaoTributariaPIS);
+        }
+        
+        [Association("TributacaoISSQN_ItensNFE", "codigoTributacaoISSQN", "codigoTributacaoISSQN", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TributacaoISSQN TributacaoISSQN {
+            get {
+                if ((this._tributacaoISSQN == null)) {
+                    this._tributacaoISSQN = new EntityRef<TributacaoISSQN>(this, "TributacaoISSQN", this.FilterTributacaoISSQN);
+                }
+                return this._tributacaoISSQN.Entity;
+            }
+            set {
+                TributacaoISSQN previous = this.TributacaoISSQN;
+                if ((previous != value)) {
+                    this.ValidateProperty("TributacaoISSQN", value);
+                    if ((previous != null)) {
+                        this._tributacaoISSQN.Entity = null;
+                        previous.ItensNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoTributacaoISSQN = value.codigoTributacaoISSQN;
+                    }
+                    else {
+                        this.codigoTributacaoISSQN = default(string);
+                    }
+                    this._tributacaoISSQN.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("TributacaoISSQN");
+                }
+            }
+        }
+        
+        private EntityRef<TributacaoISSQN> _tributacaoISSQN;
+        
+        private bool FilterTributacaoISSQN(TributacaoISSQN entity) {
+            return (entity.codigoTributacaoISSQN == this.codigoTributacaoISSQN);
+        }
+        
+        [Association("TransporteInternacional_ItensNFE", "idTransporteInternacional", "idTransporteInternacional", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TransporteInternacional TransporteInternacional {
+            get {
+                if ((this._transporteInternacional == null)) {
+                    this._transporteInternacional = new EntityRef<TransporteInternacional>(this, "TransporteInternacional", this.FilterTransporteInternacional);
+                }
+                return this._transporteInternacional.Entity;
+            }
+            set {
+                TransporteInternacional previous = this.TransporteInternacional;
+                if ((previous != value)) {
+                    this.ValidateProperty("TransporteInternacional", value);
+                    if ((previous != null)) {
+                        this._transporteInternacional.Entity = null;
+                        previous.ItensNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTransporteInternacional = value.idTransporteInternacional;
+                    }
+                    else {
+                        this.idTransporteInternacional = default(Nullable<int>);
+                    }
+                    this._transporteInternacional.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("TransporteInternacional");
+                }
+            }
+        }
+        
+        private EntityRef<TransporteInternacional> _transporteInternacional;
+        
+        private bool FilterTransporteInternacional(TransporteInternacional entity) {
+            return (entity.idTransporteInternacional == this.idTransporteInternacional);
+        }
+        
+        [Association("RegimeTributarioProd_ItensNFE", "codigoRegimeTributarioProd", "codigoRegimeTributarioProd", IsForeignKey=true)]
+        [XmlIgnore()]
+        public RegimeTributarioProd RegimeTributarioProd {
+            get {
+                if ((this._regimeTributarioProd == null)) {
+                    this._regimeTributarioProd = new EntityRef<RegimeTributarioProd>(this, "RegimeTributarioProd", this.FilterRegimeTributarioProd);
+                }
+                return this._regimeTributarioProd.Entity;
+            }
+            set {
+                RegimeTributarioProd previous = this.RegimeTributarioProd;
+                if ((previous != value)) {
+                    this.ValidateProperty("RegimeTributarioProd", value);
+                    if ((previous != null)) {
+                        this._regimeTributarioProd.Entity = null;
+                        previous.ItensNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoRegimeTributarioProd = value.codigoRegimeTributarioProd;
+                    }
+                    else {
+                        this.codigoRegimeTributarioProd = default(Nullable<int>);
+                    }
+                    this._regimeTributarioProd.Entity = value;
+                    if ((value != null)) {
+                        value.ItensNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("RegimeTributarioProd");
+                }
+            }
+        }
+        
+        private EntityRef<RegimeTributarioProd> _regimeTributarioProd;
+        
+        private bool FilterRegimeTributarioProd(RegimeTributarioProd entity) {
+            return (entity.codigoRegimeTributarioProd == this.codigoRegimeTributarioProd);
+        }
     }
 }

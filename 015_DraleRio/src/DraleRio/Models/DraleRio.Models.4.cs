@@ -201,6 +201,44 @@ namespace DraleRio.Models {
             // idNaturezaOperacaoRPS count as the same entity.
             return this._idNaturezaOperacaoRPS;
         }
+        
+        [global::System.ComponentModel.DataAnnotations.AssociationAttribute("TipoContaCliente_NaturezaOperacaoRPS", "idTipoContaCliente", "idTipoContaCliente", IsForeignKey=true)]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public TipoContaCliente TipoContaCliente {
+            get {
+                if ((this._tipoContaCliente == null)) {
+                    this._tipoContaCliente = new global::System.ServiceModel.DomainServices.Client.EntityRef<TipoContaCliente>(this, "TipoContaCliente", this.FilterTipoContaCliente);
+                }
+                return this._tipoContaCliente.Entity;
+            }
+            set {
+                TipoContaCliente previous = this.TipoContaCliente;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoContaCliente", value);
+                    if ((previous != null)) {
+                        this._tipoContaCliente.Entity = null;
+                        previous.NaturezaOperacaoRPS.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoContaCliente = value.idTipoContaCliente;
+                    }
+                    else {
+                        this.idTipoContaCliente = default(int);
+                    }
+                    this._tipoContaCliente.Entity = value;
+                    if ((value != null)) {
+                        value.NaturezaOperacaoRPS.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoContaCliente");
+                }
+            }
+        }
+        
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<TipoContaCliente> _tipoContaCliente;
+        
+        private bool FilterTipoContaCliente(TipoContaCliente entity) {
+            return (entity.idTipoContaCliente == this.idTipoContaCliente);
+        }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/DraleRio.Models")]

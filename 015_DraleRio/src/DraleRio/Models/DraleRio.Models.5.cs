@@ -7,7 +7,6 @@ namespace DraleRio.Models {
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
     using System.Runtime.Serialization;
     using System.Windows;
-    using System.Windows.Controls;
     using System.Xml.Serialization;
     
     
@@ -929,6 +928,31 @@ namespace DraleRio.Models {
         }
     
         #endregion
+        
+        [Association("PontoVenda_ArquivosPontoVenda", "idPontoVenda", "idPontoVenda")]
+        [XmlIgnore()]
+        public EntityCollection<ArquivosPontoVenda> ArquivosPontoVenda {
+            get {
+                if ((this._arquivosPontoVenda == null)) {
+                    this._arquivosPontoVenda = new EntityCollection<ArquivosPontoVenda>(this, "ArquivosPontoVenda", this.FilterArquivosPontoVenda, this.AttachArquivosPontoVenda, this.DetachArquivosPontoVenda);
+                }
+                return this._arquivosPontoVenda;
+            }
+        }
+        
+        private EntityCollection<ArquivosPontoVenda> _arquivosPontoVenda;
+        
+        private void AttachArquivosPontoVenda(ArquivosPontoVenda entity) {
+            entity.PontoVenda = this;
+        }
+        
+        private void DetachArquivosPontoVenda(ArquivosPontoVenda entity) {
+            entity.PontoVenda = null;
+        }
+        
+        private bool FilterArquivosPontoVenda(ArquivosPontoVenda entity) {
+            return (entity.idPontoVenda == this.idPontoVenda);
+        }
     }
 }
 

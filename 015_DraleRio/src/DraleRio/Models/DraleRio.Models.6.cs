@@ -2165,5 +2165,43 @@ namespace DraleRio.Models
             }
             return true;
         }
+        
+        [Association("StatusRPS_RPS", "idStatusRPS", "idStatusRPS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public StatusRPS StatusRPS {
+            get {
+                if ((this._statusRPS == null)) {
+                    this._statusRPS = new EntityRef<StatusRPS>(this, "StatusRPS", this.FilterStatusRPS);
+                }
+                return this._statusRPS.Entity;
+            }
+            set {
+                StatusRPS previous = this.StatusRPS;
+                if ((previous != value)) {
+                    this.ValidateProperty("StatusRPS", value);
+                    if ((previous != null)) {
+                        this._statusRPS.Entity = null;
+                        previous.RPS.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idStatusRPS = value.idStatusRPS;
+                    }
+                    else {
+                        this.idStatusRPS = default(int);
+                    }
+                    this._statusRPS.Entity = value;
+                    if ((value != null)) {
+                        value.RPS.Add(this);
+                    }
+                    this.RaisePropertyChanged("StatusRPS");
+                }
+            }
+        }
+        
+        private EntityRef<StatusRPS> _statusRPS;
+        
+        private bool FilterStatusRPS(StatusRPS entity) {
+            return (entity.idStatusRPS == this.idStatusRPS);
+        }
     }
 }

@@ -621,6 +621,44 @@ namespace DraleRio.Models {
         public override object GetIdentity() {
             return this._idTipoInstrucoesCedentes;
         }
+        
+        [Association("Bancos_TipoInstrucoesCedentes", "idBancos", "idBancos", IsForeignKey=true)]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public Bancos Bancos {
+            get {
+                if ((this._bancos == null)) {
+                    this._bancos = new EntityRef<Bancos>(this, "Bancos", this.FilterBancos);
+                }
+                return this._bancos.Entity;
+            }
+            set {
+                Bancos previous = this.Bancos;
+                if ((previous != value)) {
+                    this.ValidateProperty("Bancos", value);
+                    if ((previous != null)) {
+                        this._bancos.Entity = null;
+                        previous.TipoInstrucoesCedentes.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idBancos = value.idBancos;
+                    }
+                    else {
+                        this.idBancos = default(int);
+                    }
+                    this._bancos.Entity = value;
+                    if ((value != null)) {
+                        value.TipoInstrucoesCedentes.Add(this);
+                    }
+                    this.RaisePropertyChanged("Bancos");
+                }
+            }
+        }
+        
+        private EntityRef<Bancos> _bancos;
+        
+        private bool FilterBancos(Bancos entity) {
+            return (entity.idBancos == this.idBancos);
+        }
     }
     
     /// <summary>
@@ -890,6 +928,44 @@ namespace DraleRio.Models {
         /// </summary>
         public override object GetIdentity() {
             return this._idTipoMovimento;
+        }
+        
+        [Association("TipoContaCliente_TipoMovimento", "idTipoContaCliente", "idTipoContaCliente", IsForeignKey=true)]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public TipoContaCliente TipoContaCliente {
+            get {
+                if ((this._tipoContaCliente == null)) {
+                    this._tipoContaCliente = new EntityRef<TipoContaCliente>(this, "TipoContaCliente", this.FilterTipoContaCliente);
+                }
+                return this._tipoContaCliente.Entity;
+            }
+            set {
+                TipoContaCliente previous = this.TipoContaCliente;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoContaCliente", value);
+                    if ((previous != null)) {
+                        this._tipoContaCliente.Entity = null;
+                        previous.TipoMovimento.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoContaCliente = value.idTipoContaCliente;
+                    }
+                    else {
+                        this.idTipoContaCliente = default(int);
+                    }
+                    this._tipoContaCliente.Entity = value;
+                    if ((value != null)) {
+                        value.TipoMovimento.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoContaCliente");
+                }
+            }
+        }
+        
+        private EntityRef<TipoContaCliente> _tipoContaCliente;
+        
+        private bool FilterTipoContaCliente(TipoContaCliente entity) {
+            return (entity.idTipoContaCliente == this.idTipoContaCliente);
         }
     }
     

@@ -487,6 +487,44 @@ namespace DraleRio.Models {
             // not yet saved all still carry the default 0 until the database gives them a key.
             return this._idFormasPagamentoOrdemServico;
         }
+        
+        [Association("TipoContaCliente_FormasPagamentoOrdemServico", "idTipoContaCliente", "idTipoContaCliente", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoContaCliente TipoContaCliente {
+            get {
+                if ((this._tipoContaCliente == null)) {
+                    this._tipoContaCliente = new EntityRef<TipoContaCliente>(this, "TipoContaCliente", this.FilterTipoContaCliente);
+                }
+                return this._tipoContaCliente.Entity;
+            }
+            set {
+                TipoContaCliente previous = this.TipoContaCliente;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoContaCliente", value);
+                    if ((previous != null)) {
+                        this._tipoContaCliente.Entity = null;
+                        previous.FormasPagamentoOrdemServico.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoContaCliente = value.idTipoContaCliente;
+                    }
+                    else {
+                        this.idTipoContaCliente = default(int?);
+                    }
+                    this._tipoContaCliente.Entity = value;
+                    if ((value != null)) {
+                        value.FormasPagamentoOrdemServico.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoContaCliente");
+                }
+            }
+        }
+        
+        private EntityRef<TipoContaCliente> _tipoContaCliente;
+        
+        private bool FilterTipoContaCliente(TipoContaCliente entity) {
+            return (entity.idTipoContaCliente == this.idTipoContaCliente);
+        }
     }
     
     /// <summary>

@@ -773,5 +773,43 @@ namespace DraleRio.Models {
         public override object GetIdentity() {
             return this._idDetalhesReducaoZ;
         }
+        
+        [Association("RelacaoReducoesZ_DetalhesReducaoZ", "idRelacaoReducoesZ", "idRelacaoReducoesZ", IsForeignKey=true)]
+        [XmlIgnore()]
+        public RelacaoReducoesZ RelacaoReducoesZ {
+            get {
+                if ((this._relacaoReducoesZ == null)) {
+                    this._relacaoReducoesZ = new EntityRef<RelacaoReducoesZ>(this, "RelacaoReducoesZ", this.FilterRelacaoReducoesZ);
+                }
+                return this._relacaoReducoesZ.Entity;
+            }
+            set {
+                RelacaoReducoesZ previous = this.RelacaoReducoesZ;
+                if ((previous != value)) {
+                    this.ValidateProperty("RelacaoReducoesZ", value);
+                    if ((previous != null)) {
+                        this._relacaoReducoesZ.Entity = null;
+                        previous.DetalhesReducaoZ.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idRelacaoReducoesZ = value.idRelacaoReducoesZ;
+                    }
+                    else {
+                        this.idRelacaoReducoesZ = default(int);
+                    }
+                    this._relacaoReducoesZ.Entity = value;
+                    if ((value != null)) {
+                        value.DetalhesReducaoZ.Add(this);
+                    }
+                    this.RaisePropertyChanged("RelacaoReducoesZ");
+                }
+            }
+        }
+        
+        private EntityRef<RelacaoReducoesZ> _relacaoReducoesZ;
+        
+        private bool FilterRelacaoReducoesZ(RelacaoReducoesZ entity) {
+            return (entity.idRelacaoReducoesZ == this.idRelacaoReducoesZ);
+        }
     }
 }

@@ -1286,5 +1286,55 @@ namespace DraleRio.Models
         {
             return _idECF;
         }
+        
+        [Association("ECF_RelacaoReducoesZ", "idECF", "idECF")]
+        [XmlIgnore()]
+        public EntityCollection<RelacaoReducoesZ> RelacaoReducoesZ {
+            get {
+                if ((this._relacaoReducoesZ == null)) {
+                    this._relacaoReducoesZ = new EntityCollection<RelacaoReducoesZ>(this, "RelacaoReducoesZ", this.FilterRelacaoReducoesZ, this.AttachRelacaoReducoesZ, this.DetachRelacaoReducoesZ);
+                }
+                return this._relacaoReducoesZ;
+            }
+        }
+        
+        private EntityCollection<RelacaoReducoesZ> _relacaoReducoesZ;
+        
+        private void AttachRelacaoReducoesZ(RelacaoReducoesZ entity) {
+            entity.ECF = this;
+        }
+        
+        private void DetachRelacaoReducoesZ(RelacaoReducoesZ entity) {
+            entity.ECF = null;
+        }
+        
+        private bool FilterRelacaoReducoesZ(RelacaoReducoesZ entity) {
+            return (entity.idECF == this.idECF);
+        }
+        
+        [Association("ECF_DocumentosEmitidosECF", "idECF", "idECF")]
+        [XmlIgnore()]
+        public EntityCollection<DocumentosEmitidosECF> DocumentosEmitidosECF {
+            get {
+                if ((this._documentosEmitidosECF == null)) {
+                    this._documentosEmitidosECF = new EntityCollection<DocumentosEmitidosECF>(this, "DocumentosEmitidosECF", this.FilterDocumentosEmitidosECF, this.AttachDocumentosEmitidosECF, this.DetachDocumentosEmitidosECF);
+                }
+                return this._documentosEmitidosECF;
+            }
+        }
+        
+        private EntityCollection<DocumentosEmitidosECF> _documentosEmitidosECF;
+        
+        private void AttachDocumentosEmitidosECF(DocumentosEmitidosECF entity) {
+            entity.ECF = this;
+        }
+        
+        private void DetachDocumentosEmitidosECF(DocumentosEmitidosECF entity) {
+            entity.ECF = null;
+        }
+        
+        private bool FilterDocumentosEmitidosECF(DocumentosEmitidosECF entity) {
+            return (entity.idECF == this.idECF);
+        }
     }
 }

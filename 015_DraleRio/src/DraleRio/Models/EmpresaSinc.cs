@@ -2,6 +2,7 @@ namespace DraleRio.Models {
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.Linq;
+    using System.Runtime.Serialization;
     using System.ServiceModel.DomainServices.Client;
     using System.Xml.Serialization;
     

@@ -1371,5 +1371,81 @@ namespace DraleRio.Models
             // 0 report the same identity until keys are assigned.
             return this._idEntradaSaida;
         }
+        
+        [Association("ModalidadeFrete_EntradaSaida", "codigoModalidadeFrete", "codigoModalidadeFrete", IsForeignKey=true)]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ModalidadeFrete ModalidadeFrete {
+            get {
+                if ((this._modalidadeFrete == null)) {
+                    this._modalidadeFrete = new EntityRef<ModalidadeFrete>(this, "ModalidadeFrete", this.FilterModalidadeFrete);
+                }
+                return this._modalidadeFrete.Entity;
+            }
+            set {
+                ModalidadeFrete previous = this.ModalidadeFrete;
+                if ((previous != value)) {
+                    this.ValidateProperty("ModalidadeFrete", value);
+                    if ((previous != null)) {
+                        this._modalidadeFrete.Entity = null;
+                        previous.EntradaSaida.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoModalidadeFrete = value.codigoModalidadeFrete;
+                    }
+                    else {
+                        this.codigoModalidadeFrete = default(Nullable<int>);
+                    }
+                    this._modalidadeFrete.Entity = value;
+                    if ((value != null)) {
+                        value.EntradaSaida.Add(this);
+                    }
+                    this.RaisePropertyChanged("ModalidadeFrete");
+                }
+            }
+        }
+        
+        private EntityRef<ModalidadeFrete> _modalidadeFrete;
+        
+        private bool FilterModalidadeFrete(ModalidadeFrete entity) {
+            return (entity.codigoModalidadeFrete == this.codigoModalidadeFrete);
+        }
+        
+        [Association("TipoPagamentoNFE_EntradaSaida", "idTipoPagamentoNFE", "idTipoPagamentoNFE", IsForeignKey=true)]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public TipoPagamentoNFE TipoPagamentoNFE {
+            get {
+                if ((this._tipoPagamentoNFE == null)) {
+                    this._tipoPagamentoNFE = new EntityRef<TipoPagamentoNFE>(this, "TipoPagamentoNFE", this.FilterTipoPagamentoNFE);
+                }
+                return this._tipoPagamentoNFE.Entity;
+            }
+            set {
+                TipoPagamentoNFE previous = this.TipoPagamentoNFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoPagamentoNFE", value);
+                    if ((previous != null)) {
+                        this._tipoPagamentoNFE.Entity = null;
+                        previous.EntradaSaida.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoPagamentoNFE = value.idTipoPagamentoNFE;
+                    }
+                    else {
+                        this.idTipoPagamentoNFE = default(Nullable<int>);
+                    }
+                    this._tipoPagamentoNFE.Entity = value;
+                    if ((value != null)) {
+                        value.EntradaSaida.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoPagamentoNFE");
+                }
+            }
+        }
+        
+        private EntityRef<TipoPagamentoNFE> _tipoPagamentoNFE;
+        
+        private bool FilterTipoPagamentoNFE(TipoPagamentoNFE entity) {
+            return (entity.idTipoPagamentoNFE == this.idTipoPagamentoNFE);
+        }
     }
 }

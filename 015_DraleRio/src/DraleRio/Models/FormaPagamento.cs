@@ -1433,5 +1433,106 @@ namespace DraleRio.Models {
             // default 0 until the server assigns a key.
             return this._idFormaPagamento;
         }
+        
+        [global::System.ComponentModel.DataAnnotations.AssociationAttribute("FormaPagamento_PagamentoExcursao", "idFormaPagamento", "idFormaPagamento")]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public global::System.ServiceModel.DomainServices.Client.EntityCollection<PagamentoExcursao> PagamentoExcursao {
+            get {
+                if ((this._pagamentoExcursao == null)) {
+                    this._pagamentoExcursao = new global::System.ServiceModel.DomainServices.Client.EntityCollection<PagamentoExcursao>(this, "PagamentoExcursao", this.FilterPagamentoExcursao, this.AttachPagamentoExcursao, this.DetachPagamentoExcursao);
+                }
+                return this._pagamentoExcursao;
+            }
+        }
+        
+        private global::System.ServiceModel.DomainServices.Client.EntityCollection<PagamentoExcursao> _pagamentoExcursao;
+        
+        private void AttachPagamentoExcursao(PagamentoExcursao entity) {
+            entity.FormaPagamento = this;
+        }
+        
+        private void DetachPagamentoExcursao(PagamentoExcursao entity) {
+            entity.FormaPagamento = null;
+        }
+        
+        private bool FilterPagamentoExcursao(PagamentoExcursao entity) {
+            return (entity.idFormaPagamento == this.idFormaPagamento);
+        }
+        
+        [global::System.ComponentModel.DataAnnotations.AssociationAttribute("BandeiraNFCe_FormaPagamento", "idBandeiraNFCe", "idBandeiraNFCe", IsForeignKey=true)]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public BandeiraNFCe BandeiraNFCe {
+            get {
+                if ((this._bandeiraNFCe == null)) {
+                    this._bandeiraNFCe = new global::System.ServiceModel.DomainServices.Client.EntityRef<BandeiraNFCe>(this, "BandeiraNFCe", this.FilterBandeiraNFCe);
+                }
+                return this._bandeiraNFCe.Entity;
+            }
+            set {
+                BandeiraNFCe previous = this.BandeiraNFCe;
+                if ((previous != value)) {
+                    this.ValidateProperty("BandeiraNFCe", value);
+                    if ((previous != null)) {
+                        this._bandeiraNFCe.Entity = null;
+                        previous.FormaPagamento.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idBandeiraNFCe = value.idBandeiraNFCe;
+                    }
+                    else {
+                        this.idBandeiraNFCe = default(global::System.Nullable<int>);
+                    }
+                    this._bandeiraNFCe.Entity = value;
+                    if ((value != null)) {
+                        value.FormaPagamento.Add(this);
+                    }
+                    this.RaisePropertyChanged("BandeiraNFCe");
+                }
+            }
+        }
+        
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<BandeiraNFCe> _bandeiraNFCe;
+        
+        private bool FilterBandeiraNFCe(BandeiraNFCe entity) {
+            return (entity.idBandeiraNFCe == this.idBandeiraNFCe);
+        }
+        
+        [global::System.ComponentModel.DataAnnotations.AssociationAttribute("TipoContaCliente_FormaPagamento", "idTipoContaCliente", "idTipoContaCliente", IsForeignKey=true)]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public TipoContaCliente TipoContaCliente {
+            get {
+                if ((this._tipoContaCliente == null)) {
+                    this._tipoContaCliente = new global::System.ServiceModel.DomainServices.Client.EntityRef<TipoContaCliente>(this, "TipoContaCliente", this.FilterTipoContaCliente);
+                }
+                return this._tipoContaCliente.Entity;
+            }
+            set {
+                TipoContaCliente previous = this.TipoContaCliente;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoContaCliente", value);
+                    if ((previous != null)) {
+                        this._tipoContaCliente.Entity = null;
+                        previous.FormaPagamento.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoContaCliente = value.idTipoContaCliente;
+                    }
+                    else {
+                        this.idTipoContaCliente = default(int);
+                    }
+                    this._tipoContaCliente.Entity = value;
+                    if ((value != null)) {
+                        value.FormaPagamento.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoContaCliente");
+                }
+            }
+        }
+        
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<TipoContaCliente> _tipoContaCliente;
+        
+        private bool FilterTipoContaCliente(TipoContaCliente entity) {
+            return (entity.idTipoContaCliente == this.idTipoContaCliente);
+        }
     }
 }

@@ -754,5 +754,80 @@ namespace DraleRio.Models
         {
             return _idFuncionarios;
         }
+        
+        [Association("Funcionarios_ContasPagar", "idFuncionarios", "idFuncionarios")]
+        [XmlIgnore()]
+        public EntityCollection<ContasPagar> ContasPagar {
+            get {
+                if ((this._contasPagar == null)) {
+                    this._contasPagar = new EntityCollection<ContasPagar>(this, "ContasPagar", this.FilterContasPagar, this.AttachContasPagar, this.DetachContasPagar);
+                }
+                return this._contasPagar;
+            }
+        }
+        
+        private EntityCollection<ContasPagar> _contasPagar;
+        
+        private void AttachContasPagar(ContasPagar entity) {
+            entity.Funcionarios = this;
+        }
+        
+        private void DetachContasPagar(ContasPagar entity) {
+            entity.Funcionarios = null;
+        }
+        
+        private bool FilterContasPagar(ContasPagar entity) {
+            return (entity.idFuncionarios == this.idFuncionarios);
+        }
+        
+        [Association("Funcionarios_ClienteExcursao", "idFuncionarios", "idFuncionarios")]
+        [XmlIgnore()]
+        public EntityCollection<ClienteExcursao> ClienteExcursao {
+            get {
+                if ((this._clienteExcursao == null)) {
+                    this._clienteExcursao = new EntityCollection<ClienteExcursao>(this, "ClienteExcursao", this.FilterClienteExcursao, this.AttachClienteExcursao, this.DetachClienteExcursao);
+                }
+                return this._clienteExcursao;
+            }
+        }
+        
+        private EntityCollection<ClienteExcursao> _clienteExcursao;
+        
+        private void AttachClienteExcursao(ClienteExcursao entity) {
+            entity.Funcionarios = this;
+        }
+        
+        private void DetachClienteExcursao(ClienteExcursao entity) {
+            entity.Funcionarios = null;
+        }
+        
+        private bool FilterClienteExcursao(ClienteExcursao entity) {
+            return (entity.idFuncionarios == this.idFuncionarios);
+        }
+        
+        [Association("Funcionarios_Contas", "idFuncionarios", "idFuncionarios")]
+        [XmlIgnore()]
+        public EntityCollection<Contas> Contas {
+            get {
+                if ((this._contas == null)) {
+                    this._contas = new EntityCollection<Contas>(this, "Contas", this.FilterContas, this.AttachContas, this.DetachContas);
+                }
+                return this._contas;
+            }
+        }
+        
+        private EntityCollection<Contas> _contas;
+        
+        private void AttachContas(Contas entity) {
+            entity.Funcionarios = this;
+        }
+        
+        private void DetachContas(Contas entity) {
+            entity.Funcionarios = null;
+        }
+        
+        private bool FilterContas(Contas entity) {
+            return (entity.idFuncionarios == this.idFuncionarios);
+        }
     }
 }

@@ -2361,5 +2361,43 @@ namespace DraleRio.Models
             return _idItensCupomFiscal;
         }
 
+        
+        [Association("TipoProduto_ItensCupomFiscal", "idTipoProduto", "idTipoProduto", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoProduto TipoProduto {
+            get {
+                if ((this._tipoProduto == null)) {
+                    this._tipoProduto = new EntityRef<TipoProduto>(this, "TipoProduto", this.FilterTipoProduto);
+                }
+                return this._tipoProduto.Entity;
+            }
+            set {
+                TipoProduto previous = this.TipoProduto;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoProduto", value);
+                    if ((previous != null)) {
+                        this._tipoProduto.Entity = null;
+                        previous.ItensCupomFiscal.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoProduto = value.idTipoProduto;
+                    }
+                    else {
+                        this.idTipoProduto = default(int);
+                    }
+                    this._tipoProduto.Entity = value;
+                    if ((value != null)) {
+                        value.ItensCupomFiscal.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoProduto");
+                }
+            }
+        }
+        
+        private EntityRef<TipoProduto> _tipoProduto;
+        
+        private bool FilterTipoProduto(TipoProduto entity) {
+            return (entity.idTipoProduto == this.idTipoProduto);
+        }
     }
 }

@@ -2483,5 +2483,43 @@ namespace DraleRio.Models
         partial void OnvTotTribChanging(Nullable<decimal> value);
         partial void OnvTotTribChanged();
         #endregion
+        
+        [Association("TipoProduto_ItensPreVenda", "idTipoProduto", "idTipoProduto", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoProduto TipoProduto {
+            get {
+                if ((this._tipoProduto == null)) {
+                    this._tipoProduto = new EntityRef<TipoProduto>(this, "TipoProduto", this.FilterTipoProduto);
+                }
+                return this._tipoProduto.Entity;
+            }
+            set {
+                TipoProduto previous = this.TipoProduto;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoProduto", value);
+                    if ((previous != null)) {
+                        this._tipoProduto.Entity = null;
+                        previous.ItensPreVenda.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoProduto = value.idTipoProduto;
+                    }
+                    else {
+                        this.idTipoProduto = default(int);
+                    }
+                    this._tipoProduto.Entity = value;
+                    if ((value != null)) {
+                        value.ItensPreVenda.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoProduto");
+                }
+            }
+        }
+        
+        private EntityRef<TipoProduto> _tipoProduto;
+        
+        private bool FilterTipoProduto(TipoProduto entity) {
+            return (entity.idTipoProduto == this.idTipoProduto);
+        }
     }
 }

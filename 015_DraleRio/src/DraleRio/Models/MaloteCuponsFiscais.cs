@@ -784,5 +784,43 @@ namespace DraleRio.Models
             // the server assigns one.
             return this._idMaloteCuponsFiscais;
         }
+        
+        [Association("StatusMaloteCuponsFiscais_MaloteCuponsFiscais", "idStatusMaloteCuponsFiscais", "idStatusMaloteCuponsFiscais", IsForeignKey=true)]
+        [XmlIgnore()]
+        public StatusMaloteCuponsFiscais StatusMaloteCuponsFiscais {
+            get {
+                if ((this._statusMaloteCuponsFiscais == null)) {
+                    this._statusMaloteCuponsFiscais = new EntityRef<StatusMaloteCuponsFiscais>(this, "StatusMaloteCuponsFiscais", this.FilterStatusMaloteCuponsFiscais);
+                }
+                return this._statusMaloteCuponsFiscais.Entity;
+            }
+            set {
+                StatusMaloteCuponsFiscais previous = this.StatusMaloteCuponsFiscais;
+                if ((previous != value)) {
+                    this.ValidateProperty("StatusMaloteCuponsFiscais", value);
+                    if ((previous != null)) {
+                        this._statusMaloteCuponsFiscais.Entity = null;
+                        previous.MaloteCuponsFiscais.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idStatusMaloteCuponsFiscais = value.idStatusMaloteCuponsFiscais;
+                    }
+                    else {
+                        this.idStatusMaloteCuponsFiscais = default(int);
+                    }
+                    this._statusMaloteCuponsFiscais.Entity = value;
+                    if ((value != null)) {
+                        value.MaloteCuponsFiscais.Add(this);
+                    }
+                    this.RaisePropertyChanged("StatusMaloteCuponsFiscais");
+                }
+            }
+        }
+        
+        private EntityRef<StatusMaloteCuponsFiscais> _statusMaloteCuponsFiscais;
+        
+        private bool FilterStatusMaloteCuponsFiscais(StatusMaloteCuponsFiscais entity) {
+            return (entity.idStatusMaloteCuponsFiscais == this.idStatusMaloteCuponsFiscais);
+        }
     }
 }

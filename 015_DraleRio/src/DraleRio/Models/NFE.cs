@@ -4179,5 +4179,423 @@ namespace DraleRio.Models
         {
             return this._idNFE;
         }
+        
+        [Association("FinalidadeNotaNFE_NFE", "idFinalidadeNotaNFE", "idFinalidadeNotaNFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public FinalidadeNotaNFE FinalidadeNotaNFE {
+            get {
+                if ((this._finalidadeNotaNFE == null)) {
+                    this._finalidadeNotaNFE = new EntityRef<FinalidadeNotaNFE>(this, "FinalidadeNotaNFE", this.FilterFinalidadeNotaNFE);
+                }
+                return this._finalidadeNotaNFE.Entity;
+            }
+            set {
+                FinalidadeNotaNFE previous = this.FinalidadeNotaNFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("FinalidadeNotaNFE", value);
+                    if ((previous != null)) {
+                        this._finalidadeNotaNFE.Entity = null;
+                        previous.NFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idFinalidadeNotaNFE = value.idFinalidadeNotaNFE;
+                    }
+                    else {
+                        this.idFinalidadeNotaNFE = default(System.Nullable<int>);
+                    }
+                    this._finalidadeNotaNFE.Entity = value;
+                    if ((value != null)) {
+                        value.NFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("FinalidadeNotaNFE");
+                }
+            }
+        }
+        
+        private EntityRef<FinalidadeNotaNFE> _finalidadeNotaNFE;
+        
+        private bool FilterFinalidadeNotaNFE(FinalidadeNotaNFE entity) {
+            return (entity.idFinalidadeNotaNFE == this.idFinalidadeNotaNFE);
+        }
+        
+        [Association("DestinoNFE_NFE", "idDestinoNFE", "idDestinoNFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public DestinoNFE DestinoNFE {
+            get {
+                if ((this._destinoNFE == null)) {
+                    this._destinoNFE = new EntityRef<DestinoNFE>(this, "DestinoNFE", this.FilterDestinoNFE);
+                }
+                return this._destinoNFE.Entity;
+            }
+            set {
+                DestinoNFE previous = this.DestinoNFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("DestinoNFE", value);
+                    if ((previous != null)) {
+                        this._destinoNFE.Entity = null;
+                        previous.NFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idDestinoNFE = value.idDestinoNFE;
+                    }
+                    else {
+                        this.idDestinoNFE = default(System.Nullable<int>);
+                    }
+                    this._destinoNFE.Entity = value;
+                    if ((value != null)) {
+                        value.NFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("DestinoNFE");
+                }
+            }
+        }
+        
+        private EntityRef<DestinoNFE> _destinoNFE;
+        
+        private bool FilterDestinoNFE(DestinoNFE entity) {
+            return (entity.idDestinoNFE == this.idDestinoNFE);
+        }
+        
+        [Association("IdentificaPresencialNFE_NFE", "idIdentificaPresencialNFE", "idIdentificaPresencialNFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public IdentificaPresencialNFE IdentificaPresencialNFE {
+            get {
+                if ((this._identificaPresencialNFE == null)) {
+                    this._identificaPresencialNFE = new EntityRef<IdentificaPresencialNFE>(this, "IdentificaPresencialNFE", this.FilterIdentificaPresencialNFE);
+                }
+                return this._identificaPresencialNFE.Entity;
+            }
+            set {
+                IdentificaPresencialNFE previous = this.IdentificaPresencialNFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("IdentificaPresencialNFE", value);
+                    if ((previous != null)) {
+                        this._identificaPresencialNFE.Entity = null;
+                        previous.NFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idIdentificaPresencialNFE = value.idIdentificaPresencialNFE;
+                    }
+                    else {
+                        this.idIdentificaPresencialNFE = default(System.Nullable<int>);
+                    }
+                    this._identificaPresencialNFE.Entity = value;
+                    if ((value != null)) {
+                        value.NFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("IdentificaPresencialNFE");
+                }
+            }
+        }
+        
+        private EntityRef<IdentificaPresencialNFE> _identificaPresencialNFE;
+        
+        private bool FilterIdentificaPresencialNFE(IdentificaPresencialNFE entity) {
+            return (entity.idIdentificaPresencialNFE == this.idIdentificaPresencialNFE);
+        }
+        
+        [Association("ModalidadeFrete_NFE", "codigoModalidadeFrete", "codigoModalidadeFrete", IsForeignKey=true)]
+        [XmlIgnore()]
+        public ModalidadeFrete ModalidadeFrete {
+            get {
+                if ((this._modalidadeFrete == null)) {
+                    this._modalidadeFrete = new EntityRef<ModalidadeFrete>(this, "ModalidadeFrete", this.FilterModalidadeFrete);
+                }
+                return this._modalidadeFrete.Entity;
+            }
+            set {
+                ModalidadeFrete previous = this.ModalidadeFrete;
+                if ((previous != value)) {
+                    this.ValidateProperty("ModalidadeFrete", value);
+                    if ((previous != null)) {
+                        this._modalidadeFrete.Entity = null;
+                        previous.NFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoModalidadeFrete = value.codigoModalidadeFrete;
+                    }
+                    else {
+                        this.codigoModalidadeFrete = default(System.Nullable<int>);
+                    }
+                    this._modalidadeFrete.Entity = value;
+                    if ((value != null)) {
+                        value.NFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("ModalidadeFrete");
+                }
+            }
+        }
+        
+        private EntityRef<ModalidadeFrete> _modalidadeFrete;
+        
+        private bool FilterModalidadeFrete(ModalidadeFrete entity) {
+            return (entity.codigoModalidadeFrete == this.codigoModalidadeFrete);
+        }
+        
+        [Association("TipoPagamentoNFE_NFE", "idTipoPagamentoNFE", "idTipoPagamentoNFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoPagamentoNFE TipoPagamentoNFE {
+            get {
+                if ((this._tipoPagamentoNFE == null)) {
+                    this._tipoPagamentoNFE = new EntityRef<TipoPagamentoNFE>(this, "TipoPagamentoNFE", this.FilterTipoPagamentoNFE);
+                }
+                return this._tipoPagamentoNFE.Entity;
+            }
+            set {
+                TipoPagamentoNFE previous = this.TipoPagamentoNFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoPagamentoNFE", value);
+                    if ((previous != null)) {
+                        this._tipoPagamentoNFE.Entity = null;
+                        previous.NFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoPagamentoNFE = value.idTipoPagamentoNFE;
+                    }
+                    else {
+                        this.idTipoPagamentoNFE = default(System.Nullable<int>);
+                    }
+                    this._tipoPagamentoNFE.Entity = value;
+                    if ((value != null)) {
+                        value.NFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoPagamentoNFE");
+                }
+            }
+        }
+        
+        private EntityRef<TipoPagamentoNFE> _tipoPagamentoNFE;
+        
+        private bool FilterTipoPagamentoNFE(TipoPagamentoNFE entity) {
+            return (entity.idTipoPagamentoNFE == this.idTipoPagamentoNFE);
+        }
+        
+        [Association("RegimeTributario_NFE", "codigoRegimeTributario", "codigoRegimeTributario", IsForeignKey=true)]
+        [XmlIgnore()]
+        public RegimeTributario RegimeTributario {
+            get {
+                if ((this._regimeTributario == null)) {
+                    this._regimeTributario = new EntityRef<RegimeTributario>(this, "RegimeTributario", this.FilterRegimeTributario);
+                }
+                return this._regimeTributario.Entity;
+            }
+            set {
+                RegimeTributario previous = this.RegimeTributario;
+                if ((previous != value)) {
+                    this.ValidateProperty("RegimeTributario", value);
+                    if ((previous != null)) {
+                        this._regimeTributario.Entity = null;
+                        previous.NFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoRegimeTributario = value.codigoRegimeTributario;
+                    }
+                    else {
+                        this.codigoRegimeTributario = default(System.Nullable<int>);
+                    }
+                    this._regimeTributario.Entity = value;
+                    if ((value != null)) {
+                        value.NFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("RegimeTributario");
+                }
+            }
+        }
+        
+        private EntityRef<RegimeTributario> _regimeTributario;
+        
+        private bool FilterRegimeTributario(RegimeTributario entity) {
+            return (entity.codigoRegimeTributario == this.codigoRegimeTributario);
+        }
+        
+        [Association("RegimeEspecialTributacao_NFE", "idRegimeEspecialTributacao", "idRegimeEspecialTributacao", IsForeignKey=true)]
+        [XmlIgnore()]
+        public RegimeEspecialTributacao RegimeEspecialTributacao {
+            get {
+                if ((this._regimeEspecialTributacao == null)) {
+                    this._regimeEspecialTributacao = new EntityRef<RegimeEspecialTributacao>(this, "RegimeEspecialTributacao", this.FilterRegimeEspecialTributacao);
+                }
+                return this._regimeEspecialTributacao.Entity;
+            }
+            set {
+                RegimeEspecialTributacao previous = this.RegimeEspecialTributacao;
+                if ((previous != value)) {
+                    this.ValidateProperty("RegimeEspecialTributacao", value);
+                    if ((previous != null)) {
+                        this._regimeEspecialTributacao.Entity = null;
+                        previous.NFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idRegimeEspecialTributacao = value.idRegimeEspecialTributacao;
+                    }
+                    else {
+                        this.idRegimeEspecialTributacao = default(System.Nullable<int>);
+                    }
+                    this._regimeEspecialTributacao.Entity = value;
+                    if ((value != null)) {
+                        value.NFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("RegimeEspecialTributacao");
+                }
+            }
+        }
+        
+        private EntityRef<RegimeEspecialTributacao> _regimeEspecialTributacao;
+        
+        private bool FilterRegimeEspecialTributacao(RegimeEspecialTributacao entity) {
+            return (entity.idRegimeEspecialTributacao == this.idRegimeEspecialTributacao);
+        }
+        
+        [Association("TipoDocumentoNFE_NFE", "idTipoDocumentoNFE", "idTipoDocumentoNFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoDocumentoNFE TipoDocumentoNFE {
+            get {
+                if ((this._tipoDocumentoNFE == null)) {
+                    this._tipoDocumentoNFE = new EntityRef<TipoDocumentoNFE>(this, "TipoDocumentoNFE", this.FilterTipoDocumentoNFE);
+                }
+                return this._tipoDocumentoNFE.Entity;
+            }
+            set {
+                TipoDocumentoNFE previous = this.TipoDocumentoNFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoDocumentoNFE", value);
+                    if ((previous != null)) {
+                        this._tipoDocumentoNFE.Entity = null;
+                        previous.NFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoDocumentoNFE = value.idTipoDocumentoNFE;
+                    }
+                    else {
+                        this.idTipoDocumentoNFE = default(System.Nullable<int>);
+                    }
+                    this._tipoDocumentoNFE.Entity = value;
+                    if ((value != null)) {
+                        value.NFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoDocumentoNFE");
+                }
+            }
+        }
+        
+        private EntityRef<TipoDocumentoNFE> _tipoDocumentoNFE;
+        
+        private bool FilterTipoDocumentoNFE(TipoDocumentoNFE entity) {
+            return (entity.idTipoDocumentoNFE == this.idTipoDocumentoNFE);
+        }
+        
+        [Association("FormaEmissaoNFE_NFE", "idFormaEmissaoNFE", "idFormaEmissaoNFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public FormaEmissaoNFE FormaEmissaoNFE {
+            get {
+                if ((this._formaEmissaoNFE == null)) {
+                    this._formaEmissaoNFE = new EntityRef<FormaEmissaoNFE>(this, "FormaEmissaoNFE", this.FilterFormaEmissaoNFE);
+                }
+                return this._formaEmissaoNFE.Entity;
+            }
+            set {
+                FormaEmissaoNFE previous = this.FormaEmissaoNFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("FormaEmissaoNFE", value);
+                    if ((previous != null)) {
+                        this._formaEmissaoNFE.Entity = null;
+                        previous.NFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idFormaEmissaoNFE = value.idFormaEmissaoNFE;
+                    }
+                    else {
+                        this.idFormaEmissaoNFE = default(System.Nullable<int>);
+                    }
+                    this._formaEmissaoNFE.Entity = value;
+                    if ((value != null)) {
+                        value.NFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("FormaEmissaoNFE");
+                }
+            }
+        }
+        
+        private EntityRef<FormaEmissaoNFE> _formaEmissaoNFE;
+        
+        private bool FilterFormaEmissaoNFE(FormaEmissaoNFE entity) {
+            return (entity.idFormaEmissaoNFE == this.idFormaEmissaoNFE);
+        }
+        
+        [Association("TipoDANFE_NFE", "idTipoDANFE", "idTipoDANFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoDANFE TipoDANFE {
+            get {
+                if ((this._tipoDANFE == null)) {
+                    this._tipoDANFE = new EntityRef<TipoDANFE>(this, "TipoDANFE", this.FilterTipoDANFE);
+                }
+                return this._tipoDANFE.Entity;
+            }
+            set {
+                TipoDANFE previous = this.TipoDANFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoDANFE", value);
+                    if ((previous != null)) {
+                        this._tipoDANFE.Entity = null;
+                        previous.NFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoDANFE = value.idTipoDANFE;
+                    }
+                    else {
+                        this.idTipoDANFE = default(System.Nullable<int>);
+                    }
+                    this._tipoDANFE.Entity = value;
+                    if ((value != null)) {
+                        value.NFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoDANFE");
+                }
+            }
+        }
+        
+        private EntityRef<TipoDANFE> _tipoDANFE;
+        
+        private bool FilterTipoDANFE(TipoDANFE entity) {
+            return (entity.idTipoDANFE == this.idTipoDANFE);
+        }
+        
+        [Association("StatusNFE_NFE", "idStatusNFE", "idStatusNFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public StatusNFE StatusNFE {
+            get {
+                if ((this._statusNFE == null)) {
+                    this._statusNFE = new EntityRef<StatusNFE>(this, "StatusNFE", this.FilterStatusNFE);
+                }
+                return this._statusNFE.Entity;
+            }
+            set {
+                StatusNFE previous = this.StatusNFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("StatusNFE", value);
+                    if ((previous != null)) {
+                        this._statusNFE.Entity = null;
+                        previous.NFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idStatusNFE = value.idStatusNFE;
+                    }
+                    else {
+                        this.idStatusNFE = default(int);
+                    }
+                    this._statusNFE.Entity = value;
+                    if ((value != null)) {
+                        value.NFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("StatusNFE");
+                }
+            }
+        }
+        
+        private EntityRef<StatusNFE> _statusNFE;
+        
+        private bool FilterStatusNFE(StatusNFE entity) {
+            return (entity.idStatusNFE == this.idStatusNFE);
+        }
     }
 }

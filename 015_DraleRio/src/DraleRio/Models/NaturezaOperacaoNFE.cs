@@ -1062,5 +1062,271 @@ namespace DraleRio.Models {
         {
             return this._idNaturezaOperacaoNFE;
         }
+        
+        [Association("DestinoNFE_NaturezaOperacaoNFE", "idDestinoNFE", "idDestinoNFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public DestinoNFE DestinoNFE {
+            get {
+                if ((this._destinoNFE == null)) {
+                    this._destinoNFE = new EntityRef<DestinoNFE>(this, "DestinoNFE", this.FilterDestinoNFE);
+                }
+                return this._destinoNFE.Entity;
+            }
+            set {
+                DestinoNFE previous = this.DestinoNFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("DestinoNFE", value);
+                    if ((previous != null)) {
+                        this._destinoNFE.Entity = null;
+                        previous.NaturezaOperacaoNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idDestinoNFE = value.idDestinoNFE;
+                    }
+                    else {
+                        this.idDestinoNFE = default(int?);
+                    }
+                    this._destinoNFE.Entity = value;
+                    if ((value != null)) {
+                        value.NaturezaOperacaoNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("DestinoNFE");
+                }
+            }
+        }
+        
+        private EntityRef<DestinoNFE> _destinoNFE;
+        
+        private bool FilterDestinoNFE(DestinoNFE entity) {
+            return (entity.idDestinoNFE == this.idDestinoNFE);
+        }
+        
+        [Association("IdentificaPresencialNFE_NaturezaOperacaoNFE", "idIdentificaPresencialNFE", "idIdentificaPresencialNFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public IdentificaPresencialNFE IdentificaPresencialNFE {
+            get {
+                if ((this._identificaPresencialNFE == null)) {
+                    this._identificaPresencialNFE = new EntityRef<IdentificaPresencialNFE>(this, "IdentificaPresencialNFE", this.FilterIdentificaPresencialNFE);
+                }
+                return this._identificaPresencialNFE.Entity;
+            }
+            set {
+                IdentificaPresencialNFE previous = this.IdentificaPresencialNFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("IdentificaPresencialNFE", value);
+                    if ((previous != null)) {
+                        this._identificaPresencialNFE.Entity = null;
+                        previous.NaturezaOperacaoNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idIdentificaPresencialNFE = value.idIdentificaPresencialNFE;
+                    }
+                    else {
+                        this.idIdentificaPresencialNFE = default(int?);
+                    }
+                    this._identificaPresencialNFE.Entity = value;
+                    if ((value != null)) {
+                        value.NaturezaOperacaoNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("IdentificaPresencialNFE");
+                }
+            }
+        }
+        
+        private EntityRef<IdentificaPresencialNFE> _identificaPresencialNFE;
+        
+        private bool FilterIdentificaPresencialNFE(IdentificaPresencialNFE entity) {
+            return (entity.idIdentificaPresencialNFE == this.idIdentificaPresencialNFE);
+        }
+        
+        [Association("SituacaoTributariaCOFINS_NaturezaOperacaoNFE", "codigoSituacaoTributariaPIS", "codigoSituacaoTributariaCOFINS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public SituacaoTributariaCOFINS SituacaoTributariaCOFINS {
+            get {
+                if ((this._situacaoTributariaCOFINS == null)) {
+                    this._situacaoTributariaCOFINS = new EntityRef<SituacaoTributariaCOFINS>(this, "SituacaoTributariaCOFINS", this.FilterSituacaoTributariaCOFINS);
+                }
+                return this._situacaoTributariaCOFINS.Entity;
+            }
+            set {
+                SituacaoTributariaCOFINS previous = this.SituacaoTributariaCOFINS;
+                if ((previous != value)) {
+                    this.ValidateProperty("SituacaoTributariaCOFINS", value);
+                    if ((previous != null)) {
+                        this._situacaoTributariaCOFINS.Entity = null;
+                        previous.NaturezaOperacaoNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoSituacaoTributariaPIS = value.codigoSituacaoTributariaCOFINS;
+                    }
+                    else {
+                        this.codigoSituacaoTributariaPIS = default(int?);
+                    }
+                    this._situacaoTributariaCOFINS.Entity = value;
+                    if ((value != null)) {
+                        value.NaturezaOperacaoNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("SituacaoTributariaCOFINS");
+                }
+            }
+        }
+        
+        private EntityRef<SituacaoTributariaCOFINS> _situacaoTributariaCOFINS;
+        
+        private bool FilterSituacaoTributariaCOFINS(SituacaoTributariaCOFINS entity) {
+            return (entity.codigoSituacaoTributariaCOFINS == this.codigoSituacaoTributariaPIS);
+        }
+        
+        [Association("TipoDocumentoNFE_NaturezaOperacaoNFE", "idTipoDocumentoNFE", "idTipoDocumentoNFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoDocumentoNFE TipoDocumentoNFE {
+            get {
+                if ((this._tipoDocumentoNFE == null)) {
+                    this._tipoDocumentoNFE = new EntityRef<TipoDocumentoNFE>(this, "TipoDocumentoNFE", this.FilterTipoDocumentoNFE);
+                }
+                return this._tipoDocumentoNFE.Entity;
+            }
+            set {
+                TipoDocumentoNFE previous = this.TipoDocumentoNFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoDocumentoNFE", value);
+                    if ((previous != null)) {
+                        this._tipoDocumentoNFE.Entity = null;
+                        previous.NaturezaOperacaoNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoDocumentoNFE = value.idTipoDocumentoNFE;
+                    }
+                    else {
+                        this.idTipoDocumentoNFE = default(int?);
+                    }
+                    this._tipoDocumentoNFE.Entity = value;
+                    if ((value != null)) {
+                        value.NaturezaOperacaoNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoDocumentoNFE");
+                }
+            }
+        }
+        
+        private EntityRef<TipoDocumentoNFE> _tipoDocumentoNFE;
+        
+        private bool FilterTipoDocumentoNFE(TipoDocumentoNFE entity) {
+            return (entity.idTipoDocumentoNFE == this.idTipoDocumentoNFE);
+        }
+        
+        [Association("SituacaoTributariaPIS_NaturezaOperacaoNFE", "codigoSituacaoTributariaCOFINS", "codigoSituacaoTributariaPIS", IsForeignKey=true)]
+        [XmlIgnore()]
+        public SituacaoTributariaPIS SituacaoTributariaPIS {
+            get {
+                if ((this._situacaoTributariaPIS == null)) {
+                    this._situacaoTributariaPIS = new EntityRef<SituacaoTributariaPIS>(this, "SituacaoTributariaPIS", this.FilterSituacaoTributariaPIS);
+                }
+                return this._situacaoTributariaPIS.Entity;
+            }
+            set {
+                SituacaoTributariaPIS previous = this.SituacaoTributariaPIS;
+                if ((previous != value)) {
+                    this.ValidateProperty("SituacaoTributariaPIS", value);
+                    if ((previous != null)) {
+                        this._situacaoTributariaPIS.Entity = null;
+                        previous.NaturezaOperacaoNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoSituacaoTributariaCOFINS = value.codigoSituacaoTributariaPIS;
+                    }
+                    else {
+                        this.codigoSituacaoTributariaCOFINS = default(int?);
+                    }
+                    this._situacaoTributariaPIS.Entity = value;
+                    if ((value != null)) {
+                        value.NaturezaOperacaoNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("SituacaoTributariaPIS");
+                }
+            }
+        }
+        
+        private EntityRef<SituacaoTributariaPIS> _situacaoTributariaPIS;
+        
+        private bool FilterSituacaoTributariaPIS(SituacaoTributariaPIS entity) {
+            return (entity.codigoSituacaoTributariaPIS == this.codigoSituacaoTributariaCOFINS);
+        }
+        
+        [Association("TipoDANFE_NaturezaOperacaoNFE", "idTipoDANFE", "idTipoDANFE", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoDANFE TipoDANFE {
+            get {
+                if ((this._tipoDANFE == null)) {
+                    this._tipoDANFE = new EntityRef<TipoDANFE>(this, "TipoDANFE", this.FilterTipoDANFE);
+                }
+                return this._tipoDANFE.Entity;
+            }
+            set {
+                TipoDANFE previous = this.TipoDANFE;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoDANFE", value);
+                    if ((previous != null)) {
+                        this._tipoDANFE.Entity = null;
+                        previous.NaturezaOperacaoNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoDANFE = value.idTipoDANFE;
+                    }
+                    else {
+                        this.idTipoDANFE = default(int?);
+                    }
+                    this._tipoDANFE.Entity = value;
+                    if ((value != null)) {
+                        value.NaturezaOperacaoNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoDANFE");
+                }
+            }
+        }
+        
+        private EntityRef<TipoDANFE> _tipoDANFE;
+        
+        private bool FilterTipoDANFE(TipoDANFE entity) {
+            return (entity.idTipoDANFE == this.idTipoDANFE);
+        }
+        
+        [Association("TipoContaCliente_NaturezaOperacaoNFE", "idTipoContaCliente", "idTipoContaCliente", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoContaCliente TipoContaCliente {
+            get {
+                if ((this._tipoContaCliente == null)) {
+                    this._tipoContaCliente = new EntityRef<TipoContaCliente>(this, "TipoContaCliente", this.FilterTipoContaCliente);
+                }
+                return this._tipoContaCliente.Entity;
+            }
+            set {
+                TipoContaCliente previous = this.TipoContaCliente;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoContaCliente", value);
+                    if ((previous != null)) {
+                        this._tipoContaCliente.Entity = null;
+                        previous.NaturezaOperacaoNFE.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoContaCliente = value.idTipoContaCliente;
+                    }
+                    else {
+                        this.idTipoContaCliente = default(int);
+                    }
+                    this._tipoContaCliente.Entity = value;
+                    if ((value != null)) {
+                        value.NaturezaOperacaoNFE.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoContaCliente");
+                }
+            }
+        }
+        
+        private EntityRef<TipoContaCliente> _tipoContaCliente;
+        
+        private bool FilterTipoContaCliente(TipoContaCliente entity) {
+            return (entity.idTipoContaCliente == this.idTipoContaCliente);
+        }
     }
 }

@@ -440,6 +440,44 @@ namespace DraleRio.Models
         {
             return (entity.idNFE == this.idNFE);
         }
+        
+        [global::System.ComponentModel.DataAnnotations.AssociationAttribute("BandeiraNFCe_PagamentosNFCe", "idBandeiraNFCe", "idBandeiraNFCe", IsForeignKey=true)]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public BandeiraNFCe BandeiraNFCe {
+            get {
+                if ((this._bandeiraNFCe == null)) {
+                    this._bandeiraNFCe = new global::System.ServiceModel.DomainServices.Client.EntityRef<BandeiraNFCe>(this, "BandeiraNFCe", this.FilterBandeiraNFCe);
+                }
+                return this._bandeiraNFCe.Entity;
+            }
+            set {
+                BandeiraNFCe previous = this.BandeiraNFCe;
+                if ((previous != value)) {
+                    this.ValidateProperty("BandeiraNFCe", value);
+                    if ((previous != null)) {
+                        this._bandeiraNFCe.Entity = null;
+                        previous.PagamentosNFCe.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idBandeiraNFCe = value.idBandeiraNFCe;
+                    }
+                    else {
+                        this.idBandeiraNFCe = default(int?);
+                    }
+                    this._bandeiraNFCe.Entity = value;
+                    if ((value != null)) {
+                        value.PagamentosNFCe.Add(this);
+                    }
+                    this.RaisePropertyChanged("BandeiraNFCe");
+                }
+            }
+        }
+        
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<BandeiraNFCe> _bandeiraNFCe;
+        
+        private bool FilterBandeiraNFCe(BandeiraNFCe entity) {
+            return (entity.idBandeiraNFCe == this.idBandeiraNFCe);
+        }
     }
     #endregion
 }

@@ -4457,5 +4457,194 @@ namespace DraleRio.Models {
             // so new records are not told apart by this value.
             return this._idPessoa;
         }
+        
+        [Association("Paises_Pessoa", "codigoPais", "codigoPais", IsForeignKey=true)]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public Paises Paises {
+            get {
+                if ((this._paises == null)) {
+                    this._paises = new EntityRef<Paises>(this, "Paises", this.FilterPaises);
+                }
+                return this._paises.Entity;
+            }
+            set {
+                Paises previous = this.Paises;
+                if ((previous != value)) {
+                    this.ValidateProperty("Paises", value);
+                    if ((previous != null)) {
+                        this._paises.Entity = null;
+                        previous.Pessoa.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoPais = value.codigoPais;
+                    }
+                    else {
+                        this.codigoPais = default(string);
+                    }
+                    this._paises.Entity = value;
+                    if ((value != null)) {
+                        value.Pessoa.Add(this);
+                    }
+                    this.RaisePropertyChanged("Paises");
+                }
+            }
+        }
+        
+        private EntityRef<Paises> _paises;
+        
+        private bool FilterPaises(Paises entity) {
+            return (entity.codigoPais == this.codigoPais);
+        }
+        
+        [Association("Pessoa_PagamentoExcursao", "idPessoa", "idPessoa")]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public EntityCollection<PagamentoExcursao> PagamentoExcursao {
+            get {
+                if ((this._pagamentoExcursao == null)) {
+                    this._pagamentoExcursao = new EntityCollection<PagamentoExcursao>(this, "PagamentoExcursao", this.FilterPagamentoExcursao, this.AttachPagamentoExcursao, this.DetachPagamentoExcursao);
+                }
+                return this._pagamentoExcursao;
+            }
+        }
+        
+        private EntityCollection<PagamentoExcursao> _pagamentoExcursao;
+        
+        private void AttachPagamentoExcursao(PagamentoExcursao entity) {
+            entity.Pessoa = this;
+        }
+        
+        private void DetachPagamentoExcursao(PagamentoExcursao entity) {
+            entity.Pessoa = null;
+        }
+        
+        private bool FilterPagamentoExcursao(PagamentoExcursao entity) {
+            return (entity.idPessoa == this.idPessoa);
+        }
+        
+        [Association("TipoIE_Pessoa", "idTipoIE", "idTipoIE", IsForeignKey=true)]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public TipoIE TipoIE {
+            get {
+                if ((this._tipoIE == null)) {
+                    this._tipoIE = new EntityRef<TipoIE>(this, "TipoIE", this.FilterTipoIE);
+                }
+                return this._tipoIE.Entity;
+            }
+            set {
+                TipoIE previous = this.TipoIE;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoIE", value);
+                    if ((previous != null)) {
+                        this._tipoIE.Entity = null;
+                        previous.Pessoa.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoIE = value.idTipoIE;
+                    }
+                    else {
+                        this.idTipoIE = default(Nullable<int>);
+                    }
+                    this._tipoIE.Entity = value;
+                    if ((value != null)) {
+                        value.Pessoa.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoIE");
+                }
+            }
+        }
+        
+        private EntityRef<TipoIE> _tipoIE;
+        
+        private bool FilterTipoIE(TipoIE entity) {
+            return (entity.idTipoIE == this.idTipoIE);
+        }
+        
+        [Association("RegimeTributario_Pessoa", "codigoRegimeTributario", "codigoRegimeTributario", IsForeignKey=true)]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public RegimeTributario RegimeTributario {
+            get {
+                if ((this._regimeTributario == null)) {
+                    this._regimeTributario = new EntityRef<RegimeTributario>(this, "RegimeTributario", this.FilterRegimeTributario);
+                }
+                return this._regimeTributario.Entity;
+            }
+            set {
+                RegimeTributario previous = this.RegimeTributario;
+                if ((previous != value)) {
+                    this.ValidateProperty("RegimeTributario", value);
+                    if ((previous != null)) {
+                        this._regimeTributario.Entity = null;
+                        previous.Pessoa.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoRegimeTributario = value.codigoRegimeTributario;
+                    }
+                    else {
+                        this.codigoRegimeTributario = default(Nullable<int>);
+                    }
+                    this._regimeTributario.Entity = value;
+                    if ((value != null)) {
+                        value.Pessoa.Add(this);
+                    }
+                    this.RaisePropertyChanged("RegimeTributario");
+                }
+            }
+        }
+        
+        private EntityRef<RegimeTributario> _regimeTributario;
+        
+        private bool FilterRegimeTributario(RegimeTributario entity) {
+            return (entity.codigoRegimeTributario == this.codigoRegimeTributario);
+        }
+        
+        [Association("Pessoa_ClienteExcursao", "idPessoa", "idPessoa")]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public EntityCollection<ClienteExcursao> ClienteExcursao {
+            get {
+                if ((this._clienteExcursao == null)) {
+                    this._clienteExcursao = new EntityCollection<ClienteExcursao>(this, "ClienteExcursao", this.FilterClienteExcursao, this.AttachClienteExcursao, this.DetachClienteExcursao);
+                }
+                return this._clienteExcursao;
+            }
+        }
+        
+        private EntityCollection<ClienteExcursao> _clienteExcursao;
+        
+        private void AttachClienteExcursao(ClienteExcursao entity) {
+            entity.Pessoa = this;
+        }
+        
+        private void DetachClienteExcursao(ClienteExcursao entity) {
+            entity.Pessoa = null;
+        }
+        
+        private bool FilterClienteExcursao(ClienteExcursao entity) {
+            return (entity.idPessoa == this.idPessoa);
+        }
+        
+        [Association("Pessoa_Contas", "idPessoa", "idPessoa")]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        public EntityCollection<Contas> Contas {
+            get {
+                if ((this._contas == null)) {
+                    this._contas = new EntityCollection<Contas>(this, "Contas", this.FilterContas, this.AttachContas, this.DetachContas);
+                }
+                return this._contas;
+            }
+        }
+        
+        private EntityCollection<Contas> _contas;
+        
+        private void AttachContas(Contas entity) {
+            entity.Pessoa = this;
+        }
+        
+        private void DetachContas(Contas entity) {
+            entity.Pessoa = null;
+        }
+        
+        private bool FilterContas(Contas entity) {
+            return (entity.idPessoa == this.idPessoa);
+        }
     }
 }

@@ -326,5 +326,81 @@ namespace DraleRio.Models
         {
             return this._idPessoaFisica;
         }
+        
+        [Association("Sexo_PessoaFisica", "codigoSexo", "codigoSexo", IsForeignKey=true)]
+        [XmlIgnore()]
+        public Sexo Sexo {
+            get {
+                if ((this._sexo == null)) {
+                    this._sexo = new EntityRef<Sexo>(this, "Sexo", this.FilterSexo);
+                }
+                return this._sexo.Entity;
+            }
+            set {
+                Sexo previous = this.Sexo;
+                if ((previous != value)) {
+                    this.ValidateProperty("Sexo", value);
+                    if ((previous != null)) {
+                        this._sexo.Entity = null;
+                        previous.PessoaFisica.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoSexo = value.codigoSexo;
+                    }
+                    else {
+                        this.codigoSexo = default(Nullable<int>);
+                    }
+                    this._sexo.Entity = value;
+                    if ((value != null)) {
+                        value.PessoaFisica.Add(this);
+                    }
+                    this.RaisePropertyChanged("Sexo");
+                }
+            }
+        }
+        
+        private EntityRef<Sexo> _sexo;
+        
+        private bool FilterSexo(Sexo entity) {
+            return (entity.codigoSexo == this.codigoSexo);
+        }
+        
+        [Association("EstadoCivil_PessoaFisica", "codigoEstadoCivil", "codigoEstadoCivil", IsForeignKey=true)]
+        [XmlIgnore()]
+        public EstadoCivil EstadoCivil {
+            get {
+                if ((this._estadoCivil == null)) {
+                    this._estadoCivil = new EntityRef<EstadoCivil>(this, "EstadoCivil", this.FilterEstadoCivil);
+                }
+                return this._estadoCivil.Entity;
+            }
+            set {
+                EstadoCivil previous = this.EstadoCivil;
+                if ((previous != value)) {
+                    this.ValidateProperty("EstadoCivil", value);
+                    if ((previous != null)) {
+                        this._estadoCivil.Entity = null;
+                        previous.PessoaFisica.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoEstadoCivil = value.codigoEstadoCivil;
+                    }
+                    else {
+                        this.codigoEstadoCivil = default(Nullable<int>);
+                    }
+                    this._estadoCivil.Entity = value;
+                    if ((value != null)) {
+                        value.PessoaFisica.Add(this);
+                    }
+                    this.RaisePropertyChanged("EstadoCivil");
+                }
+            }
+        }
+        
+        private EntityRef<EstadoCivil> _estadoCivil;
+        
+        private bool FilterEstadoCivil(EstadoCivil entity) {
+            return (entity.codigoEstadoCivil == this.codigoEstadoCivil);
+        }
     }
 }

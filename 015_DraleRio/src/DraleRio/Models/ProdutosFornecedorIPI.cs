@@ -269,5 +269,43 @@ namespace DraleRio.Models
         {
             return this._idProdutosFornecedorIPI;
         }
+        
+        [Association("SituacaoTributariaIPI_ProdutosFornecedorIPI", "idSituacaoTributariaIPI", "idSituacaoTributariaIPI", IsForeignKey=true)]
+        [XmlIgnore()]
+        public SituacaoTributariaIPI SituacaoTributariaIPI {
+            get {
+                if ((this._situacaoTributariaIPI == null)) {
+                    this._situacaoTributariaIPI = new EntityRef<SituacaoTributariaIPI>(this, "SituacaoTributariaIPI", this.FilterSituacaoTributariaIPI);
+                }
+                return this._situacaoTributariaIPI.Entity;
+            }
+            set {
+                SituacaoTributariaIPI previous = this.SituacaoTributariaIPI;
+                if ((previous != value)) {
+                    this.ValidateProperty("SituacaoTributariaIPI", value);
+                    if ((previous != null)) {
+                        this._situacaoTributariaIPI.Entity = null;
+                        previous.ProdutosFornecedorIPI.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idSituacaoTributariaIPI = value.idSituacaoTributariaIPI;
+                    }
+                    else {
+                        this.idSituacaoTributariaIPI = default(int);
+                    }
+                    this._situacaoTributariaIPI.Entity = value;
+                    if ((value != null)) {
+                        value.ProdutosFornecedorIPI.Add(this);
+                    }
+                    this.RaisePropertyChanged("SituacaoTributariaIPI");
+                }
+            }
+        }
+        
+        private EntityRef<SituacaoTributariaIPI> _situacaoTributariaIPI;
+        
+        private bool FilterSituacaoTributariaIPI(SituacaoTributariaIPI entity) {
+            return (entity.idSituacaoTributariaIPI == this.idSituacaoTributariaIPI);
+        }
     }
 }

@@ -257,6 +257,44 @@ namespace DraleRio.Models
         {
             return this._idProdutosISSQN;
         }
+        
+        [Association("TributacaoISSQN_ProdutosISSQN", "codigoTributacaoISSQN", "codigoTributacaoISSQN", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TributacaoISSQN TributacaoISSQN {
+            get {
+                if ((this._tributacaoISSQN == null)) {
+                    this._tributacaoISSQN = new EntityRef<TributacaoISSQN>(this, "TributacaoISSQN", this.FilterTributacaoISSQN);
+                }
+                return this._tributacaoISSQN.Entity;
+            }
+            set {
+                TributacaoISSQN previous = this.TributacaoISSQN;
+                if ((previous != value)) {
+                    this.ValidateProperty("TributacaoISSQN", value);
+                    if ((previous != null)) {
+                        this._tributacaoISSQN.Entity = null;
+                        previous.ProdutosISSQN.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoTributacaoISSQN = value.codigoTributacaoISSQN;
+                    }
+                    else {
+                        this.codigoTributacaoISSQN = default(string);
+                    }
+                    this._tributacaoISSQN.Entity = value;
+                    if ((value != null)) {
+                        value.ProdutosISSQN.Add(this);
+                    }
+                    this.RaisePropertyChanged("TributacaoISSQN");
+                }
+            }
+        }
+        
+        private EntityRef<TributacaoISSQN> _tributacaoISSQN;
+        
+        private bool FilterTributacaoISSQN(TributacaoISSQN entity) {
+            return (entity.codigoTributacaoISSQN == this.codigoTributacaoISSQN);
+        }
     }
 }
 

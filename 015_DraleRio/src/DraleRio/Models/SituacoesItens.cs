@@ -872,5 +872,30 @@ namespace DraleRio.Models
             // idSituacoesItens are treated as the same entity.
             return this._idSituacoesItens;
         }
+        
+        [Association("SituacoesItens_Excursao", "idSituacoesItens", "idSituacoesItens")]
+        [XmlIgnore()]
+        public EntityCollection<Excursao> Excursao {
+            get {
+                if ((this._excursao == null)) {
+                    this._excursao = new EntityCollection<Excursao>(this, "Excursao", this.FilterExcursao, this.AttachExcursao, this.DetachExcursao);
+                }
+                return this._excursao;
+            }
+        }
+        
+        private EntityCollection<Excursao> _excursao;
+        
+        private void AttachExcursao(Excursao entity) {
+            entity.SituacoesItens = this;
+        }
+        
+        private void DetachExcursao(Excursao entity) {
+            entity.SituacoesItens = null;
+        }
+        
+        private bool FilterExcursao(Excursao entity) {
+            return (entity.idSituacoesItens == this.idSituacoesItens);
+        }
     }
 }

@@ -517,5 +517,43 @@ namespace DraleRio.Models {
             // unsaved UF instances with no key share the same null identity.
             return this._codigoUF;
         }
+        
+        [Association("Paises_UF", "codigoPais", "codigoPais", IsForeignKey=true)]
+        [XmlIgnore()]
+        public Paises Paises {
+            get {
+                if ((this._paises == null)) {
+                    this._paises = new EntityRef<Paises>(this, "Paises", this.FilterPaises);
+                }
+                return this._paises.Entity;
+            }
+            set {
+                Paises previous = this.Paises;
+                if ((previous != value)) {
+                    this.ValidateProperty("Paises", value);
+                    if ((previous != null)) {
+                        this._paises.Entity = null;
+                        previous.UF.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoPais = value.codigoPais;
+                    }
+                    else {
+                        this.codigoPais = default(string);
+                    }
+                    this._paises.Entity = value;
+                    if ((value != null)) {
+                        value.UF.Add(this);
+                    }
+                    this.RaisePropertyChanged("Paises");
+                }
+            }
+        }
+        
+        private EntityRef<Paises> _paises;
+        
+        private bool FilterPaises(Paises entity) {
+            return (entity.codigoPais == this.codigoPais);
+        }
     }
 }

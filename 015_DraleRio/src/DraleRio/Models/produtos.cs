@@ -6211,5 +6211,119 @@ namespace DraleRio.Models
             // and Produtos3 setters can change this value.
             return this._idProdutos;
         }
+        
+        [Association("SituacaoTributariaECF_Produtos", "codigoSituacaoTributariaECF", "codigoSituacaoTributariaECF", IsForeignKey=true)]
+        [XmlIgnore()]
+        public SituacaoTributariaECF SituacaoTributariaECF {
+            get {
+                if ((this._situacaoTributariaECF == null)) {
+                    this._situacaoTributariaECF = new EntityRef<SituacaoTributariaECF>(this, "SituacaoTributariaECF", this.FilterSituacaoTributariaECF);
+                }
+                return this._situacaoTributariaECF.Entity;
+            }
+            set {
+                SituacaoTributariaECF previous = this.SituacaoTributariaECF;
+                if ((previous != value)) {
+                    this.ValidateProperty("SituacaoTributariaECF", value);
+                    if ((previous != null)) {
+                        this._situacaoTributariaECF.Entity = null;
+                        previous.Produtos.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.codigoSituacaoTributariaECF = value.codigoSituacaoTributariaECF;
+                    }
+                    else {
+                        this.codigoSituacaoTributariaECF = default(string);
+                    }
+                    this._situacaoTributariaECF.Entity = value;
+                    if ((value != null)) {
+                        value.Produtos.Add(this);
+                    }
+                    this.RaisePropertyChanged("SituacaoTributariaECF");
+                }
+            }
+        }
+        
+        private EntityRef<SituacaoTributariaECF> _situacaoTributariaECF;
+        
+        private bool FilterSituacaoTributariaECF(SituacaoTributariaECF entity) {
+            return (entity.codigoSituacaoTributariaECF == this.codigoSituacaoTributariaECF);
+        }
+        
+        [Association("TipoProduto_Produtos", "idTipoProduto", "idTipoProduto", IsForeignKey=true)]
+        [XmlIgnore()]
+        public TipoProduto TipoProduto {
+            get {
+                if ((this._tipoProduto == null)) {
+                    this._tipoProduto = new EntityRef<TipoProduto>(this, "TipoProduto", this.FilterTipoProduto);
+                }
+                return this._tipoProduto.Entity;
+            }
+            set {
+                TipoProduto previous = this.TipoProduto;
+                if ((previous != value)) {
+                    this.ValidateProperty("TipoProduto", value);
+                    if ((previous != null)) {
+                        this._tipoProduto.Entity = null;
+                        previous.Produtos.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idTipoProduto = value.idTipoProduto;
+                    }
+                    else {
+                        this.idTipoProduto = default(int);
+                    }
+                    this._tipoProduto.Entity = value;
+                    if ((value != null)) {
+                        value.Produtos.Add(this);
+                    }
+                    this.RaisePropertyChanged("TipoProduto");
+                }
+            }
+        }
+        
+        private EntityRef<TipoProduto> _tipoProduto;
+        
+        private bool FilterTipoProduto(TipoProduto entity) {
+            return (entity.idTipoProduto == this.idTipoProduto);
+        }
+        
+        [Association("FinalidadeProdutos_Produtos", "idFinalidadeProdutos", "idFinalidadeProdutos", IsForeignKey=true)]
+        [XmlIgnore()]
+        public FinalidadeProdutos FinalidadeProdutos {
+            get {
+                if ((this._finalidadeProdutos == null)) {
+                    this._finalidadeProdutos = new EntityRef<FinalidadeProdutos>(this, "FinalidadeProdutos", this.FilterFinalidadeProdutos);
+                }
+                return this._finalidadeProdutos.Entity;
+            }
+            set {
+                FinalidadeProdutos previous = this.FinalidadeProdutos;
+                if ((previous != value)) {
+                    this.ValidateProperty("FinalidadeProdutos", value);
+                    if ((previous != null)) {
+                        this._finalidadeProdutos.Entity = null;
+                        previous.Produtos.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.idFinalidadeProdutos = value.idFinalidadeProdutos;
+                    }
+                    else {
+                        this.idFinalidadeProdutos = default(int);
+                    }
+                    this._finalidadeProdutos.Entity = value;
+                    if ((value != null)) {
+                        value.Produtos.Add(this);
+                    }
+                    this.RaisePropertyChanged("FinalidadeProdutos");
+                }
+            }
+        }
+        
+        private EntityRef<FinalidadeProdutos> _finalidadeProdutos;
+        
+        private bool FilterFinalidadeProdutos(FinalidadeProdutos entity) {
+            return (entity.idFinalidadeProdutos == this.idFinalidadeProdutos);
+        }
     }
 }

@@ -3,10 +3,7 @@ namespace TallaTro.ClubModels
     using System;
     using System.ServiceModel.DomainServices.Client;
     using System.Windows;
-    using System.Windows.Controls;
-    using System.Windows.Ink;
     using System.Windows.Input;
-    using System.Windows.Media.Animation;
     using System.Runtime.Serialization;
     using System.ComponentModel.DataAnnotations;
 

@@ -5,9 +5,6 @@ namespace ZenviRix.Services {
     using System.ServiceModel.DomainServices.Client;
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
     using System.ServiceModel.Web;
-    using System.Windows.Controls;
-    using System.Windows.Ink;
-    using System.Windows.Media.Animation;
     using DraleRio.MyModels;
     using ZenviRix;
 
@@ -59,7 +56,7 @@ namespace ZenviRix.Services {
                 // The address is appended to the stored value as is. A stored value ending in a
                 // slash would therefore produce a double slash in the path.
                 channelFactory.Endpoint.Address = new EndpointAddress(
-                            new Uri(AcessoDados.ObjMem.endServLocal + "/ClientBin/ZenviRix-Services-ClubService.svc/binary")
+                            new Uri(AcessoDados.ObjMem.endServLocal + "/ClientBin/ZenviRix-Services-CepService.svc/binary")
                             );
             }
         }

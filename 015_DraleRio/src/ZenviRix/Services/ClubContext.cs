@@ -9,8 +9,6 @@ using System.ServiceModel.DomainServices;
 using System.ServiceModel.DomainServices.Client;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Data;
 using System.Reflection;
 using System.ServiceModel.Web;
 using System.ServiceModel.Channels;

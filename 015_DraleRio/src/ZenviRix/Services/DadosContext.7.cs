@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ServiceModel.DomainServices.Client;
-using System.Windows.Controls;
-using System.Windows.Ink;
 using DraleRio.Models;
 using DraleRio.MyModels;
 

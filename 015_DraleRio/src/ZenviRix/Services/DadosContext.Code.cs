@@ -14,29 +14,7 @@ namespace ZenviRix.Services
 		/// </summary>
 		public static double tempoLimite = 500;
 
-        /// <summary>
-        /// Gets an <see cref="EntitySet{TEntity}"/> of <see cref="Produtos"/> entities that have been loaded by this <see cref="DadosContext"/> instance.
-        /// </summary>
-        public EntitySet<DraleRio.Models.Produtos> Produtos
-        {
-            get
-            {
-                // The set lives in the context's EntityContainer, so every load into this context
-                // merges into the same collection. It is not a fresh list per query.
-                return this.EntityContainer.GetEntitySet<DraleRio.Models.Produtos>();
-            }
-        }
         
-        /// <summary>
-        /// Gets an <see cref="EntitySet{TEntity}"/> of <see cref="Funcionarios"/> entities that have been loaded by this <see cref="DadosContext"/> instance.
-        /// </summary>
-        public EntitySet<DraleRio.Models.Funcionarios> Funcionarios
-        {
-            get
-            {
-                return this.EntityContainer.GetEntitySet<DraleRio.Models.Funcionarios>();
-            }
-        }
         
         /// <summary>
         /// Gets an <see cref="EntitySet{TEntity}"/> of <see cref="MaloteMovimentos"/> entities that have been loaded by this <see cref="DadosContext"/> instance.

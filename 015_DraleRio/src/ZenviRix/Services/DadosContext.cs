@@ -13,12 +13,6 @@ namespace ZenviRix.Services
     public sealed partial class DadosContext : global::System.ServiceModel.DomainServices.Client.DomainContext
     {
         
-        /// <summary>
-        /// Timeout in seconds that every new DadosContext applies to its channel in OnCreated. It
-        /// is static and read only at construction, so changing it affects only contexts created
-        /// afterwards. Left at its default of 0, the timeouts become TimeSpan.Zero.
-        /// </summary>
-        public static double tempoLimite;
 
 
         /// <summary>
@@ -206,16 +200,6 @@ namespace ZenviRix.Services
             get
             {
                 return this.EntityContainer.GetEntitySet<DraleRio.MyModels.ListaDado>();
-            }
-        }
-        /// <summary>
-        /// Gets the <see cref="EntitySet{T}"/> of <see cref="Produtos"/> entities that have been loaded into this <see cref="DomainContext"/>.
-        /// </summary>
-        public EntitySet<DraleRio.Models.Produtos> Produtos
-        {
-            get
-            {
-                return this.EntityContainer.GetEntitySet<DraleRio.Models.Produtos>();
             }
         }
         /// <summary>

@@ -1,0 +1,209 @@
+// Substituto do System.IO.IsolatedStorage.IsolatedStorageSettings do Silverlight 5: um dicionário de configurações da
+// aplicação guardado por Save num arquivo da pasta do usuário (SISTEMA_ARMAZENAMENTO_LOCAL, ou
+// <dados locais do usuário>/Sistema/IsolatedStorageSettings.xml); cada valor é gravado com o seu tipo pelo
+// DataContractSerializer e lido de volta na primeira consulta.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Xml;
+using System.Xml.Linq;
+
+namespace System.IO.IsolatedStorage
+{
+    public sealed class IsolatedStorageSettings : IDictionary<string, object>, IDictionary
+    {
+        private static IsolatedStorageSettings aplicacao;
+        private static IsolatedStorageSettings site;
+        private readonly string arquivo;
+        private readonly Dictionary<string, object> valores = new Dictionary<string, object>();
+
+        private IsolatedStorageSettings(string arquivo)
+        {
+            this.arquivo = arquivo;
+            this.Carrega();
+        }
+
+        public static IsolatedStorageSettings ApplicationSettings
+        {
+            get
+            {
+                if (aplicacao == null)
+                {
+                    aplicacao = new IsolatedStorageSettings(Caminho("IsolatedStorageSettings.xml"));
+                }
+                return aplicacao;
+            }
+        }
+
+        public static IsolatedStorageSettings SiteSettings
+        {
+            get
+            {
+                if (site == null)
+                {
+                    site = new IsolatedStorageSettings(Caminho("IsolatedStorageSiteSettings.xml"));
+                }
+                return site;
+            }
+        }
+
+        private static string Caminho(string nome)
+        {
+            string pasta = Environment.GetEnvironmentVariable("SISTEMA_ARMAZENAMENTO_LOCAL");
+            if (string.IsNullOrEmpty(pasta))
+            {
+                pasta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Sistema");
+            }
+            return Path.Combine(pasta, nome);
+        }
+
+        private void Carrega()
+        {
+            if (!File.Exists(this.arquivo))
+            {
+                return;
+            }
+            try
+            {
+                foreach (XElement item in XDocument.Load(this.arquivo).Root.Elements("item"))
+                {
+                    Type tipo = Type.GetType((string)item.Attribute("tipo"), false);
+                    XElement conteudo = item.Elements().FirstOrDefault();
+                    if (tipo == null || conteudo == null)
+                    {
+                        continue;
+                    }
+                    try
+                    {
+                        using (XmlReader leitor = conteudo.CreateReader())
+                        {
+                            this.valores[(string)item.Attribute("chave")] = new DataContractSerializer(tipo).ReadObject(leitor);
+                        }
+                    }
+                    catch (SerializationException)
+                    {
+                    }
+                }
+            }
+            catch (XmlException)
+            {
+            }
+        }
+
+        public void Save()
+        {
+            var raiz = new XElement("configuracoes");
+            foreach (var par in this.valores)
+            {
+                if (par.Value == null)
+                {
+                    continue;
+                }
+                Type tipo = par.Value.GetType();
+                var doc = new XDocument();
+                using (XmlWriter escritor = doc.CreateWriter())
+                {
+                    new DataContractSerializer(tipo).WriteObject(escritor, par.Value);
+                }
+                raiz.Add(new XElement("item", new XAttribute("chave", par.Key), new XAttribute("tipo", tipo.AssemblyQualifiedName), doc.Root));
+            }
+            Directory.CreateDirectory(Path.GetDirectoryName(this.arquivo));
+            new XDocument(raiz).Save(this.arquivo);
+        }
+
+        public object this[string key]
+        {
+            get
+            {
+                object valor;
+                if (!this.valores.TryGetValue(key, out valor))
+                {
+                    throw new KeyNotFoundException("A chave '" + key + "' não existe nas configurações.");
+                }
+                return valor;
+            }
+            set { this.valores[key] = value; }
+        }
+
+        public int Count { get { return this.valores.Count; } }
+
+        public ICollection Keys { get { return this.valores.Keys; } }
+
+        public ICollection Values { get { return this.valores.Values; } }
+
+        public bool Contains(string key)
+        {
+            return this.valores.ContainsKey(key);
+        }
+
+        public void Add(string key, object value)
+        {
+            this.valores.Add(key, value);
+        }
+
+        public bool Remove(string key)
+        {
+            return this.valores.Remove(key);
+        }
+
+        public void Clear()
+        {
+            this.valores.Clear();
+        }
+
+        public bool TryGetValue<T>(string key, out T value)
+        {
+            object valor;
+            if (this.valores.TryGetValue(key, out valor) && valor is T)
+            {
+                value = (T)valor;
+                return true;
+            }
+            value = default(T);
+            return false;
+        }
+
+        bool IDictionary<string, object>.ContainsKey(string key) { return this.Contains(key); }
+
+        bool IDictionary<string, object>.TryGetValue(string key, out object value) { return this.valores.TryGetValue(key, out value); }
+
+        ICollection<string> IDictionary<string, object>.Keys { get { return this.valores.Keys; } }
+
+        ICollection<object> IDictionary<string, object>.Values { get { return this.valores.Values; } }
+
+        void ICollection<KeyValuePair<string, object>>.Add(KeyValuePair<string, object> item) { this.Add(item.Key, item.Value); }
+
+        bool ICollection<KeyValuePair<string, object>>.Contains(KeyValuePair<string, object> item) { return ((ICollection<KeyValuePair<string, object>>)this.valores).Contains(item); }
+
+        void ICollection<KeyValuePair<string, object>>.CopyTo(KeyValuePair<string, object>[] array, int arrayIndex) { ((ICollection<KeyValuePair<string, object>>)this.valores).CopyTo(array, arrayIndex); }
+
+        bool ICollection<KeyValuePair<string, object>>.Remove(KeyValuePair<string, object> item) { return ((ICollection<KeyValuePair<string, object>>)this.valores).Remove(item); }
+
+        bool ICollection<KeyValuePair<string, object>>.IsReadOnly { get { return false; } }
+
+        object IDictionary.this[object key] { get { return this[(string)key]; } set { this[(string)key] = value; } }
+
+        bool IDictionary.Contains(object key) { return key is string && this.Contains((string)key); }
+
+        void IDictionary.Add(object key, object value) { this.Add((string)key, value); }
+
+        void IDictionary.Remove(object key) { this.Remove((string)key); }
+
+        IDictionaryEnumerator IDictionary.GetEnumerator() { return this.valores.GetEnumerator(); }
+
+        bool IDictionary.IsFixedSize { get { return false; } }
+
+        bool IDictionary.IsReadOnly { get { return false; } }
+
+        void ICollection.CopyTo(Array array, int index) { ((ICollection)this.valores).CopyTo(array, index); }
+
+        bool ICollection.IsSynchronized { get { return false; } }
+
+        object ICollection.SyncRoot { get { return this.valores; } }
+
+        public IEnumerator<KeyValuePair<string, object>> GetEnumerator() { return this.valores.GetEnumerator(); }
+
+        IEnumerator IEnumerable.GetEnumerator() { return this.GetEnumerator(); }
+    }
+}
