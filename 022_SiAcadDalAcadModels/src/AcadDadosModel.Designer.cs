@@ -1,5 +1,7 @@
 using System;
 
+[assembly: global::System.Data.Objects.DataClasses.EdmSchemaAttribute()]
+
 namespace SiAcadDal.AcadModels
 {
     #region Entidades

@@ -18,7 +18,7 @@ namespace DraleRio.Models
 [Serializable()]
 [DataContract(IsReference=true)]
 [global::System.ComponentModel.DataAnnotations.MetadataTypeAttribute(typeof(DAV.DAVMetadata))]
-public class DAV : global::System.Data.Objects.DataClasses.EntityObject
+public partial class DAV : global::System.Data.Objects.DataClasses.EntityObject
 {
     #region Factory Method
     /// <summary>

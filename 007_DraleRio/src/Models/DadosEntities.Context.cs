@@ -308,6 +308,17 @@ namespace DraleRio.Models
         private ObjectSet<TipoDuplicata> _TipoDuplicata;
         private ObjectSet<AcessoCuponsAju> _AcessoCuponsAju;
         private ObjectSet<CreditosPessoa> _CreditosPessoa;
+        private ObjectSet<Cte> _Cte;
+        private ObjectSet<GarantiasProd> _GarantiasProd;
+        private ObjectSet<Menu> _Menu;
+        private ObjectSet<Motoristas> _Motoristas;
+        private ObjectSet<PagamentosCartaoToken> _PagamentosCartaoToken;
+        private ObjectSet<PedidosApp> _PedidosApp;
+        private ObjectSet<PessoaCartaoTokens> _PessoaCartaoTokens;
+        private ObjectSet<PessoaDispositivos> _PessoaDispositivos;
+        private ObjectSet<PessoaHistMudanca> _PessoaHistMudanca;
+        private ObjectSet<PessoasOrdemServico> _PessoasOrdemServico;
+        private ObjectSet<RelatResumo> _RelatResumo;
     
         /// <summary>
         /// Reads the connection named "DadosEntities" from the application's configuration file,
@@ -3863,6 +3874,138 @@ namespace DraleRio.Models
                     this._CreditosPessoa = base.CreateObjectSet<CreditosPessoa>("CreditosPessoa");
                 }
                 return this._CreditosPessoa;
+            }
+        }
+
+        public ObjectSet<Cte> Cte
+        {
+            get
+            {
+                if ((this._Cte == null))
+                {
+                    this._Cte = base.CreateObjectSet<Cte>("Cte");
+                }
+                return this._Cte;
+            }
+        }
+
+        public ObjectSet<GarantiasProd> GarantiasProd
+        {
+            get
+            {
+                if ((this._GarantiasProd == null))
+                {
+                    this._GarantiasProd = base.CreateObjectSet<GarantiasProd>("GarantiasProd");
+                }
+                return this._GarantiasProd;
+            }
+        }
+
+        public ObjectSet<Menu> Menu
+        {
+            get
+            {
+                if ((this._Menu == null))
+                {
+                    this._Menu = base.CreateObjectSet<Menu>("Menu");
+                }
+                return this._Menu;
+            }
+        }
+
+        public ObjectSet<Motoristas> Motoristas
+        {
+            get
+            {
+                if ((this._Motoristas == null))
+                {
+                    this._Motoristas = base.CreateObjectSet<Motoristas>("Motoristas");
+                }
+                return this._Motoristas;
+            }
+        }
+
+        public ObjectSet<PagamentosCartaoToken> PagamentosCartaoToken
+        {
+            get
+            {
+                if ((this._PagamentosCartaoToken == null))
+                {
+                    this._PagamentosCartaoToken = base.CreateObjectSet<PagamentosCartaoToken>("PagamentosCartaoToken");
+                }
+                return this._PagamentosCartaoToken;
+            }
+        }
+
+        public ObjectSet<PedidosApp> PedidosApp
+        {
+            get
+            {
+                if ((this._PedidosApp == null))
+                {
+                    this._PedidosApp = base.CreateObjectSet<PedidosApp>("PedidosApp");
+                }
+                return this._PedidosApp;
+            }
+        }
+
+        public ObjectSet<PessoaCartaoTokens> PessoaCartaoTokens
+        {
+            get
+            {
+                if ((this._PessoaCartaoTokens == null))
+                {
+                    this._PessoaCartaoTokens = base.CreateObjectSet<PessoaCartaoTokens>("PessoaCartaoTokens");
+                }
+                return this._PessoaCartaoTokens;
+            }
+        }
+
+        public ObjectSet<PessoaDispositivos> PessoaDispositivos
+        {
+            get
+            {
+                if ((this._PessoaDispositivos == null))
+                {
+                    this._PessoaDispositivos = base.CreateObjectSet<PessoaDispositivos>("PessoaDispositivos");
+                }
+                return this._PessoaDispositivos;
+            }
+        }
+
+        public ObjectSet<PessoaHistMudanca> PessoaHistMudanca
+        {
+            get
+            {
+                if ((this._PessoaHistMudanca == null))
+                {
+                    this._PessoaHistMudanca = base.CreateObjectSet<PessoaHistMudanca>("PessoaHistMudanca");
+                }
+                return this._PessoaHistMudanca;
+            }
+        }
+
+        public ObjectSet<PessoasOrdemServico> PessoasOrdemServico
+        {
+            get
+            {
+                if ((this._PessoasOrdemServico == null))
+                {
+                    this._PessoasOrdemServico = base.CreateObjectSet<PessoasOrdemServico>("PessoasOrdemServico");
+                }
+                return this._PessoasOrdemServico;
+            }
+        }
+
+        public ObjectSet<RelatResumo> RelatResumo
+        {
+            get
+            {
+                if ((this._RelatResumo == null))
+                {
+                    this._RelatResumo = base.CreateObjectSet<RelatResumo>("RelatResumo");
+                }
+                return this._RelatResumo;
             }
         }
 

@@ -16,7 +16,7 @@ namespace DraleRio.Models
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     [MetadataTypeAttribute(typeof(DuplicatasNFE.DuplicatasNFEMetadata))]
-    public class DuplicatasNFE : EntityObject
+    public partial class DuplicatasNFE : EntityObject
     {
         #region Factory Method
 

@@ -7,7 +7,7 @@ namespace DraleRio.Models{
   [global::System.Serializable()]
   [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="DadosModel", Name="ItensNFE")]
   [global::System.ComponentModel.DataAnnotations.MetadataTypeAttribute(typeof(ItensNFE.ItensNFEMetadata))]
-  public class ItensNFE : global::System.Data.Objects.DataClasses.EntityObject {
+  public partial class ItensNFE : global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// Buddy class that WCF RIA Services reads through the MetadataTypeAttribute on ItensNFE. Its
     /// members are matched to the entity's by name and are never read or written at run time. If a

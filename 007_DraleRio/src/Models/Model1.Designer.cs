@@ -787,7 +787,7 @@ namespace DraleRio.Models
     [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="DadosModel", Name="Marcas")]
     [DataContract(IsReference=true)]
     [MetadataType(typeof(Marcas.MarcasMetadata))]
-    public class Marcas : EntityObject
+    public partial class Marcas : EntityObject
     {
         #region Factory Method
         

@@ -11,7 +11,7 @@ namespace DraleRio.Models
     [global::System.ComponentModel.DataAnnotations.MetadataTypeAttribute(typeof(NFE.NFEMetadata))]
     [global::System.Serializable()]
     [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="DadosModel", Name="NFE")]
-    public class NFE : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class NFE : global::System.Data.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         

@@ -15,7 +15,7 @@ namespace DraleRio.Models
     [EdmEntityTypeAttribute(NamespaceName="DadosModel", Name="OrdemServico")]
     [DataContractAttribute(IsReference=true)]
     [MetadataTypeAttribute(typeof(OrdemServico.OrdemServicoMetadata))]
-    public class OrdemServico : EntityObject
+    public partial class OrdemServico : EntityObject
     {
         #region Factory Method
         /// <summary>

@@ -16,7 +16,7 @@ namespace DraleRio.Models {
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     [MetadataTypeAttribute(typeof(Pessoa.PessoaMetadata))]
-    public class Pessoa : EntityObject {
+    public partial class Pessoa : EntityObject {
         #region Factory Method
         /// <summary>
         /// Create a new Pessoa object.

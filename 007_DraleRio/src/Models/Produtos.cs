@@ -17,7 +17,7 @@ namespace DraleRio.Models
     [EdmEntityType(NamespaceName = "DadosModel", Name = "Produtos")]
     [DataContract(IsReference = true)]
     [MetadataType(typeof(ProdutosMetadata))]
-    public class Produtos : EntityObject
+    public partial class Produtos : EntityObject
     {
         /// <summary>
         /// Backing fields for the mapped scalar properties. A nullable CLR type (int?, decimal?,

@@ -2,7 +2,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.Objects.DataClasses;
 using System.ServiceModel.DomainServices.Server;
 using System.Xml.Serialization;
-using SiLibUtil;
 namespace DraleRio.Models
 {
     // The MetadataTypeAttribute identifies ServicosOSMetadata as the class

@@ -12,7 +12,7 @@ namespace DraleRio.Models
     [DataContract(IsReference=true)]
     [Serializable()]
     [EdmEntityTypeAttribute(NamespaceName="DadosModel", Name="WhatsAppUser")]
-    public class WhatsAppUser : EntityObject
+    public partial class WhatsAppUser : EntityObject
     {
         /// <summary>
         /// Builds a detached entity with the key and every non-nullable flag set. The nullable

@@ -50,5 +50,7 @@ namespace DraleRio.MyModels
         public bool importada { get; set; }
         public bool cupomFiscal { get; set; }
 
+        public string codigoCFOPs { get; set; }
+        public string valorCFOPs { get; set; }
     }
 }

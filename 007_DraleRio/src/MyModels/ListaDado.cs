@@ -52,5 +52,14 @@ namespace DraleRio.MyModels
         public string listaDescricao { get; set; }
         public string listaDescricaoValor { get; set; }
         public DateTime data { get; set; }
+        public decimal Info5 { get; set; }
+        public decimal Info6 { get; set; }
+        public decimal Info7 { get; set; }
+        public decimal Info8 { get; set; }
+        public decimal TotalContaClienteCred { get; set; }
+        public decimal TotalContaClienteDeb { get; set; }
+        public long idLong { get; set; }
+        public string listaDescricao2 { get; set; }
+        public string listaDescricaoValor2 { get; set; }
     }
 }

@@ -44,5 +44,7 @@ namespace DraleRio.MyModels
         /// Total bought including incoming transfers.
         /// </summary>
         public decimal totalCompraTransf { get; set; }
+        public string categ { get; set; }
+        public string dept { get; set; }
     }
 }

@@ -78,5 +78,7 @@ namespace DraleRio.MyModels
         /// Average ticket, for example 1000 sold over 20 sales gives 50.
         /// </summary>
         public decimal ticketMedio { get; set; }
+        public int IdGrupoPessoa { get; set; }
+        public int idPessoa { get; set; }
     }
 }

@@ -24,5 +24,6 @@ namespace DraleRio.MyModels
         public decimal total { get; set; }
         public decimal icms { get; set; }
         public decimal icmsST { get; set; }
+        public System.DateTime dataRef { get; set; }
     }
 }
