@@ -103,5 +103,15 @@ namespace System.ServiceModel.DomainServices.Client
         {
             return new EntityQuery<TEntity>(source, Queryable.Take(Base(source), count));
         }
+
+        /// <summary>Como no cliente RIA, só a projeção da própria entidade (from c in consulta select c) é aceita.</summary>
+        public static EntityQuery<TEntity> Select<TEntity>(this EntityQuery<TEntity> source, Expression<Func<TEntity, TEntity>> selector) where TEntity : Entity
+        {
+            if (!(selector.Body is ParameterExpression))
+            {
+                throw new NotSupportedException("Projeções não são suportadas em consultas de entidades.");
+            }
+            return source;
+        }
     }
 }

@@ -238,6 +238,21 @@ namespace FentaNia.Abas
             CreateAba(controle, cabecalho, "");
         }
         /// <summary>
+        /// Como a aba se comporta: DefinidoPelaClasse deixa ao próprio controle (fechar, exclusividade).
+        /// </summary>
+        public enum TipoAba
+        {
+            DefinidoPelaClasse
+        }
+        /// <summary>
+        /// Cria uma nova aba parcial, sem imagem, do tipo pedido.
+        /// </summary>
+        public void NovaAba(string titulo, object controle, TipoAba tipoAba)
+        {
+            CabTabDado cabecalho = new CabTabDado() { Titulo = titulo };
+            CreateAba(controle, cabecalho, "");
+        }
+        /// <summary>
         /// Cria uma nova aba parcial, com imagem.
         /// </summary>
         public void NovaAba(string titulo, string caminhoImagem, object controle, int idTela = 0)

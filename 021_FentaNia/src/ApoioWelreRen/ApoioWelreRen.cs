@@ -4,7 +4,6 @@ using DraleRio.MyModels;
 using ZenviRix.Services;
 using FentaNia.Dicionarios;
 using FentaNia.Erros;
-using SiUtil.Superclass;
 using FentaNia.Update;
 using System;
 using System.Collections.Generic;

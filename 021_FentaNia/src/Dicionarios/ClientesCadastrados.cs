@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
-using DraleRio.Util;
 using System.Windows;
 using ZenviRix.Services;
 using System.ServiceModel.DomainServices.Client;

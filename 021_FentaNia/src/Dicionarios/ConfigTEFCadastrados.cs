@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
-using DraleRio.Util;
 using System.Windows;
 using ZenviRix.Services;
 using System.ServiceModel.DomainServices.Client;
@@ -89,8 +88,8 @@ namespace FentaNia.Dicionarios {
         }
 
         /// <summary>
-        /// Clears the resource entry, the context's ConfigTefs and the stored "listaConfigTef". The
-        /// in-memory list is left untouched. Always returns true.
+        /// Clears the resource entry and the context's ConfigTefs, and stores the in-memory list
+        /// under "listaConfigTef", the key GetTodasConfigTEF reads. Always returns true.
         /// </summary>
         public bool SetTodasConfigTef() {
 
@@ -104,6 +103,7 @@ namespace FentaNia.Dicionarios {
             if (IsolatedStorageSettings.ApplicationSettings.Contains("listaConfigTef")) {
                 IsolatedStorageSettings.ApplicationSettings.Remove("listaConfigTef");
             }
+            IsolatedStorageSettings.ApplicationSettings["listaConfigTef"] = this.ListaTodasConfigTef;
 
             return true;
         }

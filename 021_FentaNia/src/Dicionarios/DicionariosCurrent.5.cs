@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 
 using System.Windows;
 using DraleRio;
-using DraleRio.AppModels;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
 using FentaNia.Abas;
@@ -16,12 +15,9 @@ using AcessoDados;
 using System.Windows.Media.Imaging;
 using System.Collections.ObjectModel;
 using GartaLix.Helpers;
-using FentaNia.Abas.ListasdeControls.Usuarios;
 using System.Collections.Generic;
 using FentaNia.Helpers;
 using System.Runtime.InteropServices.Automation;
-using FentaNia.Abas.ListasdeControls.ParametrosEmpresa;
-
 namespace FentaNia.Dicionarios
 {
     #region DICIONARIOS DO SISTEMA
@@ -307,7 +303,7 @@ namespace FentaNia.Dicionarios
             if (paramPadrao == null)
             {
                 ParametrosGeraisCadastrados paramsGeraisCadastradas = new ParametrosGeraisCadastrados();
-                ParametrosGerais paramGeral = paramsGeraisCadastradas.ListaTodosParametrosGerais.FirstOrDefault(aa => aa.indPadraoImposto);
+                ParametrosGerais paramGeral = paramsGeraisCadastradas.ListaTodosParametrosGerais.FirstOrDefault(aa => aa.padrao);
                 if (paramGeral != null)
                 {
                     paramPadrao = paramGeral;
@@ -348,7 +344,7 @@ namespace FentaNia.Dicionarios
             {
                 listaCopia.Add((ParametrosGerais)param);
             }
-            ParametrosGerais paramPadrao = listaCopia.FirstOrDefault(param => param.indPadraoImposto);
+            ParametrosGerais paramPadrao = listaCopia.FirstOrDefault(param => param.padrao);
             if (paramPadrao != null)
             {
                 AcessoDados.ObjMem.enderecoSisLocal = paramPadrao.enderecoSisLocal != null ? paramPadrao.enderecoSisLocal : "";
@@ -604,7 +600,7 @@ namespace FentaNia.Dicionarios
         }
         public static bool SetPontoVendaCurrentByOperador()
         {
-            Funcionarios usuarioOperador = GetUsuarioCurrent();
+            DraleRio.MyModels.Usuario usuarioOperador = GetUsuarioCurrent();
 
             PontosDeVendaCadastrados pdvCad = new PontosDeVendaCadastrados(true);
             PontoVenda pdv = null;
@@ -614,9 +610,8 @@ namespace FentaNia.Dicionarios
                 // to the operator.
                 GerenciaAbas.ObtemGerenciaAbas().FecharTodasAbasMesmo();
 
-                // The first terminal whose salesperson id matches the operator's employee id is
-                // used.
-                pdv = pdvCad.ListaTodosPontoVenda.FirstOrDefault(pp => pp.idVendedor == usuarioOperador.idFuncionario);
+                // The first terminal whose operator is this user is used.
+                pdv = pdvCad.ListaTodosPontoVenda.FirstOrDefault(pp => pp.usuarioOperador == usuarioOperador.Nome);
 
                 // RECARREGA COM INFORMAÇÕES DO DIRETORIO DO PDV DO USUARIO
                 if (pdv != null)

@@ -8,38 +8,15 @@ using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
 using AcessoDados;
 using System.Collections;
-using System.Windows.Controls.Primitives;
 using System.Windows.Browser;
-using System.Windows.Media.Animation;
 using System.Net.NetworkInformation;
-using FentaNia.UIHelpers;
 using FentaNia.Erros;
-using FentaNia.DalAuxiliar;
-using FentaNia.Wait;
 using System.Xml.Linq;
 using ImageTools;
-using ImageTools.IO;
 using ImageTools.IO.Png;
-using BCD = System.Windows.Controls.BarcodeWriter;
-using BarcodeLib;
-using FentaNia.Util;
-using FentaNia.PDV.Controles;
 using FentaNia.Helpers;
-using Helpers.CTe;
-using Utils.Properties;
-using ProjetoBackup;
-using FentaNia.PDV;
 using System.Net.Http;
-using FentaNia.Download;
-using UtilsMenusGarcom;
-using System.Windows.Ink;
 using GartaLix.Helpers;
-using Sellalor.Mobile_Android.Data.Models.Request;
-using FentaNia.DicionariosInterfaces;
-using FentaNia.Helpers.DownloadNFe;
-using FentaNia.DicionariosImplementacao.PublicaNFeBroker;
-using FentaNia.DicionariosImplementacao.PublicaXML;
-
 namespace FentaNia.Dicionarios
 {
     public partial class DicionariosCurrent

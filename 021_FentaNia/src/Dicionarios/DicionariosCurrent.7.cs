@@ -1,12 +1,9 @@
 using DraleRio.Models;
-using SiUtil.DAO;
 using FentaNia.Helpers;
-using SiUtil.Sincronizador;
 using GartaLix.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Resources;
 using System.Windows;
 using System.IO;
 using System.Xml.Linq;

@@ -9,8 +9,6 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Browser;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using ZenviRix.Services;
 using DraleRio.MyModels;
 using System.Xml.Linq;
@@ -75,8 +73,8 @@ namespace FentaNia.Dicionarios
             if (pdv != null && pdv.usarSQLite)
             {
                 FentaNia.Helpers.UtilSQLiteDic.FinalizaCupomFiscalVendaCurrent(caminho, cupomFiscal);
-                if (App.Current.Resources.Contains(identVendaCurrent))
-                    App.Current.Resources.Remove(identVendaCurrent);
+                if (Application.Current.Resources.Contains(identVendaCurrent))
+                    Application.Current.Resources.Remove(identVendaCurrent);
                 return true;
             }
             else { 
@@ -131,8 +129,8 @@ namespace FentaNia.Dicionarios
 
             // Dropping the cached sale makes the next read start a new sale instead of reusing the
             // finished one.
-            if (App.Current.Resources.Contains(identVendaCurrent))
-                App.Current.Resources.Remove(identVendaCurrent);
+            if (Application.Current.Resources.Contains(identVendaCurrent))
+                Application.Current.Resources.Remove(identVendaCurrent);
             return true;
             }
         }
@@ -158,9 +156,9 @@ namespace FentaNia.Dicionarios
 
             ECF retorno = null;
             // verificar se no App.Resources existe o parametro
-            if (App.Current.Resources.Contains(valAux))
+            if (Application.Current.Resources.Contains(valAux))
             {
-                retorno = (ECF)App.Current.Resources[valAux];
+                retorno = (ECF)Application.Current.Resources[valAux];
             }
             else
             {
@@ -190,7 +188,7 @@ namespace FentaNia.Dicionarios
                     retorno = (ECF)Util4.Deserializar(sr.ReadToEnd(), typeof(ECF));
                 }
                 // Only reached when the key was absent, so Add cannot hit a duplicate key.
-                App.Current.Resources.Add(valAux, retorno);
+                Application.Current.Resources.Add(valAux, retorno);
 
             }
 
@@ -247,10 +245,10 @@ namespace FentaNia.Dicionarios
             }
 
             // Resources.Add throws on a duplicate key, so the old entry is removed first.
-            if (App.Current.Resources.Contains(valAux))
-                App.Current.Resources.Remove(valAux);
+            if (Application.Current.Resources.Contains(valAux))
+                Application.Current.Resources.Remove(valAux);
 
-            App.Current.Resources.Add(valAux, ecf);
+            Application.Current.Resources.Add(valAux, ecf);
 
             return true;
 
@@ -302,10 +300,10 @@ namespace FentaNia.Dicionarios
                 sw.Dispose();
             }
 
-            if (App.Current.Resources.Contains(valAux))
-                App.Current.Resources.Remove(valAux);
+            if (Application.Current.Resources.Contains(valAux))
+                Application.Current.Resources.Remove(valAux);
 
-            App.Current.Resources.Add(valAux, ecf);
+            Application.Current.Resources.Add(valAux, ecf);
 
             if (pdv != null)
             {
@@ -363,9 +361,9 @@ namespace FentaNia.Dicionarios
             String valAux = "dirCurrent";
             string retorno = "";
             // verificar se no App.Resources existe o parametro
-            if (App.Current.Resources.Contains(valAux))
+            if (Application.Current.Resources.Contains(valAux))
             {
-                retorno = App.Current.Resources[valAux].ToString();
+                retorno = Application.Current.Resources[valAux].ToString();
             }
             else
             {
@@ -373,7 +371,7 @@ namespace FentaNia.Dicionarios
                 if (IsolatedStorageSettings.ApplicationSettings.Contains(valAux))
                 {
                     retorno = IsolatedStorageSettings.ApplicationSettings[valAux].ToString();
-                    App.Current.Resources.Add(valAux, retorno);
+                    Application.Current.Resources.Add(valAux, retorno);
                 }
             }
             return retorno;
@@ -390,14 +388,14 @@ namespace FentaNia.Dicionarios
                 return false;
             }
             // verificar se no App.Resources existe o parametro
-            if (App.Current.Resources.Contains(valAux))
-                App.Current.Resources.Remove(valAux);
+            if (Application.Current.Resources.Contains(valAux))
+                Application.Current.Resources.Remove(valAux);
 
             if (IsolatedStorageSettings.ApplicationSettings.Contains(valAux))
                 IsolatedStorageSettings.ApplicationSettings.Remove(valAux);
 
 
-           App.Current.Resources.Add(valAux, valor);
+           Application.Current.Resources.Add(valAux, valor);
            IsolatedStorageSettings.ApplicationSettings.Add(valAux, valor);
            return true;
         }
@@ -412,9 +410,9 @@ namespace FentaNia.Dicionarios
             String valAux = "idPontoVenda";
             int retorno = 0;
             // verificar se no App.Resources existe o parametro
-            if (App.Current.Resources.Contains(valAux))
+            if (Application.Current.Resources.Contains(valAux))
             {
-                retorno = Convert.ToInt32(App.Current.Resources[valAux]);
+                retorno = Convert.ToInt32(Application.Current.Resources[valAux]);
             }
             else
             {
@@ -422,7 +420,7 @@ namespace FentaNia.Dicionarios
                 if (IsolatedStorageSettings.ApplicationSettings.Contains(valAux))
                 {
                     retorno = Convert.ToInt32(IsolatedStorageSettings.ApplicationSettings[valAux]);
-                    App.Current.Resources.Add(valAux, retorno);
+                    Application.Current.Resources.Add(valAux, retorno);
                     try
                     {
                         // The text file is written only when absent, keeping a copy outside
@@ -451,7 +449,7 @@ namespace FentaNia.Dicionarios
                                 int.TryParse(idPontoVendaTxt, out retorno);
                                 if (retorno != 0)
                                 {
-                                    App.Current.Resources.Add(valAux, retorno);
+                                    Application.Current.Resources.Add(valAux, retorno);
                                 }
                             }
                         }
@@ -475,14 +473,14 @@ namespace FentaNia.Dicionarios
             String valAux = "idPontoVenda";
             bool retorno = false;
             // verificar se no App.Resources existe o parametro
-            if (App.Current.Resources.Contains(valAux))
-                App.Current.Resources.Remove(valAux);
+            if (Application.Current.Resources.Contains(valAux))
+                Application.Current.Resources.Remove(valAux);
 
             if (IsolatedStorageSettings.ApplicationSettings.Contains(valAux))
                 IsolatedStorageSettings.ApplicationSettings.Remove(valAux);
 
 
-            App.Current.Resources.Add(valAux, valor);
+            Application.Current.Resources.Add(valAux, valor);
             IsolatedStorageSettings.ApplicationSettings.Add(valAux, valor);
             try
             {
@@ -564,10 +562,10 @@ namespace FentaNia.Dicionarios
             {
                 valAux = "balancoCurrent";
             }
-            if (App.Current.Resources.Contains(valAux))
-                App.Current.Resources.Remove(valAux);
+            if (Application.Current.Resources.Contains(valAux))
+                Application.Current.Resources.Remove(valAux);
 
-            App.Current.Resources.Add(valAux, balanco);
+            Application.Current.Resources.Add(valAux, balanco);
             
             return true;
         }

@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.Collections.ObjectModel;
 using System.ServiceModel.DomainServices.Client;
 using System.ComponentModel;
 using DraleRio.Models;
 using System.Linq;
 using System.IO.IsolatedStorage;
-using SiUtil.Sistema;
 using ZenviRix.Services;
 
 namespace FentaNia.Dicionarios

@@ -8,7 +8,6 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Browser;
 using DraleRio.Models;
-using SiUtil.Helper;
 using ZenviRix.Services;
 
 namespace FentaNia.Dicionarios

@@ -5,8 +5,6 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.Collections.ObjectModel;
 using System.IO.IsolatedStorage;
 

@@ -4,7 +4,6 @@ using System.IO.IsolatedStorage;
 using System.Windows;
 using DraleRio.Models;
 using ZenviRix.Services;
-using SiUtil.Utilitarios;
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Browser;

@@ -8,7 +8,6 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Threading.Tasks;
 using System.Windows;
-using MeuCrudInsert;
 using Newtonsoft.Json;
 using DraleRio.Models;
 using ZenviRix.Services;

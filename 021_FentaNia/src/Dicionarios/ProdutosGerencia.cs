@@ -107,11 +107,11 @@ namespace FentaNia.Dicionarios
             // download.
             if (!dataAtualizacao.HasValue)
             {
-                q = contexto.GetProdutosSincQuery(DateTime.MinValue);
+                q = contexto.GetProdutosSincQuery(DateTime.MinValue, DateTime.Now);
             }
             else
             {
-                q = contexto.GetProdutosSincQuery(dataAtualizacao.Value);
+                q = contexto.GetProdutosSincQuery(dataAtualizacao.Value, DateTime.Now);
             }
             // The total count is needed to know when paging ends and to detect changes between
             // pages.
@@ -326,11 +326,11 @@ namespace FentaNia.Dicionarios
                 EntityQuery<Produtos> q;
                 if (!dataAtualizacao.HasValue)
                 {
-                    q = contexto.GetProdutosSincQuery(DateTime.MinValue);
+                    q = contexto.GetProdutosSincQuery(DateTime.MinValue, DateTime.Now);
                 }
                 else
                 {
-                    q = contexto.GetProdutosSincQuery(dataAtualizacao.Value);
+                    q = contexto.GetProdutosSincQuery(dataAtualizacao.Value, DateTime.Now);
                 }
 
                 q.IncludeTotalCount = true;

@@ -82,9 +82,9 @@ namespace FentaNia.Dicionarios
                 // With no recorded sync time the query starts from DateTime.MinValue, which
                 // downloads the whole catalogue.
                 if (!dataAtualizacao.HasValue)
-                    pro = contexto.GetProdutosSincQuery(DateTime.MinValue);
+                    pro = contexto.GetProdutosSincQuery(DateTime.MinValue, DateTime.Now);
                 else
-                    pro = contexto.GetProdutosSincQuery((DateTime)dataAtualizacao);
+                    pro = contexto.GetProdutosSincQuery((DateTime)dataAtualizacao, DateTime.Now);
 
 
 
@@ -183,9 +183,9 @@ namespace FentaNia.Dicionarios
                 {
                     EntityQuery<Produtos> pro;
                     if (!dataAtualizacao.HasValue)
-                        pro = contexto.GetProdutosSincQuery(DateTime.MinValue);
+                        pro = contexto.GetProdutosSincQuery(DateTime.MinValue, DateTime.Now);
                     else
-                        pro = contexto.GetProdutosSincQuery((DateTime)dataAtualizacao);
+                        pro = contexto.GetProdutosSincQuery((DateTime)dataAtualizacao, DateTime.Now);
 
                     pro.IncludeTotalCount = true;
 

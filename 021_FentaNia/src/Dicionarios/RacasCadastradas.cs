@@ -9,7 +9,6 @@ using System.Windows;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Browser;
 using System.ComponentModel.DataAnnotations;
-using System.Windows.Resources;
 using FentaNia;
 using System.Windows.Controls;
 using ZenviRix.Services;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using DraleRio.Models;
-using ZenviRix.Classes;
 using ZenviRix.Services;
 
 namespace FentaNia.Dicionarios

@@ -4,8 +4,6 @@ using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.Collections.ObjectModel;
 using DraleRio.Models;
 using System.ComponentModel;

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
-using System.Windows.Controls.Primitives;
 
 
 namespace FentaNia.FeedBack

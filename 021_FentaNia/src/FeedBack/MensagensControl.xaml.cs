@@ -1,10 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using FentaNia.ApoioWelreRen;
 using FentaNia.Dicionarios;
-using System.Windows.Controls.Primitives;
 using System.ComponentModel;
 
 namespace FentaNia.FeedBack {

@@ -2,8 +2,6 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using FentaNia.Dicionarios;
 using ZenviRix.Services;
 using DraleRio.MyModels;

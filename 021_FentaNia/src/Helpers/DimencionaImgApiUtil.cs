@@ -1,5 +1,4 @@
 using ImageTools;
-using ImageTools.IO;
 using ImageTools.IO.Png;
 using DraleRio.Models;
 using FentaNia.CoreModels;

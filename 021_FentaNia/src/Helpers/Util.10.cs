@@ -10,7 +10,6 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using QuavoVex;
 using DraleRio.Models;
 using ZenviRix.Services;
 using FentaNia.Dicionarios;

@@ -1,10 +1,6 @@
-using DraleRio.DataServices.Entities;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
-using SiUtil.Hardware;
-using SiUtil.Utility;
 using Newtonsoft.Json;
-using GartaLix.Sat.Html;
 using System;
 using System.Collections.Generic;
 using System.Linq;

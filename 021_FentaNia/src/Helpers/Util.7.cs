@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using DraleRio;
 using DraleRio.Models;
-using SiUtil.Datas;
 using FentaNia.Dicionarios;
 using FentaNia.MyModels;
 

@@ -13,14 +13,10 @@ using System.Linq;
 using System.Net.Http;
 
 using ImageTools;
-using ImageTools.IO;
 using ImageTools.IO.Png;
 using System.Runtime.InteropServices.ComTypes;
-using System.Windows.Interop;
 using System.ServiceModel.DomainServices.Client;
 using GartaLix;
-using SiZip;
-
 namespace FentaNia.Helpers
 {
     public static partial class Util
@@ -571,7 +567,7 @@ namespace FentaNia.Helpers
         {
             // This overwrites the newest stored XML, the one with the highest idArquivoXML. A new
             // record is created only when the note has none, keyed by access key and IDU.
-            var item = itemNota.ArquivosXML.OrderByDescending(x => x.idArquivoXML).FirstOrDefault();
+            var item = itemNota.ArquivosXML.OrderByDescending(x => x.idArquivosXML).FirstOrDefault();
             if (item != null)
                 item.arquivoXML = CompactarTexto(xml);
             else

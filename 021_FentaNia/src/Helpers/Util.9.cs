@@ -5,23 +5,14 @@ using System.Runtime.InteropServices.Automation;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using AcessoDados;
-using AcessoDados.DomainServices;
-using CupomNaoFiscal;
 using ImageTools;
 using Newtonsoft.Json;
-using SharpGIS;
 using DraleRio;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
 using FentaNia.MyModels;
-using SiUtil.PrintLine;
-using GartaLix.EnumTypes;
 using Wintellect.Sterling.Database;
-using ImageTools.Utils;
-using ImageTools.IO;
-using ImageTools.IO.Bmp;
 using GartaLix.Helpers;
-using GartaLix.Models;
 using MeldaVik;
 
 namespace FentaNia.Helpers

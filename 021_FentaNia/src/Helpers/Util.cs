@@ -9,15 +9,10 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using Newtonsoft.Json;
-using DraleRio.DAL;
 using DraleRio.Models;
 using DraleRio.MyModels;
-using DraleRio.Sterling;
-using DraleRio.Util;
 using FentaNia.Dicionarios;
-using SiUtil.NFeRetornos;
 using FentaNia.ReceitaWSModels;
-using SiUtil.Util;
 using MeldaVik;
 
 namespace FentaNia.Helpers
@@ -164,7 +159,7 @@ namespace FentaNia.Helpers
                 }
                 if (valorDigitado % 1 > 0)
                 {
-                    var unidade = unidades.FirstOrDefault(w => w.idUnidadeMedida == p.ProdutosBase.idUnidadeMedida);
+                    var unidade = unidades.FirstOrDefault(w => w.codigoUnidade == p.ProdutosBase.codigoUnidade);
                     if (unidade != null)
                     {
                         if (!unidade.fracionada)

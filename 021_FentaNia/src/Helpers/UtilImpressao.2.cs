@@ -389,7 +389,7 @@ namespace FentaNia.Helpers
             {
                 
                 MunicipiosCadastrados municipiosCadastrados = new MunicipiosCadastrados();
-                var municipioEmp = municipiosCadastrados.ListaTodosMunicipios.FirstOrDefault(x => x.idMunicipio == osCurrent.idMunicipio);
+                var municipioEmp = municipiosCadastrados.ListaTodosMunicipios.FirstOrDefault(x => x.codigoMunicipio == osCurrent.codigoMunicipio);
                 if (municipioEmp != null)
                 {
                     logradouroCliente += ", " + municipioEmp.nome;
@@ -496,9 +496,9 @@ namespace FentaNia.Helpers
 
             List<ProdutosOrdemServicoGenerica> listaItens = new List<ProdutosOrdemServicoGenerica>();
 
-            // Stock-entry lines are listed only when at least one product is marked baixado. They
+            // Stock-entry lines are listed only when at least one product abates stock. They
             // are sorted by product code and followed by a summary row.
-            if (osCurrent.ProdutosOrdemServicoGenerica.Any(x => x.baixado == true))
+            if (osCurrent.ProdutosOrdemServicoGenerica.Any(x => x.abaterEstoque == true))
             {
                 foreach (var iProd in osCurrent.ProdutosOrdemServicoGenerica.Where(x => x.entrada == true).OrderBy(x => x.codigoProduto))
                 {
@@ -517,9 +517,9 @@ namespace FentaNia.Helpers
 
             }
 
-            // The remaining products are listed under the same baixado condition. A product whose
+            // The remaining products are listed under the same abaterEstoque condition. A product whose
             // entrada is null is counted here as not an entry.
-            if (osCurrent.ProdutosOrdemServicoGenerica.Any(x => x.baixado == true))
+            if (osCurrent.ProdutosOrdemServicoGenerica.Any(x => x.abaterEstoque == true))
             {
                 foreach (var iProd in osCurrent.ProdutosOrdemServicoGenerica.Where(x => x.entrada != true).OrderBy(x => x.codigoProduto))
                 {

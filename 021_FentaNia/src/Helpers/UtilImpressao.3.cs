@@ -126,7 +126,7 @@ namespace FentaNia.Helpers
             if (osCurrent.Municipios == null)
             {
                 MunicipiosCadastrados municipiosDic = new MunicipiosCadastrados();
-                Municipios muni = municipiosDic.ListaTodosMunicipios.FirstOrDefault(m => m.idMunicipio == osCurrent.idMuni);
+                Municipios muni = municipiosDic.ListaTodosMunicipios.FirstOrDefault(m => m.codigoMunicipio == osCurrent.codigoMunicipio);
 
                 if (muni != null)
                 {
@@ -222,16 +222,13 @@ namespace FentaNia.Helpers
     </table>";
 
 
-            // Entry rows and the "Total entradas:" row are added only when at least one product
-            // has item set; with none, no product rows or product totals appear, even if products
-            // exist.
+            // Entry rows and the "Total entradas:" row are added only when the order has products.
             List<ProdutosOrdemServico> listaTudo = new List<ProdutosOrdemServico>();
-            // The check tests item, but the rows listed below are picked by entrada, so a flagged
-            // product that is not an entry still opens this block, whose rows and total may then
-            // be empty.
-            if (osCurrent.ProdutosOrdemServico.Any(p => p.item))
+            // The rows listed below are picked by entrada, so an order without entries opens this
+            // block with no rows and a zero total.
+            if (osCurrent.ProdutosOrdemServico.Any())
             {
-                foreach (var p in osCurrent.ProdutosOrdemServico.Where(p => p.entrada).OrderBy(p => p.idProduto))
+                foreach (var p in osCurrent.ProdutosOrdemServico.Where(p => p.entrada).OrderBy(p => p.idProdutos))
                 {
                     listaTudo.Add(p);
                 }
@@ -249,9 +246,9 @@ namespace FentaNia.Helpers
 
             // This repeats the check above, so entry rows and non-entry rows are either both
             // printed or both left out.
-            if (osCurrent.ProdutosOrdemServico.Any(p => p.item))
+            if (osCurrent.ProdutosOrdemServico.Any())
             {
-                foreach (var p in osCurrent.ProdutosOrdemServico.Where(p => p.entrada == false).OrderBy(p => p.idProduto))
+                foreach (var p in osCurrent.ProdutosOrdemServico.Where(p => p.entrada == false).OrderBy(p => p.idProdutos))
                 {
                     listaTudo.Add(p);
                 }
@@ -613,7 +610,7 @@ namespace FentaNia.Helpers
                     // Created only on first need, then shared by later items.
                     if (tpDicionarios == null)
                     { tpDicionarios = new TipoDespesasFuncionariosCadastrados(); }
-                    TipoDespesasFuncionarios tp = tpDicionarios.ListaTodosTipoDespesasFuncionarios.FirstOrDefault(t => t.idTipoDespesasFun == item.idTipoDespesa);
+                    TipoDespesasFuncionarios tp = tpDicionarios.ListaTodosTipoDespesasFuncionarios.FirstOrDefault(t => t.idTipoDespesasFuncionarios == item.idTipoDespesasFuncionarios);
                     if (tp != null)
                     {
                         tipo = tp.descricao;

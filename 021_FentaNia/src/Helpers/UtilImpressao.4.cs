@@ -10,7 +10,7 @@ namespace FentaNia.Helpers
     public partial class UtilImpressao
     {
         /// <summary>
-        /// Builds one table per supplier (codigoFornecedor1), each followed by a totals line. The
+        /// Builds one table per supplier (idFornecedores), each followed by a totals line. The
         /// bool flags each switch one column on or off, and the header and row use the same flags
         /// in the same order, so the columns stay aligned. totCusto and totVenda only affect the
         /// totals line, not the table.
@@ -24,10 +24,10 @@ namespace FentaNia.Helpers
             // Suppliers are taken in the order their first product appears when products are
             // sorted by description, not in order of supplier name or code. Distinct keeps one
             // entry per supplier id.
-            var listaFornecedores = listaProdutos.OrderBy(p => p.ProdutosBase.descricao).Select(p => p.ProdutosBase.codigoFornecedor1).Distinct();
+            var listaFornecedores = listaProdutos.OrderBy(p => p.ProdutosBase.descricao).Select(p => p.ProdutosBase.idFornecedores).Distinct();
             foreach (var item in listaFornecedores)
             {
-                // item.Value throws if a product has no supplier id (null codigoFornecedor1), so
+                // item.Value throws if a product has no supplier id (null idFornecedores), so
                 // every product passed in needs a supplier.
                 var pessoaForn = pessoasCadastradas.BuscaPessoaByIdLocal(item.Value);
                 // If no person matches the id, the caption shows the numeric id instead of a name.
@@ -36,7 +36,7 @@ namespace FentaNia.Helpers
                     descForn = pessoaForn.nome;
                 // Comparing nullable values with == matches on the value. Each supplier's products
                 // are sorted again by description for the rows.
-                var listaProds = listaProdutos.Where(p=>p.ProdutosBase.codigoFornecedor1 == item).OrderBy(p => p.ProdutosBase.descricao);
+                var listaProds = listaProdutos.Where(p=>p.ProdutosBase.idFornecedores == item).OrderBy(p => p.ProdutosBase.descricao);
                 // listaProds is a deferred query, so each of these four Sums and the row loop
                 // below filter and sort the full list again.
                 var totalEstoque = listaProds.Sum(p => p.ProdutosEstoque.estoque);
@@ -473,24 +473,24 @@ namespace FentaNia.Helpers
             texto += "<h1>RELAÇÃO ORDEM SERVIÇO " + periodo + "</h1>";
             if (agrupar == 0)
             {
-                texto = this.GetImpRelacaoOS("", lista, listaImprimir, texto);
+                texto = GetImpRelacaoOS("", lista, listaImprimir, texto);
             }
             else if (agrupar == 1)
             {
                 VeiculosCadastrados veiculosCadastrados = new VeiculosCadastrados();
                 // Vehicles appear in the order of first occurrence in lista. A null idVeiculo
                 // forms its own group, found by == null in the filter below.
-                var veiculos = lista.Select(item => item.idVeiculo).Distinct();
+                var veiculos = lista.Select(item => item.idVeiculos).Distinct();
                 foreach (var idVeic in veiculos)
                 {
                     // Used when the id matches no registered vehicle, including null ids.
                     string nomeVeiculo = "SEM VEÍCULO";
-                    Veiculos veic = veiculosCadastrados.ListaTodosVeiculos.FirstOrDefault(v => v.Id == idVeic);
+                    Veiculos veic = veiculosCadastrados.ListaTodosVeiculos.FirstOrDefault(v => v.idVeiculos == idVeic);
                     if (veic != null)
                     {
                         nomeVeiculo = veic.nome + "(" + veic.placa + ")";
                     }
-                    texto = this.GetImpRelacaoOS(nomeVeiculo, lista.Where(l => l.idVeiculo == idVeic).ToList(), listaImprimir, texto);
+                    texto = GetImpRelacaoOS(nomeVeiculo, lista.Where(l => l.idVeiculos == idVeic).ToList(), listaImprimir, texto);
                 }
             }
             texto += "<br/><strong>" + tot + "</strong>";

@@ -4,21 +4,12 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Browser;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using DraleRio.Models;
 using ImageTools;
 using ImageTools.IO.Png;
-using ImageTools.Utils;
 using FentaNia.Dicionarios;
 using Newtonsoft.Json;
-using System.Windows.Resources;
 using Newtonsoft.Json.Linq;
-using ScreenNotification;
-
-
-
 namespace FentaNia.Helpers
 {
     public partial class UtilImpressao
@@ -209,7 +200,7 @@ namespace FentaNia.Helpers
                             else
                             {
                                 FormasPagamentoCadastradas daoFrms = new FormasPagamentoCadastradas();
-                                FormaPagamento fpLista = daoFrms.ListaTodasFormasPagamento.FirstOrDefault(f => f.idFormaPagto == os.idFormaPagto);
+                                FormaPagamento fpLista = daoFrms.ListaTodasFormasPagamento.FirstOrDefault(f => f.idFormaPagamento == os.idFormaPagamento);
                                 if (fpLista != null)
                                 {
                                     desFrms = fpLista.descricao;
@@ -300,7 +291,7 @@ namespace FentaNia.Helpers
                             else
                             {
                                 VeiculosCadastrados daoVeic = new VeiculosCadastrados();
-                                Veiculos vs = daoVeic.ListaTodosVeiculos.FirstOrDefault(f=>f.idVeiculo==os.idVeiculo);
+                                Veiculos vs = daoVeic.ListaTodosVeiculos.FirstOrDefault(f=>f.idVeiculos==os.idVeiculos);
                                 if (vs != null)
                                 {
                                     txt = HttpUtility.HtmlEncode(vs.nome + " (" + vs.placa + ")");
@@ -488,18 +479,18 @@ namespace FentaNia.Helpers
                         VeiculosCadastrados daoVeic = new VeiculosCadastrados();
                         // Follows the same first-appearance order as the type grouping. Orders
                         // with a null vehicle fall into one group.
-                        IEnumerable<int?> agrupado = lista.Select(g=>g.idVeiculo).Distinct();
+                        IEnumerable<int?> agrupado = lista.Select(g=>g.idVeiculos).Distinct();
                         foreach (int? item in agrupado)
                         {
                             string titulo = "SEM VEÍCULO";
-                            Veiculos st = daoVeic.ListaTodosVeiculos.FirstOrDefault(f => f.idVeiculo == item);
+                            Veiculos st = daoVeic.ListaTodosVeiculos.FirstOrDefault(f => f.idVeiculos == item);
                             if (st != null)
                             {
                                 // Unlike the row cell, the group title has no space before the
                                 // parenthesis. For example, "Van(ABC1234)".
                                 titulo = st.nome+"("+st.placa+")";
                             }
-                            resultado = GetImpRelacaoOSGenerica(titulo, lista.Where(f => f.idVeiculo == item).ToList(), listaImprimir, resultado);
+                            resultado = GetImpRelacaoOSGenerica(titulo, lista.Where(f => f.idVeiculos == item).ToList(), listaImprimir, resultado);
                         }
 
                     }

@@ -295,7 +295,7 @@ namespace FentaNia.Helpers
                     {
                         //Nesse caso, são os produtos
                         Dicionarios.ObjetosProdCadastrados lstOpr = new Dicionarios.ObjetosProdCadastrados();
-                        ObjetosProd objPd = lstOpr.ListaTodosObjetosProd.FirstOrDefault(g => g.idObjeto == item.idObjeto);
+                        ObjetosProd objPd = lstOpr.ListaTodosObjetosProd.FirstOrDefault(g => g.idObjetosProd == item.idObjetosProd);
                         if (objPd != null)
                         {
                             idObjetoOs = objPd.descricao;
@@ -363,7 +363,7 @@ namespace FentaNia.Helpers
                     else
                     {
                         Dicionarios.VeiculosCadastrados lstVei = new Dicionarios.VeiculosCadastrados();
-                        Veiculos veic = lstVei.ListaTodosVeiculos.FirstOrDefault(g => g.idVeiculo == item.idVeiculo);
+                        Veiculos veic = lstVei.ListaTodosVeiculos.FirstOrDefault(g => g.idVeiculos == item.idVeiculos);
                         if (veic != null)
                         {
                             Veiculo = veic.nome + " (" + veic.placa + ")";
@@ -586,7 +586,7 @@ namespace FentaNia.Helpers
                     string status = "";
                     // Status and document-type descriptions come from the in-memory lists; an
                     // unmatched id prints an empty cell.
-                    ListaDado stat = Dicionarios.DicionariosMem.GetStatusNFE().FirstOrDefault(g => g.Id == item.idStatus);
+                    ListaDado stat = Dicionarios.DicionariosMem.GetStatusNFE().FirstOrDefault(g => g.Id == item.idStatusNFE);
                     if (stat != null) { status = stat.Descricao; }
 
                     resultado += "<td>" + CodificaTextoHtml(status) + "</td> ";
@@ -594,7 +594,7 @@ namespace FentaNia.Helpers
                 if (listaImprimir[2])
                 {
                     string tipoDoc = "";
-                    ListaDado stat = Dicionarios.DicionariosMem.GetTipoDocumentoNFE().FirstOrDefault(g => g.Id == item.idTipo);
+                    ListaDado stat = Dicionarios.DicionariosMem.GetTipoDocumentoNFE().FirstOrDefault(g => g.Id == item.idTipoDocumentoNFE);
                     if (stat != null) { tipoDoc = stat.Descricao; }
 
                     resultado += "<td>" + CodificaTextoHtml(tipoDoc) + "</td> ";

@@ -11,15 +11,6 @@ namespace FentaNia.Helpers
 {
     public partial class UtilImpressao
     {
-        /// <summary>
-        /// Turns any value into HTML-encoded text. A null value gives an empty string, so missing
-        /// fields print as blank cells instead of throwing.
-        /// </summary>
-        private static string TextoHtml(object valor)
-        {
-            return valor == null ? "" : HttpUtility.HtmlEncode(valor.ToString());
-        }
-
         #region VENDEDORESDADOS
 
         /// <summary>
@@ -145,7 +136,7 @@ namespace FentaNia.Helpers
                         // is matched together with the state here.
                         if (PessoaEmpresa.Municipios == null)
                         {
-                            municipioEmpresa = municipios.ListaTodosMunicipios.FirstOrDefault(p => (p.codigoIBGE == PessoaEmpresa.codigoMunicipio && p.codigoUF == PessoaEmpresa.codigoUF));
+                            municipioEmpresa = municipios.ListaTodosMunicipios.FirstOrDefault(p => (p.codigoMunicipio == PessoaEmpresa.codigoMunicipio && p.codigoUF == PessoaEmpresa.codigoUF));
                         }
                         else
                         {
@@ -233,7 +224,7 @@ namespace FentaNia.Helpers
                     Municipios municipioCliente = null;
                     if (clientePessoa.Municipios == null)
                     {
-                        municipioCliente = municipios.ListaTodosMunicipios.FirstOrDefault(p => (p.codigoIBGE == clientePessoa.codigoMunicipio && p.codigoUF == clientePessoa.codigoUF));
+                        municipioCliente = municipios.ListaTodosMunicipios.FirstOrDefault(p => (p.codigoMunicipio == clientePessoa.codigoMunicipio && p.codigoUF == clientePessoa.codigoUF));
                     }
                     else
                     {
@@ -895,7 +886,7 @@ namespace FentaNia.Helpers
                         // it, since the Municipios navigation property is not loaded for this
                         // person.
                         municipios.BuscaMunicipios(itemP.codigoMunicipio);
-                        Municipios muni = municipios.ListaTodosMunicipios.FirstOrDefault(p => (p.codigoIBGE == itemP.codigoMunicipio && p.codigoUF == itemP.codigoUF));
+                        Municipios muni = municipios.ListaTodosMunicipios.FirstOrDefault(p => (p.codigoMunicipio == itemP.codigoMunicipio && p.codigoUF == itemP.codigoUF));
                         if (muni != null)
                         {
                             retornoHTML += "<td>" + TextoHtml(muni.nome) + "</td>";

@@ -1,8 +1,5 @@
-using AcessoDados.Contexto;
 using ImageTools;
 using DraleRio.Models;
-using SiUtil.Dados.Daos;
-using SiUtil.Dados.Sqlite.Sqlite;
 using FentaNia.Dicionarios;
 using FentaNia.Erros;
 using FentaNia.Helpers;

@@ -8,9 +8,7 @@ using System.IO.IsolatedStorage;
 using System.Windows;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
-using FentaNia.Forms;
 using System.Windows.Controls;
-using FentaNia.Modulos;
 using FentaNia.LocalModels;
 
 namespace FentaNia.Helpers

@@ -1,9 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.Windows.Browser;
-using System.Windows.Printing;
 using System.IO.IsolatedStorage;
 
 namespace FentaNia.Liberacao

@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 
 namespace FentaNia.MyModels
 {

@@ -1973,6 +1973,31 @@ namespace ZenviRix.Services
             this.ValidateMethod("IniciarImportacaoProdutosSimplesNascionalQuery", null);
             return base.CreateQuery<DraleRio.Models.RegistroImportacao>("IniciarImportacaoProdutosSimplesNascional", null, false, true);
         }
+
+        /// <summary>
+        /// Gets an <see cref="EntityQuery{T}"/> that loads <see cref="Pessoa"/> entities using the 'GetPessoaSinc' query.
+        /// </summary>
+        /// <param name="data">The value for the 'data' parameter of the query.</param>
+        /// <param name="dataAgoraRef">The value for the 'dataAgoraRef' parameter of the query.</param>
+        /// <returns>An <see cref="EntityQuery{T}"/> that can be loaded to retrieve <see cref="Pessoa"/> entities.</returns>
+        public EntityQuery<DraleRio.Models.Pessoa> GetPessoaSincQuery(System.DateTime data, System.DateTime dataAgoraRef)
+        {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("data", data);
+            parameters.Add("dataAgoraRef", dataAgoraRef);
+            this.ValidateMethod("GetPessoaSincQuery", parameters);
+            return base.CreateQuery<DraleRio.Models.Pessoa>("GetPessoaSinc", parameters, false, true);
+        }
+
+        /// <summary>
+        /// Gets an <see cref="EntityQuery{T}"/> that loads <see cref="PontoVenda"/> entities using the 'GetPontoVenda' query.
+        /// </summary>
+        /// <returns>An <see cref="EntityQuery{T}"/> that can be loaded to retrieve <see cref="PontoVenda"/> entities.</returns>
+        public EntityQuery<DraleRio.Models.PontoVenda> GetPontoVendaQuery()
+        {
+            this.ValidateMethod("GetPontoVendaQuery", null);
+            return base.CreateQuery<DraleRio.Models.PontoVenda>("GetPontoVenda", null, false, true);
+        }
         #endregion
     }
 }

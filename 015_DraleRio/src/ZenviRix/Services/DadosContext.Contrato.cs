@@ -1927,6 +1927,20 @@ namespace ZenviRix.Services
             
             QueryResult<DraleRio.Models.HistoricoSinc> EndGetHistoricoSinc(IAsyncResult result);
             
+            [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetPessoaSinc", ReplyAction = "http://tempuri.org/DadosService/GetPessoaSincResponse")]
+            [WebGet()]
+            [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/DadosService/GetPessoaSincDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
+            IAsyncResult BeginGetPessoaSinc(DateTime data, DateTime dataAgoraRef, AsyncCallback callback, object asyncState);
+            
+            QueryResult<DraleRio.Models.Pessoa> EndGetPessoaSinc(IAsyncResult result);
+            
+            [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetPontoVenda", ReplyAction = "http://tempuri.org/DadosService/GetPontoVendaResponse")]
+            [WebGet()]
+            [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/DadosService/GetPontoVendaDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
+            IAsyncResult BeginGetPontoVenda(AsyncCallback callback, object asyncState);
+            
+            QueryResult<DraleRio.Models.PontoVenda> EndGetPontoVenda(IAsyncResult result);
+            
             [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetIdentificaPresencialNFE", ReplyAction = "http://tempuri.org/DadosService/GetIdentificaPresencialNFEResponse")]
             [WebGet()]
             [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/DadosService/GetIdentificaPresencialNFEDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]

@@ -1,0 +1,147 @@
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.IO.IsolatedStorage;
+using System.Linq;
+using System.ServiceModel.DomainServices.Client;
+using System.Windows;
+using DraleRio.Models;
+using ZenviRix.Services;
+
+namespace FentaNia.Dicionarios
+{
+    /// <summary>
+    /// Guarda os cedentes de boletos: primeiro a lista do cache (Resources e depois armazenamento isolado,
+    /// chave "listaCedentes"), depois a resposta do servidor juntada a ela. Avisa o andamento por
+    /// PropertyChanged ("loadIniciado", "loadErro", "loadCompleto", "temItens", "semItens", "Pronto").
+    /// </summary>
+    public class CedentesCadastrados : INotifyPropertyChanged
+    {
+        private DadosContext contexto;
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(string name)
+        {
+            PropertyChangedEventHandler handler = PropertyChanged;
+            if (handler != null)
+            {
+                handler(this, new PropertyChangedEventArgs(name));
+            }
+        }
+
+        private ObservableCollection<Cedentes> _lista = new ObservableCollection<Cedentes>();
+
+        public ObservableCollection<Cedentes> ListaTodosCedentes
+        {
+            get { return _lista; }
+            set { _lista = value; }
+        }
+
+        public CedentesCadastrados()
+        {
+            try
+            {
+                contexto = new DadosContext();
+                GetTodosCedentes();
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Com false só cria o contexto; quem chama decide quando carregar.
+        /// </summary>
+        public CedentesCadastrados(bool carregarLista)
+        {
+            try
+            {
+                contexto = new DadosContext();
+                if (carregarLista)
+                {
+                    GetTodosCedentes();
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void LoadCedentesCompleto(LoadOperation<Cedentes> lo)
+        {
+            if (lo.HasError)
+            {
+                lo.MarkErrorAsHandled();
+                OnPropertyChanged("loadErro");
+            }
+            else
+            {
+                OnPropertyChanged("loadCompleto");
+            }
+
+            foreach (var item in lo.Entities)
+            {
+                var item1 = item;
+                var obj = ListaTodosCedentes.FirstOrDefault(it => it.idCedentes == item1.idCedentes);
+                if (obj != null)
+                    ListaTodosCedentes.Remove(obj);
+                ListaTodosCedentes.Add(item);
+            }
+            SetTodosCedentes();
+            if (ListaTodosCedentes.Count == 0)
+            {
+                OnPropertyChanged("semItens");
+            }
+            else
+            {
+                OnPropertyChanged("temItens");
+            }
+            OnPropertyChanged("Pronto");
+        }
+
+        public bool SetTodosCedentes()
+        {
+            string s = "listaCedentes";
+            if (Application.Current.Resources.Contains(s))
+            {
+                Application.Current.Resources.Remove(s);
+            }
+            if (contexto != null) contexto.Cedentes.Clear();
+
+            IsolatedStorageSettings.ApplicationSettings[s] = ListaTodosCedentes;
+            return true;
+        }
+
+        public void GetTodosCedentes()
+        {
+            string s = "listaCedentes";
+
+            var listTmp = Application.Current.Resources.Contains(s)
+                ? ((ObservableCollection<Cedentes>)Application.Current.Resources[s])
+                : IsolatedStorageSettings.ApplicationSettings.Contains(s)
+                    ? ((ObservableCollection<Cedentes>)IsolatedStorageSettings.ApplicationSettings[s])
+                    : new ObservableCollection<Cedentes>();
+
+            ListaTodosCedentes.Clear();
+            foreach (var item in listTmp)
+            {
+                ListaTodosCedentes.Add(item);
+            }
+
+            if (ListaTodosCedentes.Count > 0)
+            {
+                OnPropertyChanged("temItens");
+            }
+
+            try
+            {
+                var query = contexto.GetCedentesQuery();
+                contexto.Load(query, LoadCedentesCompleto, null);
+                OnPropertyChanged("loadIniciado");
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}

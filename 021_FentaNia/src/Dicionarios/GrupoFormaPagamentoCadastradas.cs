@@ -1,0 +1,147 @@
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.IO.IsolatedStorage;
+using System.Linq;
+using System.ServiceModel.DomainServices.Client;
+using System.Windows;
+using DraleRio.Models;
+using ZenviRix.Services;
+
+namespace FentaNia.Dicionarios
+{
+    /// <summary>
+    /// Guarda os grupos de formas de pagamento: primeiro a lista do cache (Resources e depois armazenamento isolado,
+    /// chave "listaGrupoFormaPagamento"), depois a resposta do servidor juntada a ela. Avisa o andamento por
+    /// PropertyChanged ("loadIniciado", "loadErro", "loadCompleto", "temItens", "semItens", "Pronto").
+    /// </summary>
+    public class GrupoFormaPagamentoCadastradas : INotifyPropertyChanged
+    {
+        private DadosContext contexto;
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(string name)
+        {
+            PropertyChangedEventHandler handler = PropertyChanged;
+            if (handler != null)
+            {
+                handler(this, new PropertyChangedEventArgs(name));
+            }
+        }
+
+        private ObservableCollection<GrupoFormaPagamento> _lista = new ObservableCollection<GrupoFormaPagamento>();
+
+        public ObservableCollection<GrupoFormaPagamento> ListaTodosGrupoFormaPagamento
+        {
+            get { return _lista; }
+            set { _lista = value; }
+        }
+
+        public GrupoFormaPagamentoCadastradas()
+        {
+            try
+            {
+                contexto = new DadosContext();
+                GetTodosGrupoFormaPagamento();
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Com false só cria o contexto; quem chama decide quando carregar.
+        /// </summary>
+        public GrupoFormaPagamentoCadastradas(bool carregarLista)
+        {
+            try
+            {
+                contexto = new DadosContext();
+                if (carregarLista)
+                {
+                    GetTodosGrupoFormaPagamento();
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void LoadGrupoFormaPagamentoCompleto(LoadOperation<GrupoFormaPagamento> lo)
+        {
+            if (lo.HasError)
+            {
+                lo.MarkErrorAsHandled();
+                OnPropertyChanged("loadErro");
+            }
+            else
+            {
+                OnPropertyChanged("loadCompleto");
+            }
+
+            foreach (var item in lo.Entities)
+            {
+                var item1 = item;
+                var obj = ListaTodosGrupoFormaPagamento.FirstOrDefault(it => it.idGrupoFormaPagamento == item1.idGrupoFormaPagamento);
+                if (obj != null)
+                    ListaTodosGrupoFormaPagamento.Remove(obj);
+                ListaTodosGrupoFormaPagamento.Add(item);
+            }
+            SetTodosGrupoFormaPagamento();
+            if (ListaTodosGrupoFormaPagamento.Count == 0)
+            {
+                OnPropertyChanged("semItens");
+            }
+            else
+            {
+                OnPropertyChanged("temItens");
+            }
+            OnPropertyChanged("Pronto");
+        }
+
+        public bool SetTodosGrupoFormaPagamento()
+        {
+            string s = "listaGrupoFormaPagamento";
+            if (Application.Current.Resources.Contains(s))
+            {
+                Application.Current.Resources.Remove(s);
+            }
+            if (contexto != null) contexto.GrupoFormaPagamentos.Clear();
+
+            IsolatedStorageSettings.ApplicationSettings[s] = ListaTodosGrupoFormaPagamento;
+            return true;
+        }
+
+        public void GetTodosGrupoFormaPagamento()
+        {
+            string s = "listaGrupoFormaPagamento";
+
+            var listTmp = Application.Current.Resources.Contains(s)
+                ? ((ObservableCollection<GrupoFormaPagamento>)Application.Current.Resources[s])
+                : IsolatedStorageSettings.ApplicationSettings.Contains(s)
+                    ? ((ObservableCollection<GrupoFormaPagamento>)IsolatedStorageSettings.ApplicationSettings[s])
+                    : new ObservableCollection<GrupoFormaPagamento>();
+
+            ListaTodosGrupoFormaPagamento.Clear();
+            foreach (var item in listTmp)
+            {
+                ListaTodosGrupoFormaPagamento.Add(item);
+            }
+
+            if (ListaTodosGrupoFormaPagamento.Count > 0)
+            {
+                OnPropertyChanged("temItens");
+            }
+
+            try
+            {
+                var query = contexto.GetGrupoFormaPagamentoQuery();
+                contexto.Load(query, LoadGrupoFormaPagamentoCompleto, null);
+                OnPropertyChanged("loadIniciado");
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,51 @@
+// Substituto de System.Windows.Controls.ChildWindow do SDK do Silverlight 5: Show marca a janela como aberta; ela só
+// fecha quando o código chama Close ou define DialogResult, e então dispara Closing (que pode cancelar) e Closed.
+using System.ComponentModel;
+
+namespace System.Windows.Controls
+{
+    public class ChildWindow : ContentControl
+    {
+        private bool? resultado;
+
+        public ChildWindow()
+        {
+            HasCloseButton = true;
+        }
+
+        public object Title { get; set; }
+
+        public bool HasCloseButton { get; set; }
+
+        public bool Aberta { get; private set; }
+
+        public bool? DialogResult
+        {
+            get { return resultado; }
+            set
+            {
+                resultado = value;
+                Close();
+            }
+        }
+
+        public event EventHandler Closed;
+
+        public event EventHandler<CancelEventArgs> Closing;
+
+        public void Show()
+        {
+            Aberta = true;
+            DisparaLoaded();
+        }
+
+        public void Close()
+        {
+            CancelEventArgs e = new CancelEventArgs();
+            if (Closing != null) Closing(this, e);
+            if (e.Cancel) return;
+            Aberta = false;
+            if (Closed != null) Closed(this, EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,285 @@
+// Substituto dos controles básicos do Silverlight 5 (System.Windows.Controls): Control, ContentControl, UserControl,
+// botões, caixas de texto, painéis, imagem, navegador e barra de progresso. As propriedades guardam os valores e os
+// eventos podem ser disparados pelo código; nada é desenhado.
+using System.Collections.ObjectModel;
+using System.Windows.Input;
+using System.Windows.Media;
+
+namespace System.Windows.Controls
+{
+    public class Control : FrameworkElement
+    {
+        public Control()
+        {
+            IsEnabled = true;
+            IsTabStop = true;
+        }
+
+        public bool IsEnabled { get; set; }
+
+        public bool IsTabStop { get; set; }
+
+        public int TabIndex { get; set; }
+
+        public Brush Background { get; set; }
+
+        public Brush Foreground { get; set; }
+
+        public double FontSize { get; set; }
+
+        public bool TemFoco { get; private set; }
+
+        public event KeyEventHandler KeyDown;
+
+        public event KeyEventHandler KeyUp;
+
+        public bool Focus()
+        {
+            TemFoco = true;
+            FocusManager.Focado = this;
+            return true;
+        }
+
+        /// <summary>Dispara KeyDown e KeyUp da tecla, como o teclado faria.</summary>
+        public void DisparaTecla(Key tecla)
+        {
+            if (KeyDown != null) KeyDown(this, new KeyEventArgs(tecla));
+            if (KeyUp != null) KeyUp(this, new KeyEventArgs(tecla));
+        }
+    }
+
+    public class ContentControl : Control
+    {
+        public object Content { get; set; }
+    }
+
+    public class UserControl : Control
+    {
+        public UIElement Content { get; set; }
+    }
+
+    public class ButtonBase : ContentControl
+    {
+        public event RoutedEventHandler Click;
+
+        /// <summary>Dispara Click, como um clique do usuário.</summary>
+        public void DisparaClick()
+        {
+            if (IsEnabled && Click != null) Click(this, new RoutedEventArgs { OriginalSource = this });
+        }
+    }
+
+    public class Button : ButtonBase
+    {
+    }
+
+    public class HyperlinkButton : ButtonBase
+    {
+        public Uri NavigateUri { get; set; }
+
+        public string TargetName { get; set; }
+    }
+
+    public class ToggleButton : ButtonBase
+    {
+        private bool? marcado = false;
+
+        public bool? IsChecked
+        {
+            get { return marcado; }
+            set
+            {
+                marcado = value;
+                RoutedEventHandler evento = value == true ? Checked : Unchecked;
+                if (evento != null) evento(this, new RoutedEventArgs { OriginalSource = this });
+            }
+        }
+
+        public event RoutedEventHandler Checked;
+
+        public event RoutedEventHandler Unchecked;
+    }
+
+    public class RadioButton : ToggleButton
+    {
+        public string GroupName { get; set; }
+    }
+
+    public class CheckBox : ToggleButton
+    {
+    }
+
+    public class TextChangedEventArgs : RoutedEventArgs
+    {
+    }
+
+    public delegate void TextChangedEventHandler(object sender, TextChangedEventArgs e);
+
+    public class TextBox : Control
+    {
+        private string texto = "";
+
+        public string Text
+        {
+            get { return texto; }
+            set
+            {
+                texto = value ?? "";
+                if (TextChanged != null) TextChanged(this, new TextChangedEventArgs { OriginalSource = this });
+            }
+        }
+
+        public bool IsReadOnly { get; set; }
+
+        public int MaxLength { get; set; }
+
+        public int SelectionStart { get; set; }
+
+        public int SelectionLength { get; set; }
+
+        public TextWrapping TextWrapping { get; set; }
+
+        public event TextChangedEventHandler TextChanged;
+
+        public void SelectAll()
+        {
+            SelectionStart = 0;
+            SelectionLength = texto.Length;
+        }
+    }
+
+    public class PasswordBox : Control
+    {
+        public string Password { get; set; }
+    }
+
+    public enum TextWrapping
+    {
+        Wrap = 1,
+        NoWrap = 2
+    }
+
+    public class TextBlock : FrameworkElement
+    {
+        private string texto = "";
+
+        public string Text
+        {
+            get { return texto; }
+            set { texto = value ?? ""; }
+        }
+
+        public TextWrapping TextWrapping { get; set; }
+
+        public Brush Foreground { get; set; }
+
+        public double FontSize { get; set; }
+    }
+
+    public class Panel : FrameworkElement
+    {
+        public Panel()
+        {
+            Children = new UIElementCollection();
+        }
+
+        public UIElementCollection Children { get; private set; }
+
+        public Brush Background { get; set; }
+    }
+
+    public class UIElementCollection : Collection<UIElement>
+    {
+    }
+
+    public class Grid : Panel
+    {
+    }
+
+    public class StackPanel : Panel
+    {
+        public Orientation Orientation { get; set; }
+    }
+
+    public enum Orientation
+    {
+        Vertical = 0,
+        Horizontal = 1
+    }
+
+    public class Border : FrameworkElement
+    {
+        public UIElement Child { get; set; }
+
+        public Brush Background { get; set; }
+
+        public Brush BorderBrush { get; set; }
+    }
+
+    public class Image : FrameworkElement
+    {
+        public ImageSource Source { get; set; }
+    }
+
+    public class ScrollViewer : ContentControl
+    {
+    }
+
+    public class DatePicker : Control
+    {
+        public DateTime? SelectedDate { get; set; }
+    }
+
+    public class TimePicker : Control
+    {
+        public DateTime? Value { get; set; }
+    }
+
+    public class AutoCompleteBox : Control
+    {
+        public string Text { get; set; }
+
+        public System.Collections.IEnumerable ItemsSource { get; set; }
+
+        public object SelectedItem { get; set; }
+    }
+
+    public class ProgressBar : Control
+    {
+        public ProgressBar()
+        {
+            Maximum = 100;
+        }
+
+        public double Minimum { get; set; }
+
+        public double Maximum { get; set; }
+
+        public double Value { get; set; }
+
+        public bool IsIndeterminate { get; set; }
+    }
+
+    /// <summary>Navegador embutido: guarda o último endereço ou texto HTML mostrado.</summary>
+    public class WebBrowser : FrameworkElement
+    {
+        public Uri Source { get; set; }
+
+        public string Html { get; private set; }
+
+        public event System.Windows.Navigation.LoadCompletedEventHandler LoadCompleted;
+
+        public void Navigate(Uri source)
+        {
+            Source = source;
+            Html = null;
+            if (LoadCompleted != null) LoadCompleted(this, new System.Windows.Navigation.NavigationEventArgs(source));
+        }
+
+        public void NavigateToString(string html)
+        {
+            Html = html;
+            if (LoadCompleted != null) LoadCompleted(this, new System.Windows.Navigation.NavigationEventArgs(null));
+        }
+    }
+}

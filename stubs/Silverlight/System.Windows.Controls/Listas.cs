@@ -1,0 +1,167 @@
+// Substituto dos controles de lista e abas do Silverlight 5 e do SDK/Toolkit (ItemsControl, ComboBox, ListBox,
+// TabControl, DataGrid, DataPager, Label, BusyIndicator): guardam itens, fonte e seleção e disparam
+// SelectionChanged quando a seleção muda.
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Reflection;
+
+namespace System.Windows.Controls
+{
+    public class SelectionChangedEventArgs : RoutedEventArgs
+    {
+        public SelectionChangedEventArgs(IList removedItems, IList addedItems)
+        {
+            RemovedItems = removedItems;
+            AddedItems = addedItems;
+        }
+
+        public IList AddedItems { get; private set; }
+
+        public IList RemovedItems { get; private set; }
+    }
+
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
+
+    public class ItemCollection : Collection<object>
+    {
+    }
+
+    public class ItemsControl : Control
+    {
+        public ItemsControl()
+        {
+            Items = new ItemCollection();
+        }
+
+        public ItemCollection Items { get; private set; }
+
+        public IEnumerable ItemsSource { get; set; }
+
+        public string DisplayMemberPath { get; set; }
+
+        /// <summary>Os itens mostrados: a fonte, quando há, senão a coleção Items.</summary>
+        protected IList<object> Mostrados()
+        {
+            return ItemsSource != null ? ItemsSource.Cast<object>().ToList() : Items.ToList();
+        }
+    }
+
+    public class Selector : ItemsControl
+    {
+        private object selecionado;
+
+        public string SelectedValuePath { get; set; }
+
+        public object SelectedItem
+        {
+            get { return selecionado; }
+            set
+            {
+                if (Equals(selecionado, value)) return;
+                object anterior = selecionado;
+                selecionado = value;
+                if (SelectionChanged != null)
+                {
+                    SelectionChanged(this, new SelectionChangedEventArgs(anterior == null ? new object[0] : new[] { anterior }, value == null ? new object[0] : new[] { value }));
+                }
+            }
+        }
+
+        public int SelectedIndex
+        {
+            get { return selecionado == null ? -1 : Mostrados().IndexOf(selecionado); }
+            set
+            {
+                IList<object> itens = Mostrados();
+                SelectedItem = value >= 0 && value < itens.Count ? itens[value] : null;
+            }
+        }
+
+        /// <summary>O valor da propriedade SelectedValuePath do item selecionado (ou o próprio item).</summary>
+        public object SelectedValue
+        {
+            get
+            {
+                if (selecionado == null || string.IsNullOrEmpty(SelectedValuePath)) return selecionado;
+                PropertyInfo p = selecionado.GetType().GetProperty(SelectedValuePath);
+                return p != null ? p.GetValue(selecionado, null) : null;
+            }
+            set
+            {
+                SelectedItem = Mostrados().FirstOrDefault(it =>
+                {
+                    if (string.IsNullOrEmpty(SelectedValuePath)) return Equals(it, value);
+                    PropertyInfo p = it.GetType().GetProperty(SelectedValuePath);
+                    return p != null && Equals(p.GetValue(it, null), value);
+                });
+            }
+        }
+
+        public event SelectionChangedEventHandler SelectionChanged;
+    }
+
+    public class ComboBox : Selector
+    {
+        public bool IsDropDownOpen { get; set; }
+    }
+
+    public class ListBox : Selector
+    {
+    }
+
+    public class ComboBoxItem : ContentControl
+    {
+    }
+
+    public class ListBoxItem : ContentControl
+    {
+    }
+
+    public class TabControl : Selector
+    {
+    }
+
+    public class TabItem : ContentControl
+    {
+        public object Header { get; set; }
+
+        public DataTemplate HeaderTemplate { get; set; }
+
+        public bool IsSelected { get; set; }
+    }
+
+    public class Label : ContentControl
+    {
+    }
+
+    public class BusyIndicator : ContentControl
+    {
+        public bool IsBusy { get; set; }
+
+        public object BusyContent { get; set; }
+    }
+
+    public class DataGrid : Control
+    {
+        public IEnumerable ItemsSource { get; set; }
+
+        public object SelectedItem { get; set; }
+
+        public int SelectedIndex { get; set; }
+
+        public bool IsReadOnly { get; set; }
+
+        public event SelectionChangedEventHandler SelectionChanged;
+    }
+
+    public class DataPager : Control
+    {
+        public int PageSize { get; set; }
+
+        public int PageIndex { get; set; }
+
+        public IEnumerable Source { get; set; }
+    }
+}

@@ -1,0 +1,74 @@
+// Substituto de System.Windows.Media do Silverlight 5: cores, pincéis e a base das imagens; nada é desenhado.
+namespace System.Windows.Media
+{
+    public struct Color
+    {
+        public byte A { get; set; }
+
+        public byte R { get; set; }
+
+        public byte G { get; set; }
+
+        public byte B { get; set; }
+
+        public static Color FromArgb(byte a, byte r, byte g, byte b)
+        {
+            return new Color { A = a, R = r, G = g, B = b };
+        }
+    }
+
+    public static class Colors
+    {
+        public static Color Black { get { return Color.FromArgb(255, 0, 0, 0); } }
+
+        public static Color White { get { return Color.FromArgb(255, 255, 255, 255); } }
+
+        public static Color Red { get { return Color.FromArgb(255, 255, 0, 0); } }
+
+        public static Color Green { get { return Color.FromArgb(255, 0, 128, 0); } }
+
+        public static Color Blue { get { return Color.FromArgb(255, 0, 0, 255); } }
+
+        public static Color Yellow { get { return Color.FromArgb(255, 255, 255, 0); } }
+
+        public static Color Transparent { get { return Color.FromArgb(0, 255, 255, 255); } }
+
+        public static Color Brown { get { return Color.FromArgb(255, 165, 42, 42); } }
+
+        public static Color Orange { get { return Color.FromArgb(255, 255, 165, 0); } }
+
+        public static Color Purple { get { return Color.FromArgb(255, 128, 0, 128); } }
+
+        public static Color Magenta { get { return Color.FromArgb(255, 255, 0, 255); } }
+
+        public static Color Cyan { get { return Color.FromArgb(255, 0, 255, 255); } }
+
+        public static Color Gray { get { return Color.FromArgb(255, 128, 128, 128); } }
+
+        public static Color DarkGray { get { return Color.FromArgb(255, 169, 169, 169); } }
+
+        public static Color LightGray { get { return Color.FromArgb(255, 211, 211, 211); } }
+    }
+
+    public class Brush : DependencyObject
+    {
+    }
+
+    public class SolidColorBrush : Brush
+    {
+        public SolidColorBrush()
+        {
+        }
+
+        public SolidColorBrush(Color color)
+        {
+            Color = color;
+        }
+
+        public Color Color { get; set; }
+    }
+
+    public class ImageSource : DependencyObject
+    {
+    }
+}

@@ -1,0 +1,130 @@
+// Substituto da árvore de elementos do Silverlight 5 (DependencyObject, UIElement, FrameworkElement) e dos seus
+// eventos roteados: as propriedades guardam os valores, Loaded pode ser disparado, nada é desenhado.
+using System.Windows.Threading;
+
+namespace System.Windows
+{
+    public enum Visibility
+    {
+        Visible = 0,
+        Collapsed = 1
+    }
+
+    public class RoutedEventArgs : EventArgs
+    {
+        public object OriginalSource { get; set; }
+    }
+
+    public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
+
+    public class DependencyObject
+    {
+        public Dispatcher Dispatcher { get { return Deployment.Current.Dispatcher; } }
+    }
+
+    public class UIElement : DependencyObject
+    {
+        public UIElement()
+        {
+            Visibility = Visibility.Visible;
+            Opacity = 1;
+            IsHitTestVisible = true;
+        }
+
+        public Visibility Visibility { get; set; }
+
+        public double Opacity { get; set; }
+
+        public bool IsHitTestVisible { get; set; }
+    }
+
+    public class FrameworkElement : UIElement
+    {
+        public FrameworkElement()
+        {
+            Width = double.NaN;
+            Height = double.NaN;
+        }
+
+        public string Name { get; set; }
+
+        /// <summary>O elemento que contém este (o código que monta a árvore define).</summary>
+        public DependencyObject Parent { get; set; }
+
+        public object Tag { get; set; }
+
+        public object DataContext { get; set; }
+
+        public double Width { get; set; }
+
+        public double Height { get; set; }
+
+        public double ActualWidth { get { return double.IsNaN(Width) ? 0 : Width; } }
+
+        public double ActualHeight { get { return double.IsNaN(Height) ? 0 : Height; } }
+
+        public Thickness Margin { get; set; }
+
+        public HorizontalAlignment HorizontalAlignment { get; set; }
+
+        public VerticalAlignment VerticalAlignment { get; set; }
+
+        public ResourceDictionary Resources { get; set; }
+
+        public event RoutedEventHandler Loaded;
+
+        public event RoutedEventHandler Unloaded;
+
+        /// <summary>Dispara Loaded, como o Silverlight faz quando o elemento entra na árvore visual.</summary>
+        public void DisparaLoaded()
+        {
+            if (Loaded != null) Loaded(this, new RoutedEventArgs { OriginalSource = this });
+        }
+
+        public object FindName(string name)
+        {
+            var campo = GetType().GetField(name, Reflection.BindingFlags.Instance | Reflection.BindingFlags.NonPublic | Reflection.BindingFlags.Public);
+            return campo != null ? campo.GetValue(this) : null;
+        }
+    }
+
+    public struct Thickness
+    {
+        public Thickness(double uniformLength)
+            : this(uniformLength, uniformLength, uniformLength, uniformLength)
+        {
+        }
+
+        public Thickness(double left, double top, double right, double bottom)
+        {
+            Left = left;
+            Top = top;
+            Right = right;
+            Bottom = bottom;
+        }
+
+        public double Left { get; set; }
+
+        public double Top { get; set; }
+
+        public double Right { get; set; }
+
+        public double Bottom { get; set; }
+    }
+
+    public enum HorizontalAlignment
+    {
+        Left,
+        Center,
+        Right,
+        Stretch
+    }
+
+    public enum VerticalAlignment
+    {
+        Top,
+        Center,
+        Bottom,
+        Stretch
+    }
+}
