@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using SI.BLL;
 using DraleRio.Models;
 using System.Data.Objects.SqlClient;
 using System.Data.Objects;

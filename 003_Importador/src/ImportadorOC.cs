@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using SI.BLL;
 using DraleRio.Models;
 
 namespace Importador

@@ -1,5 +1,3 @@
-using SI.BLL;
-using DraleRio.DML;
 using DraleRio.Models;
 using System.Data.Objects.SqlClient;
 using System.Data.Objects;

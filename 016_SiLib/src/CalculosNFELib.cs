@@ -9,7 +9,6 @@ using System.Transactions;
 using System.Security.Principal;
 using System.Web.Security;
 using SiLibUtil;
-using Boleto;
 using DraleRio.Models;
 
 namespace SiLib

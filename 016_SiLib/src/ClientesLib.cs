@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using System.Security.Principal;
 using SiLibUtil;
 using System.Transactions;
-using Boleto;
 using System.Web.Security;
 
 namespace SiLib

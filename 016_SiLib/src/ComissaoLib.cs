@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using SiBackupNuvem;
 using System.Xml.Serialization;
 using System.Security.Cryptography.X509Certificates;
-using SiLibUtil.Utils;
 using DraleRio.MyModels;
 using Newtonsoft.Json;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using DraleRio.Models;
-using SiLib.Financeiro;
 using SiLibUtil.Helpers;
 using DraleRio.MyModels;
 using System.Transactions;
@@ -16,6 +15,15 @@ namespace SiLib
     /// </summary>
     public class DAVLib
     {
+        /// <summary>
+        /// Situação dos itens de pré-venda e DAV (idSituacoesItens): 1 = normal, 500 = cancelado.
+        /// </summary>
+        public enum DasclTipocanc
+        {
+            normais = 1,
+            cancelVenda = 500
+        }
+
         #region OBTENÇÃO DE DADOS
         /// <summary>
         /// Returns a composable query of orders with items, seller, customer and statuses loaded. A

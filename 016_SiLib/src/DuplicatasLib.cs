@@ -6,7 +6,6 @@ using System.Data.Objects.DataClasses;
 using System.Data.Objects;
 using System.ComponentModel.DataAnnotations;
 using SiLibUtil.Helpers;
-using SiLib.Error;
 using System.Transactions;
 using DraleRio.Models;
 

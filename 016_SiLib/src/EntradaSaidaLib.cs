@@ -12,7 +12,7 @@ namespace SiLib
         /// </summary>
         public static IQueryable<EntradaSaida> GetEntradaSaidaByBusca(DateTime DataI, DateTime DataF, string valor, int idPessoa, int tipo, int idFornProd, DadosEntities ObjectContext)
         {
-            var query = ObjectContext.EntradaSaida.Include("Pessoa").Include("Pessoa1").Include("Pessoa2").Include("ItensEntradaSaida").Include("SituacoesItens");
+            IQueryable<EntradaSaida> query = ObjectContext.EntradaSaida.Include("Pessoa").Include("Pessoa1").Include("Pessoa2").Include("ItensEntradaSaida").Include("SituacoesItens");
 
             if (true) { DataI = DataI.Date; query = query.Where(it => it.dataAbertura >= DataI); }
             // Makes the end date inclusive: 10 March becomes 10 March 23:59:59, though fractions

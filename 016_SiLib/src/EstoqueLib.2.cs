@@ -1,8 +1,5 @@
 using DraleRio.Models;
-using SiLib.Financeiro;
-using DraleRio.Controllers;
 using SiLib.Helpers;
-using SiLib.LibCerto;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,6 +7,7 @@ using System.Linq;
 using DraleRio.Models;
 using SiLib.Helpers;
 using SiLibUtil.Helpers;
+using Util = SiLibUtil.Helpers.Util;
 
 #endregion
 

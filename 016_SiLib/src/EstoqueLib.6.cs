@@ -105,7 +105,7 @@ public partial class EstoqueLib
             ObjectContextLoja.Connection.ConnectionString = empresaPri.stringConexao;
         }
 
-        var itens = ObjectContextLoja.BonusPessoa.Include("MovimentoBonusPessoa").Include("MovimentoBonusPessoa.EmpresaSinc");
+        IQueryable<BonusPessoa> itens = ObjectContextLoja.BonusPessoa.Include("MovimentoBonusPessoa").Include("MovimentoBonusPessoa.EmpresaSinc");
         if (documento > 0)
         {
             itens = itens.Where(it => (it.cpf == documento) || (it.cnpj == documento));

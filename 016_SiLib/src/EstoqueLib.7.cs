@@ -1,6 +1,5 @@
 using DraleRio;
 using SiLib;
-using DraleRio.BD;
 using System;
 using System.Linq;
 using System.Data;

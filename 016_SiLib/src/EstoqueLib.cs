@@ -1,7 +1,5 @@
-using DraleRio.Enum;
 using DraleRio.Models;
 using SiLib.Helpers;
-using SiLib.Model;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,13 +7,11 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Web.Security;
-using SiLib.Migracoes.Map;
 using System.Runtime.Serialization.Json;
 using System.Data.Objects.DataClasses;
 using System.ComponentModel.DataAnnotations;
 using System.Transactions;
 using System.Data.Objects;
-using SiLib.Util;
 
 namespace SiLib
 {

@@ -86,11 +86,11 @@ namespace SiLib
                     // subtracted, the same as when usaTrocoFica is set.
                     if (parametro == null || parametro.usaTrocoFica)
                     {
-                        itemlist.Valor = itemlist.Valor + totalEntrada + (maloteCupomFiscal.fundoCaixa ?? 0M) - totalSaida - trocoFica;
+                        itemlist.Valor = itemlist.Valor + totalEntrada + maloteCupomFiscal.fundoCaixa - totalSaida - trocoFica;
                     }
                     else
                     {
-                        itemlist.Valor = itemlist.Valor + totalEntrada + (maloteCupomFiscal.fundoCaixa ?? 0M) - totalSaida;
+                        itemlist.Valor = itemlist.Valor + totalEntrada + maloteCupomFiscal.fundoCaixa - totalSaida;
 
                     }
                 }

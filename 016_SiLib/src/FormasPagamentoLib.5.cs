@@ -4,10 +4,8 @@ using System.Data;
 using System.Linq;
 using DraleRio.Models;
 using DraleRio.MyModels;
-using SiLib.Utilitários;
 using System.Data.Objects;
 using System.Data.Objects.SqlClient;
-using DraleRio.StoreProceduresModel;
 
 namespace SiLib
 {

@@ -1,10 +1,8 @@
 using DraleRio.Models;
-using DraleRio.Util.Classes;
 using System;
 using System.Linq;
 using System.Data;
 using System.Data.Entity;
-using DraleRio.Util.DataSet;
 
 namespace SiLib
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using SiLibUtil.Helpers;
 using System.Globalization;
 using DraleRio;
+using ModelDANFE = DraleRio.ModelDANFE;
 using notaNFE4;
 using notaSAT;
 
@@ -1312,7 +1313,7 @@ namespace SiLib
                     {
                         foreach (var fisco in notaSatProc.infCFe.infAdic.obsFisco)
                         {
-                            impressao.obs2 += fisco + "\n";
+                            impressao.obs2 += fisco.xCampo + ": " + fisco.xTexto + "\n";
                         }
                     }
 

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Transactions;
-using DraleRio.Dados;
 using DraleRio.Models;
 using SiLibUtil;
 using System.Data.Objects;

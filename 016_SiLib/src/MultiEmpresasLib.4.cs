@@ -13,14 +13,10 @@ using System.Security.Cryptography;
 using System.Web;
 using DraleRio.MyModels;
 using System.Transactions;
-using LinqKit;
 using System.Web.Security;
 using System.ComponentModel.DataAnnotations;
-using SiLib.Mail;
 using System.Data.OleDb;
 using System.Web.Configuration;
-using DraleRio.WS;
-using DraleRio.vwModels;
 using System.ServiceModel;
 
 

@@ -10,7 +10,7 @@ using System.Transactions;
 
 namespace SiLib
 {
-    public class MultiEmpresasLib
+    public partial class MultiEmpresasLib
     {
         //funções para multi-empresas sinc
         public static List<ProdDivergenteDado> GetProdutosDivergentes(string valor, DadosEntities ObjectContext)

@@ -1,7 +1,6 @@
 using DraleRio.Models;
 using DraleRio.MyModels;
 using SiLib;
-using SiLib.MyClasses;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace SiLib
 {
-    public class MultiEmpresasLib
+    public partial class MultiEmpresasLib
     {
         public static void AtualizarTodosNCMEmpresas(DadosEntities ObjectContext)
         {

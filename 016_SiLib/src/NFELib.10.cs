@@ -1,22 +1,9 @@
-using Importador.DevolucaoVenda;
 using Newtonsoft.Json;
 using DraleRio;
-using DraleRio.Helper;
 using DraleRio.Models;
-using SiLib.CargaInicial;
 using SiLib.Helpers;
-using SiLib.NetSms;
-using SiLib.Parceiro;
-using SiLib.PreVenda;
-using SiLib.ProdutosWeb;
-using SiLib.ProducaoDiaria;
-using SiLib.Tripus;
-using SiLib.Vendas.Condensacao;
-using SiLib.Vendas.Operacoes;
-using SiLib.Vendas.Venda;
 using SiLibUtil.Helpers;
-using SiLibUtilConstants;
-using SiLibUtilConstants.DataTransfer_Objects;
+using Util = SiLibUtil.Helpers.Util;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Objects;
@@ -239,15 +226,15 @@ namespace SiLib
 						itemNota.numProcISSQN = tnfeinfNFeDetImpostoISSQN.nProcesso;
 					}
 					// The ToString of an enum value is never empty, so this check always passes.
-					// The two comparisons inside decide the result: Item0 is stored as true and
-					// Item1 as false. Any other value leaves indIncentivoISSQN unchanged.
+					// The two comparisons inside decide the result: Item1 (1 = Sim) is stored as
+					// true and Item2 (2 = Não) as false. Any other value leaves indIncentivoISSQN unchanged.
 					if (!string.IsNullOrEmpty(tnfeinfNFeDetImpostoISSQN.indIncentivo.ToString()))
 					{
-						if (tnfeinfNFeDetImpostoISSQN.indIncentivo == notaNFE4.TNFeInfNFeDetImpostoISSQNIndIncentivo.Item0)
+						if (tnfeinfNFeDetImpostoISSQN.indIncentivo == notaNFE4.TNFeInfNFeDetImpostoISSQNIndIncentivo.Item1)
 						{
 							itemNota.indIncentivoISSQN = new bool?(true);
 						}
-						else if (tnfeinfNFeDetImpostoISSQN.indIncentivo == notaNFE4.TNFeInfNFeDetImpostoISSQNIndIncentivo.Item1)
+						else if (tnfeinfNFeDetImpostoISSQN.indIncentivo == notaNFE4.TNFeInfNFeDetImpostoISSQNIndIncentivo.Item2)
 						{
 							itemNota.indIncentivoISSQN = new bool?(false);
 						}

@@ -1,4 +1,3 @@
-using itens;
 using DraleRio.Models;
 using System.Collections.Generic;
 using System.Linq;

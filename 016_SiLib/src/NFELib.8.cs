@@ -1100,8 +1100,8 @@ namespace SiLib
                         DefinePISItemNota(culture, item, nfItem);
 
                         nfItem.acaoBalanco = 0;
-                        // Item0 is stored as "S" and every other value as "N".
-                        if (item.prod.indEscala == notaNFE4.TNFeInfNFeDetProdIndEscala.Item0)
+                        // S is stored as "S" and every other value as "N".
+                        if (item.prod.indEscala == notaNFE4.TNFeInfNFeDetProdIndEscala.S)
                         {
                             nfItem.indEscala = "S";
                         }

@@ -12,7 +12,6 @@ namespace SiLib
 {
     public partial class NFELib
     {
-        private NFEImportadas nfeImportada;
 
         public static IQueryable<NFE> GetAtualizaMeiaNota(DadosEntities ObjectContext)
         {

@@ -1,7 +1,4 @@
-using Si.Util.VariousExtensions;
-using DraleRio.ExtensionMethods;
 using DraleRio.Models;
-using SiLib.Models;
 using System;
 using System.Linq;
 

@@ -7,7 +7,7 @@ using System.Data.Objects.SqlClient;
 
 namespace SiLib
 {
-    public class OrdemServicoLib
+    public partial class OrdemServicoLib
     {
         #region Exclusão
 

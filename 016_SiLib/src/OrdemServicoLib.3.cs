@@ -5,8 +5,6 @@ using System.Linq;
 using SiLibUtil;
 using SiLibUtil.Helpers;
 using DraleRio.Models;
-using SiLibUtil.Enum;
-using SiLibUtil.ExtMethod;
 
 
 namespace SiLib

@@ -5,7 +5,6 @@ using System.Data.Objects.DataClasses;
 using System.Net.Http;
 using SiLib;
 using DraleRio.Models;
-using DraleRio.Utils;
 
 namespace SiLib
 {

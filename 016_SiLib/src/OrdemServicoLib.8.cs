@@ -8,7 +8,7 @@ using DraleRio.Models;
 using System.Web.ApplicationServices;
 namespace SiLib
 {
-    public class OrdemServicoLib
+    public partial class OrdemServicoLib
     {
 
         /// <summary>

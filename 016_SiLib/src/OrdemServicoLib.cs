@@ -5,7 +5,6 @@ using System.Linq;
 using SiLibUtil.Helpers;
 using System.ComponentModel.DataAnnotations;
 using System.Data.EntityClient;
-using SiLib.Base;
 using SiLib.Helpers;
 
 namespace SiLib

@@ -1,5 +1,4 @@
 using DraleRio.Models;
-using SiLib.Models;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
 using System.Web;

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Web;
 using DraleRio.Models;
 using System.ServiceModel.DomainServices.Server;
+using System.ServiceModel.DomainServices.EntityFramework;
 using System.ComponentModel.DataAnnotations;
 using System.Security.Principal;
 using System.Data;
@@ -132,13 +133,13 @@ namespace SiLib
 
         public static IQueryable<Pessoa> GetPessoa(DadosEntities ObjectContext)
         {
-            var query = ObjectContext.Pessoa.Include("Situacao").Include("Municipios").Include("PessoaFisica").Include("PessoaJuridica");
+            IQueryable<Pessoa> query = ObjectContext.Pessoa.Include("Situacao").Include("Municipios").Include("PessoaFisica").Include("PessoaJuridica");
             return query;
         }
 
         public static IQueryable<Pessoa> GetPessoaById(int idPessoa, DadosEntities ObjectContext)
         {
-            var query = ObjectContext.Pessoa.Include("Situacao").Include("Municipios")
+            IQueryable<Pessoa> query = ObjectContext.Pessoa.Include("Situacao").Include("Municipios")
                 .Include("PessoaFisica").Include("PessoaJuridica")
                 .Include("Clientes").Include("Fornecedores").Include("Transportadoras")
                 .Include("Funcionarios").Include("Empresas").Include("Contador").Include("PessoaConta").Include("Animais")
@@ -148,7 +149,7 @@ namespace SiLib
 
         public static IQueryable<Pessoa> GetPessoaByAniverssario(int tipoPessoa, DadosEntities ObjectContext)
         {
-            var query = ObjectContext.Pessoa.Include("Situacao").Include("Municipios")
+            IQueryable<Pessoa> query = ObjectContext.Pessoa.Include("Situacao").Include("Municipios")
                 .Include("PessoaFisica").Include("PessoaJuridica")
                 .Include("Clientes").Include("Fornecedores").Include("Transportadoras")
                 .Include("Funcionarios").Include("Empresas").Include("Contador").Include("PessoaConta")
@@ -173,7 +174,7 @@ namespace SiLib
 
         public static IQueryable<Pessoa> GetAtualizaAniverssarios(DadosEntities ObjectContext)
         {
-            var query = ObjectContext.Pessoa
+            IQueryable<Pessoa> query = ObjectContext.Pessoa
                 .Include("Situacao").Include("Municipios")
                 .Include("PessoaFisica").Include("PessoaJuridica")
                 .Include("Clientes").Include("Fornecedores").Include("Transportadoras")
@@ -203,7 +204,7 @@ namespace SiLib
         
         public static IQueryable<Pessoa> GetByFiltro(int idParam, string valor, bool lixeira, int tipoBusca, DadosEntities objectContext)
         {
-            var query = objectContext.Pessoa
+            IQueryable<Pessoa> query = objectContext.Pessoa
                 .Include("Situacao").Include("Municipios")
                 .Include("PessoaFisica").Include("PessoaJuridica")
                 .Include("Clientes").Include("Fornecedores").Include("Transportadoras")
@@ -264,7 +265,7 @@ namespace SiLib
 
         public static IQueryable<Pessoa> GetByFiltroCad(int idParam, string valor, bool lixeira, int tipoBusca, int idSituacao, DadosEntities objectContext, int idGrupo=0, int tipoPessoa=0)
         {
-            var query = objectContext.Pessoa
+            IQueryable<Pessoa> query = objectContext.Pessoa
                 .Include("Situacao").Include("Municipios")
                 .Include("PessoaFisica").Include("PessoaJuridica")
                 .Include("Clientes").Include("Fornecedores").Include("Transportadoras")

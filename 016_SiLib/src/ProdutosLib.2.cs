@@ -5,10 +5,8 @@ using DraleRio.Models;
 using System.Data.Objects;
 using SiLibUtil.Helpers;
 using DraleRio.MyModels;
-using DraleRio.Enum;
 using System.ComponentModel.DataAnnotations;
 using System.Threading;
-using System.Data.Entity.Validation;
 using System.Web.Security;
 using System.Configuration;
 

@@ -6,7 +6,7 @@ using System.Data.Entity;
 using SiLibUtil.Helpers;
 namespace SiLib
 {
-    public static class ProdutosLib
+    public static partial class ProdutosLib
     {
         public static IQueryable<Produtos> GetByFiltro(int idParam, string valor, int idSituacao, int idDepartamento, int idCategoria, string codigoNCM, int idFiltros, int idFornecedor, int idFab, int idMarca, int idMenu, int idModelo, bool site, bool novo, bool popular, bool desconto, bool semana, bool oportunidade, DadosEntities
         ObjectContext)
@@ -23,7 +23,7 @@ namespace SiLib
             }
             // Eager-loads the related tables once here. Every filter below only narrows this same
             // query, and nothing runs until the caller enumerates it.
-            var retorno = ObjectContext.Produtos
+            IQueryable<Produtos> retorno = ObjectContext.Produtos
                 .Include("ProdutosBase")
                 .Include("ProdutosEstoque")
                 .Include("ProdutosBase.Fornecedores")

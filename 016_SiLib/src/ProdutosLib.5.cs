@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.Objects;
 using DraleRio.Models;
 using System.Net.Http;
-using DraleRio.Utils;
 using System.Web;
 using System.Security.Cryptography;
 using SiLibUtil.Helpers;

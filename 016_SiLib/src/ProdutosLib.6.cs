@@ -6,7 +6,6 @@ using System.Data.Objects.SqlClient;
 using System.Transactions;
 using System.Data.Objects;
 using System.Linq.Expressions;
-using SiLib.Importador;
 using SiLibUtil.Helpers;
 using SiBackupNuvem;
 using Importador;

@@ -1,17 +1,12 @@
 using DraleRio.Models;
-using DraleRio.Models.Filters;
 using System.Data.Entity;
 using System.Net.Http;
-using SiLib.Util;
-using SiLib.Exceptions;
 using System.Transactions;
 using SiLib.Helpers;
 using System.Xml.Serialization;
-using SiLib.Util.Data.DTO.Catalogo;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Importador;
-using SiLib.Util.Data.DTO.Revendedor;
 using System.Net.Http.Headers;
 using System.Collections.Concurrent;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Data.Objects;
 using DraleRio.Models;
-using SiLib.Retornos;
 using System.Security.Cryptography;
 
 namespace SiLib

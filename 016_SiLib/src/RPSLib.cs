@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using System.Linq2Entities;
 using DraleRio.MyModels;
 using DraleRio.Models;
 

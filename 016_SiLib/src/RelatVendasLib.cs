@@ -3,7 +3,6 @@ using System.Linq;
 using System.Data.Objects.DataClasses;
 using System.Data.Objects.SqlClient;
 
-using System.Linq2Entities;
 using DraleRio.MyModels;
 using DraleRio.Models;
 

@@ -24,7 +24,7 @@ namespace SiLib
             // Base query shared by the payment summaries: only payments whose sale is in the valid
             // state. The filters that follow narrow it further; nothing runs against the database
             // until it is counted or summed.
-            var pagamentos = ObjectContext.PagamentosCupomFiscal.Include("CupomFiscalVenda").Where(it => it.CupomFiscalVenda.idSituacoesItens == (int)enumSituacoesCupom.Valido);
+            IQueryable<PagamentosCupomFiscal> pagamentos = ObjectContext.PagamentosCupomFiscal.Include("CupomFiscalVenda").Where(it => it.CupomFiscalVenda.idSituacoesItens == (int)enumSituacoesCupom.Valido);
 
             // An idEmpresa of zero or less means every unit, so no ECF filter is added.
             if (idEmpresa > 0)
@@ -181,7 +181,7 @@ namespace SiLib
                             // This builds a new query instead of reusing pagamentos, so every
                             // filter is applied again here. The sale's state and the group of its
                             // payment method are what select a row.
-                            var pago = ObjectContext.PagamentosCupomFiscal.Include("CupomFiscalVenda").Where(it => it.CupomFiscalVenda.idSituacoesItens == (int)enumSituacoesCupom.Valido && it.FormaPagamento.idGrupoFormaPagamento == item.idGrupoFormaPagamento);
+                            IQueryable<PagamentosCupomFiscal> pago = ObjectContext.PagamentosCupomFiscal.Include("CupomFiscalVenda").Where(it => it.CupomFiscalVenda.idSituacoesItens == (int)enumSituacoesCupom.Valido && it.FormaPagamento.idGrupoFormaPagamento == item.idGrupoFormaPagamento);
 
                             //Trazer só da unidadeEmpresa selecionada.
                             if (idEmpresa > 0)
@@ -221,7 +221,7 @@ namespace SiLib
                             ListaDado l = new ListaDado();
                             l.Id = idDado;
                             idDado++;
-                            var pago = ObjectContext.PagamentosCupomFiscal.Include("CupomFiscalVenda").Where(it => it.CupomFiscalVenda.idSituacoesItens == (int)enumSituacoesCupom.Valido && it.FormaPagamento.idGrupoFormaPagamento == item.idGrupoFormaPagamento);
+                            IQueryable<PagamentosCupomFiscal> pago = ObjectContext.PagamentosCupomFiscal.Include("CupomFiscalVenda").Where(it => it.CupomFiscalVenda.idSituacoesItens == (int)enumSituacoesCupom.Valido && it.FormaPagamento.idGrupoFormaPagamento == item.idGrupoFormaPagamento);
 
                             //Trazer só da unidadeEmpresa selecionada.
                             if (idEmpresa > 0)

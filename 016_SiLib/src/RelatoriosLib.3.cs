@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SiLibUtil.Util;
 using DraleRio.Models;
 using System.Xml.XPath;
 using System.Dynamic;

@@ -15,23 +15,9 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Microsoft.CSharp;
 using Newtonsoft.Json;
-using SiBackup;
 using SiBackupNuvem;
-using DraleRio.Classes;
-using DraleRio.Enums;
 using DraleRio.Models;
 using DraleRio.MyModels;
-using SiLibUtil.Classes;
-using SiLibUtil.Enums;
-using SiLibUtil.Models;
-using SiLibUtil.Models.NFeConsulta;
-using SiLibUtil.Models.NFeConsultaModelo55;
-using SiLibUtil.Models.NFeConsultaModelo65;
-using SiLibUtil.Util;
-using SiBackupNuvem.Models.Retorno;
-using DraleRio.Models.Produdata;
-using CalviDex.Models.Enums;
-using TipoTransacao = SiLib.TEF.TipoTransacao;
 
 namespace SiLib
 {
@@ -48,7 +34,7 @@ namespace SiLib
             // Sales in the finalizada and novaPreVenda states are both counted. The query stays an
             // IQueryable, so each Any and Sum below runs as a separate database round trip over
             // the same filter.
-            var qvCupom = ObjectContext.PagamentosCupomFiscal.Include("FormaPagamento").Where(it => it.CupomFiscalVenda.idSituacoesItens == (int)SituacoesPreVenda.finalizada || it.CupomFiscalVenda.idSituacoesItens == (int)SituacoesPreVenda.novaPreVenda);
+            IQueryable<PagamentosCupomFiscal> qvCupom = ObjectContext.PagamentosCupomFiscal.Include("FormaPagamento").Where(it => it.CupomFiscalVenda.idSituacoesItens == (int)SituacoesPreVenda.finalizada || it.CupomFiscalVenda.idSituacoesItens == (int)SituacoesPreVenda.novaPreVenda);
 
             // Both date bounds are inclusive. If dFim carries a midnight time, sales later on that
             // last day fall outside the range.
@@ -346,7 +332,7 @@ namespace SiLib
             }
 
             // saída manual
-            var qvEntradaSaida = ObjectContext.EntradaSaida.Where(it => it.idSituacoesItens == (int)SituacoesPreVenda.finalizada || it.idSituacoesItens == (int)SituacoesPreVenda.novaPreVenda);
+            IQueryable<EntradaSaida> qvEntradaSaida = ObjectContext.EntradaSaida.Where(it => it.idSituacoesItens == (int)SituacoesPreVenda.finalizada || it.idSituacoesItens == (int)SituacoesPreVenda.novaPreVenda);
 
             qvEntradaSaida = qvEntradaSaida.Where(it => it.dataAbertura >= dInicio);
             qvEntradaSaida = qvEntradaSaida.Where(it => it.dataAbertura <= dFim);

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using SiLib.Properties;
 using System.Data.Objects;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Security;
@@ -20,7 +19,7 @@ using System.IO.Compression;
 
 namespace SiLib
 {
-    public class RelatoriosLib 
+    public partial class RelatoriosLib 
     {
         /// <summary>
         /// Appends one row per distinct product sold to listaListaDado and returns the next free

@@ -1,4 +1,6 @@
-using Si.DAL;
+using System;
+using System.Configuration;
+using System.IO;
 
 namespace SiLib
 {
@@ -10,6 +12,20 @@ namespace SiLib
         public ScriptsLib()
         {
 
+        }
+
+        /// <summary>
+        /// Script SQL que preenche a tabela CEST (cest, ncm, descricao): lido do arquivo configurado em
+        /// tabelaCEST, como a tabela do IBPT em tabelaIBPT. Sem a configuração, lança.
+        /// </summary>
+        public static string GetScriptCEST()
+        {
+            var tabelaCEST = ConfigurationManager.AppSettings["tabelaCEST"];
+            if (string.IsNullOrEmpty(tabelaCEST))
+            {
+                throw new InvalidOperationException("Arquivo do script do CEST não configurado (tabelaCEST)");
+            }
+            return File.ReadAllText(tabelaCEST);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Data.Entity.Validation;
 using System.ComponentModel.DataAnnotations;
 
 using DraleRio.Models;

@@ -9,7 +9,6 @@ using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Data;
 using System.Linq.Expressions;
-using SiLib.Classes;
 using System.IO;
 namespace SiLib.BdeUtil
 {

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using DraleRio.Models;
-using DraleRio.SMSModel;
 using SiLibUtil.Helpers;
 using System;
 using System.Linq;

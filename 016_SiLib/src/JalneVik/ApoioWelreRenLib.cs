@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using DraleRio.Models;
 
-namespace JalneVik
+namespace SiLib
 {
     public class ApoioWelreRenLib
     {
@@ -92,7 +92,7 @@ namespace JalneVik
                         return;
                     }
 
-                    JalneVik.ApoioWelreRenModels.NCMEAN insert = new ApoioWelreRenModels.NCMEAN()
+                    SiLib.ApoioWelreRenModels.NCMEAN insert = new ApoioWelreRenModels.NCMEAN()
                     {
                         ativo = true,
                         codigoEAN = prod.codigoEAN,
@@ -229,7 +229,7 @@ namespace JalneVik
                 // The reply is expected in OData form with the matches under "value".
                 JToken value = m_JObject["value"];
 
-                List<JalneVik.ApoioWelreRenModels.NCMEAN> lista = JsonConvert.DeserializeObject<List<JalneVik.ApoioWelreRenModels.NCMEAN>>(value.ToString());
+                List<SiLib.ApoioWelreRenModels.NCMEAN> lista = JsonConvert.DeserializeObject<List<SiLib.ApoioWelreRenModels.NCMEAN>>(value.ToString());
                 if (lista.Count > 0)
                 {
                     DadosEntities ctx = new DadosEntities();
@@ -244,7 +244,7 @@ namespace JalneVik
                     foreach (Produtos prod in itProds.ToList())
                     {
                         {
-                            JalneVik.ApoioWelreRenModels.NCMEAN resp = lista.FirstOrDefault(it => it.codigoEAN == prod.ProdutosBase.codigoEAN);
+                            SiLib.ApoioWelreRenModels.NCMEAN resp = lista.FirstOrDefault(it => it.codigoEAN == prod.ProdutosBase.codigoEAN);
                             if (resp != null)
                             {
 
@@ -303,7 +303,7 @@ namespace JalneVik
                 // A product is sent only if it has an EAN of at least 8 characters and an NCM.
                 if (prod != null && prod.ProdutosBase != null && (prod.ProdutosBase.codigoEAN ?? "").Length >= 8 && prod.ProdutosBase.codigoNCM != null)
                 {
-                    JalneVik.ApoioWelreRenModels.NCMEAN insert = new ApoioWelreRenModels.NCMEAN()
+                    SiLib.ApoioWelreRenModels.NCMEAN insert = new ApoioWelreRenModels.NCMEAN()
                     {
                         ativo = true,
                         codigoEAN = prod.ProdutosBase.codigoEAN,
@@ -351,7 +351,7 @@ namespace JalneVik
             {
                 // Erro must be set before calling; with it null the access throws and the
                 // exception is swallowed.
-                JalneVik.ApoioWelreRenModels.LogErrosSistema insert = new ApoioWelreRenModels.LogErrosSistema()
+                SiLib.ApoioWelreRenModels.LogErrosSistema insert = new ApoioWelreRenModels.LogErrosSistema()
                 {
                     tratado = erro.tratado,
                     dataErro = erro.data,

@@ -9,9 +9,9 @@ using System.Data.Objects;
 using Newtonsoft.Json;
 using System.Web;
 using DraleRio.MyModels;
-using JalneVik.Helpers;
+using SiLib.Helpers;
 
-namespace JalneVik
+namespace SiLib
 {
     public class CupomFiscalVendaLib
     {
@@ -69,7 +69,7 @@ namespace JalneVik
                     cupomfiscalVendaMod.dataCancelamento = DateTime.Now;
                     cupomfiscalVendaMod.motivoCancelamento = "Modificação da Venda para a Venda " + cupomFiscalVenda.idu;
                     cupomfiscalVendaMod.idSituacoesItens = 500; //Cancelado por modificacao
-                    EstoqueLib.AtualizaEstoqueVenda(cupomfiscalVendaMod, ObjectContextAux);                        
+                    EstoqueLib.AtualizaEstoqueVenda(cupomfiscalVendaMod, ObjectContextAux, false);                        
                 }
                 // Writing "ok => idu" into iduVendaModificada replaces the earlier link, so later
                 // passes no longer treat that sale as pending modification.
@@ -108,7 +108,7 @@ namespace JalneVik
                                     cupomExistente.dataCancelamento = DateTime.Now;
                                     cupomExistente.motivoCancelamento = "Incluida outra venda da mesma mesa " + cupomFiscalVenda.idu;
                                     cupomExistente.idSituacoesItens = 500; //Cancelado por modificacao
-                                    EstoqueLib.AtualizaEstoqueVenda(cupomExistente, contexto);
+                                    EstoqueLib.AtualizaEstoqueVenda(cupomExistente, contexto, false);
                                 }
 
                                 contexto.SaveChanges();
@@ -167,7 +167,7 @@ namespace JalneVik
                 // takes the else branch instead.
                 if (alterado) {
                     cupomFiscalVenda.obsVenda = "*";
-                    EstoqueLib.AtualizaEstoqueVenda(cupomFiscalVenda, ObjectContext);
+                    EstoqueLib.AtualizaEstoqueVenda(cupomFiscalVenda, ObjectContext, false);
                     
                     // The entity may already be tracked (for example when it was loaded
                     // elsewhere), in which case its state is forced to Added. A detached entity is
@@ -191,7 +191,7 @@ namespace JalneVik
                 }
             }
             else {//atualiza estoque apenas se nao for uma venda duplicada caso contrario faz apenas insert (esse caso do else nao deveria ser menor caso passe pela tela de supervisao...)
-                EstoqueLib.AtualizaEstoqueVenda(cupomFiscalVenda, ObjectContext);
+                EstoqueLib.AtualizaEstoqueVenda(cupomFiscalVenda, ObjectContext, false);
                 if (cupomFiscalVenda.EntityState != System.Data.EntityState.Detached)
                     ObjectContext.ObjectStateManager.ChangeObjectState(cupomFiscalVenda, System.Data.EntityState.Added);
                 else
@@ -493,7 +493,7 @@ namespace JalneVik
         /// </summary>
         public static IQueryable<CupomFiscalVenda> GetCupomFiscalVendaByBuscaResumoCartoes(DateTime dataInicio, DateTime dataFim, int idModalidadePagamento, DadosEntities ObjectContext) {
 
-            var query = ObjectContext.CupomFiscalVenda.Include("Pessoa").Include("Funcionarios").Include("Funcionarios.Pessoa").Include("PagamentosCupomFiscal")
+            IQueryable<CupomFiscalVenda> query = ObjectContext.CupomFiscalVenda.Include("Pessoa").Include("Funcionarios").Include("Funcionarios.Pessoa").Include("PagamentosCupomFiscal")
                .Include("ItensCupomFiscal").Include("ItensCupomFiscal.SituacoesItens")
              .Include("PagamentosCupomFiscal.SITEF").Include("PagamentosCupomFiscal.TEFDial");
 
@@ -512,7 +512,7 @@ namespace JalneVik
         }
 
         public static IQueryable<CupomFiscalVenda> GetCupomFiscalVendaById(Int32 idCupomFiscalVenda, DadosEntities ObjectContext) {
-            var query = ObjectContext.CupomFiscalVenda
+            IQueryable<CupomFiscalVenda> query = ObjectContext.CupomFiscalVenda
                 .Include("Pessoa")
                 .Include("Pessoa.PessoaFisica")
                 .Include("Pessoa.PessoaJuridica")
@@ -542,7 +542,7 @@ namespace JalneVik
         /// with TEF data, ECF, pouch). Callers take FirstOrDefault on it.
         /// </summary>
         public static IQueryable<CupomFiscalVenda> GetCupomFiscalVendaByIDU(String iduCupomFiscalVenda, DadosEntities ObjectContext) {
-            var query = ObjectContext.CupomFiscalVenda
+            IQueryable<CupomFiscalVenda> query = ObjectContext.CupomFiscalVenda
                 .Include("Pessoa")
                 .Include("Pessoa.PessoaFisica")
                 .Include("Pessoa.PessoaJuridica")

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Mail;
 using System.Net;
-using JalneVikUtil;
+using SiLibUtil;
 using DraleRio.Models;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
@@ -12,7 +12,7 @@ using DraleRio.MyModels;
 using System.Data.SqlClient;
 using System.IO;
 
-namespace JalneVik
+namespace SiLib
 {
     public partial class EMailLib
     {

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Web;
 using DraleRio.Models;
-using JalneVikUtil;
+using SiLibUtil;
 using System.Net.Mail;
 using System.Net;
 using System.Text;
@@ -16,7 +16,7 @@ using DraleRio.MyModels;
 using DraleRio.ModelDANFE;
 
 
-namespace JalneVik
+namespace SiLib
 {
     public partial  class EMailLib
     {
@@ -158,7 +158,7 @@ namespace JalneVik
                         logoPeq = figuraEmitente.imagemPeq;
                     }
 
-                    JalneVik.PDF.UtilPDF up = new JalneVik.PDF.UtilPDF();
+                    SiLib.PDF.UtilPDF up = new SiLib.PDF.UtilPDF();
 
                     List<ImpresaoNFeCab> lista = null;
                     List<DuplicatasNFeCAB> listaDuplicatas = null;
@@ -488,7 +488,7 @@ namespace JalneVik
                         logoPeq = figuraEmitente.imagemPeq;
                     }
 
-                    JalneVik.PDF.UtilPDF up = new JalneVik.PDF.UtilPDF();
+                    SiLib.PDF.UtilPDF up = new SiLib.PDF.UtilPDF();
 
                     List<ImpresaoNFeCab> lista = null;
                     List<DuplicatasNFeCAB> listaDuplicatas = null;

@@ -5,11 +5,11 @@ using DraleRio.Models;
 using System.Data.SqlClient;
 using System.Net.Mail;
 using System.Data;
-using JalneVik.Helpers;
+using SiLib.Helpers;
 using System.Data.Objects;
 using Importador;
 
-namespace JalneVik
+namespace SiLib
 {
     public partial class EstoqueLib
     {

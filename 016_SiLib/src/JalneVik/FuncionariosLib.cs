@@ -7,10 +7,10 @@ using System.Web.Security;
 using System.Linq.Expressions;
 using DraleRio.Models;
 using DraleRio.MyModels;
-using JalneVikUtil.Helpers;
+using SiLibUtil.Helpers;
 using DraleRio;
 
-namespace JalneVik
+namespace SiLib
 {
     public class FuncionariosLib
     {
@@ -2005,7 +2005,7 @@ namespace JalneVik
                     comentario += "50\n";
                 }
 
-                usuario.senhaHash = JalneVikUtil.Helpers.Criptografia.GerarSHA1(usuario.senhaNormal);
+                usuario.senhaHash = SiLibUtil.Helpers.Criptografia.GerarSHA1(usuario.senhaNormal);
 
                 if (!String.IsNullOrEmpty(usuario.senhaHash))
                 {
@@ -2204,7 +2204,7 @@ namespace JalneVik
                 throw new ValidationException("A senha informada não é válida para o usuário." + '\n' + user.UserName);
             }
 
-            string senhaNova = JalneVikUtil.Helpers.Criptografia.GerarSHA1(senha);
+            string senhaNova = SiLibUtil.Helpers.Criptografia.GerarSHA1(senha);
 
             //pegar o comentario do login
             string[] campos = user.Comment.Split('\n');
@@ -2266,7 +2266,7 @@ namespace JalneVik
                 senha = newSenha;
 
                 //gera o hash da senha
-                string senhaNova = JalneVikUtil.Helpers.Criptografia.GerarSHA1(senha);
+                string senhaNova = SiLibUtil.Helpers.Criptografia.GerarSHA1(senha);
 
                 //pegar o comentario do login
                 string[] campos = user.Comment.Split('\n');

@@ -5,13 +5,9 @@ using System.Net.Mail;
 using System.Transactions;
 using Importador;
 using SiBackupNuvem;
-using DraleRio.DAL;
 using DraleRio.Models;
-using JalneVikUtil.FrenteCaixa;
-using JalneVikUtil.Classes;
-using JalneVikUtil.Helpers;
-using JalneVikUtil.Email;
-using Localidades;
+using SiLibUtil.Helpers;
+using Util = SiLibUtil.Helpers.Util;
 using System.Data.Objects;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -20,7 +16,7 @@ using System.ServiceModel.DomainServices.EntityFramework;
 using System.Data.Entity;
 
 
-namespace JalneVik
+namespace SiLib
 {
     public partial class NFELib
     {

@@ -7,10 +7,10 @@ using System.Data.Objects;
 using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Data.Objects.DataClasses;
-using JalneVikUtil.Helpers;
+using SiLibUtil.Helpers;
 using System.Data.Entity;
 
-namespace JalneVik
+namespace SiLib
 {
     public partial class NFELib
     {

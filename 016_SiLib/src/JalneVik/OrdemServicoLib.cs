@@ -1,15 +1,12 @@
 using Newtonsoft.Json;
-using DraleRio.DataClass;
 using DraleRio.Models;
-using JalneVik.Helpers;
-using JalneVik.Models;
+using SiLib.Helpers;
 using System;
 using System.Data.Entity;
-using System.Data.Entity.Validation;
 using System.Data.Objects;
 using System.Linq;
 using System.Web;
-namespace JalneVik
+namespace SiLib
 {
     public partial class OrdemServicoLib
     {
@@ -102,8 +99,8 @@ namespace JalneVik
 
                 // A serialize and deserialize round trip gives a separate copy of the order, so
                 // clearing its fields below leaves the closed order untouched.
-                String OsSer = JalneVik.Helpers.Util.Serializar(currentOrdemServicoGenerica);
-                OrdemServicoGenerica NewOsSer = (OrdemServicoGenerica)JalneVik.Helpers.Util.Deserializar(OsSer, typeof(OrdemServicoGenerica));
+                String OsSer = SiLib.Helpers.Util.Serializar(currentOrdemServicoGenerica);
+                OrdemServicoGenerica NewOsSer = (OrdemServicoGenerica)SiLib.Helpers.Util.Deserializar(OsSer, typeof(OrdemServicoGenerica));
                 // Id zero makes the insert create a new row; the copy opens on the planned date,
                 // with no values and no links to the pre-sale or request of the old order.
                 NewOsSer.idOrdemServicoGenerica = 0;
@@ -111,7 +108,7 @@ namespace JalneVik
                 NewOsSer.dataConcluido = null;
                 NewOsSer.dataAbertura = NewOsSer.dataNovaOS;
                 NewOsSer.idPreVendas = null;
-                NewOsSer.idu = JalneVik.Helpers.Util.GetIDU();
+                NewOsSer.idu = SiLib.Helpers.Util.GetIDU();
                 NewOsSer.idStatusOrdemServico = statusNewOS.idStatusOrdemServico;
                 // Cleared so the new order does not itself schedule another follow-up when it is
                 // closed.
@@ -150,14 +147,14 @@ namespace JalneVik
 
                 }
 
-                String OsSer = JalneVik.Helpers.Util.Serializar(currentOrdemServico);
-                OrdemServico NewOsSer = (OrdemServico)JalneVik.Helpers.Util.Deserializar(OsSer, typeof(OrdemServico));
+                String OsSer = SiLib.Helpers.Util.Serializar(currentOrdemServico);
+                OrdemServico NewOsSer = (OrdemServico)SiLib.Helpers.Util.Deserializar(OsSer, typeof(OrdemServico));
                 NewOsSer.idOrdemServico = 0;
                 NewOsSer.dataEntregue = null;
                 NewOsSer.dataConcluido = null;
                 NewOsSer.dataAbertura = NewOsSer.dataNovaOS;
                 NewOsSer.idPreVendas = null;
-                NewOsSer.idu = JalneVik.Helpers.Util.GetIDU();
+                NewOsSer.idu = SiLib.Helpers.Util.GetIDU();
                 NewOsSer.idStatusOrdemServico = statusNewOS.idStatusOrdemServico;
                 NewOsSer.dataNovaOS = null;
                 NewOsSer.valor = NewOsSer.valorEntrada = NewOsSer.valorProd = NewOsSer.valorServ = 0;

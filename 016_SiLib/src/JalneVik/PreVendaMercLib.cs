@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 using System.Net.Mail;
 
-namespace JalneVik
+namespace SiLib
 {
     /// <summary>
     /// Holds the shared accessor for the PreVendaMerc entity context.

@@ -6,11 +6,11 @@ using System.Linq;
 using System.Transactions;
 using DraleRio;
 using DraleRio.Models;
-using JalneVikUtil.Helpers;
+using SiLibUtil.Helpers;
 using DraleRio.MyModels;
 
 
-namespace JalneVik
+namespace SiLib
 {
     public static partial class ProdutosLib
     {
@@ -91,8 +91,8 @@ namespace JalneVik
             }
             // Normalization runs even when validation fails, so the instance is changed either
             // way.
-            prod.descricao = JalneVikUtil.Helpers.Validacoes.ConverteStringCultural(prod.descricao);
-            prod.descricaoFornecedor = JalneVikUtil.Helpers.Validacoes.ConverteStringCultural(prod.descricaoFornecedor);
+            prod.descricao = SiLibUtil.Helpers.Validacoes.ConverteStringCultural(prod.descricao);
+            prod.descricaoFornecedor = SiLibUtil.Helpers.Validacoes.ConverteStringCultural(prod.descricaoFornecedor);
             if (err != "")
             {
                 // Drops the trailing newline so the message does not end with an empty line.

@@ -13,16 +13,13 @@ using System.Linq;
 
 
 using System.Data.Objects.SqlClient;
-using JalneVikUtil.Log;
 using System.Web.Hosting;
-using JalneVik.PreByte;
 using CalviDex;
-using JalneVikUtil;
+using SiLibUtil;
 using DraleRio.Models;
 using DraleRio.MyModels;
-using JalneVik.Redecard.OO;
 
-namespace JalneVik
+namespace SiLib
 {
     public partial class RelatoriosLib {
 

@@ -8,11 +8,11 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.EntityClient;
 
 using System.Data.SqlClient;
-using JalneVikUtil.Helpers;
+using SiLibUtil.Helpers;
 using DraleRio.MyModels;
 using System.Transactions;
 
-namespace JalneVik
+namespace SiLib
 {
     public partial class RelatoriosLib
     {

@@ -5,7 +5,6 @@ using System.Linq;
 
 using DraleRio.Models;
 using DraleRio.MobModels;
-using SiLib.Base;
 
 namespace SiLib.Mob
 {

@@ -1,8 +1,6 @@
 namespace SiLib.APIs.Models
 {
-    using DraleRio.Core;
     using DraleRio.Models;
-    using SiLib.WinForms;
     /// <summary>
     /// Request body naming one remote object.
     /// </summary>

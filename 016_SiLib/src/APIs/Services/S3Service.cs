@@ -1,10 +1,8 @@
 namespace SiLib.APIs.Services
 {
     using Newtonsoft.Json;
-    using DraleRio.Core;
     using DraleRio.Models;
     using SiLib.APIs.Models;
-    using SiLib.Uteis;
     using System;
     using System.Linq;
     using System.Net.Http;

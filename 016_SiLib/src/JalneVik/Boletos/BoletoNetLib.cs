@@ -4,7 +4,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 
-namespace JalneVik.Boletos
+namespace SiLib.Boletos
 {
     public class BoletoNetLib
 

@@ -1,0 +1,16 @@
+namespace Importador.MyOC
+{
+    /// <summary>
+    /// One row per product and language.
+    /// </summary>
+    public  class oc_product_description
+    {
+        public int product_id { get; set; }
+        public int language_id { get; set; }
+        public string name { get; set; }
+        public string description { get; set; }
+        public string tag { get; set; }
+        public string meta_description { get; set; }
+        public string meta_keyword { get; set; }
+    }
+}
