@@ -105,14 +105,14 @@ namespace SiLib
                 if (maloteMovimento.interagirDuplicataRecebimento)
                 {
                     //busca o status da duplicata a ser aplicada
-                    StatusDuplicata tipo = ObjectContext.StatusDuplicata.FirstOrDefault(it => it.naoContabilizar == true && it.acaoPagar == true);
+                    DraleRio.Models.StatusDuplicata tipo = ObjectContext.StatusDuplicata.FirstOrDefault(it => it.naoContabilizar == true && it.acaoPagar == true);
                     // When no status is flagged both not counted and pay, a "Pago" status is
                     // created and saved on a separate context. That save happens at once and does
                     // not depend on the caller's SaveChanges, so the new row stays even if the
                     // caller's later save fails.
                     if (tipo == null)
                     {
-                        tipo = new StatusDuplicata()
+                        tipo = new DraleRio.Models.StatusDuplicata()
                         {
                             descricao = "Pago",
                             corFundo = "White",
