@@ -2,6 +2,9 @@ using System;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using System.ServiceModel.DomainServices.Server.ApplicationServices;
+using System.Security.Principal;
+using DraleRio.MyModels;
+using SiLib;
 
 namespace SiConfig.Web.Servicos
 {
@@ -9,6 +12,24 @@ namespace SiConfig.Web.Servicos
     [EnableClientAccess()]
     public class AuthenticationDomainService : AuthenticationBase<User>
     {
+        // Os campos do usuário ficam no comentário do membership (FuncionariosLib.InsertUsuarios): lidos de lá.
+        protected override User GetAuthenticatedUser(IPrincipal principal)
+        {
+            User user = base.GetAuthenticatedUser(principal);
+            Usuario usuario = FuncionariosLib.ObterUsuariosByName(user.Name);
+            user.idFuncionario = usuario.idFuncionario;
+            user.tamanhoPaginas = usuario.tamanhoPaginas;
+            user.senhaHash = usuario.senhaHash;
+            user.obrigaMudaSenha = usuario.obrigaMudaSenha;
+            user.tempoExpiraSenha = usuario.tempoExpiraSenha;
+            user.ultimaMudancaSenha = usuario.ultimaMudancaSenha;
+            user.ModuloSiApoio = usuario.ModuloSiApoio;
+            user.ModuloSiPDV = usuario.ModuloSiPDV;
+            user.ModuloSiADM = usuario.ModuloSiADM;
+            user.ModuloSiNFe = usuario.ModuloSiNFe;
+            user.ModuloGenerico = usuario.ModuloGenerico;
+            return user;
+        }
     }
 
     // Propriedades especificas definidas aqui serão disponibilizados a partir da propriedade

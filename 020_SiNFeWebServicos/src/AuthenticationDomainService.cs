@@ -1,5 +1,8 @@
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server.ApplicationServices;
+using System.Security.Principal;
+using DraleRio.MyModels;
+using SiLib;
 
 namespace SiNFe.Web.Servicos
 {
@@ -10,5 +13,23 @@ namespace SiNFe.Web.Servicos
     [EnableClientAccess()]
     public class AuthenticationDomainService : AuthenticationBase<User>
     {
+        // Os campos do usuário ficam no comentário do membership (FuncionariosLib.InsertUsuarios): lidos de lá.
+        protected override User GetAuthenticatedUser(IPrincipal principal)
+        {
+            User user = base.GetAuthenticatedUser(principal);
+            Usuario usuario = FuncionariosLib.ObterUsuariosByName(user.Name);
+            user.idFuncionario = usuario.idFuncionario;
+            user.tamanhoPaginas = usuario.tamanhoPaginas;
+            user.senhaHash = usuario.senhaHash;
+            user.obrigaMudaSenha = usuario.obrigaMudaSenha;
+            user.tempoExpiraSenha = usuario.tempoExpiraSenha;
+            user.ultimaMudancaSenha = usuario.ultimaMudancaSenha;
+            user.ModuloSiApoio = usuario.ModuloSiApoio;
+            user.ModuloSiPDV = usuario.ModuloSiPDV;
+            user.ModuloSiADM = usuario.ModuloSiADM;
+            user.ModuloSiNFe = usuario.ModuloSiNFe;
+            user.ModuloGenerico = usuario.ModuloGenerico;
+            return user;
+        }
     }
 }

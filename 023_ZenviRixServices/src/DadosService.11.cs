@@ -4,9 +4,9 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using DraleRio.Models;
 using System.ServiceModel.DomainServices.Server;
+using System.ServiceModel.DomainServices.EntityFramework;
 using System.Drawing.Imaging;
 using System.ComponentModel.DataAnnotations;
-using OfficeOpenXml;
 using System.Drawing.Drawing2D;
 using System.Data.Objects.DataClasses;
 using SiLib;
@@ -492,7 +492,7 @@ namespace ZenviRix.Services
             }
             if (duplicatasRecebimento.integraContaPessoa > 0)
             {
-                StatusDuplicata statusDup =
+                DraleRio.Models.StatusDuplicata statusDup =
                     ObjectContext.StatusDuplicata.FirstOrDefault(
                         it => it.idStatusDuplicata == duplicatasRecebimento.idStatusDuplicata);
                 if (statusDup != null)
@@ -550,7 +550,7 @@ namespace ZenviRix.Services
             else
             {
 
-                StatusDuplicata statusDup =
+                DraleRio.Models.StatusDuplicata statusDup =
                    ObjectContext.StatusDuplicata.FirstOrDefault(
                        it => it.idStatusDuplicata == duplicatasRecebimento.idStatusDuplicata);
                 if (statusDup != null)

@@ -11,7 +11,6 @@ using DraleRio.Models;
 using System.Data.Objects;
 using System.Data.SqlClient;
 using SiAcadDal;
-using DraleRio.Classes;
 using SiLib;
 
 namespace ZenviRix.Services
@@ -36,7 +35,7 @@ namespace ZenviRix.Services
             {
                 dataFimAbertura = dataFimAbertura.Value.AddHours(1);
             }
-            var ordens = ObjectContext.OrdemServicoGenerica
+            IQueryable<OrdemServicoGenerica> ordens = ObjectContext.OrdemServicoGenerica
                 .Include("Pessoa1")
                 .Include("Pessoa")
                 .Include("Pessoa.PessoaFisica")

@@ -9,14 +9,12 @@ using System.Linq.Expressions;
 using System.Data;
 using SiLib.Helpers;
 using SiLib;
-using SiLib.Net.Services;
 using DraleRio;
 using DraleRio.Models;
 using System.Data.SqlClient;
 using System.Data.Objects.SqlClient;
 namespace ZenviRix.Services
 {
-    [EnableClientAccess()]
     public partial class DadosService : LinqToEntitiesDomainService<DadosEntities>
     {
         public List<PreVendas> GetMudaStatusListaOSGenericaPreVenda(string listaIdsOS, int idStatus)

@@ -9,11 +9,6 @@ using System.Linq.Expressions;
 using DraleRio.Models;
 using SiLib;
 using SiLib.Helpers;
-using SiLib.Entities;
-using SiLib.Custom;
-using TallaTro.Models;
-using SiLib.Interface;
-using TallaTro.Queries;
 
 namespace ZenviRix.Services
 {

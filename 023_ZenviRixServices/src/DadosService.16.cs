@@ -8,13 +8,11 @@ using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using System.Data.Objects;
-using DraleRio.Business;
 using DraleRio.Models;
 using System.Data.Entity;
 
 namespace ZenviRix.Services
 {
-	[EnableClientAccess()]
 	public partial class DadosService : LinqToEntitiesDomainService<DraleRio.Models.DadosEntities>
 	{
         /// <summary>
@@ -262,6 +260,18 @@ namespace ZenviRix.Services
             }
             listaOs = listaOs.OrderByDescending(it => it.dataAbertura);
             return listaOs;
+        }
+
+        // Filtros de GetOrdemServicoByBusca num objeto: as consultas leem os campos, e valorInt/valorDecimal
+        // recebem o TryParse da busca.
+        private class fp
+        {
+            public int idStatusOrdem;
+            public int idFormaPagamento;
+            public int idPessoa;
+            public string busca;
+            public int valorInt;
+            public decimal valorDecimal;
         }
 	}
 }

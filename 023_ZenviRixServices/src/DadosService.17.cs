@@ -22,7 +22,7 @@ namespace ZenviRix.Services
             if (dataInicioAbertura.HasValue && dataInicioAbertura.Value.Hour == 23) dataInicioAbertura = dataInicioAbertura.Value.AddHours(1);
             if (dataFimAbertura.HasValue && dataFimAbertura.Value.Hour == 23) dataFimAbertura = dataFimAbertura.Value.AddHours(1);
 
-            var query = ObjectContext.OrdemServico
+            IQueryable<OrdemServico> query = ObjectContext.OrdemServico
                 .Include("Pessoa")
                 .Include("Pessoa1")
                 .Include("Pessoa1.PessoaFisica")

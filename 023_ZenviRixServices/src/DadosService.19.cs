@@ -19,7 +19,7 @@ namespace ZenviRix.Services
     {
         public IQueryable<Transferencias> GetTransferenciasByBusca(DateTime DataI, DateTime DataF, string valor)
         {
-            var lista = ObjectContext.Transferencias.Include("EmpresaSinc").Include("EmpresaSinc1").Include("ItensTransferencia").Include("SituacoesItens");
+            IQueryable<Transferencias> lista = ObjectContext.Transferencias.Include("EmpresaSinc").Include("EmpresaSinc1").Include("ItensTransferencia").Include("SituacoesItens");
             DataI = DataI.Date;
             lista = lista.Where(it => it.dataAbertura >= DataI);
             DataF = DataF.Date.AddDays(1).AddSeconds(-1);

@@ -8,8 +8,6 @@ using SiLib;
 using System.Data;
 using DraleRio.MyModels;
 using System.ServiceModel.DomainServices.EntityFramework;
-using ZenviRix.ComponentsBase;
-using ZenviRix.Infra;
 using ZenviRix;
 using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;

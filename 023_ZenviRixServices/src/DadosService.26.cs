@@ -5,7 +5,6 @@ using System.Linq;
 using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using ZenviRix.Web;
 using System.Data.Entity;
 using System.ComponentModel.DataAnnotations;
 using DraleRio.Models;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using DraleRio.Models.MetaData;
 using DraleRio.Models;
 using SiLib;
 using SiLib.Helpers;
@@ -15,7 +14,6 @@ using DraleRio.MyModels;
 // Implements application logic using the DadosEntities context.
 namespace ZenviRix.Services
 {
-    [EnableClientAccess()]
     public partial class DadosService : LinqToEntitiesDomainService<DadosEntities>
     {
         public IQueryable<DraleRio.Models.Suporte> GetSuporteByBusca(string valor)

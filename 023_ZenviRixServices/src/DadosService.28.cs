@@ -7,22 +7,14 @@ using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using SiAcadDal;
-using SiAcadDal.Models;
-using SiAcadDal.GeneratedClasses;
-using TallaTro.Models;
 using TallaTro;
-using TallaTro.GeneratedClasses;
 using DraleRio;
 using DraleRio.Models;
 using SiLib.Helpers;
-using SiLib.Base;
-using SiLib.Duplicata;
-using DraleRio.Base;
 using DraleRio.MyModels;
 
 namespace ZenviRix.Services
 {
-    [EnableClientAccess()]
     public partial class DadosService : LinqToEntitiesDomainService<DadosEntities>
     {
         /// <summary>

@@ -351,7 +351,7 @@ namespace ZenviRix.Services
                         }
                     }
                     if (natOp.codigoSituacaoTributariaCOFINS != null)
-                        itNFe.codigoSituacaoTributariaCOFINS = (int?)natOp.codigoSituacaoTributariaCOFINS.Value;
+                        itNFe.codigoSituacaoTributariaCOFINS = natOp.codigoSituacaoTributariaCOFINS.Value;
 
                     if (natOp.aliquotaCOFINS != null)
                         itNFe.aliquotaCOFINS = natOp.aliquotaCOFINS;
@@ -367,7 +367,7 @@ namespace ZenviRix.Services
                         itNFe.tipoCalculoCOFINSST = natOp.tipoCalculoCOFINSST.Value;
 
                     if (natOp.codigoSituacaoTributariaPIS != null)
-                        itNFe.codigoSituacaoTributariaPIS = (int?)natOp.codigoSituacaoTributariaPIS.Value;
+                        itNFe.codigoSituacaoTributariaPIS = natOp.codigoSituacaoTributariaPIS.Value;
 
                     if (natOp.aliquotaPIS != null)
                         itNFe.aliquotaPIS = natOp.aliquotaPIS;

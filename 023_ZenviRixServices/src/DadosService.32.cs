@@ -7,24 +7,15 @@ using System.Linq.Expressions;
 using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using SiAcadDal.Models;
-using TallaTro.Models;
 using DraleRio.Models;
-using TallaTro.ViewModel;
-using TallaTro.Enum;
 using DraleRio.Enum;
-using DraleRio.ViewModel;
 using SiLib;
 using SiLib.Helpers;
-using SiAcadDal.Enum;
-using DraleRio.DataContext;
-using TallaTro.DataContext;
 
 namespace ZenviRix.Services
 {
     // Implements application logic using the DadosEntities context.
-    [EnableClientAccess()]
-    public class DadosService : LinqToEntitiesDomainService<DadosEntities>
+    public partial class DadosService : LinqToEntitiesDomainService<DadosEntities>
     {
         public List<NFE> GetNFEByQuantAgua(int quantAgua, int idProd, decimal valorUnitProd, int idNaturezaOperacao, int idEmpresa, int idDestinatario, string modelo,int idFormaPag,bool consumidorFinal)
         {
@@ -95,7 +86,7 @@ namespace ZenviRix.Services
             }
             else
             {
-                nfe_.idTipoDANFE = (int)TipoDANFE.DANFE_SIMPLIFICADO;
+                nfe_.idTipoDANFE = (int)DraleRio.Enum.TipoDANFE.DANFE_SIMPLIFICADO;
             }
             if (idPes != null)
             {
@@ -110,7 +101,7 @@ namespace ZenviRix.Services
             }
             else
             {
-                nfe_.idDestinoNFE = (int)DestinoNFE.OperacaoInterna;
+                nfe_.idDestinoNFE = (int)DraleRio.Enum.DestinoNFE.OperacaoInterna;
             }
             if (nat.idIdentificaPresencialNFE != null)
             {
@@ -119,7 +110,7 @@ namespace ZenviRix.Services
             }
             else
             {
-                nfe_.idIdentificaPresencialNFE = (int)IdentificaPresencialNFE.OperacaoPresencial;
+                nfe_.idIdentificaPresencialNFE = (int)DraleRio.Enum.IdentificaPresencialNFE.OperacaoPresencial;
             }
             if (nat.indFinal != null)
             {
@@ -130,11 +121,11 @@ namespace ZenviRix.Services
             {
                 nfe_.indFinal = true;
             }
-            nfe_.idFinalidadeNotaNFE = (int)FinalidadeNotaNFE.normal;
+            nfe_.idFinalidadeNotaNFE = (int)DraleRio.Enum.FinalidadeNotaNFE.normal;
 
             if ((nat != null && nat.codigoCFOP == "1411") || nat.codigoCFOP == "2411" || nat.codigoCFOP == "6921" || nat.codigoCFOP == "5921" || nat.codigoCFOP == "1202" || nat.codigoCFOP == "2202" || nat.codigoCFOP == "5202" || nat.codigoCFOP == "6202" || nat.codigoCFOP == "5411" || nat.codigoCFOP == "6411" || nat.codigoCFOP == "1411" || nat.codigoCFOP =="1411")
             {
-                nfe_.idFinalidadeNotaNFE = (int)FinalidadeNotaNFE.devolucao;
+                nfe_.idFinalidadeNotaNFE = (int)DraleRio.Enum.FinalidadeNotaNFE.devolucao;
 
             }
             #endregion
@@ -150,10 +141,10 @@ namespace ZenviRix.Services
             }
             else
             {
-                nfe_.idTipoDocumentoNFE = (int)TipoDocumentoNFE.SAIDA;
+                nfe_.idTipoDocumentoNFE = (int)DraleRio.Enum.TipoDocumentoNFE.SAIDA;
             }
 
-            nfe_.idFormaEmissaoNFE = (int)FormaEmissaoNFE.EmissaoNormal;
+            nfe_.idFormaEmissaoNFE = (int)DraleRio.Enum.FormaEmissaoNFE.EmissaoNormal;
             nfe_.codigoModalidadeFrete = (int)CodigoModalidadeFrete.SemCobrancaFrete;
             nfe_.dataEmissao = DateTime.Now;
 
@@ -376,7 +367,7 @@ namespace ZenviRix.Services
 
                     if(params_ != null && params_.aplicarInfoFiscoProd)
                     {
-                        if(nfe_.idTipoDocumentoNFE == (int)TipoDocumentoNFE.SAIDA)
+                        if(nfe_.idTipoDocumentoNFE == (int)DraleRio.Enum.TipoDocumentoNFE.SAIDA)
                         {
                             if(!string.IsNullOrEmpty(prod.ProdutosBase.ProdutosINFO.espeficicacao))
                             {
@@ -393,7 +384,7 @@ namespace ZenviRix.Services
                                     nfe_.informacoesFisco = nfe_.informacoesFisco + prod.ProdutosBase.ProdutosINFO.descricaoLonga + " ";
                                 }
                             }
-                        }else if(nfe_.idTipoDocumentoNFE == (int)TipoDocumentoNFE.ENTRADA)
+                        }else if(nfe_.idTipoDocumentoNFE == (int)DraleRio.Enum.TipoDocumentoNFE.ENTRADA)
                         {
                             if (!string.IsNullOrEmpty(prod.ProdutosBase.ProdutosINFO.descricaoCurta))
                             {

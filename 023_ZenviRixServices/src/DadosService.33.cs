@@ -5,19 +5,10 @@ using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using DraleRio.Models;
-using DraleRio.Models.Validation;
 using SiLib;
 using DraleRio;
 using SiLib.Helpers;
-using DraleRio.Contracts;
-using SiLib.Res;
-using Ionic.Zlib;
-using Ionic.Zip;
-using SiLib.Sign;
-using SiLib.NotaFiscalEletronica.Retorno;
 using System.ComponentModel.DataAnnotations;
-using SiLib.NotaFiscalEletronica;
-using SiLib.Devolucoes;
 using System.Data.Objects;
 using Newtonsoft.Json;
 
@@ -478,7 +469,7 @@ namespace ZenviRix.Services
                 if (parametros != null && parametros.aplicarInfoFiscoProd)
                 {
                     //Não repetir a informação na nota de devolução e prestação de serviço (Tirar da string os dados que já estão lá antes de incluir)
-                    if (novaNota.idTipoDocumentoNFE == (int)TipoDocumentoNFE.CupomFiscal)
+                    if (novaNota.idTipoDocumentoNFE == (int)DraleRio.Enum.TipoDocumentoNFE.CupomFiscal)
                     {
                         // ProdutosINFO is dereferenced without a null check.
                         if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.espeficicacao))
@@ -496,7 +487,7 @@ namespace ZenviRix.Services
                             }
                         }
                     }
-                    else if (novaNota.idTipoDocumentoNFE == (int)TipoDocumentoNFE.NFCe)
+                    else if (novaNota.idTipoDocumentoNFE == (int)DraleRio.Enum.TipoDocumentoNFE.NFCe)
                     {
                         if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
                         {

@@ -13,8 +13,7 @@ using SiLib.Helpers;
 
 namespace ZenviRix.Services
 {
-    [EnableClientAccess()]
-    public class DadosService : LinqToEntitiesDomainService<DraleRio.Models.DadosEntities>
+    public partial class DadosService : LinqToEntitiesDomainService<DraleRio.Models.DadosEntities>
     {
         /// <summary>
         /// Builds one unsaved NFE draft from transfer idCupom and returns it as a one-element list.

@@ -7,15 +7,11 @@ namespace ZenviRix.Services
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
     using DraleRio;
-    using DraleRio.Logica;
     using DraleRio.Models;
     using SiLib.Helpers;
 using System.ComponentModel.DataAnnotations;
 using ZenviRix.Services;
 using SiLib;
-using SiAcadDal.Logica;
-using SiAcadDal.Models;
-using SiLib.ViewModel;
 
     // Implements application logic using the DadosEntities context.
     public partial class DadosService : LinqToEntitiesDomainService<DadosEntities>

@@ -5,14 +5,12 @@ using System.Linq;
 using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
-using SiAcadDal.Models;
-using SiAcadLib;
 using DraleRio.Models;
 using DraleRio.MyModels;
 using SiLib;
+using SiLib.Helpers;
 using TallaTro;
 using System.Data;
-using TallaTro.MyModels;
 using System.Data.Objects;
 
 namespace ZenviRix.Services

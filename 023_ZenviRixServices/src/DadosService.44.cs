@@ -153,7 +153,7 @@ using DraleRio.MyModels;
         {
             ObjectSet<DuplicatasRecebimento> debitos;
             ObjectSet<MaloteMovimentos> creditos;
-            StatusDuplicata statusDuplicata;
+            DraleRio.Models.StatusDuplicata statusDuplicata;
             decimal totalADesviar;
 
             debitos = this.ObjectContext.DuplicatasRecebimento;

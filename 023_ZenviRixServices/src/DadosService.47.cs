@@ -20,7 +20,7 @@ namespace ZenviRix.Services
         {
             // The person and its employee, supplier and client links are loaded with each row,
             // along with the movements, because the filters and the caller use them.
-            var lista = ObjectContext.InsumosPessoa.Include("Pessoa").Include("Pessoa.Funcionarios").Include("Pessoa.Fornecedores").Include("Pessoa.Clientes").Include("MovimentoInsumosPessoa");
+            IQueryable<InsumosPessoa> lista = ObjectContext.InsumosPessoa.Include("Pessoa").Include("Pessoa.Funcionarios").Include("Pessoa.Fornecedores").Include("Pessoa.Clientes").Include("MovimentoInsumosPessoa");
             // An id of zero or below returns every person.
             if (idCliente > 0)
             {

@@ -6,7 +6,6 @@ using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using DraleRio.Models;
-using DraleRio.DAO;
 using System.Data.Entity;
 using DraleRio.MyModels;
 using System.Data.SqlClient;

@@ -10,14 +10,12 @@ using DraleRio.MyModels;
 using SiLib;
 using System.Data;
 using SiLib.Helpers;
-using SiLib.LogSistema;
 using System.Data.Entity;
 using System.Data.Objects;
 
 namespace ZenviRix.Services
 {
-    [EnableClientAccess()]
-    public class DadosService : LinqToEntitiesDomainService<DadosEntities>
+    public partial class DadosService : LinqToEntitiesDomainService<DadosEntities>
     {
         public List<ListaDado> GetAnaliseImportarXML(long docForneecdor, string codigos)
         {

@@ -10,10 +10,6 @@ namespace ZenviRix.Services
     using DraleRio.Models;
     using ZenviRix;
 using DraleRio;
-using DraleRio.Helpers;
-using DraleRio.Parametros;
-using TallaTro.Models;
-using SiAcadDal.Models;
 using DraleRio.MyModels;
 
 

@@ -12,7 +12,6 @@ using DraleRio.Models;
 namespace ZenviRix.Services
 {
     // Implementa os métodos de aplicativo do domínio DadosEntities.
-    [EnableClientAccess()]
     public partial class DadosService : LinqToEntitiesDomainService<DadosEntities>
     {
 

@@ -10,12 +10,9 @@ using System.Data.Entity;
 using System.ComponentModel.DataAnnotations;
 using SiLib;
 using DraleRio.MyModels;
-using DraleRio.DataModels;
 using System.Threading;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using TallaTro.Models;
-using SiAcadDal.Models;
 using System.ServiceModel.DomainServices.Server.ApplicationServices;
 
 namespace ZenviRix.Services

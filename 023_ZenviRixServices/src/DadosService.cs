@@ -12,19 +12,10 @@ using DraleRio.MyModels;
 using SiLib;
 using SiLib.BdeUtil;
 using SiLib.Helpers;
-using SiLib.Email;
-using SiLib.Fiscal;
 using System.Transactions;
-using DraleRio.Queries;
-using SiLib.AcadLib;
-using DraleRio.QueriesClub;
-using SiLib.Financeiro;
 using System.Net.Mail;
 using System.Security.Cryptography;
-using SiLib.ClubeLib;
 using System.Net.Security;
-using DraleRio.Models2;
-using SiLib.Auditoria;
 
 namespace ZenviRix.Services
 {

@@ -13,9 +13,9 @@ namespace SiLib.Helpers
     /// <summary>
     /// Situação da nota (idStatusNFE): 1 = em digitação, gerada e ainda não enviada (lista de GetStatusNFE).
     /// </summary>
-    public enum IdStausNFe
+    public static class IdStausNFe
     {
-        Gerada = 1
+        public const int Gerada = 1;
     }
 
     /// <summary>

@@ -53,12 +53,12 @@ namespace ZenviRix.Boletos
         /// results are sorted by due date, earliest first.
         /// </summary>
         public static IQueryable<DuplicatasNFE> GetDuplicatasNFEByBusca(DateTime dataInicio, DateTime dataFim, string valor, string valorLocal, 
-                                    int idStatus, int tipoData, bool naoValor, int tipo)
+                                    int idStatus, int tipoData, bool naoLocal, int tipo)
         {
             DadosEntities _Dados = new DadosEntities(); 
 
             var duplicatasNFE = DuplicatasLib.GetDuplicatasNFEByBusca(dataInicio, dataFim, valor, valorLocal, 
-                                             idStatus, tipoData, naoValor, tipo, false, 0, _Dados);
+                                             idStatus, tipoData, naoLocal, tipo, false, 0, _Dados);
 
             return duplicatasNFE.OrderBy(it => it.dataVencimento);
         }

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="ImagemCodigoBarra.ashx.cs" Class="SiAdm.Web.ImagemCodigoBarra" %>
