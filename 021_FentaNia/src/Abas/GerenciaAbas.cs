@@ -10,6 +10,7 @@ using FentaNia.Dicionarios;
 using System;
 using FentaNia.ApoioWelreRen;
 using System.Net;
+using System.IO.IsolatedStorage;
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
 
@@ -333,10 +334,14 @@ namespace FentaNia.Abas
             {
                 // Sends a screen-usage record with the control's full type name, the module and a
                 // new GUID. Failures are ignored so the tab still opens. The record is sent even
-                // when an exclusive tab is only reselected below.
+                // when an exclusive tab is only reselected below. The address comes from the
+                // "endTelemetria" setting when there is one.
                 var module = "Silver";
                 var refe = Guid.NewGuid().ToString();
-                var parameters = "nomeTela=" + controle.GetType().FullName + "&modulo=" + module + "&ref=" + refe; var urlFuncional = "https://telemetria.example/Prod/api/HistTela/SetTela?" + parameters;
+                var endTelemetria = "https://telemetria.example/";
+                if (IsolatedStorageSettings.ApplicationSettings.Contains("endTelemetria"))
+                    endTelemetria = (string)IsolatedStorageSettings.ApplicationSettings["endTelemetria"];
+                var parameters = "nomeTela=" + controle.GetType().FullName + "&modulo=" + module + "&ref=" + refe; var urlFuncional = endTelemetria + "Prod/api/HistTela/SetTela?" + parameters;
                 webCli.DownloadStringAsync(new Uri(urlFuncional));
             }
             catch (Exception)

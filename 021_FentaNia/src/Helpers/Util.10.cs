@@ -27,10 +27,10 @@ namespace FentaNia.Helpers
 
         public static void AtualizarTotalPreVenda(PreVendas _pre)
         {
-            _pre.subtotal = decimal.Round(_pre.ItensPreVenda.Where(x => x.cancelado == false).Sum(x => x.subtotalProduto), 2);
-            _pre.vTotTrib = decimal.Round(_pre.ItensPreVenda.Where(x => x.cancelado == false).Sum(x => x.vTotTrib), 2);
+            _pre.subtotal = decimal.Round(_pre.ItensPreVenda.Where(x => x.idSituacoesItens == 1).Sum(x => x.quantidade * x.valorUnitario), 2);
+            _pre.vTotTrib = decimal.Round(_pre.ItensPreVenda.Where(x => x.idSituacoesItens == 1).Sum(x => x.vTotTrib ?? 0), 2);
 
-            decimal subtotalLiquido = _pre.ItensPreVenda.Where(x => x.cancelado == false).Sum(x => x.subtotalLiquido);
+            decimal subtotalLiquido = _pre.ItensPreVenda.Where(x => x.idSituacoesItens == 1).Sum(x => x.valorTotalLiquido);
             _pre.valorTotalLiquido = subtotalLiquido + _pre.acrescimo - _pre.desconto;
             Empresas empresa = DicionariosCurrent.GetEmpresaCurrent();
 
@@ -45,7 +45,7 @@ namespace FentaNia.Helpers
                         // The total computed above stays as the result.
                         if (_pre.delivery == false)
                         {
-                            _pre.subtotal = decimal.Round(_pre.ItensPreVenda.Where(x => x.cancelado == false).Sum(x => x.subtotalProduto), 2);
+                            _pre.subtotal = decimal.Round(_pre.ItensPreVenda.Where(x => x.idSituacoesItens == 1).Sum(x => x.quantidade * x.valorUnitario), 2);
 
                             // tipoAcreDesc false means a percentage discount on the subtotal.
                             // Example: subtotal 50.00 at 10 gives desconto 5.00. True means a
@@ -57,10 +57,10 @@ namespace FentaNia.Helpers
                             }
                             else
                             {
-                                if (_pre.ItensPreVenda.Any(x => x.cancelado == false))
+                                if (_pre.ItensPreVenda.Any(x => x.idSituacoesItens == 1))
                                 {
-                                    decimal totalImporte = _pre.ItensPreVenda.Where(x => x.cancelado == false).Sum(x => x.valorImporte);
-                                    // The surcharge base excludes each item's valorImporte.
+                                    decimal totalImporte = _pre.ItensPreVenda.Where(x => x.idSituacoesItens == 1).Sum(x => x.naoContabilizarNoAcrescimo == true ? x.valorTotalLiquido : 0);
+                                    // The surcharge base excludes the items marked naoContabilizarNoAcrescimo.
                                     // Example: subtotal 100, importe 20, rate 10 gives acrescimo
                                     // 8.00.
                                     decimal importe = _pre.subtotal - totalImporte;
@@ -77,7 +77,7 @@ namespace FentaNia.Helpers
 
                             // The total is recomputed because desconto or acrescimo may have just
                             // changed. The first computation used the previous values.
-                            subtotalLiquido = _pre.ItensPreVenda.Where(x => x.cancelado == false).Sum(x => x.subtotalLiquido);
+                            subtotalLiquido = _pre.ItensPreVenda.Where(x => x.idSituacoesItens == 1).Sum(x => x.valorTotalLiquido);
                             _pre.valorTotalLiquido = subtotalLiquido + _pre.acrescimo - _pre.desconto;
                         }
                 }
@@ -93,10 +93,10 @@ namespace FentaNia.Helpers
         {
             // Same rules as AtualizarTotalPreVenda: only non-cancelled items count, and subtotal
             // and vTotTrib are rounded to 2 places.
-            _pre.subtotal = decimal.Round(_pre.ItensPreVenda.Where(x => x.cancelado == false).Sum(x => x.subtotalProduto), 2);
-            _pre.vTotTrib = decimal.Round(_pre.ItensPreVenda.Where(x => x.cancelado == false).Sum(x => x.vTotTrib), 2);
+            _pre.subtotal = decimal.Round(_pre.ItensPreVenda.Where(x => x.idSituacoesItens == 1).Sum(x => x.quantidade * x.valorUnitario), 2);
+            _pre.vTotTrib = decimal.Round(_pre.ItensPreVenda.Where(x => x.idSituacoesItens == 1).Sum(x => x.vTotTrib ?? 0), 2);
 
-            decimal subtotalLiquido = _pre.ItensPreVenda.Where(x => x.cancelado == false).Sum(x => x.subtotalLiquido);
+            decimal subtotalLiquido = _pre.ItensPreVenda.Where(x => x.idSituacoesItens == 1).Sum(x => x.valorTotalLiquido);
             _pre.valorTotalLiquido = subtotalLiquido + _pre.acrescimo - _pre.desconto;
 
             Empresas empresa = DicionariosCurrent.GetEmpresaCurrent();
@@ -106,7 +106,7 @@ namespace FentaNia.Helpers
                 {
                     if (_pre.delivery == false)
                     {
-                        _pre.subtotal = decimal.Round(_pre.ItensPreVenda.Where(x => x.cancelado == false).Sum(x => x.subtotalProduto), 2);
+                        _pre.subtotal = decimal.Round(_pre.ItensPreVenda.Where(x => x.idSituacoesItens == 1).Sum(x => x.quantidade * x.valorUnitario), 2);
 
                         if (empresa.tipoAcreDesc == false)
                         {
@@ -115,9 +115,9 @@ namespace FentaNia.Helpers
                         }
                         else
                         {
-                            if (_pre.ItensPreVenda.Any(x => x.cancelado == false))
+                            if (_pre.ItensPreVenda.Any(x => x.idSituacoesItens == 1))
                             {
-                                decimal totalImporte = _pre.ItensPreVenda.Where(x => x.cancelado == false).Sum(x => x.valorImporte);
+                                decimal totalImporte = _pre.ItensPreVenda.Where(x => x.idSituacoesItens == 1).Sum(x => x.naoContabilizarNoAcrescimo == true ? x.valorTotalLiquido : 0);
                                 decimal importe = _pre.subtotal - totalImporte;
 
                                 decimal acrescimo = decimal.Round(importe * empresa.acreDescAutomatico / 100, 2);
@@ -131,7 +131,7 @@ namespace FentaNia.Helpers
                             }
                         }
 
-                        subtotalLiquido = _pre.ItensPreVenda.Where(x => x.cancelado == false).Sum(x => x.subtotalLiquido);
+                        subtotalLiquido = _pre.ItensPreVenda.Where(x => x.idSituacoesItens == 1).Sum(x => x.valorTotalLiquido);
                         _pre.valorTotalLiquido = subtotalLiquido + _pre.acrescimo - _pre.desconto;
                     }
                 }

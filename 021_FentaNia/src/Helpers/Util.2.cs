@@ -41,7 +41,7 @@ namespace FentaNia.Helpers
                 int dias = 0;
                 // Movements older than this cutoff, 30 days before today, count as overdue.
                 DateTime dataRef = DateTime.Now.AddDays(-30).Date;
-                var cols = item.MovimentoContaPessoa.Where(d => d.debCred != Movimento.Debito);
+                var cols = item.MovimentoContaPessoa.Where(d => d.credito);
                 if (cols.Any())
                 {
                     // Only the most recent non-debit movement is looked at; the break after the if
@@ -68,9 +68,9 @@ namespace FentaNia.Helpers
                 {
                     // With no credits at all, the age comes from the first qualifying debit in
                     // collection order, which is not sorted by date here.
-                    if (item.MovimentoContaPessoa.Any(_ => _.debCred != Movimento.Credito && _.dataMovimento < dataRef))
+                    if (item.MovimentoContaPessoa.Any(_ => !_.credito && _.dataMovimento < dataRef))
                     {
-                        var primeiroDeb = item.MovimentoContaPessoa.FirstOrDefault(_ => _.debCred != Movimento.Credito && _.dataMovimento < dataRef);
+                        var primeiroDeb = item.MovimentoContaPessoa.FirstOrDefault(_ => !_.credito && _.dataMovimento < dataRef);
                         // Example: a debit dated 45 days ago gives dias = 45; Convert.ToInt32
                         // rounds the fractional day count.
                         dias = Convert.ToInt32((DateTime.Now - primeiroDeb.dataMovimento).TotalDays);

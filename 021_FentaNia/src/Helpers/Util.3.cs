@@ -21,147 +21,147 @@ namespace FentaNia.Helpers
             string totaisItens = "";
             decimal itemValor = 0;
             // Where is deferred, so every Sum in this block enumerates the full list again.
-            var listaItem = lista.Where(x => x.codNatureza == "S" && x.codModelo == "002");
+            var listaItem = lista.Where(x => x.entradaSaida == "SAÍDA" && !x.importada && !x.cupomFiscal);
             if (listaItem.Any())
             {
                 // Amounts use the "c2" currency format of the current culture.
                 totaisItens = "TOTAIS SAÍDA:\n";
                 
-                itemValor = listaItem.Sum(x => x.valorTotalProdutos);
+                itemValor = listaItem.Sum(x => x.totProdutos);
                 // Zero totals are left out of the report, but TOTAL NOTAS and the referenced lines
                 // are always printed.
                 if (itemValor != 0) { totaisItens += "TOTAL PRODUTOS: " + itemValor.ToString("c2") + "\n"; }
                 
-                itemValor = listaItem.Sum(x => x.valorTotalICMS);
+                itemValor = listaItem.Sum(x => x.totICMS);
                 if (itemValor != 0) { totaisItens += "TOTAL ICMS: " + itemValor.ToString("c2") + "\n"; }
                 
-                itemValor = listaItem.Sum(x => x.valorTotalICMSST);
+                itemValor = listaItem.Sum(x => x.totICMSST);
                 if (itemValor != 0) { totaisItens += "TOTAL ICMS ST: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalDesconto);
+                itemValor = listaItem.Sum(x => x.totDesconto);
                 if (itemValor != 0) { totaisItens += "TOTAL DESCONTO: " + itemValor.ToString("c2") + "\n"; }
 
-                var itemValorN = listaItem.Sum(x => x.valorTotalNotas);
+                var itemValorN = listaItem.Sum(x => x.totNota);
                 totaisItens += "TOTAL NOTAS: " + itemValorN.ToString("c2") + "\n";
 
-                itemValor = listaItem.Sum(x => x.valorTotalDespesas);
+                itemValor = listaItem.Sum(x => x.totOutrasDespesas);
                 if (itemValor != 0) { totaisItens += "TOTAL OUTRAS DESP.: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalFrete);
+                itemValor = listaItem.Sum(x => x.totFrete);
                 if (itemValor != 0) { totaisItens += "TOTAL FRETE: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalSeguro);
+                itemValor = listaItem.Sum(x => x.totSeguro);
                 if (itemValor != 0) { totaisItens += "TOTAL SEGURO: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalIPI);
+                itemValor = listaItem.Sum(x => x.totIPI);
                 if (itemValor != 0) { totaisItens += "TOTAL IPI: " + itemValor.ToString("c2") + "\n"; }
 
-                // Notes with purpose "2" or "4" count as referenced. The net line subtracts them,
+                // Notes with purpose 2 or 4 count as referenced. The net line subtracts them,
                 // so 1000 in notes with 200 referenced prints 800.
-                var itemValorR = listaItem.Where(x => x.codFinalidade == "2" || x.codFinalidade == "4").Sum(x => x.valorTotalNotas);
+                var itemValorR = listaItem.Where(x => x.idFinalidade == 2 || x.idFinalidade == 4).Sum(x => x.totNota);
                 totaisItens += "TOTAL NOTAS REFERENCIADAS: " + itemValorR.ToString("c2") + "\n";
                 totaisItens += "TOTAL NOTAS - REFÊRENCIAS: " + (itemValorN - itemValorR).ToString("c2") + "\n";
             }
 
             // Entry notes use the same layout as output notes. This block starts with a blank line
             // so the sections stay apart when both exist.
-            listaItem = lista.Where(x => x.codNatureza == "E" && x.codModelo == "002");
+            listaItem = lista.Where(x => x.entradaSaida == "ENTRADA" && !x.importada && !x.cupomFiscal);
             if (listaItem.Any())
             {
                 totaisItens += "\nTOTAIS ENTRADA:\n";
-                itemValor = listaItem.Sum(x => x.valorTotalProdutos);
+                itemValor = listaItem.Sum(x => x.totProdutos);
                 if (itemValor != 0) { totaisItens += "TOTAL PRODUTOS: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalICMS);
+                itemValor = listaItem.Sum(x => x.totICMS);
                 if (itemValor != 0) { totaisItens += "TOTAL ICMS: " + itemValor.ToString("c2") + "\n"; }
                 
-                itemValor = listaItem.Sum(x => x.valorTotalICMSST);
+                itemValor = listaItem.Sum(x => x.totICMSST);
                 if (itemValor != 0) { totaisItens += "TOTAL ICMS ST: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalDesconto);
+                itemValor = listaItem.Sum(x => x.totDesconto);
                 if (itemValor != 0) { totaisItens += "TOTAL DESCONTO: " + itemValor.ToString("c2") + "\n"; }
 
-                var itemValorN = listaItem.Sum(x => x.valorTotalNotas);
+                var itemValorN = listaItem.Sum(x => x.totNota);
                 totaisItens += "TOTAL NOTAS: " + itemValorN.ToString("c2") + "\n";
 
-                itemValor = listaItem.Sum(x => x.valorTotalDespesas);
+                itemValor = listaItem.Sum(x => x.totOutrasDespesas);
                 if (itemValor != 0) { totaisItens += "TOTAL OUTRAS DESP.: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalFrete);
+                itemValor = listaItem.Sum(x => x.totFrete);
                 if (itemValor != 0) { totaisItens += "TOTAL FRETE: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalSeguro);
+                itemValor = listaItem.Sum(x => x.totSeguro);
                 if (itemValor != 0) { totaisItens += "TOTAL SEGURO: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalIPI);
+                itemValor = listaItem.Sum(x => x.totIPI);
                 if (itemValor != 0) { totaisItens += "TOTAL IPI: " + itemValor.ToString("c2") + "\n"; }
 
-                var itemValorR = listaItem.Where(x => x.codFinalidade == "2" || x.codFinalidade == "4").Sum(x => x.valorTotalNotas);
+                var itemValorR = listaItem.Where(x => x.idFinalidade == 2 || x.idFinalidade == 4).Sum(x => x.totNota);
                 totaisItens += "TOTAL NOTAS REFERENCIADAS: " + itemValorR.ToString("c2") + "\n";
                 totaisItens += "TOTAL NOTAS - REFÊRENCIAS: " + (itemValorN - itemValorR).ToString("c2") + "\n";
             }
 
 
-            // Model "55" is totaled regardless of nature, so both entry and output notes of that
-            // model fall here.
-            listaItem = lista.Where(x => x.codModelo == "55");
+            // Imported notes are totaled regardless of nature, so both entry and output notes fall
+            // here.
+            listaItem = lista.Where(x => x.importada);
             if (listaItem.Any())
             {
                 totaisItens += "\nTOTAIS NOTAS IMPORTADAS:\n";
 
-                itemValor = listaItem.Sum(x => x.valorTotalProdutos);
+                itemValor = listaItem.Sum(x => x.totProdutos);
                 if (itemValor != 0) { totaisItens += "TOTAL PRODUTOS: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalICMS);
+                itemValor = listaItem.Sum(x => x.totICMS);
                 if (itemValor != 0) { totaisItens += "TOTAL ICMS: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalICMSST);
+                itemValor = listaItem.Sum(x => x.totICMSST);
                 if (itemValor != 0) { totaisItens += "TOTAL ICMS ST: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalDesconto);
+                itemValor = listaItem.Sum(x => x.totDesconto);
                 if (itemValor != 0) { totaisItens += "TOTAL DESCONTO: " + itemValor.ToString("c2") + "\n"; }
 
-                var itemValorN = listaItem.Sum(x => x.valorTotalNotas);
+                var itemValorN = listaItem.Sum(x => x.totNota);
                 totaisItens += "TOTAL NOTAS: " + itemValorN.ToString("c2") + "\n";
 
-                itemValor = listaItem.Sum(x => x.valorTotalDespesas);
+                itemValor = listaItem.Sum(x => x.totOutrasDespesas);
                 if (itemValor != 0) { totaisItens += "TOTAL OUTRAS DESP.: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalFrete);
+                itemValor = listaItem.Sum(x => x.totFrete);
                 if (itemValor != 0) { totaisItens += "TOTAL FRETE: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalSeguro);
+                itemValor = listaItem.Sum(x => x.totSeguro);
                 if (itemValor != 0) { totaisItens += "TOTAL SEGURO: " + itemValor.ToString("c2") + "\n"; }
 
-                itemValor = listaItem.Sum(x => x.valorTotalIPI);
+                itemValor = listaItem.Sum(x => x.totIPI);
                 if (itemValor != 0) { totaisItens += "TOTAL IPI: " + itemValor.ToString("c2") + "\n"; }
 
-                var itemValorR = listaItem.Where(x => x.codFinalidade == "2" || x.codFinalidade == "4").Sum(x => x.valorTotalNotas);
+                var itemValorR = listaItem.Where(x => x.idFinalidade == 2 || x.idFinalidade == 4).Sum(x => x.totNota);
                 totaisItens += "TOTAL NOTAS REFERENCIADAS: " + itemValorR.ToString("c2") + "\n";
                 totaisItens += "TOTAL NOTAS - REFÊRENCIAS: " + (itemValorN - itemValorR).ToString("c2") + "\n";
             }
 
-            // Fiscal coupons report only the product total, and it is printed even when zero.
-            listaItem = lista.Where(x => x.codModelo == "2D");
+            // Fiscal coupons report only the total of their summary row, and it is printed even when zero.
+            listaItem = lista.Where(x => x.cupomFiscal);
             if (listaItem.Any())
             {
                 totaisItens += "\nCUPONS FISCAIS (ECF):\n";
-                itemValor = listaItem.Sum(x => x.valorTotalProdutos);
+                itemValor = listaItem.Sum(x => x.totNota);
                 totaisItens += "TOTAL CUPONS: " + itemValor.ToString("c2") + "\n";
             }
 
             // recupera as informacoes de totais por natureza de saida
             string totaisNaturezas = "";
-            if (lista.Any(x => x.codNatureza == "S" && x.codModelo == "002"))
+            if (lista.Any(x => x.entradaSaida == "SAÍDA" && !x.importada && !x.cupomFiscal))
             {
                 totaisNaturezas += "TOTAIS NATUREZAS SAÍDAS:\n";
-                var listaNaturezaSaida = lista.Where(x => x.codNatureza == "S" && x.codModelo == "002");
+                var listaNaturezaSaida = lista.Where(x => x.entradaSaida == "SAÍDA" && !x.importada && !x.cupomFiscal);
                 // Each nature description appears once, in alphabetical order, with its summed
                 // note value.
-                var listaNaturezaSaidaCodigo = listaNaturezaSaida.OrderBy(x => x.descrNatureza).Select(x => x.descrNatureza).Distinct();
+                var listaNaturezaSaidaCodigo = listaNaturezaSaida.OrderBy(x => x.natureza).Select(x => x.natureza).Distinct();
                 foreach (var item in listaNaturezaSaidaCodigo)
                 {
-                    itemValor = listaNaturezaSaida.Where(x => x.descrNatureza == item).Sum(x => x.valorTotalNotas);
+                    itemValor = listaNaturezaSaida.Where(x => x.natureza == item).Sum(x => x.totNota);
                     var textoItem = item.ToUpper();
                     // Descriptions are cut to 40 characters. Two natures that share the same first
                     // 40 characters print as identical labels on separate lines.
@@ -171,16 +171,16 @@ namespace FentaNia.Helpers
             }
 
             // recupera as informacoes de totais por natureza de entrada
-            if (lista.Any(x => x.codNatureza == "E" && x.codModelo == "002"))
+            if (lista.Any(x => x.entradaSaida == "ENTRADA" && !x.importada && !x.cupomFiscal))
             {
                 // A leading blank line separates this section only when it follows the output
                 // natures.
                 totaisNaturezas += "\nTOTAIS NATUREZAS ENTRADAS:\n";
-                var listaNaturezaEntrada = lista.Where(x => x.codNatureza == "E" && x.codModelo == "002");
-                var listaNaturezaEntradaCodigo = listaNaturezaEntrada.OrderBy(x => x.descrNatureza).Select(x => x.descrNatureza).Distinct();
+                var listaNaturezaEntrada = lista.Where(x => x.entradaSaida == "ENTRADA" && !x.importada && !x.cupomFiscal);
+                var listaNaturezaEntradaCodigo = listaNaturezaEntrada.OrderBy(x => x.natureza).Select(x => x.natureza).Distinct();
                 foreach (var item in listaNaturezaEntradaCodigo)
                 {
-                    itemValor = listaNaturezaEntrada.Where(x => x.descrNatureza == item).Sum(x => x.valorTotalNotas);
+                    itemValor = listaNaturezaEntrada.Where(x => x.natureza == item).Sum(x => x.totNota);
                     var textoItem = item.ToUpper();
                     if (textoItem.Length > 40) { textoItem = textoItem.Substring(0, 40); }
                     totaisNaturezas += textoItem.ToUpper() + ": " + itemValor.ToString("c2") + "\n";
@@ -189,9 +189,9 @@ namespace FentaNia.Helpers
 
             // recupera as informacoes de totais por CFOP de saida
             var listaCFOP = new List<ListaDado>();
-            if (lista.Any(x => x.codNatureza == "S" && x.codModelo == "002"))
+            if (lista.Any(x => x.entradaSaida == "SAÍDA" && !x.importada && !x.cupomFiscal))
             {
-                var listaNaturezaSaida = lista.Where(x => x.codNatureza == "S" && x.codModelo == "002");
+                var listaNaturezaSaida = lista.Where(x => x.entradaSaida == "SAÍDA" && !x.importada && !x.cupomFiscal);
                 foreach (var item in listaNaturezaSaida)
                 {
                     // Codes and values are parallel newline-separated lists, so the value for a
@@ -245,9 +245,9 @@ namespace FentaNia.Helpers
             listaCFOP.Clear();
             // listaCFOP was cleared after the output totals were written, so entry CFOPs start
             // from zero.
-            if (lista.Any(x => x.codNatureza == "E" && x.codModelo == "002"))
+            if (lista.Any(x => x.entradaSaida == "ENTRADA" && !x.importada && !x.cupomFiscal))
             {
-                var listaNaturezaEntrada = lista.Where(x => x.codNatureza == "E" && x.codModelo == "002");
+                var listaNaturezaEntrada = lista.Where(x => x.entradaSaida == "ENTRADA" && !x.importada && !x.cupomFiscal);
                 foreach (var item in listaNaturezaEntrada)
                 {
                     // This follows the same alignment rule as the output CFOPs: each value is

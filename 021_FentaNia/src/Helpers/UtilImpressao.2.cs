@@ -172,9 +172,9 @@ namespace FentaNia.Helpers
             }
 
             string descricaoTipoDav = "";
-            // The type code is compared as text against the dictionary Codigo. An unknown code
-            // leaves only the word "DAV" in the heading.
-            var tipoDav = DicionariosMem.GetTipoDAV().FirstOrDefault(x => x.Codigo == dav.modeloDocumentoFiscal11.Value.ToString());
+            // The DAV type is looked up in the dictionary by Id. An unknown type leaves only the
+            // word "DAV" in the heading.
+            var tipoDav = DicionariosMem.GetTipoDAV().FirstOrDefault(x => x.Id == dav.idTipoDAV);
             if (tipoDav != null)
             {
                 // The leading " - " is added here so the heading reads "DAV - description" only
@@ -261,10 +261,9 @@ namespace FentaNia.Helpers
                 "     </tr>" +
                 "        ";
 
-            // Items without a status are printed. Items with a status are printed only when they
-            // are not cancelled. The header totals come from the DAV itself, not from summing
-            // these rows.
-            foreach (ItensDAV item in dav.ItensDAV.Where(x => x.StatusItensDAV == null || (x.StatusItensDAV != null && x.StatusItensDAV.cancelado == false)))
+            // Only active items are printed; cancelled ones are left out. The header totals come
+            // from the DAV itself, not from summing these rows.
+            foreach (ItensDAV item in dav.ItensDAV.Where(x => x.idSituacoesItens == 1))
             {
                 texto += "<tr>" +
                 "      <td>" + item.numeroItem + "</td>" +

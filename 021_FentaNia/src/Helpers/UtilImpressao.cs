@@ -19,7 +19,7 @@ namespace FentaNia.Helpers
             if (lista.Any(l => l.tipo == "65 NFC-e"))
             {
                 html += @"<table class=""auto-style1"">   <caption><h2>AUTORIZADAS (65 NFC-e)</h2></caption>     <tr>            <td><b>NÚMERO</b></td>         <td><b>SÉRIE</b></td>            <td><b>DATA EMISSÃO</b></td>   <td><b>ENTRADA/SAÍDA</b></td>    <td><b>PRODUTOS</b></td>      <td><b>ICMS</b></td>      <td><b>ICMS ST</b></td>     <td><b>DESCONTO</b></td>     <td><b>OUTRAS DESP.</b></td>    <td><b>FRETE</b></td>     <td><b>SEGURO</b></td>    <td><b>IPI</b></td>    <td><b>TOTAL NFE</b></td>   <td><b>TIPO</b></td>         </tr>   ";
-                foreach (var item in lista.Where(l => l.tipo == "65 NFC-e" && l.bAutorizado))
+                foreach (var item in lista.Where(l => l.tipo == "65 NFC-e" && l.idStatus == 100))
                 {
                     html += "<tr>      <td>" + item.numero + "</td>       <td>" + item.serie + "</td>            <td>" + item.dataEmissao + "</td>         <td>" + item.entradaSaida + "</td>    <td>" + item.totProdutos.ToString("c2") + "</td>   <td>" + item.totICMS.ToString("c2") + "</td>    <td>" + item.totICMSST.ToString("c2") + "</td>        <td>" + item.totDesconto.ToString("c2") + "</td>    <td>" + item.totOutrasDespesas.ToString("c2") + "</td>   <td>" + item.totFrete.ToString("c2") + "</td>     <td>" + item.totSeguro.ToString("c2") + "</td>     <td>" + item.totIPI.ToString("c2") + "</td>     <td>" + item.totNota.ToString("c2") + "</td>    <td>" + item.tipo + "</td>    </tr> ";
                 }
@@ -30,7 +30,7 @@ namespace FentaNia.Helpers
             if (lista.Any(l => l.tipo == "65 NFC-e"))
             {
                 html += @"<table class=""auto-style1"">   <caption><h2>CANCELADAS (65 NFC-e)</h2></caption>     <tr>            <td><b>NÚMERO</b></td>         <td><b>SÉRIE</b></td>            <td><b>DATA EMISSÃO</b></td>   <td><b>ENTRADA/SAÍDA</b></td>    <td><b>PRODUTOS</b></td>      <td><b>ICMS</b></td>      <td><b>ICMS ST</b></td>     <td><b>DESCONTO</b></td>     <td><b>OUTRAS DESP.</b></td>    <td><b>FRETE</b></td>     <td><b>SEGURO</b></td>    <td><b>IPI</b></td>    <td><b>TOTAL NFE</b></td>   <td><b>TIPO</b></td>         </tr>   ";
-                foreach (var item in lista.Where(l => l.tipo == "65 NFC-e" && l.bCancelado))
+                foreach (var item in lista.Where(l => l.tipo == "65 NFC-e" && l.idStatus == 150))
                 {
                     html += "<tr>      <td>" + item.numero + "</td>       <td>" + item.serie + "</td>            <td>" + item.dataEmissao + "</td>         <td>" + item.entradaSaida + "</td>    <td>" + item.totProdutos.ToString("c2") + "</td>   <td>" + item.totICMS.ToString("c2") + "</td>    <td>" + item.totICMSST.ToString("c2") + "</td>        <td>" + item.totDesconto.ToString("c2") + "</td>    <td>" + item.totOutrasDespesas.ToString("c2") + "</td>   <td>" + item.totFrete.ToString("c2") + "</td>     <td>" + item.totSeguro.ToString("c2") + "</td>     <td>" + item.totIPI.ToString("c2") + "</td>     <td>" + item.totNota.ToString("c2") + "</td>    <td>" + item.tipo + "</td>    </tr> ";
                 }
@@ -40,7 +40,7 @@ namespace FentaNia.Helpers
             if (lista.Any(l => l.tipo == "55 NF-e"))
             {
                 html += @"<table class=""auto-style1"">   <caption><h2>AUTORIZADAS (55 NF-e)</h2></caption>     <tr>            <td><b>NÚMERO</b></td>         <td><b>SÉRIE</b></td>            <td><b>DATA EMISSÃO</b></td>   <td><b>ENTRADA/SAÍDA</b></td>    <td><b>PRODUTOS</b></td>      <td><b>ICMS</b></td>      <td><b>ICMS ST</b></td>     <td><b>DESCONTO</b></td>     <td><b>OUTRAS DESP.</b></td>    <td><b>FRETE</b></td>     <td><b>SEGURO</b></td>    <td><b>IPI</b></td>    <td><b>TOTAL NFE</b></td>   <td><b>TIPO</b></td>         </tr>   ";
-                foreach (var item in lista.Where(l => l.tipo == "55 NF-e" && l.bAutorizado))
+                foreach (var item in lista.Where(l => l.tipo == "55 NF-e" && l.idStatus == 100))
                 {
                     html += "<tr>      <td>" + item.numero + "</td>       <td>" + item.serie + "</td>            <td>" + item.dataEmissao + "</td>         <td>" + item.entradaSaida + "</td>    <td>" + item.totProdutos.ToString("c2") + "</td>   <td>" + item.totICMS.ToString("c2") + "</td>    <td>" + item.totICMSST.ToString("c2") + "</td>        <td>" + item.totDesconto.ToString("c2") + "</td>    <td>" + item.totOutrasDespesas.ToString("c2") + "</td>   <td>" + item.totFrete.ToString("c2") + "</td>     <td>" + item.totSeguro.ToString("c2") + "</td>     <td>" + item.totIPI.ToString("c2") + "</td>     <td>" + item.totNota.ToString("c2") + "</td>    <td>" + item.tipo + "</td>    </tr> ";
                 }
@@ -50,7 +50,7 @@ namespace FentaNia.Helpers
             if (lista.Any(l => l.tipo == "55 NF-e"))
             {
                 html += @"<table class=""auto-style1"">   <caption><h2>CANCELADAS (55 NF-e)</h2></caption>     <tr>            <td><b>NÚMERO</b></td>         <td><b>SÉRIE</b></td>            <td><b>DATA EMISSÃO</b></td>   <td><b>ENTRADA/SAÍDA</b></td>    <td><b>PRODUTOS</b></td>      <td><b>ICMS</b></td>      <td><b>ICMS ST</b></td>     <td><b>DESCONTO</b></td>     <td><b>OUTRAS DESP.</b></td>    <td><b>FRETE</b></td>     <td><b>SEGURO</b></td>    <td><b>IPI</b></td>    <td><b>TOTAL NFE</b></td>   <td><b>TIPO</b></td>         </tr>   ";
-                foreach (var item in lista.Where(l => l.tipo == "55 NF-e" && l.bCancelado))
+                foreach (var item in lista.Where(l => l.tipo == "55 NF-e" && l.idStatus == 150))
                 {
                     html += "<tr>      <td>" + item.numero + "</td>       <td>" + item.serie + "</td>            <td>" + item.dataEmissao + "</td>         <td>" + item.entradaSaida + "</td>    <td>" + item.totProdutos.ToString("c2") + "</td>   <td>" + item.totICMS.ToString("c2") + "</td>    <td>" + item.totICMSST.ToString("c2") + "</td>        <td>" + item.totDesconto.ToString("c2") + "</td>    <td>" + item.totOutrasDespesas.ToString("c2") + "</td>   <td>" + item.totFrete.ToString("c2") + "</td>     <td>" + item.totSeguro.ToString("c2") + "</td>     <td>" + item.totIPI.ToString("c2") + "</td>     <td>" + item.totNota.ToString("c2") + "</td>    <td>" + item.tipo + "</td>    </tr> ";
                 }

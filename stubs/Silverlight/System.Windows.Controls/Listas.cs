@@ -109,6 +109,10 @@ namespace System.Windows.Controls
 
     public class ListBox : Selector
     {
+        /// <summary>Sem desenho, não há o que rolar: o item pedido só precisa estar na lista.</summary>
+        public void ScrollIntoView(object item)
+        {
+        }
     }
 
     public class ComboBoxItem : ContentControl

@@ -86,6 +86,13 @@ namespace System.Windows
     }
 
     /// <summary>Janela da aplicação fora do navegador: guarda conteúdo e estado; Show só a marca como visível.</summary>
+    public enum WindowState
+    {
+        Normal,
+        Minimized,
+        Maximized
+    }
+
     public class Window
     {
         public bool Fechada { get; private set; }
@@ -95,6 +102,8 @@ namespace System.Windows
         public string Title { get; set; }
 
         public FrameworkElement Content { get; set; }
+
+        public WindowState WindowState { get; set; }
 
         public void Show()
         {

@@ -1502,6 +1502,29 @@ namespace DraleRio.Models
         private bool _naoImprimirCupom;
 
         /// <summary>
+        /// Gets or sets the 'NFImpressao' value.
+        /// </summary>
+        [DataMember()]
+        public string NFImpressao
+        {
+            get
+            {
+                return this._NFImpressao;
+            }
+            set
+            {
+                if ((this._NFImpressao != value))
+                {
+                    this.RaiseDataMemberChanging("NFImpressao");
+                    this.ValidateProperty("NFImpressao", value);
+                    this._NFImpressao = value;
+                    this.RaiseDataMemberChanged("NFImpressao");
+                }
+            }
+        }
+        private string _NFImpressao;
+
+        /// <summary>
         /// Gets or sets the 'numeroItem' value.
         /// </summary>
         [DataMember]

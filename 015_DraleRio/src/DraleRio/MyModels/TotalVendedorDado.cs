@@ -23,6 +23,7 @@ namespace DraleRio.MyModels
         private decimal _porcentagem2;
         private decimal _porcentagem3;
         private decimal _porcentagem4;
+        private decimal _quantidade;
         private decimal _totalMes1;
         private decimal _totalMes1AnoPas;
         private decimal _totalMes2;
@@ -52,6 +53,8 @@ namespace DraleRio.MyModels
         partial void Onporcentagem3Changing(decimal value);
         partial void Onporcentagem4Changed();
         partial void Onporcentagem4Changing(decimal value);
+        partial void OnquantidadeChanged();
+        partial void OnquantidadeChanging(decimal value);
         partial void OntotalMes1Changed();
         partial void OntotalMes1Changing(decimal value);
         partial void OntotalMes1AnoPasChanged();
@@ -269,6 +272,30 @@ namespace DraleRio.MyModels
                     this._porcentagem4 = value;
                     this.RaiseDataMemberChanged("porcentagem4");
                     this.Onporcentagem4Changed();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Gets and sets the 'quantidade' value.
+        /// </summary>
+        [DataMember()]
+        public decimal quantidade
+        {
+            get
+            {
+                return this._quantidade;
+            }
+            set
+            {
+                if ((this._quantidade != value))
+                {
+                    this.OnquantidadeChanging(value);
+                    this.RaiseDataMemberChanging("quantidade");
+                    this.ValidateProperty("quantidade", value);
+                    this._quantidade = value;
+                    this.RaiseDataMemberChanged("quantidade");
+                    this.OnquantidadeChanged();
                 }
             }
         }

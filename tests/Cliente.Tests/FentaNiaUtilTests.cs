@@ -1,0 +1,68 @@
+using DraleRio.Models;
+using FentaNia.Dicionarios;
+using FentaNia.Helpers;
+using Xunit;
+
+namespace Cliente.Tests
+{
+    public class FentaNiaUtilTests : FentaNiaTestes
+    {
+        [Fact]
+        public void CPFeCNPJ_DigitosVerificadores()
+        {
+            Assert.True(Util.ValidaCPF("529.982.247-25"));
+            Assert.False(Util.ValidaCPF("529.982.247-26"));
+            Assert.False(Util.ValidaCPF("111.111.111-11"));
+            Assert.False(Util.ValidaCPF("529 982 247 25"));
+            Assert.False(Util.ValidaCPF(null));
+
+            Assert.True(Util.ValidaCNPJ("11.222.333/0001-81"));
+            Assert.False(Util.ValidaCNPJ("11.222.333/0001-82"));
+            Assert.False(Util.ValidaCNPJ("00000000000000"));
+            Assert.False(Util.ValidaCNPJ("11.222.333/0001-8X"));
+        }
+
+        [Fact]
+        public void EAN13_GeradoPeloCodigoTemDigitoVerificadorValido()
+        {
+            Assert.Equal("1330000001233", Util.GerarEAN13("123"));
+            // Soma ponderada terminada em 0: o dígito é 0, e o código continua com 13 posições.
+            Assert.Equal("1330000000090", Util.GerarEAN13("9"));
+
+            string aleatorio = Util.GerarEAN13();
+            Assert.StartsWith("123", aleatorio);
+            Assert.True(Util.ValidarEAN13Mesmo(aleatorio));
+
+            Assert.True(Util.ValidarEAN13Mesmo("7891000315507"));
+            Assert.False(Util.ValidarEAN13Mesmo("7891000315508"));
+            Assert.False(Util.ValidarEAN13Mesmo("789100031550"));
+        }
+
+        [Fact]
+        public void TotalPreVenda_SoItensAtivosEAcrescimoAutomaticoSemItensExcluidos()
+        {
+            var empresa = new Empresas { acreDescAutomatico = 10M, tipoAcreDesc = true };
+            empresa.Pessoa = new Pessoa();
+            DicionariosCurrent.SetEmpresaCurrent(empresa);
+            var pre = new PreVendas { nomeReferencia = "MESA 4" };
+            pre.ItensPreVenda.Add(new ItensPreVenda { idSituacoesItens = 1, quantidade = 2, valorUnitario = 40M, valorTotalLiquido = 80M, vTotTrib = 8.5M });
+            pre.ItensPreVenda.Add(new ItensPreVenda { idSituacoesItens = 1, quantidade = 1, valorUnitario = 20M, valorTotalLiquido = 20M, naoContabilizarNoAcrescimo = true });
+            pre.ItensPreVenda.Add(new ItensPreVenda { idSituacoesItens = 0, quantidade = 1, valorUnitario = 500M, valorTotalLiquido = 500M, vTotTrib = 50M });
+
+            Util.AtualizarTotalPreVenda(pre);
+
+            // Subtotal 100, sem os 20 do item que não entra no acréscimo: 10% de 80 = 8,00.
+            Assert.Equal(100M, pre.subtotal);
+            Assert.Equal(8.5M, pre.vTotTrib);
+            Assert.Equal(8M, pre.acrescimo);
+            Assert.Equal(108M, pre.valorTotalLiquido);
+
+            // Desconto automático (tipoAcreDesc falso): 10% do subtotal.
+            empresa.tipoAcreDesc = false;
+            pre.acrescimo = 0M;
+            Util.AtualizarTotalPreVenda(pre);
+            Assert.Equal(10M, pre.desconto);
+            Assert.Equal(90M, pre.valorTotalLiquido);
+        }
+    }
+}
