@@ -21,6 +21,14 @@ namespace JalveDor
         PreVenda, 
         DAV,
         Generico,
-        Cancelar
+        Cancelar,
+        MensagemChecarCaptura,
+        ImpressaoFiscal,
+        ImpressaoNaoFiscal,
+        AvisosAltercaoVersao,
+        AddMalotePilha,
+        ApagarMaloteUnidade,
+        ImprimirDAVNaECF,
+        EmitirCuponSelecionado
     };
 }

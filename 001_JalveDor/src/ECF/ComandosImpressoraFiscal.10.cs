@@ -1,8 +1,5 @@
 using System;
 using System.Windows;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-using System.Windows.Automation;
 using System.Windows.Browser;
 using System.Runtime.InteropServices.Automation;
 using FentaNia;

@@ -1,11 +1,9 @@
 using System;
 using System.Runtime.InteropServices.Automation;
 using FentaNia.Dicionarios;
-using FentaNia.Diversos;
 using System.Windows.Controls;
 using FentaNia;
 using System.Windows;
-using System.Windows.Printing;
 using System.Windows.Browser;
 
 namespace JalveDor.ECF

@@ -26,25 +26,25 @@ namespace JalveDor.ECF
 
             // The "no printer" setting reports success so callers carry on without hardware; this
             // check must stay after the null check.
-            if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.SemECF)
+            if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return true;
             }
 
-            if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.Bematech)
+            if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 // A new automation object is created on every call and none is kept between calls;
                 // this needs COM automation to be available to the Silverlight app.
                 dynamic objetoEcf = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 ret = objetoEcf.Bematech_FI_ProgramaAliquota(valor, ICMS_ISS);
             }
-            else if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.Daruma)
+            else if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic objetoEcf = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 // Daruma takes the rate under the "ALIQUOTA" key and is never passed ICMS_ISS.
                 ret = objetoEcf.confCadastrarPadrao_ECF_Daruma("ALIQUOTA", valor);
             }
-            else if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.Elgin)
+            else if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic objetoEcf = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 ret = objetoEcf.Elgin_ProgramaAliquota(valor, ICMS_ISS);
@@ -52,7 +52,7 @@ namespace JalveDor.ECF
 
             // Success is either the shared success code or the Bematech "aliquota already
             // programmed" status, so re-registering an existing rate on any brand counts as done.
-            if (ret == (int)Dicionarios.Enumeradores.RetornoDataFoneTef.Sucesso || ret == (int)Dicionarios.ImpressorasFiscais.Bematech.Status.StatusRetornoAlíquotaAlreadyProgramed)
+            if (ret == 1 || ret == 10)
             {
                 return true;
             }
@@ -73,22 +73,22 @@ namespace JalveDor.ECF
                 return false;
             }
 
-            if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.SemECF)
+            if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return true;
             }
 
-            if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.Bematech)
+            if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic objetoEcf = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 ret = objetoEcf.Bematech_FI_VerificaImpressoraLigada();
             }
-            else if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.Daruma)
+            else if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic objetoEcf = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 ret = objetoEcf.rVerificarImpressoraLigada_ECF_Daruma();
             }
-            else if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.Elgin)
+            else if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic objetoEcf = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 ret = objetoEcf.Elgin_VerificaImpressoraLigada();
@@ -96,7 +96,7 @@ namespace JalveDor.ECF
 
             // The same pair of success codes as in ProgramaAliquota is accepted here, so the
             // Bematech "already programmed" value also reads as switched on.
-            if (ret == (int)Dicionarios.Enumeradores.RetornoDataFoneTef.Sucesso || ret == (int)Dicionarios.ImpressorasFiscais.Bematech.Status.StatusRetornoAlíquotaAlreadyProgramed)
+            if (ret == 1 || ret == 10)
             {
                 return true;
             }
@@ -118,28 +118,28 @@ namespace JalveDor.ECF
                 return false;
             }
 
-            if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.SemECF)
+            if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return true;
             }
 
-            if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.Bematech)
+            if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic objetoEcf = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 ret = objetoEcf.Bematech_FI_VerificaImpressoraLigada();
             }
-            else if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.Daruma)
+            else if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic objetoEcf = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 ret = objetoEcf.rVerificarImpressoraLigada_ECF_Daruma();
             }
-            else if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.Elgin)
+            else if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic objetoEcf = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 ret = objetoEcf.Elgin_VerificaImpressoraLigada();
             }
 
-            if (ret == (int)Dicionarios.Enumeradores.RetornoDataFoneTef.Sucesso || ret == (int)Dicionarios.ImpressorasFiscais.Bematech.Status.StatusRetornoAlíquotaAlreadyProgramed)
+            if (ret == 1 || ret == 10)
             {
                 return true;
             }
@@ -166,29 +166,29 @@ namespace JalveDor.ECF
                 return dtRetorno;
             }
 
-            if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.SemECF)
+            if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 // With no printer configured the machine clock stands in for the fiscal clock.
                 return DateTime.Now;
             }
 
-            if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.Bematech)
+            if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic objetoEcf = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 ret = objetoEcf.Bematech_FI_DataHoraImpressora(ref data, ref hora);
             }
-            else if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.Daruma)
+            else if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic objetoEcf = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 ret = objetoEcf.rDataHoraImpressora_ECF_Daruma(ref data, ref hora);
             }
-            else if (ecfCurrent.idMarcaECF == (int)Dicionarios.DicionariosImpressorasFiscais.MarcasImpressoraFiscal.Elgin)
+            else if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic objetoEcf = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 ret = objetoEcf.Elgin_DataHoraImpressora(ref data, ref hora);
             }
 
-            if (ret == (int)Dicionarios.Enumeradores.RetornoDataFoneTef.Sucesso || ret == (int)Dicionarios.ImpressorasFiscais.Bematech.Status.StatusRetornoAlíquotaAlreadyProgramed)
+            if (ret == 1 || ret == 10)
             {
                 // GetDataFiscal turns the separate data and hora strings returned by the driver
                 // into one DateTime.

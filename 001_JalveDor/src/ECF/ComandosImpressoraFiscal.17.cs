@@ -35,16 +35,16 @@ namespace JalveDor.ECF
                 {
                     // SO skips the printer entirely and reports success, so callers go on as if
                     // the line were printed.
-                    if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.SO)
+                    if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                     {
                         return true;
                     }
-                    if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.Bematech)
+                    if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
                     {
                         dynamic aux = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                         iRetorno = aux.Bematech_FI_UsaDocumentoAuxiliarVenda(codigoDescricaoProd, valorUnit, total);
                     }
-                    else if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.Daruma)
+                    else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
                     {
                         dynamic aux = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                         // Daruma gets the line built by hand as fixed columns of 20, 12 and 16
@@ -53,7 +53,7 @@ namespace JalveDor.ECF
                         string txt = codigoDescricaoProd.PadRight(20, ' ') + valorUnit.PadLeft(12, ' ') + total.PadLeft(16, ' ');
                         iRetorno = aux.iRGImprimirTexto_ECF_Daruma(txt);
                     }
-                    else if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.Elgin)
+                    else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
                     {
                         MessageBox.Show("FUNÇÃO NÃO IMPLEMENTADA PARA IMPRESSORA ELGIN. ALERTAR SUPORTE");
                         return false;
@@ -81,16 +81,16 @@ namespace JalveDor.ECF
             }
             else
             {
-                if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.SO)
+                if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                 {
                     return true;
                 }
-                if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.Bematech)
+                if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
                 {
                     dynamic aux = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                     iRetorno = aux.Bematech_FI_FechaDocumentoAuxiliarVenda(total);
                 }
-                else if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.Daruma)
+                else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
                 {
                     dynamic aux = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                     // "TOTAL  R$" is 9 characters, so a total up to 39 characters fills a
@@ -103,7 +103,7 @@ namespace JalveDor.ECF
                         iRetorno = aux.iRGFechar_ECF_Daruma();
 
                 }
-                else if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.Elgin)
+                else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
                 {
                     MessageBox.Show("FUNÇÃO NÃO IMPLEMENTADA PARA IMPRESSORA ELGIN. ALERTAR SUPORTE");
                     return false;
@@ -131,20 +131,20 @@ namespace JalveDor.ECF
             }
             else
             {
-                if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.SO)
+                if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                 {
                     return true;
                 }
-                if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.Bematech)
+                if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
                 {
                     dynamic aux = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                     iRetorno = aux.Bematech_FI_NomeiaRelatorioGerencialMFD(indice, descricao);
                 }
-                else if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.Daruma)
+                else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
                 {
                     dynamic aux = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 }
-                else if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.Elgin)
+                else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
                 {
                     dynamic aux = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                     iRetorno = aux.Elgin_NomeiaRelatorioGerencialMFD(indice, descricao);
@@ -173,7 +173,7 @@ namespace JalveDor.ECF
             }
             else
             {
-                if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.SO)
+                if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                 {
                     return true;
                 }
@@ -194,12 +194,12 @@ namespace JalveDor.ECF
                 }
 
 
-                if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.Bematech)
+                if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
                 {
                     dynamic aux = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                     iRetorno = aux.Bematech_FI_AbreCupomMFD(cpf_cnpj ?? "", emitente ?? "", endereco ?? "");
                 }
-                else if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.Daruma)
+                else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
                 {
                     dynamic aux = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
 
@@ -207,7 +207,7 @@ namespace JalveDor.ECF
                     // brands get an empty string.
                     iRetorno = aux.iCFAbrir_ECF_Daruma(cpf_cnpj ?? "", emitente ?? " ", endereco ?? " ");
                 }
-                else if (ecf.idMarcaECF == (int)Enumerados.Fornecedores.ECF.Elgin)
+                else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
                 {
 
                     dynamic aux = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");

@@ -1,8 +1,6 @@
 using JalveDor.PAF;
 using System.Windows;
 using DraleRio;
-using SiClassesFiscaisLib.Interfaces;
-using SiClassesFiscaisLib.Formaters;
 using FentaNia.Dicionarios;
 
 namespace JalveDor.ECF
@@ -37,13 +35,13 @@ namespace JalveDor.ECF
 
             if (impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
-                dynamic oItf = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SiWay.SofterHouse.BemaECF");
+                dynamic oItf = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
 
                 retorno = oItf.Bematech_FI_ProgramaFormaPagamentoMFD(FormaPagto, OperacaoTef);
             }
             else if (impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
-                dynamic oItf = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SiWay.SofterHouse.DarumaECF");
+                dynamic oItf = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
 
                 // The Daruma driver takes only the payment name, under the "FPGTO" key;
                 // OperacaoTef is not passed to this brand.
@@ -52,7 +50,7 @@ namespace JalveDor.ECF
             }
             else if (impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
-                dynamic oItf = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SiWay.SofterHouse.ElginECF");
+                dynamic oItf = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
 
                 retorno = oItf.Elgin_ProgramaFormaPagamentoMFD(FormaPagto, OperacaoTef);
             }

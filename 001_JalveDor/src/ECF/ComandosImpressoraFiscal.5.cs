@@ -3,21 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.Xml.Linq;
 using DraleRio.Models;
 using System.Runtime.InteropServices.Automation;
 using FentaNia.Dicionarios;
 using System.Windows.Browser;
-using FentaNia.Util;
-using DraleRio.Database;
-using System.Windows.Controls.DomainServices;
-using System.Windows.Controls.Data;
-using DraleRio.Services;
-using DraleRio.Web_References.DownloadAPI;
 using System.Xml.Serialization;
-using FentaNia.UtilException;
 
 namespace JalveDor.ECF
 {
@@ -158,7 +149,7 @@ namespace JalveDor.ECF
                 {
                     dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
 
-                    ret = oImpr.rRetornarInformacao_ECF_Daruma("77", out retorno);
+                    ret = oImpr.rRetornarInformacao_ECF_Daruma("77", ref retorno);
                 }
                 else if (ecf.idMarcaECF == 3)
                 {
@@ -207,7 +198,7 @@ namespace JalveDor.ECF
                 {
                     dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
 
-                    ret = oImpr.rRetornarInformacao_ECF_Daruma("33", out retorno);
+                    ret = oImpr.rRetornarInformacao_ECF_Daruma("33", ref retorno);
                 }
                 else if (ecf.idMarcaECF == 3)
                 {

@@ -1,10 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.Windows.Browser;
-using System.Windows.Printing;
 using System.Runtime.InteropServices.Automation;
 using FentaNia.Dicionarios;
 

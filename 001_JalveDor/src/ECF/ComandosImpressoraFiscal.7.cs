@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using DraleRio.Models;
 using System.Runtime.InteropServices.Automation;
 using FentaNia.Dicionarios;
@@ -14,10 +12,8 @@ namespace JalveDor.ECF
     /// Static helpers that pick the driver by the current till's printer brand. A missing printer
     /// shows msgSemECF and returns false.
     /// </summary>
-    public class ComandosImpressoraFiscal
+    public partial class ComandosImpressoraFiscal
     {
-        private const string msgSemECF = "ECF NÃO AUTORIZADA.";
-
         public static bool VendeItemDepartamento(string Codigo, string Descricao, string Aliquota, string ValorUnitario, string Quantidade, string Acrescimo, string Desconto, string IndiceDepartamento, string UnidadeMedida, string AliquotaSTR, int idTipoProd)
         {
             // A non-"00" substitution rate replaces the given rate before any brand branch runs,
@@ -38,7 +34,7 @@ namespace JalveDor.ECF
                 return true;
 
             #region BEMATECH
-            if (frenteCaixa.idMarcaECF == (Int32)EnumMarcaImpressora.BEMATECH)
+            if (frenteCaixa.idMarcaECF == (Int32)DicionariosCurrent.MarcaECF.Bematech)
             {
                 if (String.IsNullOrEmpty(UnidadeMedida))
                     UnidadeMedida = "UN";
@@ -49,7 +45,7 @@ namespace JalveDor.ECF
             #endregion
 
             #region DARUMA
-            else if (frenteCaixa.idMarcaECF == (Int32)EnumMarcaImpressora.DARUMA)
+            else if (frenteCaixa.idMarcaECF == (Int32)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic Daruma = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
 
@@ -109,7 +105,7 @@ namespace JalveDor.ECF
             #endregion
 
             #region ELGIN
-            else if (frenteCaixa.idMarcaECF == (Int32)EnumMarcaImpressora.ELGIN)
+            else if (frenteCaixa.idMarcaECF == (Int32)DicionariosCurrent.MarcaECF.Elgin)
             {
                 if (String.IsNullOrEmpty(UnidadeMedida))
                     UnidadeMedida = "UN";
@@ -146,7 +142,7 @@ namespace JalveDor.ECF
 
             #region BEMATECH
             
-            if (frenteCaixa.idMarcaECF == (Int32)EnumMarcaImpressora.BEMATECH)
+            if (frenteCaixa.idMarcaECF == (Int32)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic Bematech = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 ret = Bematech.Bematech_FI_AbreCupom(cpf_cnpj);
@@ -155,7 +151,7 @@ namespace JalveDor.ECF
             #endregion
 
             #region DARUMA
-            else if (frenteCaixa.idMarcaECF == (Int32)EnumMarcaImpressora.DARUMA)
+            else if (frenteCaixa.idMarcaECF == (Int32)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic Daruma = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
 
@@ -172,7 +168,7 @@ namespace JalveDor.ECF
             #endregion
 
             #region ELGIN
-            else if (frenteCaixa.idMarcaECF == (Int32)EnumMarcaImpressora.ELGIN)
+            else if (frenteCaixa.idMarcaECF == (Int32)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic Elgin = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
 

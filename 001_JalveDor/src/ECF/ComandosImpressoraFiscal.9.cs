@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.Runtime.InteropServices.Automation;
 using FentaNia.Dicionarios;
 using DraleRio.Models;
@@ -28,12 +26,12 @@ namespace JalveDor.ECF
 
             // A Virtual printer has no device to drive, so the reading is reported as done without
             // sending any command.
-            if (impressoraFiscal.idMarcaECF == (int)FentaNia.Constantes.ECFMarca.Virtual)
+            if (impressoraFiscal.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return true;
             }
 
-            if (impressoraFiscal.idMarcaECF == (int)FentaNia.Constantes.ECFMarca.Bematec)
+            if (impressoraFiscal.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic objDLLImpressoraFiscal;
                 // A new automation object is created on every call and not kept, so each command
@@ -41,24 +39,22 @@ namespace JalveDor.ECF
                 objDLLImpressoraFiscal = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 iRetorno = objDLLImpressoraFiscal.Bematech_FI_LeituraXSerial();
             }
-            else if (impressoraFiscal.idMarcaECF == (int)FentaNia.Constantes.ECFMarca.Daruma)
+            else if (impressoraFiscal.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic objDLLImpressoraFiscal;
                 objDLLImpressoraFiscal = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 iRetorno = objDLLImpressoraFiscal.rLeituraX_ECF_Daruma();
             }
-            else if (impressoraFiscal.idMarcaECF == (int)FentaNia.Constantes.ECFMarca.Elgin)
+            else if (impressoraFiscal.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic objDLLImpressoraFiscal;
                 objDLLImpressoraFiscal = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 iRetorno = objDLLImpressoraFiscal.Elgin_LeituraXSerial();
             }
 
-            // Only the Normal and Acerto2 codes count as success. The Bematech code values are
-            // used as the success test for every brand, so Daruma and Elgin results are read on
-            // that same scale.
-            if (iRetorno == (int)DrariraAlert.BemaCode.Normal
-            || iRetorno == (int)DrariraAlert.BemaCode.Acerto2)
+            // Only 1 and 10 count as success, for every brand, as in the other commands.
+            if (iRetorno == 1
+            || iRetorno == 10)
             {
                 return true;
             }
@@ -90,18 +86,18 @@ namespace JalveDor.ECF
                 return false;
             }
 
-            if (impressoraFiscal.idMarcaECF == (int)FentaNia.Constantes.ECFMarca.Virtual)
+            if (impressoraFiscal.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return true;
             }
 
-            if (impressoraFiscal.idMarcaECF == (int)FentaNia.Constantes.ECFMarca.Bematec)
+            if (impressoraFiscal.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic objDLLImpressoraFiscal;
                 objDLLImpressoraFiscal = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 iRetorno = objDLLImpressoraFiscal.Bematech_FI_LeituraMemoriaFiscalReducaoMFD(vIni, vFim, indicadorSimplesCompleta);
             }
-            else if (impressoraFiscal.idMarcaECF == (int)FentaNia.Constantes.ECFMarca.Daruma)
+            else if (impressoraFiscal.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic objDLLImpressoraFiscal;
                 objDLLImpressoraFiscal = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
@@ -109,15 +105,15 @@ namespace JalveDor.ECF
                 // above keeps them at 4 or fewer characters before padding.
                 iRetorno = objDLLImpressoraFiscal.iMFLer_ECF_Daruma(vIni.PadLeft(6, '0'), vFim.PadLeft(6, '0'), indicadorSimplesCompleta);
             }
-            else if (impressoraFiscal.idMarcaECF == (int)FentaNia.Constantes.ECFMarca.Elgin)
+            else if (impressoraFiscal.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic objDLLImpressoraFiscal;
                 objDLLImpressoraFiscal = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 iRetorno = objDLLImpressoraFiscal.Elgin_LeituraMemoriaFiscalReducaoMFD(vIni, vFim, indicadorSimplesCompleta);
             }
 
-            if (iRetorno == (int)DrariraAlert.BemaCode.Normal
-            || iRetorno == (int)DrariraAlert.BemaCode.Acerto2)
+            if (iRetorno == 1
+            || iRetorno == 10)
             {
                 return true;
             }
@@ -147,32 +143,32 @@ namespace JalveDor.ECF
                 return false;
             }
 
-            if (impressoraFiscal.idMarcaECF == (int)FentaNia.Constantes.ECFMarca.Virtual)
+            if (impressoraFiscal.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return true;
             }
 
-            if (impressoraFiscal.idMarcaECF == (int)FentaNia.Constantes.ECFMarca.Bematec)
+            if (impressoraFiscal.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic objDLLImpressoraFiscal;
                 objDLLImpressoraFiscal = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 iRetorno = objDLLImpressoraFiscal.Bematech_FI_LeituraMemoriaFiscalSerialReducaoMFD(vIni, vFim, cs);
             }
-            else if (impressoraFiscal.idMarcaECF == (int)FentaNia.Constantes.ECFMarca.Daruma)
+            else if (impressoraFiscal.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic objDLLImpressoraFiscal;
                 objDLLImpressoraFiscal = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 iRetorno = objDLLImpressoraFiscal.iMFLerSerial_ECF_Daruma(vIni.PadLeft(6, '0'), vFim.PadLeft(6, '0'), cs);
             }
-            else if (impressoraFiscal.idMarcaECF == (int)FentaNia.Constantes.ECFMarca.Elgin)
+            else if (impressoraFiscal.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic objDLLImpressoraFiscal;
                 objDLLImpressoraFiscal = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 iRetorno = objDLLImpressoraFiscal.Elgin_LeituraMemoriaFiscalSerialReducaoMFD(vIni, vFim, cs);
             }
 
-            if (iRetorno == (int)DrariraAlert.BemaCode.Normal
-            || iRetorno == (int)DrariraAlert.BemaCode.Acerto2)
+            if (iRetorno == 1
+            || iRetorno == 10)
             {
                 return true;
             }

@@ -7,14 +7,11 @@ using JalveDor.ECF;
 using System.Globalization;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
-using DraleRio.Classes;
 using AcessoDados;
 
 using Microsoft.CSharp.RuntimeBinder;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
 using JalveDor.MyModels;
-using JalveDor.MyControls;
 
 namespace JalveDor.Prevenda
 {

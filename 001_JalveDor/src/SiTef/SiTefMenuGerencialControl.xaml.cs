@@ -1,9 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-using JalveDor.Web.Services;
-using JalveDor.Web;
 
 namespace JalveDor.SiTef
 {

@@ -8,11 +8,8 @@ namespace JalveDor.SiTef
     using System.ServiceModel.DomainServices.Client;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Controls.Data;
-    using System.Windows.Ink;
     using System.Windows.Input;
     using System.Windows.Media;
-    using System.Windows.Media.Animation;
     using DraleRio.Models;
     using FentaNia.Helpers;
     using System.Windows.Browser;

@@ -8,11 +8,7 @@ namespace JalveDor.SiTef
     using System.ServiceModel.DomainServices.Client;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Controls.Data;
-    using System.Windows.Documents;
-    using System.Windows.Ink;
     using System.Windows.Input;
-    using System.Windows.Media.Animation;
     using System.ComponentModel;
 
     public partial class SitefMenuControl : UserControl, INotifyPropertyChanged

@@ -466,10 +466,10 @@ namespace JalveDor.TEFDial
                     return false;
                 }
             }
-            // Receipt lines run from 029-000 up to 029-(n-1), where n comes from 028-000. A
+            // Receipt lines run from 029-001 up to 029-n, where n comes from 028-000. A
             // missing count gives -1000 and so an empty receipt.
             int maxLinhasCupom = BuscaLinhaInt(s001, "028-000");
-            for (int x = 0; x < maxLinhasCupom; x++)
+            for (int x = 1; x <= maxLinhasCupom; x++)
             {
                 string s = BuscaLinhaString(s001, "029-" + x.ToString().PadLeft(3, '0'));
                 cupomTef += s.Replace("\"", "").Replace("\n", Environment.NewLine);

@@ -1,8 +1,6 @@
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.ComponentModel;
 using JalveDor.SiTef;
 using FentaNia;

@@ -1,10 +1,14 @@
 // Substituto de System.Windows.Threading do Silverlight 5: Dispatcher.BeginInvoke roda a ação na hora; DispatcherTimer
-// dispara Tick a cada Interval enquanto estiver ligado.
+// dispara Tick a cada Interval enquanto estiver ligado. Como na linha de execução única da interface, as ações do
+// Dispatcher e os Tick rodam uma de cada vez (uma ação pedida de outra linha espera a que está rodando terminar).
 namespace System.Windows.Threading
 {
     public class Dispatcher
     {
         internal static readonly Dispatcher Atual = new Dispatcher();
+
+        /// <summary>A vez da "linha da interface": quem a tem roda; os outros esperam.</summary>
+        internal static readonly object Interface = new object();
 
         public bool CheckAccess()
         {
@@ -13,12 +17,18 @@ namespace System.Windows.Threading
 
         public void BeginInvoke(Action a)
         {
-            a();
+            lock (Interface)
+            {
+                a();
+            }
         }
 
         public void BeginInvoke(Delegate d, params object[] args)
         {
-            d.DynamicInvoke(args);
+            lock (Interface)
+            {
+                d.DynamicInvoke(args);
+            }
         }
     }
 
@@ -39,8 +49,11 @@ namespace System.Windows.Threading
             {
                 relogio = new System.Threading.Timer(delegate
                 {
-                    EventHandler tick = Tick;
-                    if (IsEnabled && tick != null) tick(this, EventArgs.Empty);
+                    lock (Dispatcher.Interface)
+                    {
+                        EventHandler tick = Tick;
+                        if (IsEnabled && tick != null) tick(this, EventArgs.Empty);
+                    }
                 });
             }
             relogio.Change(Interval, Interval);
