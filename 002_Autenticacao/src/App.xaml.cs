@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Animation;
 using System.Windows.Browser;
 
 namespace Autenticacao

@@ -5,7 +5,6 @@ using System.Windows.Media;
 using System.Windows;
 using System.Windows.Media.Imaging;
 using System.ComponentModel;
-using SiUtil.Dominio;
 
 namespace SiUtilVisual {
     public partial class AvisoControl : UserControl {
@@ -103,7 +102,7 @@ namespace SiUtilVisual {
             Mensagem = mensagem;
             erroOcorrido = ex;
 
-            TipoMensagem = FentaNia.Dominio.TipoMensagen.Erro;
+            TipoMensagem = TipoMensagen.Erro;
             this.Visibility = System.Windows.Visibility.Visible;
 
             detalhesAvisoControl = telaDetalhes;

@@ -3,22 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
 using System.Collections.ObjectModel;
 using System.ServiceModel.DomainServices.Client;
 using FentaNia.MyModels;
-using SiUtil.Servicemodel.Exceptions;
-using SiUtil.ApplicationServices;
-using SiUtil.ModelCarga;
-using SiUtil.ClasseMensagem;
 using System.ComponentModel;
 using SiUtilVisual;
 using System.Windows.Browser;
-using SiUtil.GerenciaErros;
 using System.IO.IsolatedStorage;
 
 namespace SiUtilVisual

@@ -355,7 +355,7 @@ namespace SiUtilVisual {
 
             DomainOperationException de = erro as DomainOperationException;
 
-            if (de.Status == OperationErrorStatus.Conflict) {
+            if (de.Status == OperationErrorStatus.Conflicts) {
                 imagem = new Uri("/SiUtilVisual;component/Imagens/Alert.png", UriKind.Relative);
             } else if (de.Status == OperationErrorStatus.NotFound) {
                 imagem = new Uri("/SiUtilVisual;component/Imagens/Alert.png", UriKind.Relative);
@@ -384,7 +384,7 @@ namespace SiUtilVisual {
             int icTipoErro = 1;
             DomainOperationException de = erro as DomainOperationException;
 
-            if (de.Status == OperationErrorStatus.Conflict) {
+            if (de.Status == OperationErrorStatus.Conflicts) {
                 icTipoErro = 2;
             } else if (de.Status == OperationErrorStatus.NotFound) {
                 icTipoErro = 3;
@@ -413,7 +413,7 @@ namespace SiUtilVisual {
             string status = string.Empty;
             DomainOperationException de = erro as DomainOperationException;
 
-            if (de.Status == OperationErrorStatus.Conflict) {
+            if (de.Status == OperationErrorStatus.Conflicts) {
                 status = "Conflito Detectado";
             } else if (de.Status == OperationErrorStatus.NotFound) {
                 status = "Recurso não Encontrado";

@@ -22,5 +22,14 @@ namespace SiUtilVisual {
         Carregando = 4,
         ErroValidacao = 5,
         PerguntaSimNao = 6,
+        Informa = 7,
+        Acerto = 8,
+        Falha = 9,
+        Mensagem = 10,
+        NaoAutorizado = 11,
+        Retorno = 12,
+        Informacao = Informa,
+        Sucesso = Acerto,
+        Error = Erro,
     }
 }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using ZenviRix.Services;
 
@@ -169,9 +168,9 @@ namespace Autenticacao.Login
 
                 if (objParSessao != null)
                 {
-                    // associacaoTallera also enables the keep-alive, even when no-session-end
+                    // associacaoPetro also enables the keep-alive, even when no-session-end
                     // mode is off.
-                    if (objParSessao.associacaoTallera == true)
+                    if (objParSessao.associacaoPetro == true)
                     {
                         DispatcherTimer connectionTimeoutTimer = new DispatcherTimer();
                         connectionTimeoutTimer.Tick -= new EventHandler(timer_Tick);

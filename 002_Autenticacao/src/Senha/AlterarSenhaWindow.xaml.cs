@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Animation;
 using DraleRio.MyModels;
 using FentaNia.Dicionarios;
 using System.ServiceModel.DomainServices.Client;

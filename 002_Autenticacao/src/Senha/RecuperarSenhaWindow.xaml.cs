@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Animation;
 using System.ServiceModel.DomainServices.Client;
 using DraleRio.Models;
 using ZenviRix.Services;

@@ -1,8 +1,6 @@
 using DraleRio.Models;
 using FentaNia.Dicionarios;
 using FentaNia.MyModels;
-using SiUtil.ValueObjects;
-using GartaLix.ComponetesOrganizacao;
 using System;
 
 namespace FenmeLix.Helpers

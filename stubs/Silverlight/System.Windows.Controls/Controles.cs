@@ -137,6 +137,24 @@ namespace System.Windows.Controls
 
         public int SelectionLength { get; set; }
 
+        /// <summary>O trecho selecionado; atribuir troca a seleção pelo texto dado.</summary>
+        public string SelectedText
+        {
+            get
+            {
+                int inicio = Math.Min(Math.Max(SelectionStart, 0), texto.Length);
+                return texto.Substring(inicio, Math.Min(Math.Max(SelectionLength, 0), texto.Length - inicio));
+            }
+            set
+            {
+                int inicio = Math.Min(Math.Max(SelectionStart, 0), texto.Length);
+                int tamanho = Math.Min(Math.Max(SelectionLength, 0), texto.Length - inicio);
+                Text = texto.Substring(0, inicio) + (value ?? "") + texto.Substring(inicio + tamanho);
+                SelectionStart = inicio;
+                SelectionLength = (value ?? "").Length;
+            }
+        }
+
         public TextWrapping TextWrapping { get; set; }
 
         public event TextChangedEventHandler TextChanged;
@@ -235,13 +253,38 @@ namespace System.Windows.Controls
         public DateTime? Value { get; set; }
     }
 
+    public delegate bool AutoCompleteFilterPredicate<T>(string search, T item);
+
     public class AutoCompleteBox : Control
     {
+        private object selecionado;
+
         public string Text { get; set; }
 
         public System.Collections.IEnumerable ItemsSource { get; set; }
 
-        public object SelectedItem { get; set; }
+        public string ValueMemberPath { get; set; }
+
+        public bool IsDropDownOpen { get; set; }
+
+        public AutoCompleteFilterPredicate<object> ItemFilter { get; set; }
+
+        public object SelectedItem
+        {
+            get { return selecionado; }
+            set
+            {
+                if (Equals(selecionado, value)) return;
+                object anterior = selecionado;
+                selecionado = value;
+                if (SelectionChanged != null)
+                {
+                    SelectionChanged(this, new SelectionChangedEventArgs(anterior == null ? new object[0] : new[] { anterior }, value == null ? new object[0] : new[] { value }));
+                }
+            }
+        }
+
+        public event SelectionChangedEventHandler SelectionChanged;
     }
 
     public class ProgressBar : Control

@@ -42,6 +42,106 @@ namespace System.Windows.Controls
         }
     }
 
+    public class SubmittedChangesEventArgs : EventArgs
+    {
+        public SubmittedChangesEventArgs(IEnumerable<object> entitiesInError, Exception error, bool cancelled)
+        {
+            EntitiesInError = entitiesInError ?? new object[0];
+            Error = error;
+            Cancelled = cancelled;
+        }
+
+        /// <summary>As entidades que o servidor recusou. São Entity do cliente RIA, que vem depois deste assembly: por isso
+        /// dynamic, para o código ler ValidationErrors como lê de uma Entity.</summary>
+        public IEnumerable<dynamic> EntitiesInError { get; private set; }
+
+        public Exception Error { get; private set; }
+
+        public bool HasError { get { return Error != null; } }
+
+        public bool Cancelled { get; private set; }
+
+        public bool IsErrorHandled { get; private set; }
+
+        public void MarkErrorAsHandled()
+        {
+            IsErrorHandled = true;
+        }
+    }
+
+    /// <summary>A vista das entidades carregadas (DomainDataSource.DataView): item corrente, contagem, e Add/Remove que
+    /// passam para a EntitySet do contexto, como no Silverlight.</summary>
+    public class DomainDataSourceView : IEnumerable
+    {
+        private readonly DomainDataSource fonte;
+        private readonly ObservableCollection<object> itens;
+
+        internal DomainDataSourceView(DomainDataSource fonte, ObservableCollection<object> itens)
+        {
+            this.fonte = fonte;
+            this.itens = itens;
+        }
+
+        public object CurrentItem { get; private set; }
+
+        public int CurrentPosition { get { return CurrentItem == null ? -1 : itens.IndexOf(CurrentItem); } }
+
+        public int Count { get { return itens.Count; } }
+
+        public int TotalItemCount { get { return itens.Count; } }
+
+        public bool CanAdd { get { return fonte.DomainContext != null; } }
+
+        public bool Contains(object item)
+        {
+            return itens.Contains(item);
+        }
+
+        public bool MoveCurrentTo(object item)
+        {
+            if (item != null && !itens.Contains(item)) return false;
+            CurrentItem = item;
+            return item != null;
+        }
+
+        public bool MoveCurrentToPosition(int position)
+        {
+            CurrentItem = position >= 0 && position < itens.Count ? itens[position] : null;
+            return CurrentItem != null;
+        }
+
+        public bool MoveCurrentToFirst()
+        {
+            return MoveCurrentToPosition(0);
+        }
+
+        public void Add(object item)
+        {
+            fonte.NaEntitySet("Add", item);
+            itens.Add(item);
+        }
+
+        public void Remove(object item)
+        {
+            if (!itens.Remove(item)) return;
+            if (Equals(CurrentItem, item)) CurrentItem = null;
+            fonte.NaEntitySet("Remove", item);
+        }
+
+        internal void Retira(Func<object, bool> condicao)
+        {
+            foreach (object item in itens.Where(condicao).ToList())
+            {
+                Remove(item);
+            }
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return itens.GetEnumerator();
+        }
+    }
+
     public class DomainDataSource : Control
     {
         private readonly ObservableCollection<object> dados = new ObservableCollection<object>();
@@ -49,7 +149,19 @@ namespace System.Windows.Controls
         public DomainDataSource()
         {
             QueryParameters = new Collection<Parameter>();
+            DataView = new DomainDataSourceView(this, dados);
         }
+
+        public DomainDataSourceView DataView { get; private set; }
+
+        public bool IsSubmittingChanges { get; private set; }
+
+        public bool HasChanges
+        {
+            get { return DomainContext != null && (bool)DomainContext.GetType().GetProperty("HasChanges").GetValue(DomainContext, null); }
+        }
+
+        public event EventHandler<SubmittedChangesEventArgs> SubmittedChanges;
 
         public object DomainContext { get; set; }
 
@@ -69,7 +181,7 @@ namespace System.Windows.Controls
 
         public bool CanLoad { get { return !IsBusy; } }
 
-        public IEnumerable Data { get { return dados; } }
+        public IEnumerable Data { get { return DataView; } }
 
         public event EventHandler<LoadedDataEventArgs> LoadedData;
 
@@ -122,6 +234,80 @@ namespace System.Windows.Controls
             }
             LoadedDataEventArgs args = new LoadedDataEventArgs(entidades, erro, cancelada);
             if (LoadedData != null) LoadedData(this, args);
+            if (erro != null && !args.IsErrorHandled)
+            {
+                throw erro;
+            }
+        }
+
+        /// <summary>Envia ao servidor as mudanças do contexto (SubmitChanges do DomainContext) e dispara SubmittedChanges.</summary>
+        public void SubmitChanges()
+        {
+            if (DomainContext == null)
+            {
+                throw new InvalidOperationException("DomainDataSource sem DomainContext.");
+            }
+            IsSubmittingChanges = true;
+            // O retorno (Action<SubmitOperation>) roda antes de a operação relançar um erro não tratado, mesmo quando o
+            // envio termina na hora (validação recusada).
+            MethodInfo enviar = DomainContext.GetType().GetMethods().First(m => m.Name == "SubmitChanges" && m.GetParameters().Length == 2);
+            Type tipoOperacao = enviar.GetParameters()[0].ParameterType.GetGenericArguments()[0];
+            Delegate retorno = Delegate.CreateDelegate(enviar.GetParameters()[0].ParameterType, this,
+                typeof(DomainDataSource).GetMethod("Enviada", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(tipoOperacao));
+            try
+            {
+                enviar.Invoke(DomainContext, new object[] { retorno, null });
+            }
+            catch (TargetInvocationException ex)
+            {
+                IsSubmittingChanges = false;
+                throw ex.InnerException;
+            }
+        }
+
+        /// <summary>Desfaz as mudanças do contexto; as entidades novas, que assim saem dele, saem também da vista.</summary>
+        public void RejectChanges()
+        {
+            if (DomainContext == null) return;
+            DomainContext.GetType().GetMethod("RejectChanges", Type.EmptyTypes).Invoke(DomainContext, null);
+            DataView.Retira(item => item.GetType().GetProperty("EntitySet") != null && item.GetType().GetProperty("EntitySet").GetValue(item, null) == null);
+        }
+
+        /// <summary>Passa o Add/Remove da vista para a EntitySet do tipo do item no contexto (uma entidade fora do contexto
+        /// não é removida dele).</summary>
+        internal void NaEntitySet(string metodo, object item)
+        {
+            if (DomainContext == null || item == null) return;
+            PropertyInfo conjuntoDoItem = item.GetType().GetProperty("EntitySet");
+            if (metodo == "Remove" && (conjuntoDoItem == null || conjuntoDoItem.GetValue(item, null) == null)) return;
+            object container = DomainContext.GetType().GetProperty("EntityContainer").GetValue(DomainContext, null);
+            object conjunto = container.GetType().GetMethod("GetEntitySet", new[] { typeof(Type) }).Invoke(container, new object[] { item.GetType() });
+            MethodInfo acao = conjunto.GetType().GetMethods().First(m => m.Name == metodo && m.GetParameters().Length == 1 && !m.GetParameters()[0].ParameterType.IsGenericParameter
+                && m.GetParameters()[0].ParameterType.IsAssignableFrom(item.GetType()));
+            try
+            {
+                acao.Invoke(conjunto, new[] { item });
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        private void Enviada<TOperacao>(TOperacao operacao)
+        {
+            IsSubmittingChanges = false;
+            Type tipo = operacao.GetType();
+            Exception erro = (Exception)tipo.GetProperty("Error").GetValue(operacao, null);
+            bool cancelada = (bool)tipo.GetProperty("IsCanceled").GetValue(operacao, null);
+            IEnumerable<object> emErro = ((IEnumerable)tipo.GetProperty("EntitiesInError").GetValue(operacao, null)).Cast<object>().ToList();
+            if (erro != null)
+            {
+                // O erro passa para quem trata o evento; a operação do contexto não o relança.
+                tipo.GetMethod("MarkErrorAsHandled").Invoke(operacao, null);
+            }
+            SubmittedChangesEventArgs args = new SubmittedChangesEventArgs(emErro, erro, cancelada);
+            if (SubmittedChanges != null) SubmittedChanges(this, args);
             if (erro != null && !args.IsErrorHandled)
             {
                 throw erro;

@@ -107,8 +107,25 @@ namespace System.Windows.Controls
         public bool IsDropDownOpen { get; set; }
     }
 
+    public enum SelectionMode
+    {
+        Single = 0,
+        Multiple = 1,
+        Extended = 2
+    }
+
     public class ListBox : Selector
     {
+        public ListBox()
+        {
+            SelectedItems = new ObservableCollection<object>();
+        }
+
+        public SelectionMode SelectionMode { get; set; }
+
+        /// <summary>Os itens selecionados (a seleção múltipla que o usuário faria).</summary>
+        public IList SelectedItems { get; private set; }
+
         /// <summary>Sem desenho, não há o que rolar: o item pedido só precisa estar na lista.</summary>
         public void ScrollIntoView(object item)
         {
@@ -149,6 +166,22 @@ namespace System.Windows.Controls
 
     public class DataGrid : Control
     {
+        public DataGrid()
+        {
+            Columns = new ObservableCollection<DataGridColumn>();
+            SelectedItems = new ObservableCollection<object>();
+        }
+
+        public ObservableCollection<DataGridColumn> Columns { get; private set; }
+
+        /// <summary>Os itens selecionados (a seleção múltipla que o usuário faria).</summary>
+        public IList SelectedItems { get; private set; }
+
+        /// <summary>Sem desenho, não há o que rolar: o item pedido só precisa estar na grade.</summary>
+        public void ScrollIntoView(object item, DataGridColumn column)
+        {
+        }
+
         public IEnumerable ItemsSource { get; set; }
 
         public object SelectedItem { get; set; }

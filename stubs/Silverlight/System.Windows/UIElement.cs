@@ -36,6 +36,23 @@ namespace System.Windows
         public double Opacity { get; set; }
 
         public bool IsHitTestVisible { get; set; }
+
+        public event RoutedEventHandler GotFocus;
+
+        public event RoutedEventHandler LostFocus;
+
+        public event System.Windows.Input.MouseButtonEventHandler MouseLeftButtonDown;
+
+        public event System.Windows.Input.MouseButtonEventHandler MouseLeftButtonUp;
+
+        public event System.Windows.Input.MouseButtonEventHandler MouseRightButtonDown;
+
+        public event System.Windows.Input.MouseButtonEventHandler MouseRightButtonUp;
+
+        /// <summary>Não há layout a refazer: nada é desenhado.</summary>
+        public void UpdateLayout()
+        {
+        }
     }
 
     public class FrameworkElement : UIElement
@@ -75,6 +92,8 @@ namespace System.Windows
 
         public event RoutedEventHandler Unloaded;
 
+        public event SizeChangedEventHandler SizeChanged;
+
         /// <summary>Dispara Loaded, como o Silverlight faz quando o elemento entra na árvore visual.</summary>
         public void DisparaLoaded()
         {
@@ -87,6 +106,49 @@ namespace System.Windows
             return campo != null ? campo.GetValue(this) : null;
         }
     }
+
+    public struct Size
+    {
+        public Size(double width, double height)
+            : this()
+        {
+            Width = width;
+            Height = height;
+        }
+
+        public double Width { get; set; }
+
+        public double Height { get; set; }
+    }
+
+    public struct Point
+    {
+        public Point(double x, double y)
+            : this()
+        {
+            X = x;
+            Y = y;
+        }
+
+        public double X { get; set; }
+
+        public double Y { get; set; }
+    }
+
+    public class SizeChangedEventArgs : RoutedEventArgs
+    {
+        public SizeChangedEventArgs(Size previousSize, Size newSize)
+        {
+            PreviousSize = previousSize;
+            NewSize = newSize;
+        }
+
+        public Size PreviousSize { get; private set; }
+
+        public Size NewSize { get; private set; }
+    }
+
+    public delegate void SizeChangedEventHandler(object sender, SizeChangedEventArgs e);
 
     public struct Thickness
     {

@@ -1,16 +1,13 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using FentaNia;
 using SiUtilVisual;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
 using DraleRio.Models;
-using SiUtilVisual.Controls;
 using FentaNia.Dicionarios;
 
-namespace LantaRel.Controls.Dispositivos
+namespace SiComponentes.Controls.Dispositivos
 {
     public partial class DevicesControl : UserControl
     {

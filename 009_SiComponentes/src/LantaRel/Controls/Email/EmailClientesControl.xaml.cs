@@ -4,13 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using DraleRio.Models;
 using DraleRio.MyModels;
 
-namespace LantaRel.Controls.Email
+namespace SiComponentes.Controls.Email
 {
     public partial class EmailClientesControl : UserControl
     {
@@ -34,7 +31,7 @@ namespace LantaRel.Controls.Email
         /// </summary>
         private EMailDado ed = null;
 
-        private List<Pessoa> listaEnvio = new List<Pessoa>();
+        private List<DraleRio.Models.Pessoa> listaEnvio = new List<DraleRio.Models.Pessoa>();
         /// <summary>
         /// Never changed, so every send from this screen uses Id 1.
         /// </summary>
@@ -51,7 +48,7 @@ namespace LantaRel.Controls.Email
         private void button1_Click(object sender, RoutedEventArgs e)
         {
             if (listBoxClientes.SelectedItems.Count == 0) return;
-            foreach(Pessoa p in listBoxClientes.SelectedItems)
+            foreach(DraleRio.Models.Pessoa p in listBoxClientes.SelectedItems)
             {
                 // Contains compares by reference, so the same customer picked twice is kept once.
                 if(!listaEnvio.Contains(p))
@@ -71,7 +68,7 @@ namespace LantaRel.Controls.Email
         private void button4_Click(object sender, RoutedEventArgs e)
         {
 
-            foreach (Pessoa p in listBoxClientes.Items)
+            foreach (DraleRio.Models.Pessoa p in listBoxClientes.Items)
             {
                 if (!listaEnvio.Contains(p))
                 listaEnvio.Add(p);
@@ -83,7 +80,7 @@ namespace LantaRel.Controls.Email
         {
             if (listBoxSelecionados.SelectedItems.Count == 0) return;
             if (MessageBox.Show("Tem Certeza que deseja remover os Emails Selecionados?", "Aviso", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel) return;
-            foreach (Pessoa p in listBoxSelecionados.SelectedItems)
+            foreach (DraleRio.Models.Pessoa p in listBoxSelecionados.SelectedItems)
             {
 
                 listaEnvio.Remove(p);
@@ -97,7 +94,7 @@ namespace LantaRel.Controls.Email
             if (MessageBox.Show("Tem Certeza que deseja remover todos os Emails?", "Aviso", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel) return;
             // A new list replaces the old one instead of clearing it, so the list box is rebound
             // to this instance.
-            listaEnvio = new List<Pessoa>();
+            listaEnvio = new List<DraleRio.Models.Pessoa>();
             atualizaList();
         }
 
@@ -319,7 +316,7 @@ namespace LantaRel.Controls.Email
             ed.MailBody = textBoxMensagem.Text;
             ed.MailIsHtml = checkBox1.IsChecked??false;
             ed.MailDestCopia = txtCopia.Text;
-            foreach (Pessoa p in listaEnvio)
+            foreach (DraleRio.Models.Pessoa p in listaEnvio)
             {
                 // Addresses are joined with ";" after each one, so the string always ends with
                 // ";". This appends to whatever MailDest already holds, so after a send that fails

@@ -1,16 +1,13 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using FentaNia;
 using SiUtilVisual;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
 using DraleRio.Models;
-using SiUtilVisual.Controls;
 using FentaNia.Dicionarios;
 
-namespace LantaRel.Controls.Email
+namespace SiComponentes.Controls.Email
 {
     public partial class RelatEmailsEnviadosControl : UserControl
     {
@@ -79,7 +76,7 @@ namespace LantaRel.Controls.Email
 
         private void Button_Click_2(object sender, RoutedEventArgs e)
         {
-            riaDominio.DataView.Add(new ObjetosRemovidos());
+            riaDominio.DataView.Add(new DraleRio.Models.ObjetosRemovidos());
         }
     }
 }

@@ -1,16 +1,13 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.Collections.Generic;
-using LantaRel.Controls.Entrada.Etiquetas.PreVisualizaEtiquetasNFe;
+using SiComponentes.Controls.Entrada.Etiquetas;
 using System.IO;
 using FenmeLix.Helpers;
 using System.Linq;
 
-namespace LantaRel.Controls.Entrada
+namespace SiComponentes.Controls.Entrada
 {
     public partial class TesteEtiquetasControl : UserControl
     {

@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media;
-using System.Windows.Media.Animation;
 using FentaNia;
 using FentaNia.Dicionarios;
 using ZenviRix.Services;
 using SiUtilVisual;
 using System.ComponentModel;
-using System.Windows.Resources;
 using System.Windows.Media.Imaging;
 using System.IO;
 
@@ -19,7 +15,7 @@ using System.IO;
 
 
 
-namespace LantaRel.Controls.FeedBack
+namespace SiComponentes.Controls.FeedBack
 {
     public partial class DicasControl : UserControl
     {

@@ -1,20 +1,18 @@
 using System.Windows;
 using System.Windows.Controls;
-using DraleRio.Base;
 using DraleRio.Models;
 using System.ComponentModel;
-using FentaNia.Config;
 using FentaNia.Update;
 using System.Windows.Browser;
 using System;
 using ZenviRix.Services;
 using System.ServiceModel.DomainServices.Client;
 using FentaNia.Navegador;
-using LantaRel;
+using SiComponentes;
 using FentaNia.Dicionarios;
 using FentaNia.FeedBack;
 
-namespace LantaRel.Controls.FeedBack
+namespace SiComponentes.Controls.FeedBack
 {
     public partial class HomeControl : UserControl
     {

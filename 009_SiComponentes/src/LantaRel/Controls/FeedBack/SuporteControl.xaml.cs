@@ -1,12 +1,10 @@
 using System.Windows;
 using System.Windows.Controls;
-using DraleRio.Base;
 using DraleRio.Models;
 using System.Collections.Generic;
-using FentaNia.Config;
 using System.ComponentModel;
 
-namespace LantaRel.Controls.FeedBack
+namespace SiComponentes.Controls.FeedBack
 {
     public partial class SuporteControl : UserControl
     {

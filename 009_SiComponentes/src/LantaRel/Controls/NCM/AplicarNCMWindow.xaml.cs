@@ -1,4 +1,4 @@
-namespace LantaRel.Controls.NCM {
+namespace SiComponentes.Controls.NCM {
     using System.Windows;
     using System.Windows.Controls;
 

@@ -1,14 +1,12 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media.Animation;
-using DraleRio.LoadOperations;
 using DraleRio.MyModels;
 using DraleRio.Models;
 using ZenviRix.Services;
 using System.ServiceModel.DomainServices.Client;
 
-namespace LantaRel.Controls.NFe
+namespace SiComponentes.Controls.NFe
 {
     public partial class DetaPagTotVendaWindow : ChildWindow
     {

@@ -1,15 +1,13 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media.Animation;
 
 using DraleRio.Models;
 using DraleRio.MyModels;
-using DraleRio.LoadOperations;
 using ZenviRix.Services;
 using System.ServiceModel.DomainServices.Client;
 using System.Linq;
 
-namespace LantaRel.Controls.NFe {
+namespace SiComponentes.Controls.NFe {
     public partial class LocalizarChaveNotaWindow : ChildWindow {
 
         public LocalizarChaveNotaWindow() {

@@ -1,14 +1,12 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using ZenviRix.Services;
 using DraleRio.MyModels;
 using System.IO;
 using System.ServiceModel.DomainServices.Client;
 
-namespace LantaRel.Controls.NFe {
+namespace SiComponentes.Controls.NFe {
     public partial class NFeImportXMLControl : UserControl {
         public NFeImportXMLControl() {
             InitializeComponent();

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 
 using FentaNia.Helpers;
 
-namespace LantaRel.Controls.Notificacoes {
+namespace SiComponentes.Controls.Notificacoes {
     public partial class NotificacaoControl : UserControl {
         public NotificacaoControl() {
             InitializeComponent();

@@ -2,18 +2,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using ZenviRix.Services;
 using DraleRio.Models;
-using DraleRio.LoadOperations;
 using DraleRio.MyModels;
 
 using System.ServiceModel.DomainServices.Client;
 using FenmeLix.Helpers;
 
-namespace LantaRel.Controls.ObjetosRemovidos
+namespace SiComponentes.Controls.ObjetosRemovidos
 {
     public partial class ObjetosRemovidosControl : UserControl
     {        

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices.Automation;
 using System.Reflection;
 using System.IO;
 
-namespace LantaRel.Controls.OrdemDeServico
+namespace SiComponentes.Controls.OrdemDeServico
 {
     public partial class CompletarContratoControl : UserControl
     {

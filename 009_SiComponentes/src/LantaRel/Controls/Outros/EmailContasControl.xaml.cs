@@ -1,4 +1,4 @@
-namespace LantaRel.Controls.Outros {
+namespace SiComponentes.Controls.Outros {
     using System.Windows;
     using System.Windows.Controls;
 

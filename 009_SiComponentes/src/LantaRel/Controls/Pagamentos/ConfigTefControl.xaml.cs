@@ -7,7 +7,7 @@ using DraleRio;
 using AcessoDados;
 using FentaNia;
 
-namespace LantaRel.Controls.Pagamentos
+namespace SiComponentes.Controls.Pagamentos
 {
     public partial class ConfigTefControl : UserControl
     {

@@ -1,17 +1,12 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-using System.Windows.Controls.Data;
-using System.Windows.Controls.DataVisualization.Charting;
 
 using FentaNia.Dicionarios;
 using DraleRio.Models;
 using System.ComponentModel.DataAnnotations;
 
-namespace LantaRel.Controls.Pagamentos
+namespace SiComponentes.Controls.Pagamentos
 {
     public partial class FormaPagamentoControl : UserControl
     {

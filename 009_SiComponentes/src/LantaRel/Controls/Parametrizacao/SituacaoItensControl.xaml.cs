@@ -1,4 +1,4 @@
-namespace LantaRel.Controls.Parametrizacao {
+namespace SiComponentes.Controls.Parametrizacao {
     using System.Windows;
     using System.Windows.Controls;
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Media.Animation;
 using FentaNia;
 using FentaNia.Dicionarios;
 using SiUtilVisual;
@@ -10,7 +8,7 @@ using System.ComponentModel;
 
 
 
-namespace LantaRel.Controls.Pessoa
+namespace SiComponentes.Controls.Pessoa
 {
     public partial class EstadoCivilControl : UserControl
     {

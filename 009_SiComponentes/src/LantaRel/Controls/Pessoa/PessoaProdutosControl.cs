@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using System.Collections.ObjectModel;
 using ZenviRix.Services;
@@ -16,7 +15,7 @@ using System.ComponentModel;
 using FentaNia.Dicionarios;
 using DraleRio.MyModels;
 
-namespace LantaRel.Controls.Pessoa
+namespace SiComponentes.Controls.Pessoa
 {
     public partial class PessoaProdutosControl : UserControl
     {
@@ -124,7 +123,7 @@ namespace LantaRel.Controls.Pessoa
                 return;
             }
 
-            Produtos produto = buscaProduto.Current;
+            DraleRio.Models.Produtos produto = buscaProduto.Current;
 
             // Code and description are copied from ProdutosBase, so without it the row could not
             // be built.

@@ -1,13 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
 using DraleRio.MyModels;
 using System.ComponentModel;
 using FentaNia.Helpers;
 
-namespace LantaRel.Controls.Pessoa
+namespace SiComponentes.Controls.Pessoa
 {
     public partial class PessoaSenhaControl : UserControl
     {

@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Media.Animation;
 using System.Windows.Printing;
 using DraleRio.Models;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
-using LantaRel.Controls.Pessoa.Impressao;
+using SiComponentes.Controls.Pessoa.Impressao;
 
-namespace LantaRel.Controls.Pessoa
+namespace SiComponentes.Controls.Pessoa
 {
     public partial class PreViewPrintPessoa : UserControl
     {

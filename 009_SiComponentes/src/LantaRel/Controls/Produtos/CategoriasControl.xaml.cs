@@ -7,7 +7,7 @@ using System.Windows.Media.Imaging;
 using DraleRio.Models;
 using System.Collections.Generic;
 
-namespace LantaRel.Controls.Produtos
+namespace SiComponentes.Controls.Produtos
 {
     public partial class CategoriasControl : UserControl
     {

@@ -8,7 +8,7 @@ using DraleRio.Models;
 using FentaNia.Dicionarios;
 using FentaNia.MyModels;
 
-namespace LantaRel.Controls.Produtos
+namespace SiComponentes.Controls.Produtos
 {
     public partial class DefineProdEtiquetasWindow : ChildWindow
     {
@@ -17,9 +17,9 @@ namespace LantaRel.Controls.Produtos
             InitializeComponent();
         }
 
-        List<Produtos> listaProdutos;
+        List<DraleRio.Models.Produtos> listaProdutos;
         ObservableCollection<DescValEtiquetaDado> lista;
-        public List<Produtos> ListaProdutos
+        public List<DraleRio.Models.Produtos> ListaProdutos
         {
             get
             {
@@ -41,7 +41,7 @@ namespace LantaRel.Controls.Produtos
 
             lista = new ObservableCollection<DescValEtiquetaDado>();
 
-            foreach (Produtos item in listaProdutos)
+            foreach (DraleRio.Models.Produtos item in listaProdutos)
             {
                 DescValEtiquetaDado dado = new DescValEtiquetaDado();
                 // The "with code" checkbox is read only while building; Button_Click rebuilds

@@ -1,11 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
-using System.Windows.Media.Animation;
 using System.ComponentModel;
 
-namespace LantaRel.Controls.Produtos
+namespace SiComponentes.Controls.Produtos
 {
   public partial class DefinirProdEstoqueWindow : ChildWindow
   {

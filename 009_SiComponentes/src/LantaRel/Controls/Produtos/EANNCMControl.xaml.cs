@@ -1,11 +1,10 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
 using FentaNia.ApoioWelreRenModels;
 using System.IO.IsolatedStorage;
 
-namespace LantaRel.Controls.Produtos
+namespace SiComponentes.Controls.Produtos
 {
   public partial class EANNCMControl : UserControl,INotifyPropertyChanged 
   {

@@ -3,16 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
-using System.Windows.Media.Animation;
 using DraleRio.Models;
 using System.Collections.ObjectModel;
 using DraleRio.MyModels;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
 
-namespace LantaRel.Controls.Produtos
+namespace SiComponentes.Controls.Produtos
 {
     public partial class GradeProdutosControl : UserControl
     {

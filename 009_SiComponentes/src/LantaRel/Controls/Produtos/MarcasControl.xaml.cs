@@ -4,13 +4,10 @@ using System.IO;
 using System.Net;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
 using DraleRio.Models;
 
-namespace LantaRel.Controls.Produtos
+namespace SiComponentes.Controls.Produtos
 {
     public partial class MarcasControl : UserControl
     {

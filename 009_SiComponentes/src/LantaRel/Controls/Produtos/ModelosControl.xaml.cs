@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 
-namespace LantaRel.Controls.Produtos
+namespace SiComponentes.Controls.Produtos
 {
     public partial class ModelosControl : UserControl
     {

@@ -1,11 +1,10 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media.Animation;
 using FentaNia.Dicionarios;
 using System.ComponentModel;
 
-namespace LantaRel.Controls.Produtos
+namespace SiComponentes.Controls.Produtos
 {
     public partial class ProdSiteBuscaWindow : ChildWindow
     {

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using ZenviRix.Services;
 
 using FentaNia;
@@ -10,7 +8,7 @@ using SiUtilVisual;
 
 
 
-namespace LantaRel.Controls.RPS
+namespace SiComponentes.Controls.RPS
 {
     public partial class CNAEControl : UserControl
     {

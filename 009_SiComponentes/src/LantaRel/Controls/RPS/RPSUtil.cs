@@ -10,7 +10,7 @@ using notaNFSE;
 using System.Xml.Serialization;
 using System.Xml.Linq;
 
-namespace LantaRel.Controls.RPS
+namespace SiComponentes.Controls.RPS
 {
     /// <summary>
     /// Builds the invoice receipt XML from a stored receipt and forwards signing, batch submission,

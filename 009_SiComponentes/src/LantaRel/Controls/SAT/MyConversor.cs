@@ -1,4 +1,4 @@
-namespace LantaRel.Controls.SAT
+namespace SiComponentes.Controls.SAT
 {
     /// <summary>
     /// This class has no members other than an empty constructor.

@@ -10,7 +10,7 @@ using FenmeLix;
 using FentaNia.Abas;
 
 
-namespace LantaRel.Controls.Speed
+namespace SiComponentes.Controls.Speed
 {
     public partial class SpeedPeriodoControl : UserControl
     {

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
 
-namespace LantaRel.Controls.Veiculos
+namespace SiComponentes.Controls.Veiculos
 {
     public partial class VeiculosControl : UserControl
     {

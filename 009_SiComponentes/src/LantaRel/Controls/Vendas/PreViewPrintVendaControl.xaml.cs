@@ -5,13 +5,13 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Printing;
-using LantaRel.Controls.Vendas.Impressao;
+using SiComponentes.Controls.Vendas.Impressao;
+using SiComponentes.Controls.Pessoa;
 using FentaNia.Dicionarios;
 using DraleRio.Models;
 
-using System.Windows.Documents;
 
-namespace LantaRel.Controls.Vendas
+namespace SiComponentes.Controls.Vendas
 {
     public partial class PreViewPrintVendaControl : UserControl
     {

@@ -3,31 +3,22 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Input;
-using System.Windows.Media.Animation;
 using DraleRio.Models;
-using System.Windows.Controls.DataVisualization.Charting;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Browser;
 using ZenviRix.Services;
 using FenmeLix.Venda;
-using LantaRel.PrintDocument;
 using System.Windows.Printing;
 using FentaNia.Helpers;
-using ZenviRix.Helpers;
 using FentaNia.Dicionarios;
 using JalveDor.ECF;
 using FentaNia.Abas;
-using SiUtil.Tela;
 using FentaNia;
-using DraleRio.Enums;
 using JalveDor.Cupom;
-using LantaRel.Controls.Pessoa;
-using LantaRel.Controls.Produto;
+using SiComponentes.Controls.Pessoa;
 
-namespace LantaRel.Controls.Vendas
+namespace SiComponentes.Controls.Vendas
 {
     public partial class VisuVendasControl : UserControl
     {

@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 
-namespace LantaRel.Controls.Vendas
+namespace SiComponentes.Controls.Vendas
 {
     public partial class VisuVendasWindow : ChildWindow
     {

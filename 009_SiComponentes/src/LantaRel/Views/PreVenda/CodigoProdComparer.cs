@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 
 using FentaNia.Helpers;
 using FentaNia;
 
-namespace LantaRel.Views.PreVenda
+namespace SiComponentes.Views.PreVenda
 {
     public class CodigoProdComparer : IComparer<string>
     {

@@ -1,14 +1,12 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using DraleRio.Models;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
 using System.Collections;
 
-namespace LantaRel.Views.PreVenda
+namespace SiComponentes.Views.PreVenda
 {
     public partial class HistPreVendaWindow 
     {

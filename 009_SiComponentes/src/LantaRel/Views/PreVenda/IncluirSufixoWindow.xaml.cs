@@ -1,13 +1,11 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using DraleRio.Models;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
 
 
-namespace LantaRel.Views.PreVenda
+namespace SiComponentes.Views.PreVenda
 {
     public partial class IncluirSufixoWindow : ChildWindow
     {

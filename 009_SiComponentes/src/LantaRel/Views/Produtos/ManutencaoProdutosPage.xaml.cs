@@ -12,10 +12,8 @@ using System.Windows.Media.Imaging;
 using System.Windows.Navigation;
 using Autenticacao.Permissao;
 using MessageBox = System.Windows.MessageBox;
-using LantaRel.Controls.Entrada.Etiquetas;
-using LantaRel.Controls.Integracao;
-using LantaRel.Controls.Produtos;
-using LantaRel.Helpers;
+using SiComponentes.Controls.Entrada.Etiquetas;
+using SiComponentes.Controls.Produtos;
 using DraleRio.Models;
 using ZenviRix.Services;
 using FentaNia.Abas;
@@ -24,7 +22,7 @@ using System.Net;
 
 
 
-namespace LantaRel.Views.Produtos
+namespace SiComponentes.Views.Produtos
 {
     public partial class ManutencaoProdutosPage : Page
     {
@@ -187,7 +185,7 @@ namespace LantaRel.Views.Produtos
         private SituacoesProdutoCadastrados situacoesProdutoCadastrados;
         private CategoriasCadastradas categoriasCadastradas;
         private DraleRio.Models.Produtos produtoCurrent;
-        private LantaRel.Controls.Produtos.ProdSiteBuscaWindow telaBuscaSite = null;
+        private SiComponentes.Controls.Produtos.ProdSiteBuscaWindow telaBuscaSite = null;
 
         #endregion
 
@@ -692,7 +690,7 @@ namespace LantaRel.Views.Produtos
             }
             try
             {
-                var tmpAtuEstoque = new LantaRel.Controls.Produtos.AtuEstoqueConversaoWindow();
+                var tmpAtuEstoque = new SiComponentes.Controls.Produtos.AtuEstoqueConversaoWindow();
                 tmpAtuEstoque.ListaProdutos = tmpListaValidados;
 
                 tmpAtuEstoque.Show();

@@ -4,12 +4,10 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 
 using SiUtilVisual;
 using DraleRio.Models;
-using DraleRio.Service;
 
 using FentaNia.Dicionarios;
 using System.Windows.Threading;

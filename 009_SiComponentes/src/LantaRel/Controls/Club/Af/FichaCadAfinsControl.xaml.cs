@@ -7,16 +7,15 @@ using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
 using TallaTro.ClubModels;
-using LantaRel.Controls.Club.Dicionarios;
+using SiComponentes.Controls.Club.Dicionarios;
 using System.Windows.Media.Imaging;
 using TallaTro.MyClubModels;
 using FentaNia.Helpers;
-using SiUtilVisual.Helpers;
 using DraleRio.MyModels;
-using LantaRel.Controls.Club.ChildWindows;
+using SiComponentes.Controls.Club.ChildWindows;
 
 
-namespace LantaRel.Controls.Club.Af
+namespace SiComponentes.Controls.Club.Af
 {
     public partial class FichaCadAfinsControl : UserControl
     {

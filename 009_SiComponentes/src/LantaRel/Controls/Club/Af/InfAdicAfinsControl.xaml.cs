@@ -1,9 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
 using TallaTro.ClubModels;
-using LantaRel.Controls.Club.Dicionarios;
+using SiComponentes.Controls.Club.Dicionarios;
 
-namespace LantaRel.Controls.Club.Af
+namespace SiComponentes.Controls.Club.Af
 {
     public partial class InfAdicAfinsControl : UserControl
     {

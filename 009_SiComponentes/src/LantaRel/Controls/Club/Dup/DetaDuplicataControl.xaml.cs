@@ -2,19 +2,16 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using DraleRio.MyModels;
 using FentaNia.Dicionarios;
 using ZenviRix.Services;
-using TallaTro;
 using TallaTro.ClubModels;
-using LantaRel.Controls.Club.ChildWindows;
+using SiComponentes.Controls.Club.ChildWindows;
 using FentaNia.Helpers;
-using LantaRel.Controls.Club.Dicionarios;
+using SiComponentes.Controls.Club.Dicionarios;
 
-namespace LantaRel.Controls.Club.Dup
+namespace SiComponentes.Controls.Club.Dup
 {
     public partial class DetaDuplicataControl : UserControl
     {

@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 
-namespace LantaRel.Controls.Club.Etiquetas
+namespace SiComponentes.Controls.Club.Etiquetas
 {
     public partial class EtiquetaControl : UserControl
     {

@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.Windows.Printing;
 
-namespace LantaRel.Controls.Club.Etiquetas
+namespace SiComponentes.Controls.Club.Etiquetas
 {
     public partial class PrintEtiquetaControl : UserControl
     {

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Printing;
 
-namespace LantaRel.Controls.Club.Relatorios
+namespace SiComponentes.Controls.Club.Relatorios
 {
     public partial class PrintCarteirinhaControl : UserControl
     {

@@ -6,8 +6,9 @@ using DraleRio.Models;
 using System.Linq;
 
 
-namespace LantaRel.Controls.Entrada.Etiquetas
+namespace SiComponentes.Controls.Entrada.Etiquetas
 {
+    using DraleRio.Models;
     public partial class PreVisualizaEtiquetasNFe
     {
         /// <summary>
@@ -34,7 +35,7 @@ namespace LantaRel.Controls.Entrada.Etiquetas
                 // Items are sorted by product name within each invoice, but invoices keep their
                 // own order. Labels are therefore grouped per invoice, not sorted across all
                 // invoices.
-                foreach (var itemProdutos in nfe.ItensNFE.OrderBy(item => item.Produtos.nome))
+                foreach (var itemProdutos in nfe.ItensNFE.OrderBy(item => item.descricaoProduto))
                 {
                     // The bound is compared as a number, so a fractional quantity rounds up in
                     // label count. For example, 2.5 runs the loop for i = 0, 1 and 2, giving three
@@ -52,18 +53,18 @@ namespace LantaRel.Controls.Entrada.Etiquetas
                         
                         Produtos produtoSemPrecoTemp;
                         // Products registered from the catalogue (origin 0) are matched by product
-                        // id first, then by supplier. Other origins are matched by issuer name,
-                        // product name and supplier, then by product name alone.
+                        // code first, then by supplier code. Other origins are matched by supplier
+                        // code and supplier, then by product name alone.
                         if (itemProdutos.origemCadastro == 0)
                         {
-                            produtoSemPrecoTemp = listaFantasma.FirstOrDefault(x => x.idProduto == itemProdutos.idProduto);
+                            produtoSemPrecoTemp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == itemProdutos.codigoProduto);
 
                             if (produtoSemPrecoTemp == null)
                             {
                                 if (itemProdutos.idFornecedorProd.HasValue)
-                                    produtoSemPrecoTemp = listaFantasma.FirstOrDefault(x => x.Fornecedor.idFornecedor == itemProdutos.idFornecedorProd);
+                                    produtoSemPrecoTemp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.idFornecedores == itemProdutos.idFornecedorProd && x.ProdutosBase.codigoFornecedor == itemProdutos.codigoProduto);
                                 else
-                                    produtoSemPrecoTemp = listaFantasma.FirstOrDefault(x => x.Fornecedor.idFornecedor == 75);
+                                    produtoSemPrecoTemp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.descricao == itemProdutos.descricaoProduto);
                             }
                         }
                         else
@@ -71,17 +72,15 @@ namespace LantaRel.Controls.Entrada.Etiquetas
                             if (itemProdutos.idFornecedorProd.HasValue)
                                 produtoSemPrecoTemp =
                                     listaFantasma.FirstOrDefault(x =>
-                                                                 x.nomeFornecedor == itemProdutos.NFE.emitente.nome &&
-                                                                 x.nome == itemProdutos.nomeProduto &&
-                                                                 x.Fornecedor.idFornecedor == itemProdutos.idFornecedorProd);
+                                                                 x.ProdutosBase.codigoFornecedor == itemProdutos.codigoProduto &&
+                                                                 x.ProdutosBase.idFornecedores == itemProdutos.idFornecedorProd);
                             else
                                 produtoSemPrecoTemp =
                                     listaFantasma.FirstOrDefault(x =>
-                                                                 x.nomeFornecedor == itemProdutos.NFE.emitente.nome &&
-                                                                 x.nome == itemProdutos.nomeProduto &&
-                                                                 x.Fornecedor.idFornecedor == null);
+                                                                 x.ProdutosBase.descricao == itemProdutos.descricaoProduto &&
+                                                                 x.ProdutosBase.idFornecedores == null);
                             if (produtoSemPrecoTemp == null)
-                                produtoSemPrecoTemp = listaFantasma.FirstOrDefault(x => x.nome == itemProdutos.nomeProduto);
+                                produtoSemPrecoTemp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.descricao == itemProdutos.descricaoProduto);
                         }
 
                         // Products flagged to get no label still go through the loop once per
@@ -264,13 +263,13 @@ namespace LantaRel.Controls.Entrada.Etiquetas
             Permissao();
             SetaMargensCompatibilidade(ref margemSuperior, ref margemEsquerda);
             _listaPaginas.Clear();
-            var etiquetaLinha = new EtiquetasLinha { MargemEsquerda = margemEsquerda };
+            var etiquetaLinha = new EtiquetasLinha80P { MargemEsquerda = margemEsquerda };
             var stackPanel = new StackPanel();
 
             decimal valorSemPrecoInt = 0;
-            // Only products marked as priced or on offer take part, in name order. A stock of zero
+            // Only products with a sale price or on promotion take part, in name order. A stock of zero
             // or below gives no label.
-            foreach (var produto in listaFantasma.Where(x => x.isPreco || x.isOferta).OrderBy(x => x.nome))
+            foreach (var produto in listaFantasma.Where(x => x.valorVenda > 0 || x.usaPromo).OrderBy(x => x.ProdutosBase.descricao))
             {
                 for (int i = 0; i < produto.ProdutosEstoque.estoque ; i++)
                 {
@@ -328,7 +327,7 @@ namespace LantaRel.Controls.Entrada.Etiquetas
                             etiquetaLinha.etiquetaControl4.ProdSimula = produto;
                         }
                         stackPanel.Children.Add(etiquetaLinha);
-                        etiquetaLinha = new EtiquetasLinha { MargemEsquerda = margemEsquerda };
+                        etiquetaLinha = new EtiquetasLinha80P { MargemEsquerda = margemEsquerda };
                         // 21 children is the spacer plus 20 rows, one full page of this format.
                         if (stackPanel.Children.Count == 21)
                         {
@@ -344,7 +343,7 @@ namespace LantaRel.Controls.Entrada.Etiquetas
             if (etiquetaLinha.etiquetaControl1.ProdSimula != null && etiquetaLinha.etiquetaControl2.ProdSimula != null &&
                 etiquetaLinha.etiquetaControl3.ProdSimula != null && etiquetaLinha.etiquetaControl4.ProdSimula != null)
             {
-                etiquetaLinha = new EtiquetasLinha();
+                etiquetaLinha = new EtiquetasLinha80P();
             }
             // The open page is registered before its last row is added. The next Contains check
             // then finds it already listed.
@@ -363,9 +362,9 @@ namespace LantaRel.Controls.Entrada.Etiquetas
                 bool temAlgo = false;
                 foreach (var item in stackAUltimo.Children)
                 {
-                    if (item is EtiquetasLinha)
+                    if (item is EtiquetasLinha80P)
                     {
-                        var linha = item as EtiquetasLinha;
+                        var linha = item as EtiquetasLinha80P;
                         if (linha.etiquetaControl1.ProdSimula != null || linha.etiquetaControl2.ProdSimula != null ||
                             linha.etiquetaControl3.ProdSimula != null || linha.etiquetaControl4.ProdSimula != null)
                         {
@@ -415,7 +414,7 @@ namespace LantaRel.Controls.Entrada.Etiquetas
             var stackPanel = new StackPanel();
 
             decimal valorSemPrecoInt = 0;
-            foreach (var produto in listaFantasma.Where(x => x.isPreco || x.isOferta).OrderBy(x => x.nome))
+            foreach (var produto in listaFantasma.Where(x => x.valorVenda > 0 || x.usaPromo).OrderBy(x => x.ProdutosBase.descricao))
             {
                 for (int i = 0; i < produto.ProdutosEstoque.estoque; i++)
                 {

@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 
-namespace LantaRel.Controls.OrdemDeServicoGenerica.Impressao
+namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
 {
     public partial class ItensGenericaControl : UserControl
     {

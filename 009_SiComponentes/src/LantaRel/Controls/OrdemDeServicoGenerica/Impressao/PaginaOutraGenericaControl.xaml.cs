@@ -6,7 +6,7 @@ using DraleRio.Models;
 using FentaNia.Dicionarios;
 using System.Collections.Generic;
 
-namespace LantaRel.Controls.OrdemDeServicoGenerica.Impressao
+namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
 {
     public partial class PaginaOutraGenericaControl : UserControl
     {
@@ -38,7 +38,7 @@ namespace LantaRel.Controls.OrdemDeServicoGenerica.Impressao
             this.imageLogoEmpresa.Visibility = Visibility.Visible;
         }
         private List<ProdutosOrdemServicoGenerica> listaItens = new List<ProdutosOrdemServicoGenerica>();
-        private Pessoa pes = null;
+        private DraleRio.Models.Pessoa pes = null;
         private string atendente = "";
         private string analista = "";
 
@@ -130,7 +130,7 @@ namespace LantaRel.Controls.OrdemDeServicoGenerica.Impressao
                 // a person was given to the constructor. Otherwise these fields are not touched.
                 if (osCurrent.Pessoa == null)
                 {
-                    Pessoa P = null;
+                    DraleRio.Models.Pessoa P = null;
                     if (pes != null)
                     {
                         P = pes;
@@ -221,7 +221,7 @@ namespace LantaRel.Controls.OrdemDeServicoGenerica.Impressao
                     {
                         vPes = new FentaNia.Dicionarios.PessoasCadastradas();
                     }
-                    Pessoa pts = vPes.BuscaPessoaByIdLocal(osCurrent.idAnalistaInicial);
+                    DraleRio.Models.Pessoa pts = vPes.BuscaPessoaByIdLocal(osCurrent.idAnalistaInicial);
                     if (pts != null)
                     {
                         this.txtAnalistaIni.Text = pts.idPessoa + " - " + pts.nome;
@@ -304,7 +304,7 @@ namespace LantaRel.Controls.OrdemDeServicoGenerica.Impressao
             this.textBlock1DataImpresso.Text = DateTime.Now.ToString("dd/MM/yyyy HH:mm");
         }
 
-        public PaginaOutraGenericaControl(DateTime? data, string titulo, bool apenasCabecalho, Pessoa p, string atendente, string analista)
+        public PaginaOutraGenericaControl(DateTime? data, string titulo, bool apenasCabecalho, DraleRio.Models.Pessoa p, string atendente, string analista)
         {
             // Required to initialize variables
             InitializeComponent();

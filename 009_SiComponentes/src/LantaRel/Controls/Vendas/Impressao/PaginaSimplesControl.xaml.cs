@@ -2,17 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using DraleRio.Models;
-using FentaNiaVisual;
-using FentaNia.Ext;
+using SiUtilVisual;
 using FentaNia;
 using FentaNia.Dicionarios;
-using DraleRio.Enums;
 
-namespace LantaRel.Controls.Vendas.Impressao
+namespace SiComponentes.Controls.Vendas.Impressao
 {
     public partial class PaginaSimplesControl : UserControl
     {

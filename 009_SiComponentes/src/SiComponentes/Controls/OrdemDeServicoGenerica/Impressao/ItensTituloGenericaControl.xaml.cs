@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media.Animation;
 
 namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao {
     public partial class ItensTituloGenericaControl : UserControl {

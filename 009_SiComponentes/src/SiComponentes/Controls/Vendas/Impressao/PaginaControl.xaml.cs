@@ -8,6 +8,7 @@ using FentaNia.Dicionarios;
 
 namespace SiComponentes.Controls.Vendas.Impressao
 {
+    using DraleRio.Models;
     public partial class PaginaControl : UserControl
     {
         private ProdutosCadastrados prodCad = null;
@@ -48,9 +49,9 @@ namespace SiComponentes.Controls.Vendas.Impressao
             }
         }
 
-        private Pessoa pessoaSelecionada;
+        private DraleRio.Models.Pessoa pessoaSelecionada;
 
-        public Pessoa PessoaSelecionada
+        public DraleRio.Models.Pessoa PessoaSelecionada
         {
             get { return pessoaSelecionada; }
             set { pessoaSelecionada = value; }
@@ -81,7 +82,7 @@ namespace SiComponentes.Controls.Vendas.Impressao
             SetaLogoEmpresa();
 
             //CALCULA VENDEDOR
-            Pessoa vendedor = null;
+            DraleRio.Models.Pessoa vendedor = null;
 
             // The navigation property is used when it is loaded. Otherwise the seller is looked up
             // locally by idVendedor. pessoasCad is created once and shared with the customer
@@ -106,7 +107,7 @@ namespace SiComponentes.Controls.Vendas.Impressao
                 txtVend.Text = vendedor.idPessoa + " - " + vendedor.nome;
             }            
 
-            Pessoa clientePessoa = null;
+            DraleRio.Models.Pessoa clientePessoa = null;
             String enderecoCompleto = null;
 
             if (vendaCurrent.Pessoa == null)
@@ -286,7 +287,7 @@ namespace SiComponentes.Controls.Vendas.Impressao
                 // no product found, the code cell stays empty.
                 if (paramCurrent != null && paramCurrent.imprimirCodFornRomaneio && prodCad != null)
                 {
-                    Produtos prod = prodCad.ListaTodosProdutos.FirstOrDefault(it => it.idProdutos == item.idProdutos);
+                    DraleRio.Models.Produtos prod = prodCad.ListaTodosProdutos.FirstOrDefault(it => it.idProdutos == item.idProdutos);
                     if (prod != null)
                     {
                         control.textBlockCodigoItem.Text = prod.ProdutosBase.codigoFornecedor;
@@ -294,7 +295,7 @@ namespace SiComponentes.Controls.Vendas.Impressao
                 }
                 else if (paramCurrent != null && paramCurrent.imprimirEANRomaneio && prodCad != null)
                 {
-                    Produtos prod = prodCad.ListaTodosProdutos.FirstOrDefault(it => it.idProdutos == item.idProdutos);
+                    DraleRio.Models.Produtos prod = prodCad.ListaTodosProdutos.FirstOrDefault(it => it.idProdutos == item.idProdutos);
                     if (prod != null)
                     {
                         // A null EAN prints as empty.
