@@ -8,7 +8,7 @@ namespace FenmeLix
 {
     public class CalculosNFEUtil
     {
-        public static void CalcularICMSInterestadual(NFE nova, Pessoa pessoaDestinatario, ItensNFE novoItem, UF ufDest)
+        public static void CalcularICMSInterestadual(NFE nova, DraleRio.Models.Pessoa pessoaDestinatario, ItensNFE novoItem, UF ufDest)
         {
             //regra atual:
             Decimal AliqInter = 4;
@@ -84,7 +84,7 @@ namespace FenmeLix
         /// Returns null when no buyer is given, the "listaUF" setting is missing, or no entry
         /// matches the buyer's codigoUF.
         /// </summary>
-        public static UF GetUFDestinatario(Pessoa pessoaDestinatario)
+        public static UF GetUFDestinatario(DraleRio.Models.Pessoa pessoaDestinatario)
         {
             if (pessoaDestinatario != null)
             {

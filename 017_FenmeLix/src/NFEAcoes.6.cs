@@ -19,7 +19,7 @@ namespace FenmeLix
 		/// the local lookup by id. When they are null, each invoice's own ids are looked up
 		/// instead.
 		/// </summary>
-		public static List<string> ValidarNFe(ref List<NFE> listaNotas, Pessoa pEmitente, Pessoa pDestinatario, Pessoa pTransportadora)
+		public static List<string> ValidarNFe(ref List<NFE> listaNotas, DraleRio.Models.Pessoa pEmitente, DraleRio.Models.Pessoa pDestinatario, DraleRio.Models.Pessoa pTransportadora)
 		{
 			ParametrosGerais objParametrosGeraisLocal = DicionariosCurrent.GetParametrosGeraisPadraoLocal();
 
@@ -30,7 +30,7 @@ namespace FenmeLix
 
 			String regras = "";
 
-            Pessoa temp;
+            DraleRio.Models.Pessoa temp;
             foreach (NFE NfeCurrent in listaNotas)
             {
 				if (objParametrosGeraisLocal != null && objParametrosGeraisLocal.validaSimplesNFEManual && NfeCurrent.modelo == "01")

@@ -8,10 +8,8 @@ using System.Collections.ObjectModel;
 using FenmeLix.Validators;
 using System.ServiceModel.DomainServices.Client;
 using System.ComponentModel;
-using Autenticacao.DAL;
 using FentaNia.Helpers;
 
-using SiCommand;
 using FentaNia.Dicionarios;
 
 namespace FenmeLix
@@ -23,7 +21,7 @@ namespace FenmeLix
         /// lookup fails, and returns the SAT result when the model resolves to "59". The instance
         /// fields venda and Nota are set as a side effect, and later steps read this.nota.
         /// </summary>
-        public NFE GetNFEByCupom(CupomFiscalVenda venda, int idNaturezaOperacao, int idDestinatario, Pessoa objDestinatario = null, Pessoa objVendedor = null)
+        public NFE GetNFEByCupom(CupomFiscalVenda venda, int idNaturezaOperacao, int idDestinatario, DraleRio.Models.Pessoa objDestinatario = null, DraleRio.Models.Pessoa objVendedor = null)
         {
             this.venda = venda;
             tempoI = DateTime.Now;
@@ -160,7 +158,7 @@ namespace FenmeLix
 
             nota.idStatusNFE = (byte)eStatusNFE.NaoAutorizada;
 
-            Pessoa pessoaDestinatario = null;
+            DraleRio.Models.Pessoa pessoaDestinatario = null;
             if (objDestinatario != null)
             {
                 pessoaDestinatario = objDestinatario;
@@ -319,7 +317,7 @@ namespace FenmeLix
                             // Convert.ToInt32 throws if codigoMunicipio is not numeric. An unknown
                             // municipality starts a background load and aborts, so a second
                             // attempt can succeed.
-                            if (!listaMunicipios.Any(m => m.idMunicipio == Convert.ToInt32(pessoaDestinatario.codigoMunicipio)))
+                            if (!listaMunicipios.Any(m => m.codigoMunicipio == pessoaDestinatario.codigoMunicipio))
                             {
                                 MunicipiosCadastrados dicionarioMunicipios = new MunicipiosCadastrados();
                                 dicionarioMunicipios.BuscaMunicipios(pessoaDestinatario.codigoMunicipio);
@@ -353,7 +351,7 @@ namespace FenmeLix
                     else
                     {
 
-                        if (!listaMunicipios.Any(m => m.idMunicipio == Convert.ToInt32(pessoaDestinatario.codigoMunicipio)))
+                        if (!listaMunicipios.Any(m => m.codigoMunicipio == pessoaDestinatario.codigoMunicipio))
                         {
                             MunicipiosCadastrados dicionarioMunicipios = new MunicipiosCadastrados();
                             dicionarioMunicipios.BuscaMunicipios(pessoaDestinatario.codigoMunicipio);
@@ -437,7 +435,7 @@ namespace FenmeLix
                     if (dicionarioPessoas == null)
                         dicionarioPessoas = new PessoasCadastradas();
 
-                    Pessoa vendedor = dicionarioPessoas.BuscaPessoaByIdLocal(venda.idVendedor.Value);
+                    DraleRio.Models.Pessoa vendedor = dicionarioPessoas.BuscaPessoaByIdLocal(venda.idVendedor.Value);
 
                     if (vendedor != null)
                     {
@@ -508,7 +506,7 @@ namespace FenmeLix
             // discount is at most zero.
             if (parametroGeralPadrao != null && parametroGeralPadrao.naoIncluirItensSemNotaVenda)
             {
-                listaItens = venda.ItensCupomFiscal.Where(p => !p.naoEmiteNFe);
+                listaItens = venda.ItensCupomFiscal.Where(p => p.prodComNota != false);
 
                 if (listaItens.Any())
                 {
@@ -534,7 +532,7 @@ namespace FenmeLix
             }
             else
             {
-                listaItens = venda.ItensCupomFiscal.Where(p => p.produto != null);
+                listaItens = venda.ItensCupomFiscal.Where(p => p.Produtos != null);
             }
 
             // With outraOS, header discount and surcharge are never spread onto items.
@@ -561,7 +559,7 @@ namespace FenmeLix
             foreach (ItensCupomFiscal item in listaItens)
             {
 
-                Produtos produto = dicionarioProdutos.ListaTodosProdutos.FirstOrDefault(p => p.idProdutos == item.idProdutos);
+                DraleRio.Models.Produtos produto = dicionarioProdutos.ListaTodosProdutos.FirstOrDefault(p => p.idProdutos == item.idProdutos);
 
                 if (produto == null)
                 {
@@ -1099,7 +1097,7 @@ namespace FenmeLix
                 // Only model "55" gets installments, one per payment flagged aprazo, numbered from
                 // 1. The number uses nota.numero, which is not assigned here, so it reads whatever
                 // the new NFE holds by default.
-                foreach (PagamentosCupomFiscal itemPagamento in venda.PagamentosCupomFiscal.Where(p => p.aprazo))
+                foreach (PagamentosCupomFiscal itemPagamento in venda.PagamentosCupomFiscal.Where(p => p.idFormaPagamento == 2))
                 {
                     DuplicatasNFE duplicata = new DuplicatasNFE();
 

@@ -2,9 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using AcessoDados;
-using SiUtil.Exceptions;
 using System.IO.IsolatedStorage;
-using SiUtil.Domain.Dominio;
 using DraleRio.Models;
 using System.ComponentModel;
 
@@ -17,7 +15,7 @@ namespace FenmeLix
         /// data is missing, after showing the user a message, so callers must check for null before
         /// using the result.
         /// </summary>
-        public NFE GetSATByCupom(CupomFiscalVenda venda, int idNaturezaOperacao, int idDestinatario, Pessoa objDestinatario, Pessoa objVendedor)
+        public NFE GetSATByCupom(CupomFiscalVenda venda, int idNaturezaOperacao, int idDestinatario, DraleRio.Models.Pessoa objDestinatario, DraleRio.Models.Pessoa objVendedor)
         {
             // This is the divisor used to turn percentage rates into money in every tax step
             // below. For example, a base of 50.00 at a rate of 12 gives 50.00 * 12 / 100 = 6.00.
@@ -122,7 +120,7 @@ namespace FenmeLix
             Nota.modelo = "59";
             Nota.idStatusNFE = 1;
 
-            Pessoa pessoaDestinatario = null;
+            DraleRio.Models.Pessoa pessoaDestinatario = null;
             if (objDestinatario != null)
             {
                 pessoaDestinatario = objDestinatario;
@@ -181,9 +179,9 @@ namespace FenmeLix
             }
 
 
-            // Any payment whose report type is 2 or whose indicator is 0 marks the whole note as
-            // payment type 1. Otherwise the note gets type 0.
-            if (venda.PagamentosCupomFiscal.Any(p => (p.FormaPagamento.idTipoRelatorioFP == 2) || (p.FormaPagamento.indFormaPagamento == 000)))
+            // Any deferred payment (payment form 2) marks the whole note as payment type 1.
+            // Otherwise the note gets type 0.
+            if (venda.PagamentosCupomFiscal.Any(p => (p.idFormaPagamento == 2)))
             {
 
                 Nota.idTipoPagamentoNFE = 1;
@@ -398,7 +396,7 @@ namespace FenmeLix
                     }
                     // The seller's name is looked up locally. If no person is found, the raw
                     // seller id is written instead.
-                    Pessoa p = pessoaC.BuscaPessoaByIdLocal((int)venda.idVendedor);
+                    DraleRio.Models.Pessoa p = pessoaC.BuscaPessoaByIdLocal((int)venda.idVendedor);
                     if (p != null)
                     {
                         Nota.informacoesContribuinte = Nota.informacoesContribuinte + "Vendedor: " + p.nome;
@@ -452,7 +450,7 @@ namespace FenmeLix
             // Only items in situation 1 that are not cancelled are taken. This query is
             // re-evaluated on every Count() and enumeration below.
             var itensApuracao = from item in venda.ItensCupomFiscal
-                                where (item.idSituacaoItensCupomFiscal == 1) && (item.cancelado == false)
+                                where (item.idSituacoesItens == 1)
                                 select item;
 
             var parametrosOutros = FentaNia.Dicionarios.DicionariosCurrent.GetParametrosGeraisPadrao();
@@ -480,7 +478,7 @@ namespace FenmeLix
 
             foreach (var item in itensApuracao)
             {
-                var p = produtosC.ListaTodosProdutos.FirstOrDefault(n => n.idProduto == item.idProdutos);
+                var p = produtosC.ListaTodosProdutos.FirstOrDefault(n => n.idProdutos == item.idProdutos);
                 if (p == null)
                 {
                     // A product missing from the local base triggers a sync and aborts. The user

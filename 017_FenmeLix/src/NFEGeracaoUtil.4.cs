@@ -29,7 +29,7 @@ namespace FenmeLix
         /// municipality or a product is missing locally, so callers must check for null and let the
         /// user retry.
         /// </summary>
-        public NFE GetNFEByDevolucao(Devolucoes devolucao, int idNaturezaOperacao, int idDestinatario, Pessoa objDestinatario)
+        public NFE GetNFEByDevolucao(Devolucoes devolucao, int idNaturezaOperacao, int idDestinatario, DraleRio.Models.Pessoa objDestinatario)
         {
             int aliquota_centesimo = 100;
             int calculo_por_aliquota = 0;
@@ -186,7 +186,7 @@ namespace FenmeLix
                 }
             // A recipient passed in wins over the id lookup. If the id finds nobody and a sale
             // with a client is present, that client is used instead.
-            Pessoa pessoaDestinatario = null;
+            DraleRio.Models.Pessoa pessoaDestinatario = null;
             if (objDestinatario != null)
             {
                 pessoaDestinatario = objDestinatario;
@@ -283,7 +283,7 @@ namespace FenmeLix
             {                
                 // One missing product stops the whole note. Product data is synced, and no partial
                 // note is returned.
-                Produtos produto = listaTodosProdutos.ListaTodosProdutos.FirstOrDefault(x => x.idProduto == item.idProdutos);
+                DraleRio.Models.Produtos produto = listaTodosProdutos.ListaTodosProdutos.FirstOrDefault(x => x.idProdutos == item.idProdutos);
                 if (produto == null)
                 {
                     Util.SincProdMesPassado();                    

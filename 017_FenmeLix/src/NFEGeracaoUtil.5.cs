@@ -22,7 +22,7 @@ namespace FenmeLix
         /// sale price plus margem percent, 3 margem percent of cost); any other value leaves item
         /// prices and totals at their defaults.
         /// </summary>
-        public NFE GetNFEByEntradaSaida(EntradaSaida entradaSaida, int idNaturezaOperacao, int idDestinatario, Pessoa objDestinatario,  decimal margem, int tipo,long docConsumidor, int idFormaPag)
+        public NFE GetNFEByEntradaSaida(DraleRio.Models.EntradaSaida entradaSaida, int idNaturezaOperacao, int idDestinatario, DraleRio.Models.Pessoa objDestinatario,  decimal margem, int tipo,long docConsumidor, int idFormaPag)
         {
             #region Declaração de Variáveis
             // Despite the name this is the percent divisor, not a count of decimal places: base
@@ -38,7 +38,7 @@ namespace FenmeLix
             NaturezaOperacaoNFE naturezaOperacao;
             Empresas empresa;
             NFE nota;
-            Pessoa pessoaDestinatario;  
+            DraleRio.Models.Pessoa pessoaDestinatario;  
             #region Busca Natureza de Operação
             if (IsolatedStorageSettings.ApplicationSettings.Contains("listaNaturezaOperacaoNFE"))
             {
@@ -368,7 +368,7 @@ namespace FenmeLix
             var ufDestinatario = CalculosNFEUtil.GetUFDestinatario(pessoaDestinatario);
             foreach (var itemPedido in itensNota)
             {
-                Produtos produto = produtosCadastrados.ListaTodosProdutos.FirstOrDefault(prod => prod.idProdutos == itemPedido.idProdutos);
+                DraleRio.Models.Produtos produto = produtosCadastrados.ListaTodosProdutos.FirstOrDefault(prod => prod.idProdutos == itemPedido.idProdutos);
                 if(produto == null)
                 {
                     // Starts a product resync before aborting; the whole note is discarded, so no

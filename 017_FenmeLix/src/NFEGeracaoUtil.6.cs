@@ -19,7 +19,7 @@ namespace FenmeLix
         /// <summary>
         /// Gera a NFE a partir da lista de produtos previamentes informados
         /// </summary>
-        public NFE GetNFEByProdutos(List<ProdutoNotaDado> listaProdutos, int idNaturezaOperacao, Pessoa objDestinatario, FormaPagamento fPag)
+        public NFE GetNFEByProdutos(List<ProdutoNotaDado> listaProdutos, int idNaturezaOperacao, DraleRio.Models.Pessoa objDestinatario, FormaPagamento fPag)
         {
             int escala = 100;
 
@@ -74,7 +74,7 @@ namespace FenmeLix
             }
 
             nfe.idStatusNFE = 1;  //1 =  Pendente de envio
-            Pessoa pessoaDestinatario = null;
+            DraleRio.Models.Pessoa pessoaDestinatario = null;
             if (objDestinatario != null)
             {
                 pessoaDestinatario = objDestinatario;
@@ -601,7 +601,7 @@ namespace FenmeLix
             return nfe;
         }
 
-        public List<String> EnviarSAT(Pessoa clienteDestinatario)
+        public List<String> EnviarSAT(DraleRio.Models.Pessoa clienteDestinatario)
         {
             // Nota is set only by GetNFEByProdutos, so sending needs a generated note first.
             if (Nota == null)

@@ -13,11 +13,6 @@ using FenmeLix.NFe;
 using System.Windows;
 using System.Xml.Linq;
 using FenmeLix.Venda;
-using SiSAT;
-using SiUtil.Impressoes;
-using SiSAT.SAT;
-using evento;
-using eventoCancelamentoNFe3;
 using GartaLix.Helpers;
 using Autenticacao;
 using System.Security.Cryptography;
@@ -30,7 +25,7 @@ namespace FenmeLix
     public partial class NFEGeracaoUtil : INotifyPropertyChanged
    {
 
-        public bool AutorizarNota(Pessoa clienteDestinatario)
+        public bool AutorizarNota(DraleRio.Models.Pessoa clienteDestinatario)
         {
             if (Nota == null)
             {
@@ -77,7 +72,7 @@ namespace FenmeLix
                 senhaCertificado = emp.senhaCertificado;
             }
 
-            Pessoa _pessoaEmitente = null;
+            DraleRio.Models.Pessoa _pessoaEmitente = null;
             if (emp != null && emp.Pessoa != null)
             {
                 _pessoaEmitente = emp.Pessoa;
@@ -149,7 +144,7 @@ namespace FenmeLix
             {
                 SetContingencia65(emp);
 
-                strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario);
+                strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario, null);
                 if (strSaida.Count > 0)
                 {
                     return ExibeNota(Nota, strSaida, "ESCOLHA AUTORIZAR NOVAMENTE POR FAVOR");
@@ -168,7 +163,7 @@ namespace FenmeLix
             }
             else
             {
-                strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario);
+                strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario, null);
                 if (strSaida.Count > 0)
                 {
                     return ExibeNota(Nota, strSaida, "ESCOLHA AUTORIZAR NOVAMENTE POR FAVOR");
@@ -257,7 +252,7 @@ namespace FenmeLix
                     SetContingencia65(emp);
 
 
-                    strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario);
+                    strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario, null);
                     if (strSaida.Count > 0)
                     {
                         return ExibeNota(Nota, strSaida, "ESCOLHA AUTORIZAR NOVAMENTE POR FAVOR");
@@ -616,7 +611,7 @@ namespace FenmeLix
             nSeqEvento = nEvento.ToString();
             string dhEventio = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:sszzz");
 
-            Pessoa pessoaEmitente = emp.Pessoa;
+            DraleRio.Models.Pessoa pessoaEmitente = emp.Pessoa;
             // Cancellation is signed with the current company's certificate, so it has to be the
             // company that issued the note.
             if(emp.idEmpresa != NfeCurrent.idPessoaEmitente)
@@ -783,7 +778,7 @@ namespace FenmeLix
         /// opening any window, so the method can run for several notes in a row. The counter is not
         /// advanced and nothing is printed.
         /// </summary>
-        public bool AutorizarNotaContingencia(Pessoa clienteDestinatario, ref List<ErroNotaDado> lErros)
+        public bool AutorizarNotaContingencia(DraleRio.Models.Pessoa clienteDestinatario, ref List<ErroNotaDado> lErros)
         {
             if (Nota == null)
             {
@@ -803,7 +798,7 @@ namespace FenmeLix
                 senhaCertificado = emp.senhaCertificado;
             }
 
-            Pessoa _pessoaEmitente = null;
+            DraleRio.Models.Pessoa _pessoaEmitente = null;
             if (emp != null && emp.Pessoa != null)
             {
                 _pessoaEmitente = emp.Pessoa;
@@ -814,7 +809,7 @@ namespace FenmeLix
 
 
 
-            List<string> strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario);
+            List<string> strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario, null);
             if (strSaida.Count > 0)
             {
                 return GeraListaErroNotaDado(clienteDestinatario, lErros, strSaida);
@@ -860,7 +855,7 @@ namespace FenmeLix
         /// Records the errors in the local error log and appends one entry per failed note; it
         /// always returns false so callers can return its result directly.
         /// </summary>
-        private bool GeraListaErroNotaDado(Pessoa clienteDestinatario, List<ErroNotaDado> lErros, List<string> listaErros)
+        private bool GeraListaErroNotaDado(DraleRio.Models.Pessoa clienteDestinatario, List<ErroNotaDado> lErros, List<string> listaErros)
         {
             ErroNotaDado erroNotaDado = new ErroNotaDado()
             {

@@ -1,20 +1,17 @@
 using System;
 using DraleRio.Models;
 using System.ComponentModel;
-using SiComponentesTela;
 using System.Linq;
 using Autenticacao;
 using System.IO.IsolatedStorage;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using FenmeLix;
 using FentaNia;
 using System.Windows.Threading;
 using MeldaVik;
 using System.Windows.Browser;
-using Dordarix;
 
 namespace FenmeLix
 {
@@ -23,7 +20,7 @@ namespace FenmeLix
         #region DeclararaOVariaveisUtiliazadas
         CupomFiscalVenda venda;
         Devolucoes devolucao;
-        EntradaSaida entradaSaida;
+        DraleRio.Models.EntradaSaida entradaSaida;
         NFE nota;
         #endregion
 
@@ -68,7 +65,7 @@ namespace FenmeLix
         }
         #endregion
 
-        public static void GerarMVAST(Produtos p, ItensNFE novoItem)
+        public static void GerarMVAST(DraleRio.Models.Produtos p, ItensNFE novoItem)
         {
             decimal base_ = 100;
             // Only CST "201" with a positive margin and a positive ST rate is touched; any other
@@ -108,7 +105,7 @@ namespace FenmeLix
         /// <summary>
         /// metodo utilizado para o calculo de tributacao da agua
         /// </summary>
-        public void GerarCalculosAgua(Pessoa pessoaDestinatario, ParametrosGerais paramPadrao, Produtos p,
+        public void GerarCalculosAgua(DraleRio.Models.Pessoa pessoaDestinatario, ParametrosGerais paramPadrao, DraleRio.Models.Produtos p,
        decimal valorUnitAgua, bool consumidorFinal, ItensNFE novoItem, NaturezaOperacaoNFE naturezaOperacao, NFE nfe)
         {
             decimal base_ = 100;

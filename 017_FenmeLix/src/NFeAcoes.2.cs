@@ -3,18 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 
-using SiAutenticacao.Dados.Autenticacao;
-using SiAutenticacao.Dados.Autenticacao.Modelo;
 using DraleRio;
 using DraleRio.Models;
 using FentaNia;
-using SiUtil.CertificadoDigital;
-using SiUtil.ClassesBase;
-using SiUtil.DadosBancarios;
 using FentaNia.Dicionarios;
-using SiUtil.Excecoes;
 using FentaNia.Helpers;
-using SiUtil.INPI;
 
 namespace FenmeLix
 {
@@ -26,7 +19,7 @@ namespace FenmeLix
         /// 1, then a single payment and the note totals. Returns null when no current company is
         /// set.
         /// </summary>
-        public static NFE GerarNFeUsandoCupomVenda(int idDestinatario, NaturezaOperacaoNFE naturezaOperacao, List<ItensCupomFiscal> listaItens, List<Produtos> listaProdutos, FormaPagamento fPag)
+        public static NFE GerarNFeUsandoCupomVenda(int idDestinatario, NaturezaOperacaoNFE naturezaOperacao, List<ItensCupomFiscal> listaItens, List<DraleRio.Models.Produtos> listaProdutos, FormaPagamento fPag)
         {
             // The percentage rates are divided by this value. For example, a 7.6 rate on a base of
             // 200.00 gives 15.20.
@@ -119,10 +112,10 @@ namespace FenmeLix
             int ordemItem = 1;
             foreach (var item in listaItens)
             {
-                // Products are matched by barcode against the receipt's product code. If no
+                // Products are matched by their code against the receipt's product code. If no
                 // product matches, prod is null and the next lines throw, so every receipt line
                 // needs a matching product in listaProdutos.
-                var prod = listaProdutos.FirstOrDefault(i => i.codigoBarras == item.codigoProduto);
+                var prod = listaProdutos.FirstOrDefault(i => i.ProdutosBase.codigo == item.codigoProduto);
                 ItensNFE itemnfe = new ItensNFE();
                 itemnfe.idItensNFE = ordemItem;
                 itemnfe.item = ordemItem;

@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Windows;
-using System.Windows.Documents;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
-using DraleRio.DB;
 
 namespace FenmeLix
 {
@@ -15,7 +13,7 @@ namespace FenmeLix
     {
         #region "NFe normal"
 
-        public static NFE GerarNFeUsandoPreVenda(int idDestinatario, NaturezaOperacaoNFE naturezaOperacao, List<ItensPreVenda> listaItens, List<Produtos> listaProdutos,FormaPagamento fPag)
+        public static NFE GerarNFeUsandoPreVenda(int idDestinatario, NaturezaOperacaoNFE naturezaOperacao, List<ItensPreVenda> listaItens, List<DraleRio.Models.Produtos> listaProdutos,FormaPagamento fPag)
         {
             // Rates are stored as percentages, so every tax value is base * rate / 100. Example:
             // total 50.00 at 7.6% COFINS gives 50.00 * 7.6 / 100 = 3.80.
@@ -142,7 +140,7 @@ namespace FenmeLix
             {
                 // FirstOrDefault returns null when the pre-sale item has no matching product, and
                 // the product's members are read below without a check.
-                Produtos produto = listaProdutos.FirstOrDefault(p => p.idProdutos == item.idProdutos);
+                DraleRio.Models.Produtos produto = listaProdutos.FirstOrDefault(p => p.idProdutos == item.idProdutos);
                 ItensNFE itemNFe = new ItensNFE();
                 // The item id and item number are sequential from 1 in the order of listaItens.
                 itemNFe.idItensNFE = itemId;

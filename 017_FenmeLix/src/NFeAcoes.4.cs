@@ -16,8 +16,8 @@ namespace FenmeLix
         /// municipality, a product or a payment form cannot be resolved. One invoice line is
         /// created per active receipt item, and numbering runs across all receipts.
         /// </summary>
-        public static NFE GerarNFeUsandoVendas(int idDestinatario, Pessoa objDestinatario, 
-            NaturezaOperacaoNFE naturezaOperacao, List<CupomFiscalVenda> listaVendas, List<Produtos> listaProdutos, FormaPagamento fPag)
+        public static NFE GerarNFeUsandoVendas(int idDestinatario, DraleRio.Models.Pessoa objDestinatario, 
+            NaturezaOperacaoNFE naturezaOperacao, List<CupomFiscalVenda> listaVendas, List<DraleRio.Models.Produtos> listaProdutos, FormaPagamento fPag)
         {
             // Divisor that turns the percentage rates below into fractions.
             int acm = 100;
@@ -26,7 +26,7 @@ namespace FenmeLix
 
             FormasPagamentoCadastradas listaFP = new FormasPagamentoCadastradas();
             MunicipiosCadastrados listaMunicipios = new MunicipiosCadastrados();
-            Pessoa pessoaDestinatario;
+            DraleRio.Models.Pessoa pessoaDestinatario;
 
             if (naturezaOperacao == null)
             {
@@ -176,7 +176,7 @@ namespace FenmeLix
                 else
                 {
                     // Verifica se o codigoMunicipio esta carregado localmente senão carrega município
-                    if (!listaMunicipios.ListaTodosMunicipios.Any(x => x.IBGE == pessoaDestinatario.codigoMunicipio))
+                    if (!listaMunicipios.ListaTodosMunicipios.Any(x => x.codigoMunicipio == pessoaDestinatario.codigoMunicipio))
                     {
                         listaMunicipios.BuscaMunicipios(pessoaDestinatario.codigoMunicipio);
                         MessageBox.Show("Município do Destinatário não carregado neste terminal.\n\n" +
@@ -236,7 +236,7 @@ namespace FenmeLix
                 // Only active items become invoice lines, and only they count towards finding the
                 // last item. itemNumber advances once per line added, and a missing product aborts
                 // the whole method, so it stays aligned with this count.
-                IEnumerable<ItensCupomFiscal> itensEnumerator = cupomVendas.ItensCupomFiscal.Where(x => x.ativo == true);    
+                IEnumerable<ItensCupomFiscal> itensEnumerator = cupomVendas.ItensCupomFiscal.Where(x => x.idSituacoesItens == 1);    
 
                 // Caso parametro outraOS habilitado zera desconto/acrescimo da venda
                 if (parametrosGerais != null && parametrosGerais.outraOS == true)
@@ -249,7 +249,7 @@ namespace FenmeLix
 
                 foreach (ItensCupomFiscal item in itensEnumerator)
                 {
-                    Produtos p = listaProdutos.FirstOrDefault(x => x.idProdutos == item.idProdutos);
+                    DraleRio.Models.Produtos p = listaProdutos.FirstOrDefault(x => x.idProdutos == item.idProdutos);
                     if (p == null)
                     {
                         // Local products are synchronised and the generation aborted, so the user
@@ -631,9 +631,9 @@ namespace FenmeLix
                 {
                     // Despesas Financeiras
                     int number = 1;
-                    // Model 55 gets one instalment per payment whose status is not -1. Numbering
+                    // Model 55 gets one instalment per payment not reversed. Numbering
                     // restarts at 1 for each receipt.
-                    foreach (PagamentosCupomFiscal item in cupomVendas.PagamentosCupomFiscal.Where(x => x.idStatusPagamento != -1))
+                    foreach (PagamentosCupomFiscal item in cupomVendas.PagamentosCupomFiscal.Where(x => x.valorEstornado == 0))
                     {
                         DuplicatasNFE duplicatasNfe = new DuplicatasNFE();
                         duplicatasNfe.idStatusDuplicata = 0;

@@ -5,22 +5,21 @@ using DraleRio.Models;
 using System.Windows;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
-using AcessoDados.Models;
 using AcessoDados;
 
 namespace FenmeLix
 {
-    public class NFeAcoes
+    public partial class NFeAcoes
     {
         /// <summary>
         /// Funçao que processa a Nota de um cliente a partir da Pre Venda
         /// </summary>
-        public static NFE GerarNFeUsandoPreVendas(int idDestinatario, Pessoa objDestinatario, NaturezaOperacaoNFE naturezaOperacao, List<PreVendas> listaVendas, List<Produtos> listaProdutos, FormaPagamento fPag)
+        public static NFE GerarNFeUsandoPreVendas(int idDestinatario, DraleRio.Models.Pessoa objDestinatario, NaturezaOperacaoNFE naturezaOperacao, List<PreVendas> listaVendas, List<DraleRio.Models.Produtos> listaProdutos, FormaPagamento fPag)
         {
             // abu is the divisor that turns percentage rates into fractions in every tax
             // calculation below.
             var abu = 100;
-            Pessoa pessoaDestinatario;
+            DraleRio.Models.Pessoa pessoaDestinatario;
             PessoasCadastradas dicPessoas = null;
             FormasPagamentoCadastradas dicFormasPagamento = new FormasPagamentoCadastradas();
             MunicipiosCadastrados dicMunicipios = new MunicipiosCadastrados();
@@ -198,7 +197,7 @@ namespace FenmeLix
 
                 // Cancelled items are left out. The filter is lazy, so Count() in the loop
                 // re-enumerates it for every item, and the index i counts only the kept items.
-                var itensPreVenda = item.ItensPreVenda.Where(x => x.cancelado != true);
+                var itensPreVenda = item.ItensPreVenda.Where(x => x.idSituacoesItens == 1);
 
                 // When outraOS is set, the pre-sale level discount and surcharge are not
                 // apportioned. Each item keeps only its own desconto and acrescimo.
@@ -212,7 +211,7 @@ namespace FenmeLix
 
                 foreach (var banana in itensPreVenda)
                 {
-                    Produtos produto = listaProdutos.FirstOrDefault(x => x.idProdutos == banana.idProdutos);
+                    DraleRio.Models.Produtos produto = listaProdutos.FirstOrDefault(x => x.idProdutos == banana.idProdutos);
 
                     // A missing product aborts the whole invoice after triggering a local product
                     // sync. The user is expected to retry, and no partial NFE is returned.

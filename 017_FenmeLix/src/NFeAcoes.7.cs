@@ -2,7 +2,6 @@ using System;
 using DraleRio;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
-using Controller;
 using System.Collections.Generic;
 using FentaNia;
 using System.Windows.Controls;

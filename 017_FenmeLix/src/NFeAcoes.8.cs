@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Xml.Linq;
 using DraleRio.Models;
 using FentaNia.MyModels;
 using FentaNia.Helpers;
-using SiUtilVisual.Controles;
 
 namespace FenmeLix
 {

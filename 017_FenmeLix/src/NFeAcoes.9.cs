@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Windows;
-using AcessoDados.ObjetosAutoReference;
 using DraleRio.Models;
 using FentaNia.Helpers;
 using GartaLix.Helpers;
 using downloadNFE3;
-using SiUtil.Types;
 using notaNFE3;
 using consultaCadNFE3;
 

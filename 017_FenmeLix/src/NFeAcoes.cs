@@ -11,7 +11,7 @@ namespace FenmeLix
     /// Static actions that build invoices and move them between the finished, held and released
     /// states.
     /// </summary>
-    public class NFeAcoes
+    public partial class NFeAcoes
     {
 
         /// <summary>

@@ -2,27 +2,17 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using FenmeLix.objGerarNFe;
 using FenmeLix.Validators;
-using FenmeLix.xmlCancelamento;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Security;
-using FenmeLix.objEnviConsNFe;
 using FentaNia.Helpers;
 using FentaNia.Dicionarios;
 using MeldaVik;
 using DraleRio;
 using DraleRio.Models;
-using FenmeLix.nFeCancelamento2;
-using FenmeLix.nFeConsulta2;
-using FenmeLix.nFeEnvio;
-using FenmeLix.NFeInutilizacao2;
 using notaNFE3;
 using FentaNia;
-using SiUtil.TagsHelpers;
-using SiConta;
-using SiSat;
 using FenmeLix.Converters;
 
 using System.Windows.Browser;
@@ -38,9 +28,9 @@ namespace FenmeLix
         /// <summary>
         /// Gerencimento dos objetos da pessoa emitente
         /// </summary>
-        private static void GetEmitente(NFE notaFiscal, TNFeInfNFe infNFe, Pessoa pEmitente)
+        private static void GetEmitente(NFE notaFiscal, TNFeInfNFe infNFe, DraleRio.Models.Pessoa pEmitente)
         {
-            Pessoa pessoa;
+            DraleRio.Models.Pessoa pessoa;
             String aux = "";
 
             infNFe.emit = new TNFeInfNFeEmit();
@@ -169,7 +159,7 @@ namespace FenmeLix
 
                 var municipio = municipios.ListaTodosMunicipios.FirstOrDefault(
                         m => m.codigoUF == pessoa.codigoUF &&
-                             m.codigo == pessoa.codigoMunicipio);
+                             m.codigoMunicipio == pessoa.codigoMunicipio);
 
                 if (municipio != null)
                     infNFe.emit.enderEmit.xMun = municipio.nome;
@@ -212,7 +202,7 @@ namespace FenmeLix
                             pC = new PessoasCadastradas();
                         }
 
-                        Pessoa pDestinatario = pC.BuscaPessoaByIdLocal(notaFiscal.idPessoaDestinatario);
+                        DraleRio.Models.Pessoa pDestinatario = pC.BuscaPessoaByIdLocal(notaFiscal.idPessoaDestinatario);
                         if (pDestinatario != null)
                         {
                             if (pDestinatario.codigoUF != pessoa.codigoUF)
@@ -228,9 +218,9 @@ namespace FenmeLix
         /// <summary>
         /// Gerenciamento das inforamações do cliente transportador
         /// </summary>
-        private static void GetTransportadora(NFE notaFiscal, TNFeInfNFe infNFe, Pessoa pTransportadora)
+        private static void GetTransportadora(NFE notaFiscal, TNFeInfNFe infNFe, DraleRio.Models.Pessoa pTransportadora)
         {
-            Pessoa pessoa;
+            DraleRio.Models.Pessoa pessoa;
 
             infNFe.transp = new TNFeInfNFeTransp();
             // modFrete is always set, before any early return, so codigoModalidadeFrete must have
@@ -318,7 +308,7 @@ namespace FenmeLix
 
                     var municipio =
                         municipios.ListaTodosMunicipios.FirstOrDefault(
-                            m => m.codigo == notaFiscal.transportadoraMunicipio);
+                            m => m.codigoMunicipio == notaFiscal.transportadoraMunicipio);
 
                     // An unknown typed municipality code just leaves xMun empty, unlike the
                     // stored-record path below, which throws.
@@ -385,7 +375,7 @@ namespace FenmeLix
 
                     var municipio = municipios.ListaTodosMunicipios.FirstOrDefault(
                             m => m.codigoUF == pessoa.codigoUF &&
-                                 m.codigo == pessoa.codigoMunicipio);
+                                 m.codigoMunicipio == pessoa.codigoMunicipio);
 
                     if (municipio != null)
                         infNFe.transp.transporta.xMun = municipio.nome;
@@ -415,9 +405,9 @@ namespace FenmeLix
         /// <summary>
         /// Gerenciamento das informações da pessoa destinatária.
         /// </summary>
-        private static void GetDestinatario(NFE notaFiscal, TNFeInfNFe infNFe, Pessoa pDestinatario)
+        private static void GetDestinatario(NFE notaFiscal, TNFeInfNFe infNFe, DraleRio.Models.Pessoa pDestinatario)
         {
-            Pessoa pessoa;
+            DraleRio.Models.Pessoa pessoa;
             String aux = "";
 
             // A recipient with no id and no passed record is sent only when docConsumidor has
@@ -634,7 +624,7 @@ namespace FenmeLix
 
                         var municipio = municipios.ListaTodosMunicipios.FirstOrDefault(
                                 m => m.codigoUF == pessoa.codigoUF &&
-                                     m.codigo == pessoa.codigoMunicipio);
+                                     m.codigoMunicipio == pessoa.codigoMunicipio);
 
                         if (municipio != null)
                             infNFe.dest.enderDest.xMun = municipio.nome;

@@ -13,7 +13,6 @@ using System.Windows;
 using System.Windows.Controls;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
-using SiUtilVisual.Pesquisas;
 using FenmeLix.Converters;
 
 namespace FenmeLix
@@ -226,7 +225,7 @@ namespace FenmeLix
         /// computed after the item lines exist. The three numeric ids below are compared with
         /// pICMSInter to choose the interstate rate enum value.
         /// </summary>
-        static public string GerarXML(NFE notaFiscal, Pessoa pEmitente, Pessoa pDestinatario, Pessoa pTransportadora)
+        static public string GerarXML(NFE notaFiscal, DraleRio.Models.Pessoa pEmitente, DraleRio.Models.Pessoa pDestinatario, DraleRio.Models.Pessoa pTransportadora)
         {
             int id_pis_cst_50_NT = 4;
             int id_pis_cst_50_ISENTO = 7;
@@ -271,7 +270,7 @@ namespace FenmeLix
                 // pickup below uses the recipient's. The same eenc instance is reused and reloaded
                 // each time.
                 eenc.BuscaEnderecos(notaFiscal.idPessoaEmitente.Value.ToString());
-                DraleRio.Models.Enderecos ender = eenc.ListaTodosEnderecos.FirstOrDefault(r => r.id == idEnd);
+                DraleRio.Models.Enderecos ender = eenc.ListaTodosEnderecos.FirstOrDefault(r => r.idEnderecos == idEnd);
                 if (ender != null)
                 {
                     xoInfNfe.entrega.cMun = ender.codigoMunicipio;
@@ -332,7 +331,7 @@ namespace FenmeLix
                     eenc = new EnderecosCadastrados();
                 }
                 eenc.BuscaEnderecos(notaFiscal.idPessoaDestinatario.Value.ToString());
-                DraleRio.Models.Enderecos ender = eenc.ListaTodosEnderecos.FirstOrDefault(r => r.id == idEnd);
+                DraleRio.Models.Enderecos ender = eenc.ListaTodosEnderecos.FirstOrDefault(r => r.idEnderecos == idEnd);
                 if (ender != null)
                 {
                     xoInfNfe.retirada.cMun = ender.codigoMunicipio;

@@ -12,7 +12,7 @@ using FentaNia.MyModels;
 using FentaNia.Dicionarios;
 
 namespace FenmeLix {
-    public class NFeUtil {
+    public partial class NFeUtil {
         /// <summary>
         /// The component is created once and stored in the application resources, so every call in
         /// the session shares the same COM instance.
@@ -81,14 +81,14 @@ namespace FenmeLix {
                 return null;
             }
             List<ArqZipDado> listaArqZip = new List<ArqZipDado>();
-            // Model 55 is split by nfeImportada: imported notes go to the supplier folder and the
+            // Model 55 is split by importada: imported notes go to the supplier folder and the
             // company's own notes go to "55 NF-e".
-            if (listaXML.Where(i => i.codigoModelo == "55" && i.nfeImportada).Any()) {
+            if (listaXML.Where(i => i.modelo == "55" && i.importada).Any()) {
                 string diretorioNfe = diretorio + @"\55 NF-e fornecedor";
                 if (!Directory.Exists(diretorioNfe)) {
                     Directory.CreateDirectory(diretorioNfe);
                 }
-                foreach (var xml in listaXML.Where(i => i.codigoModelo == "55" && i.nfeImportada)) {
+                foreach (var xml in listaXML.Where(i => i.modelo == "55" && i.importada)) {
                     string nfeXML = string.Format(@"{0}//{1}.xml", diretorioNfe, xml.nome);
                     // The second argument is the entry path inside the zip, and it mirrors the
                     // subfolder on disk.
@@ -96,12 +96,12 @@ namespace FenmeLix {
                     File.WriteAllText(nfeXML, xml.xml);
                 }
             }
-            if (listaXML.Where(i => i.codigoModelo == "55" && !i.nfeImportada).Any()) {
+            if (listaXML.Where(i => i.modelo == "55" && !i.importada).Any()) {
                 string diretorioNfe = diretorio + @"\55 NF-e";
                 if (!Directory.Exists(diretorioNfe)) {
                     Directory.CreateDirectory(diretorioNfe);
                 }
-                foreach (var xml in listaXML.Where(i => i.codigoModelo == "55" && !i.nfeImportada)) {
+                foreach (var xml in listaXML.Where(i => i.modelo == "55" && !i.importada)) {
                     // Colons are removed only from the names of own model 55 notes, on disk and
                     // inside the zip alike.
                     string nfeXML = string.Format(@"{0}//{1}.xml", diretorioNfe, xml.nome.Replace(":", ""));
@@ -109,23 +109,23 @@ namespace FenmeLix {
                     File.WriteAllText(nfeXML, xml.xml);
                 }
             }
-            if (listaXML.Where(i => i.codigoModelo == "65").Any()) {
+            if (listaXML.Where(i => i.modelo == "65").Any()) {
                 string diretorioNfce = diretorio + @"\65 NFC-e";
                 if (!Directory.Exists(diretorioNfce)) {
                     Directory.CreateDirectory(diretorioNfce);
                 }
-                foreach (var xml in listaXML.Where(i => i.codigoModelo == "65")) {
+                foreach (var xml in listaXML.Where(i => i.modelo == "65")) {
                     string nfeXML = string.Format(@"{0}//{1}.xml", diretorioNfce, xml.nome);
                     listaArqZip.Add(new ArqZipDado(nfeXML, @"65 NFC-e\" + xml.nome + ".xml"));
                     File.WriteAllText(nfeXML, xml.xml);
                 }
             }
-            if (listaXML.Where(i => i.codigoModelo == "59").Any()) {
+            if (listaXML.Where(i => i.modelo == "59").Any()) {
                 string diretorioNfce = diretorio + @"\59 SAT";
                 if (!Directory.Exists(diretorioNfce)) {
                     Directory.CreateDirectory(diretorioNfce);
                 }
-                foreach (var xml in listaXML.Where(i => i.codigoModelo == "59")) {
+                foreach (var xml in listaXML.Where(i => i.modelo == "59")) {
                     string nfeXML = string.Format(@"{0}//{1}.xml", diretorioNfce, xml.nome);
                     listaArqZip.Add(new ArqZipDado(nfeXML, @"59 SAT\" + xml.nome + ".xml"));
                     File.WriteAllText(nfeXML, xml.xml);
@@ -133,12 +133,12 @@ namespace FenmeLix {
             }
             // Every code other than 55, 65 and 59 lands in "Outras", so each note is written
             // exactly once.
-            if (listaXML.Where(i => i.codigoModelo != "65" && i.codigoModelo != "59" && i.codigoModelo != "55").Any()) {
+            if (listaXML.Where(i => i.modelo != "65" && i.modelo != "59" && i.modelo != "55").Any()) {
                 string diretorioOutras = diretorio + @"\Outras";
                 if (!Directory.Exists(diretorioOutras)) {
                     Directory.CreateDirectory(diretorioOutras);
                 }
-                foreach (var xml in listaXML.Where(i => i.codigoModelo != "65" && i.codigoModelo != "59" && i.codigoModelo != "55")) {
+                foreach (var xml in listaXML.Where(i => i.modelo != "65" && i.modelo != "59" && i.modelo != "55")) {
                     string nfeXML = string.Format(@"{0}//{1}.xml", diretorioOutras, xml.nome);
                     listaArqZip.Add(new ArqZipDado(nfeXML, @"Outras\" + xml.nome + ".xml"));
                     File.WriteAllText(nfeXML, xml.xml);

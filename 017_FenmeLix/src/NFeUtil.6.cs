@@ -28,17 +28,17 @@ namespace FenmeLix
                 // negative values leave the tag out instead of writing 0.000.
                 if (volume.pesoBruto > 0)
                 {
-                    vol.pesoB = volume.pesoBruto.ToString("f3", ci);
+                    vol.pesoB = volume.pesoBruto.Value.ToString("f3", ci);
                 }
                 if (volume.pesoLiquido > 0)
                 {
-                    vol.pesoL = volume.pesoLiquido.ToString("f3", ci);
+                    vol.pesoL = volume.pesoLiquido.Value.ToString("f3", ci);
                 }
                 if (volume.quantidade > 0)
                 {
                     // "f0" rounds any fraction to a whole number, so a quantity of 2.6 is written
                     // as "3".
-                    vol.qVol = volume.quantidade.ToString("f0", ci);
+                    vol.qVol = volume.quantidade.Value.ToString("f0", ci);
                 }
                 if (!string.IsNullOrEmpty(volume.lacres))
                 {

@@ -9,9 +9,7 @@ using DraleRio.Models;
 using FentaNia;
 using FenmeLix.Converters;
 using System.Globalization;
-using DraleRio3;
 using System.Windows.Controls;
-using DraleRio.Controllers;
 using notaNFE3;
 using System.ComponentModel.DataAnnotations;
 
@@ -282,9 +280,7 @@ namespace FenmeLix
                     notaNFE3.TNFeInfNFeDetImpostoICMSICMS70 ICMS70;
                     icms.Item = ICMS70 = new notaNFE3.TNFeInfNFeDetImpostoICMSICMS70();
                     ICMS70.CST = notaNFE3.TNFeInfNFeDetImpostoICMSICMS70CST.Item70;
-                    // modBC here is derived from the tax situation code string, not from
-                    // codigoModalidadeBaseCalculoICMS as in the other variants.
-                    ICMS70.modBC = MyConversor.GetTDetImpostoICMSICMS70ModBC(item.codigoSituacaoTributariaICMS);
+                    ICMS70.modBC = MyConversor.GetTDetImpostoICMSICMS70ModBC(item.codigoModalidadeBaseCalculoICMS.ToString());
                     ICMS70.orig = MyConversor.GetTOrigem((int)item.idOrigemICMS);
                     // The base, rate, value and reduction are all cast without a null check and
                     // must be present. The same applies to the ST base, rate and value below.

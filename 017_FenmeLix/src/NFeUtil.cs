@@ -3,33 +3,20 @@ using System.Collections.Generic;
 using System.Linq;
 using DraleRio.Models;
 using notaNFE3;
-using notaInutilizacaoNFe3;
-using notaCancel;
-using notaCCe;
-using pedNFeProcessamento4;
-using FenmeLix.ConsultaCadastro;
-using FenmeLix.ConsultaPedidoStatus;
-using FenmeLix.RecepcaoLoteNfe;
-using FenmeLix.ConsultaRetorno;
-using FenmeLix.RecepcaoEvento;
 using FenmeLix.Converters;
 using System.Security.Cryptography.X509Certificates;
-using System.Security.Cryptography.Xml;
 using FenmeLix.Validators;
 using System.ComponentModel.DataAnnotations;
-using DraleRio.DataProviders;
 using FentaNia.Helpers;
 using GartaLix.Helpers;
 using FentaNia.Dicionarios;
-using SiUtil.XMLS.XMLNFe;
 using FentaNia.Criptografia;
-using autorizacaoNFeAnuladaRN2.Envi;
 
 namespace FenmeLix
 {
     public partial class NFeUtil
     {
-       public static void AjustarCFOPCEST(Produtos p, ItensNFE novoItem, NFE nota)
+       public static void AjustarCFOPCEST(DraleRio.Models.Produtos p, ItensNFE novoItem, NFE nota)
         {
         }
 
@@ -82,7 +69,7 @@ namespace FenmeLix
            return notaNova;
        }
        
-        public static void MontaChaveNota(NFE nota, Pessoa pEmitente )
+        public static void MontaChaveNota(NFE nota, DraleRio.Models.Pessoa pEmitente )
         {
 
             // The random code is only drawn once, so rebuilding the key for the same note keeps
@@ -96,7 +83,7 @@ namespace FenmeLix
             }
             
             PessoasCadastradas pessoasCadastradas = new PessoasCadastradas();
-            Pessoa emitente = pessoasCadastradas.BuscaPessoaByIdLocal(nota.idPessoaEmitente);
+            DraleRio.Models.Pessoa emitente = pessoasCadastradas.BuscaPessoaByIdLocal(nota.idPessoaEmitente);
             if (emitente == null)
             {
                 if (pEmitente != null && nota.idPessoaEmitente == pEmitente.idPessoa)
@@ -239,7 +226,7 @@ namespace FenmeLix
 
                 // The search uses an empty string when the id is null, and the match is then made
                 // again on the nullable id here.
-                var natureza = n.ListaTodasNaturezaOperacao.FirstOrDefault(N => N.idNaturezaOperacao == notaFiscal.idNaturezaOperacao);
+                var natureza = n.ListaTodasNaturezaOperacao.FirstOrDefault(N => N.idNaturezaOperacaoNFE == notaFiscal.idNaturezaOperacao);
                 if (natureza == null)
                 {
                     throw new ValidationException("Natureza de operação não localizada");

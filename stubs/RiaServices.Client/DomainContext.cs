@@ -228,21 +228,26 @@ namespace System.ServiceModel.DomainServices.Client
             this.EntityContainer.RejectChanges();
         }
 
-        /// <summary>Roda a conclusão no contexto de sincronização de quem iniciou a operação (o despachante), ou aqui mesmo.</summary>
+        /// <summary>
+        /// Roda a conclusão no contexto de sincronização de quem iniciou a operação, ou aqui mesmo; em ambos os casos pelo
+        /// Dispatcher, como na linha única da interface do Silverlight: uma conclusão de cada vez, nunca junto de outra.
+        /// </summary>
         private static void Despacha(SynchronizationContext contexto, Action acao)
         {
+            Action naInterface = () => System.Windows.Deployment.Current.Dispatcher.BeginInvoke(acao);
             if (contexto != null)
             {
-                contexto.Post(_ => acao(), null);
+                contexto.Post(_ => naInterface(), null);
                 return;
             }
             try
             {
-                acao();
+                naInterface();
             }
-            catch (Exception ex)
+            catch (Exception ex) when (!(ex is ThreadAbortException))
             {
                 // Sem despachante não há a quem entregar a exceção não tratada: ela é relatada no console.
+                // (A interrupção das threads quando o processo termina não é uma exceção da aplicação.)
                 Console.Error.WriteLine("Exceção não tratada: " + ex.Message);
             }
         }

@@ -27,5 +27,7 @@ namespace SiComponentes
         CancelarNFe = 18,
         CartaCorrecaoNFe = 19,
         AutorizarNFe = 20,
+        CarregarNFePilha = 21,
+        AutorizaNFePilha = 22,
     }
 }

@@ -2,15 +2,12 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using ZenviRix.Services;
 using System.ServiceModel.DomainServices.Client;
 using FentaNia.Dicionarios;
-using ZenviRix.Generico;
-using System.Windows.Resources;
 using FentaNia;
 using System.ComponentModel;
 
@@ -147,7 +144,7 @@ namespace FenmeLix.AguaCliente
             }
 
 
-            Pessoa pessoa = buscaPessoaAutoCompleteControl1.Current;
+            DraleRio.Models.Pessoa pessoa = buscaPessoaAutoCompleteControl1.Current;
             // A second check, made only after the required fields are present, since it reads the
             // model of the chosen operation type.
             string msg2 = FentaNia.Helpers.Util.ValidaPessoaNFe(pessoa, buscaNaturezaOperacaoNFeAutoComplete1.Current.modelo);
@@ -278,7 +275,7 @@ namespace FenmeLix.AguaCliente
         {
             OKButton.IsEnabled = true;
             busyIndicator1.IsBusy = false;
-            if (detalhesAvisoControl1.TrataErros(lo))
+            if (detalhesAvisoControl1.TrataErros(lo, null))
             {
                 // Only the first returned invoice is opened in a new tab; the dialog then closes
                 // with a positive result. If no entity comes back, the dialog stays open with the

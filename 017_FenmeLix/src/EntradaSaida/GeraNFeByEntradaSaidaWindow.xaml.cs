@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Linq;
@@ -25,7 +24,7 @@ namespace FenmeLix.EntradaSaida
 {
     public partial class GeraNFeByEntradaSaidaWindow : ChildWindow
     {
-        private EntradaSaida entradaSaidaCurrent;
+        private DraleRio.Models.EntradaSaida entradaSaidaCurrent;
         private int idEntradaSaida;
         private int idCliente;
         private ParametrosGerais parametrosCurrent;
@@ -34,7 +33,7 @@ namespace FenmeLix.EntradaSaida
 
         public FormaPagamento fPag { get; set; }
 
-        public EntradaSaida EntradaSaidaCurrent
+        public DraleRio.Models.EntradaSaida EntradaSaidaCurrent
         {
             get { return entradaSaidaCurrent; }
             set {
@@ -160,7 +159,7 @@ namespace FenmeLix.EntradaSaida
         {
             busyIndicator1.IsBusy = false;
 
-            if (detalhesAvisoControl1.TrataErros(lo))
+            if (detalhesAvisoControl1.TrataErros(lo, null))
             {
                 foreach (NFE nfe000 in lo.Entities)
                 {

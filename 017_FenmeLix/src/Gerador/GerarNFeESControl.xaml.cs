@@ -4,7 +4,6 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
@@ -12,7 +11,7 @@ using ZenviRix.Services;
 using FentaNia;
 using FentaNia.Abas;
 using FentaNia.Dicionarios;
-using SiUtil.Enumerators;
+using FentaNia.Enumerators;
 using SiUtilVisual;
 
 namespace FenmeLix.Gerador

@@ -15,13 +15,10 @@ using System.Linq;
 using System.Windows.Browser;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.ComponentModel.DataAnnotations;
 using SiComponentes;
 using GartaLix.Helpers;
-using SiUtilVisual.Services.RIAServices;
 using System.ServiceModel.DomainServices.Client;
 
 namespace FenmeLix.ImpressaoNFe
@@ -349,7 +346,7 @@ namespace FenmeLix.ImpressaoNFe
 
                             cab.obs1 += "Cupom Fiscal - " + ref1 + "\n";
                         }
-                        else if (itemNFRef.ItemElementName == ItemChoiceType1.RefNF)
+                        else if (itemNFRef.ItemElementName == ItemChoiceType1.refNF)
                         {
                             TNFeInfNFeIdeNFrefRefNF itemNf = (itemNFRef.Item as TNFeInfNFeIdeNFrefRefNF);
                             string ref1 = "";
@@ -379,7 +376,7 @@ namespace FenmeLix.ImpressaoNFe
 
                             cab.obs1 += "NF referênciada - " + ref1 + "\n";
                         }
-                        else if (itemNFRef.ItemElementName == ItemChoiceType1.RefNFP)
+                        else if (itemNFRef.ItemElementName == ItemChoiceType1.refNFP)
                         {
 
                             TNFeInfNFeIdeNFrefRefNFP itemRef = (itemNFRef.Item as TNFeInfNFeIdeNFrefRefNFP);

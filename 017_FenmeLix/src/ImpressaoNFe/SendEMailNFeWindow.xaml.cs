@@ -7,12 +7,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Collections.ObjectModel;
 using System.ServiceModel.DomainServices.Client;
-using System.Windows.Controls.Primitives;
 using FentaNia.Dicionarios;
 
 namespace FenmeLix.ImpressaoNFe

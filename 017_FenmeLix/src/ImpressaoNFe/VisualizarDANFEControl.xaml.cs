@@ -9,7 +9,6 @@ using System.Net.NetworkInformation;
 using DraleRio.Models;
 using FentaNia.MyModels;
 using FentaNia.Dicionarios;
-using SiUtil.ValueObjects;
 using FentaNia.Helpers;
 using System.IO;
 using FentaNia;

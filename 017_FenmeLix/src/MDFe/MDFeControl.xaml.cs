@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using FentaNia;
 using System.Windows.Printing;
@@ -152,7 +150,7 @@ namespace FenmeLix.MDFe
                         var v = nfeClone.VolumesNFE.FirstOrDefault();
                         if (v != null && v.pesoBruto > 0)
                         {
-                            txtPeso.Text = v.pesoBruto.ToString("f4");
+                            txtPeso.Text = v.pesoBruto.Value.ToString("f4");
                         }
                         else
                         {

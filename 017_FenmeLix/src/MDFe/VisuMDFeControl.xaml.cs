@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using FentaNia.Helpers;
 using System.IO;
@@ -13,7 +11,6 @@ using System.Runtime.InteropServices.Automation;
 using ZenviRix.Services;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
-using SiUtil.Validadores;
 using System.ServiceModel.DomainServices.Client;
 using SiUtilVisual;
 using FentaNia.Helpers.MDFe;
@@ -133,7 +130,7 @@ namespace FenmeLix.MDFe
                     if (ct.idPessoaDestinatario != null)
                     {
                         PessoasCadastradas pessoasCadastradas = new PessoasCadastradas();
-                        Pessoa p = pessoasCadastradas.BuscaPessoaByIdLocal(ct.idPessoaDestinatario);
+                        DraleRio.Models.Pessoa p = pessoasCadastradas.BuscaPessoaByIdLocal(ct.idPessoaDestinatario);
                         if (p != null)
                             nome = p.nome.Replace("\\", "").Replace("/", "").Replace("*", "").Replace("#", "").Replace("*", "");
                         else

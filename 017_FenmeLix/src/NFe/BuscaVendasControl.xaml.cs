@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -31,7 +29,7 @@ namespace FenmeLix.NFe
         private FentaNia.Dicionarios.FormasPagamentoCadastradas tipoPagNFe;
 
         private List<ItensCupomFiscal> listaItens = new List<ItensCupomFiscal>();
-        private ObservableCollection<Pessoa> lista = new ObservableCollection<Pessoa>();
+        private ObservableCollection<DraleRio.Models.Pessoa> lista = new ObservableCollection<DraleRio.Models.Pessoa>();
 
         private bool carregou = false;
         private FentaNia.Dicionarios.ProdutosCadastrados prodCad = new FentaNia.Dicionarios.ProdutosCadastrados(false);
@@ -193,7 +191,7 @@ namespace FenmeLix.NFe
                     {
                         if (item.idClientes != null)
                         {
-                            Pessoa pes = lista.FirstOrDefault(it => it.idPessoa == item.idClientes);
+                            DraleRio.Models.Pessoa pes = lista.FirstOrDefault(it => it.idPessoa == item.idClientes);
                             if (pes == null)
                             {
                                 this.lista.Add(item.Pessoa);
@@ -703,7 +701,7 @@ namespace FenmeLix.NFe
         {
             if (this.listBox.SelectedItem == null) return;
 
-            Pessoa pes = this.listBox.SelectedItem as Pessoa;
+            DraleRio.Models.Pessoa pes = this.listBox.SelectedItem as DraleRio.Models.Pessoa;
 
             this.txtCli.Text = pes.nome;
             this.cupomFiscalVendaDomainDataSource.QueryParameters[2].Value = pes.idPessoa;

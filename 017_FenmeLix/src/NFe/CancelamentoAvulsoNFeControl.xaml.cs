@@ -4,7 +4,6 @@ namespace FenmeLix.NFe
     using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Ink;
     using System.Windows.Media.Animation;
     using DraleRio.Models;
     using FentaNia.Dicionarios;

@@ -5,7 +5,6 @@ namespace FenmeLix.NFe
     using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Ink;
     using System.Windows.Input;
     using System.Windows.Media.Animation;
     using FentaNia.Helpers;

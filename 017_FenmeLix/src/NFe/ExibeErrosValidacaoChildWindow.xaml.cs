@@ -2,7 +2,6 @@ namespace FenmeLix.NFe
 {
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Ink;
     using System.Windows.Input;
     using System.Windows.Media.Animation;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SiAutenticacao.Lib;
 using System.Windows;
 using System.Windows.Controls;
 using DraleRio.Models;
@@ -9,7 +8,6 @@ using DraleRio.MyModels;
 using ZenviRix.Services;
 using System.ServiceModel.DomainServices.Client;
 using SiComponentes.Controls.Email;
-using SiUtil.PaginaWindow;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
 using FentaNia.Abas;
@@ -102,7 +100,7 @@ namespace FenmeLix.NFe
                     return;
                 }
 
-                var iNFE = NFeUtil.ObterInstanciaNFE();
+                dynamic iNFE = NFeUtil.ObterInstanciaNFE();
                 diretorio = iNFE.SelecionaDiretorio();
 
                 if (!Directory.Exists(this.diretorio))

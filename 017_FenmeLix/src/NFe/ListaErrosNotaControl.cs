@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Windows;
-using System.Windows.Documents;
 
 namespace FenmeLix.NFe
 {

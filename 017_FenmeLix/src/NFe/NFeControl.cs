@@ -5,8 +5,6 @@ using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using SiComponentes;
@@ -409,7 +407,7 @@ namespace FenmeLix.NFe
                 }
                 else
                 {
-                    erros = NFeAcoes.ValidarItemNFe(itemProdNFeControl1.ItemCurrent);
+                    erros = NFeAcoes.ValidarItemNFe(itemProdNFeControl1.ItemCurrent, false);
                 }
                 if (!String.IsNullOrEmpty(erros))
                 {

@@ -42,9 +42,9 @@ namespace FenmeLix.NFe
                         // codes 102, 103, 300, 400 and 500, and regime "3" keeps the codes from 00
                         // to 90. Any other regime value leaves the combo with an empty list.
                         var icms2 = icms_.Where(x => 
-                            (_itemCurrent.codigoRegimeTributarioProd == "1" 
-                                && (x.Id == "102" || x.Id == "103" || x.Id == "300" || x.Id == "400" || x.Id == "500" || x.Id == "400"))
-                            || ((_itemCurrent.codigoRegimeTributarioProd == "3") && (x.Id == "00" || x.Id == "20" || x.Id == "30" || x.Id == "40" || x.Id == "41" || x.Id == "50" || x.Id == "51" || x.Id == "60" || x.Id == "70" || x.Id == "90"))
+                            (_itemCurrent.codigoRegimeTributarioProd == 1 
+                                && (x.IdInfo == "102" || x.IdInfo == "103" || x.IdInfo == "300" || x.IdInfo == "400" || x.IdInfo == "500" || x.IdInfo == "400"))
+                            || ((_itemCurrent.codigoRegimeTributarioProd == 3) && (x.IdInfo == "00" || x.IdInfo == "20" || x.IdInfo == "30" || x.IdInfo == "40" || x.IdInfo == "41" || x.IdInfo == "50" || x.IdInfo == "51" || x.IdInfo == "60" || x.IdInfo == "70" || x.IdInfo == "90"))
                             ).ToList();
                         _userControlNFE.itemProdNFeControl1.iCMSNFeControl1.comboBoxSituacaoICMS.ItemsSource = icms2;
 

@@ -5,26 +5,18 @@ using System.Linq;
 using System.Collections.ObjectModel;
 using DraleRio.Models;
 using System.Windows;
-using AcessoDados.GramaticaSQL;
 using AcessoDados;
 using FentaNia.Helpers;
 using FentaNia.Dicionarios;
-using SiUtilVisual.Impressao;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
 
 using ZenviRix.Services;
-using DraleRio.Models.Linq;
 using SiComponentes.Controls;
 using SiComponentes.Controls.NFe;
 using SiComponentes;
-using System.Windows.Resources;
 using System.Resources;
 using System.IO.IsolatedStorage;
-using FenmeLix.NCM;
-using AcessoDados.Autenticacao;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
-using FenmeLix.NFe.Sintegra;
 using MeldaVik;
 using System.Xml.Linq;
 using System.Windows.Browser;
@@ -662,7 +654,7 @@ namespace FenmeLix.NFe
                 // ExportarNFe takes a list, so the single invoice is wrapped in one.
                 List<NFE> ination = new List<NFE>();
                 ination.Add(NfeCurrent);
-                FenmeLix.NFe.NFeAcoes.ExportarNFe(ination, "", false, false);
+                FenmeLix.NFeAcoes.ExportarNFe(ination, "", false, false);
 
             }
         }
@@ -673,7 +665,7 @@ namespace FenmeLix.NFe
             // _certificado.
             SelecionaCertificadoDigital();
 
-            _userControlNFE.mensagemControl1.Iniciar(TipoMensagem.AutorizarNewTask);
+            _userControlNFE.mensagemControl1.Iniciar(TipoMensagem.AutorizaNFePilha);
 
         }
 

@@ -3,18 +3,11 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using AcessoDados;
 using SiComponentes;
-using SiComponentes.Interfaces;
 using FentaNia;
 using FentaNia.Helpers;
-using SiUtil.Factory;
-using SiUtil.Factory.Interfaces;
-using SiUtil.Pattern.Interfaces;
-using SiUtil.Pattern.Mediator;
 using MeldaVik;
-using MeldaVik.Interfaces;
 
 namespace FenmeLix.NFe
 {

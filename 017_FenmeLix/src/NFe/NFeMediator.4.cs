@@ -1,15 +1,10 @@
 using System;
 using System.Windows;
-using SiComponentes.LibraryModels;
 using System.ComponentModel;
 using DraleRio;
 using DraleRio.Models;
-using DraleRio.Class;
 using System.Windows.Controls;
-using SiComponentes.Funcs;
-using SiComponentes.Controls.Telefone;
 using System.ServiceModel.DomainServices.Client;
-using FenmeLix.NFe.LibraryModels;
 
 namespace FenmeLix.NFe
 {
@@ -194,7 +189,7 @@ namespace FenmeLix.NFe
                     // Under the normal regime the product is forced to the plain Simples regime
                     // option. The situation becomes "10" when an ST margin exists and "00"
                     // otherwise. The stored situation code is ignored.
-                    if (NfeCurrent.codigoRegimeTributario.HasValue && NfeCurrent.codigoRegimeTributario.Value == (int)NFE.CodigoRegimeTrib.REGIME_NORMAL)
+                    if (NfeCurrent.codigoRegimeTributario.HasValue && NfeCurrent.codigoRegimeTributario.Value == (int)CodigoRegimeTrib.REGIME_NORMAL)
                     {
                         c.iCMSNFeControl1.comboBoxRegimeProd.SelectedValue = (int)TipoRegimeTributario.SimplesNacionalPlano;
 

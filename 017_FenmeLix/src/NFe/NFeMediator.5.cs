@@ -323,8 +323,8 @@ namespace FenmeLix.NFe {
         }
 
         internal void InicializacaoNfe() {
-            // Starts the message panel in NFe mode.
-            _userControlNFE.mensagemControl1.Iniciar(TipoMensagem.NFe);
+            // Starts the message panel on the loading steps (CarregarNFePilha).
+            _userControlNFE.mensagemControl1.Iniciar(TipoMensagem.CarregarNFePilha);
         }
     }
 }

@@ -4,7 +4,6 @@ using DraleRio.Models;
 using ZenviRix.Services;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
-using SiUtil.Model;
 using SiUtilVisual;
 using System;
 using System.Collections.ObjectModel;
@@ -29,7 +28,7 @@ namespace FenmeLix.NFe
 
                 // A cached state list with any municipality code shorter than seven characters
                 // counts as stale and forces a full reload from the server.
-                if (lstUF.Any(p => p.codigoMunicipio.Length < 7))
+                if (lstUF.Any(p => p.codigo.Length < 7))
                 {
                     atualizar = true;
                 }
@@ -365,7 +364,7 @@ namespace FenmeLix.NFe
             if (NfeCurrent == null)
                 return;
 
-            Pessoa pessoa = _userControlNFE.buscaPessoaAutoCompleteControl1.Current;
+            DraleRio.Models.Pessoa pessoa = _userControlNFE.buscaPessoaAutoCompleteControl1.Current;
             if (pessoa != null)
             {
                 NfeCurrent.idPessoaEmitente = pessoa.idPessoa;
@@ -464,7 +463,7 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void SelecionaDestinatario()
         {
-            Pessoa pessoa = _userControlNFE.buscaPessoaAutoCompleteControl2.Current;
+            DraleRio.Models.Pessoa pessoa = _userControlNFE.buscaPessoaAutoCompleteControl2.Current;
             if (pessoa != null)
             {
                 NfeCurrent.idPessoaDestinatario = pessoa.idPessoa;
@@ -499,7 +498,7 @@ namespace FenmeLix.NFe
             // on the same object that is about to be edited.
             _userControlNFE.transportadoraNFeConrol.NfeCurrent = NfeCurrent;
 
-            Pessoa pessoa = _userControlNFE.buscaPessoaAutoCompleteControl3.Current;
+            DraleRio.Models.Pessoa pessoa = _userControlNFE.buscaPessoaAutoCompleteControl3.Current;
             if (pessoa != null)
             {
                 NfeCurrent.idPessoaTransportadora = pessoa.idPessoa;

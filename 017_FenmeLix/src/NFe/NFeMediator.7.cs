@@ -5,7 +5,6 @@ using DraleRio.MyModels;
 using DraleRio.Models;
 using System.ComponentModel;
 using System.Xml.Linq;
-using DraleRio.MyComponents;
 
 namespace FenmeLix.NFe
 {

@@ -45,6 +45,24 @@ namespace FenmeLix.NFe {
         private ZenviRix.Services.DadosContext _contexto;
 
 
+        /// <summary>
+        /// Como a tela abre a nota: Nova cria uma em branco; Modificar, localizarSempre, NfeCompra, NFeECF e CCe
+        /// carregam a nota pedida para editar ou ver; Cancelar, CartaCorrecao e Autorizar carregam e já iniciam
+        /// a ação (EntidadesCarregadasNFe).
+        /// </summary>
+        public enum ModoNFe
+        {
+            Nova,
+            Modificar,
+            Cancelar,
+            CartaCorrecao,
+            Autorizar,
+            CCe,
+            localizarSempre,
+            NfeCompra,
+            NFeECF
+        }
+
         private ModoNFe modo;
 
         public ModoNFe Modo {

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using ZenviRix.UserControls.ChildWindows.SiCCEmpresa;
 using System.ServiceModel.DomainServices.Client;
 using FentaNia.Helpers;
 

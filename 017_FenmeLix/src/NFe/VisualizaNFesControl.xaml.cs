@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Collections.ObjectModel;
 using System.ServiceModel.DomainServices.Client;
-using System.Windows.Controls.Primitives;
-using System.Windows.Controls.Data;
 using System.ComponentModel;
 
 using DraleRio.Models;
@@ -50,7 +46,7 @@ namespace FenmeLix.NFe
         {
             InitializeComponent();
 
-            chkSemXML.IsChecked = Dicionarios.DicionariosCurrent.GetComXMLNota();
+            chkSemXML.IsChecked = FentaNia.Dicionarios.DicionariosCurrent.GetComXMLNota();
             
             textBlockParcial.Visibility = Visibility.Collapsed;
 
@@ -64,7 +60,7 @@ namespace FenmeLix.NFe
 
             // The same size is used for the server load size, the view's page size and the pager
             // so each load fills exactly one page.
-            nFEDomainDataSource1.PageSize = nFEDomainDataSource1.LoadSize = dataPager1.PageSize = Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
+            nFEDomainDataSource1.PageSize = nFEDomainDataSource1.LoadSize = dataPager1.PageSize = FentaNia.Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
             textBoxTamPagina.Text = dataPager1.PageSize.ToString();
 
             hyperlinkButtonCartaCorrecao.Visibility = Visibility.Collapsed;
@@ -77,7 +73,7 @@ namespace FenmeLix.NFe
 
             stackMenuSimples.Visibility = Visibility.Collapsed;
 
-            var usu = Dicionarios.DicionariosCurrent.GetUsuarioCurrent();
+            var usu = FentaNia.Dicionarios.DicionariosCurrent.GetUsuarioCurrent();
             // The restricted menu applies only to users without the "administrador" role, compared
             // case-insensitively, and only when doPDV is set.
             if (usu.Roles == null || usu.Roles.Count(it => it.ToLower() == "administrador") == 0)
@@ -86,7 +82,7 @@ namespace FenmeLix.NFe
                 // branch runs only if the field is already true at this point.
                 if (doPDV)
                 {
-                    Empresas emp = Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+                    Empresas emp = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
                     if (emp != null)
                     { 
                         // In this mode the person filter is set to the current company's id.
@@ -293,9 +289,9 @@ namespace FenmeLix.NFe
                 // "temItens" or "semItens" notification.
                 if (dicCarregados.Count >= 1)
                 {
-                    comboBoxStatusNota.ItemsSource = Dicionarios.DicionariosMem.GetStatusNFE();
-                    comboBoxFormaEmissao.ItemsSource = Dicionarios.DicionariosMem.GetFormaEmissaoNFE();
-                    comboBoxTipoDocmento.ItemsSource = Dicionarios.DicionariosMem.GetTipoDocumentoNFE();
+                    comboBoxStatusNota.ItemsSource = FentaNia.Dicionarios.DicionariosMem.GetStatusNFE();
+                    comboBoxFormaEmissao.ItemsSource = FentaNia.Dicionarios.DicionariosMem.GetFormaEmissaoNFE();
+                    comboBoxTipoDocmento.ItemsSource = FentaNia.Dicionarios.DicionariosMem.GetTipoDocumentoNFE();
                     comboBoxUF.ItemsSource = ufDic.ListaTodosUF;
 
                     if (buscaInicial)
@@ -383,7 +379,7 @@ namespace FenmeLix.NFe
             {
                 // The "Com XML" choice is kept as the user's default for the next time the screen
                 // opens.
-                Dicionarios.DicionariosCurrent.SetComXMLNota(chkSemXML.IsChecked.Value);
+                FentaNia.Dicionarios.DicionariosCurrent.SetComXMLNota(chkSemXML.IsChecked.Value);
 
                 nFEDomainDataSource1.Load();
 
@@ -547,7 +543,7 @@ namespace FenmeLix.NFe
                 if (MessageBox.Show("Duplicar nota agora ?", "Confirmação", MessageBoxButton.OKCancel) == System.Windows.MessageBoxResult.Cancel)
                     return;
 
-                var nf = Dicionarios.Dicionarios.DuplicarNFe(nota as NFE);
+                var nf = FentaNia.Dicionarios.Dicionarios.DuplicarNFe(nota as NFE);
 
 
                 NFeControl nfeControl1 = new NFeControl(nf, NFeMediator.ModoNFe.Modificar);
@@ -1388,7 +1384,7 @@ namespace FenmeLix.NFe
                 return;
             }
 
-            Empresas emp = Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+            Empresas emp = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
             if (emp == null)
             {
                 MessageBox.Show("EMPRESA DE TRABALHO NÃO LOCALIZADA");
@@ -1759,7 +1755,7 @@ namespace FenmeLix.NFe
 
         private void hyperlinkButtonTeste_Click(object sender, RoutedEventArgs e)
         {
-            var emp = Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+            var emp = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
 
             List<NFE> lista = new List<NFE>();
 
@@ -1822,13 +1818,13 @@ namespace FenmeLix.NFe
             // and type ids show as text.
             if (comboBoxStatusNota.ItemsSource == null)
             {
-                comboBoxStatusNota.ItemsSource = Dicionarios.DicionariosMem.GetStatusNFE();
+                comboBoxStatusNota.ItemsSource = FentaNia.Dicionarios.DicionariosMem.GetStatusNFE();
             }
 
             ComboBox comboBoxTipoDoc = nFEDataGrid.Columns[6].GetCellContent(e.Row) as ComboBox;
             if (comboBoxTipoDoc.ItemsSource == null)
             {
-                comboBoxTipoDoc.ItemsSource = Dicionarios.DicionariosMem.GetTipoDocumentoNFE();
+                comboBoxTipoDoc.ItemsSource = FentaNia.Dicionarios.DicionariosMem.GetTipoDocumentoNFE();
             }
         }
 

@@ -1,11 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
-using DraleRio.Business;
-using DraleRio.Core;
 using DraleRio.Models;
 using SiComponentes;
 using FentaNia.Helpers;

@@ -1,13 +1,10 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
-using Autenticacao.Usuarios;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using DraleRio.MyModels;
 using System.ServiceModel.DomainServices.Client;
-using System.Windows.Controls.Primitives;
 using FentaNia.Dicionarios;
 using ZenviRix.Services;
 using FentaNia.Abas;

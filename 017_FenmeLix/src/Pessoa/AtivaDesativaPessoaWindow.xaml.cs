@@ -1,10 +1,8 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
-using Autenticacao.Usuarios;
 
 namespace FenmeLix.Pessoa
 {

@@ -4,18 +4,15 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
-using ZenviRix.Services;
 using SiComponentes.Controls.ContaPessoa;
 using SiComponentes.Controls.Integracao;
+using ZenviRix.Services;
 using System.ComponentModel.DataAnnotations;
 using System.ServiceModel.DomainServices.Client;
-using SiUtil.Notificacao;
 using DraleRio.MyModels;
 using FentaNia.Dicionarios;
 namespace FenmeLix.Pessoa
@@ -422,13 +419,13 @@ namespace FenmeLix.Pessoa
                 return;
 
             if (comboTipoPessoa.SelectedIndex == 0)
-                buscaPessoaAutoCompleteControl1.TipoBuscaEntidade = SiComponentes.Controls.Pessoa.TipoEntidade.Pessoa;
+                buscaPessoaAutoCompleteControl1.TipoBuscaEntidade = SiComponentes.Controls.Pessoa.TipoEntidade.CLIENTES;
             else if (comboTipoPessoa.SelectedIndex == 1)
-                buscaPessoaAutoCompleteControl1.TipoBuscaEntidade = SiComponentes.Controls.Pessoa.TipoEntidade.Funcionario;
+                buscaPessoaAutoCompleteControl1.TipoBuscaEntidade = SiComponentes.Controls.Pessoa.TipoEntidade.FUNCIONARIOS;
             else if (comboTipoPessoa.SelectedIndex == 2)
-                buscaPessoaAutoCompleteControl1.TipoBuscaEntidade = SiComponentes.Controls.Pessoa.TipoEntidade.Ambos;
+                buscaPessoaAutoCompleteControl1.TipoBuscaEntidade = SiComponentes.Controls.Pessoa.TipoEntidade.TODOS;
             else
-                buscaPessoaAutoCompleteControl1.TipoBuscaEntidade = SiComponentes.Controls.Pessoa.TipoEntidade.Pessoa;
+                buscaPessoaAutoCompleteControl1.TipoBuscaEntidade = SiComponentes.Controls.Pessoa.TipoEntidade.CLIENTES;
         }
 
         private void hlImprimirMovimentosNaoFiscal_Click(object sender, RoutedEventArgs e)

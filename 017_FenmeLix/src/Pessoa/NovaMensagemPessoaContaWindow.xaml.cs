@@ -3,7 +3,6 @@ namespace FenmeLix.Pessoa
     using System;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Ink;
     using System.Windows.Input;
     using System.Windows.Media;
     using System.Windows.Media.Animation;

@@ -2,12 +2,10 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using DraleRio.Models;
-using SiUtil.Cupons;
 using DraleRio.MyModels;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using ZenviRix.Services;
@@ -15,17 +13,10 @@ using FentaNia.Helpers;
 using FentaNia.Dicionarios;
 using FentaNia.Abas;
 using FenmeLix.NFe;
-using SiUtil.ACBr;
-using DraleRio.ModelsEnderecamento;
 using SiComponentes.Controls.Vendas;
 using System.Linq.Expressions;
 using SiComponentes.Controls.Pessoa;
-using Autenticacao.Telas;
-using Autenticacao.Executaveis;
-using SiUtil.Cache;
 using Autenticacao.Permissao;
-using SiUtil.Relatorios;
-using Autenticacao.Cadastros;
 using FentaNia;
 namespace FenmeLix.PreVenda
 {
@@ -351,7 +342,7 @@ namespace FenmeLix.PreVenda
         {
             OKButton.IsEnabled = true;
             busyIndicator1.IsBusy = false;
-            if (detalhesAvisoControl1.TrataErros(lo) == true)
+            if (detalhesAvisoControl1.TrataErros(lo, null) == true)
             {
                 // Only the first returned invoice opens a tab and closes the dialog; an empty
                 // result leaves the dialog open.

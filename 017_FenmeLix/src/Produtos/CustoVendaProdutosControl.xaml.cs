@@ -1,13 +1,13 @@
 using Autenticacao.Permissao;
 using SiComponentes.Controls.Entrada.Etiquetas;
-using SiComponentes.Controls.Integracao;
 using SiComponentes.Controls.Produtos;
 using DraleRio.Models;
+using SiComponentes.Controls.Integracao;
 using FenmeLix.NFe;
 using ZenviRix.Services;
 using FentaNia.Abas;
 using FentaNia.Dicionarios;
-using SiUtil.Enumerators;
+using FentaNia.Enumerators;
 using FentaNia.Helpers;
 using SiUtilVisual;
 using System;
@@ -155,7 +155,7 @@ namespace FenmeLix.Produtos
                     if (e.Entities.Any(it => (it as DraleRio.Models.Produtos).idSituacoesProduto == 200))
                     {                        
                         // pega todos 
-                        List<Entity> listaProdutosNfe = e.Entities.Where(it => (it as DraleRio.Models.Produtos).idSituacoesProduto == 200).ToList();
+                        List<Entity> listaProdutosNfe = e.Entities.Where(it => (it as DraleRio.Models.Produtos).idSituacoesProduto == 200).Cast<Entity>().ToList();
 
                         foreach (DraleRio.Models.Produtos itemProdNfe in listaProdutosNfe)
                         {

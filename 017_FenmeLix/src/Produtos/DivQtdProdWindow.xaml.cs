@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using SiComponentes.Controls.Produtos;
 using DraleRio.Models;
-using DraleRio.DataBase;
 
 namespace FenmeLix.Produtos
 {

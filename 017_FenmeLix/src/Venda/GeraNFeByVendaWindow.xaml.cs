@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
@@ -258,7 +257,7 @@ namespace FenmeLix.Venda
                 return;
             }
 
-            Pessoa p = buscaPessoaAutoCompleteControl1.Current;
+            DraleRio.Models.Pessoa p = buscaPessoaAutoCompleteControl1.Current;
             var pfavisos = FentaNia.Helpers.Util.ValidaPessoaNFe(p, buscaNaturezaOperacaoNFeAutoComplete1.Current.modelo);
 
             if (!String.IsNullOrEmpty(pfavisos))
@@ -527,7 +526,7 @@ namespace FenmeLix.Venda
                 ger.DocCli = buscaPessoaAutoCompleteControl1.DocClienteAvulso.ToString();
             }
 
-            Pessoa pCliente = null;
+            DraleRio.Models.Pessoa pCliente = null;
 
             if (cupomCurrent.Funcionarios != null && cupomCurrent.Funcionarios.Pessoa != null)
             {

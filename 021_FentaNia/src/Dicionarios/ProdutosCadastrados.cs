@@ -49,6 +49,26 @@ namespace FentaNia.Dicionarios
         /// </summary>
         public ObservableCollection<Produtos> ListaProdutos { get; set; }
 
+        private int? formaBuscaProd;
+
+        /// <summary>
+        /// Onde e como os produtos são procurados (Empresas.buscaProdPdv no PDV, buscaProdAdm fora dele; 4 é o banco
+        /// local SQLite). Sem valor dado, vem da empresa corrente; sem empresa, 0.
+        /// </summary>
+        public int FormaBuscaProd
+        {
+            get
+            {
+                if (formaBuscaProd.HasValue)
+                    return formaBuscaProd.Value;
+                Empresas empresa = DicionariosCurrent.GetEmpresaCurrent();
+                if (empresa == null)
+                    return 0;
+                return Application.Current.Resources.Contains("pdv") ? empresa.buscaProdPdv : empresa.buscaProdAdm;
+            }
+            set { formaBuscaProd = value; }
+        }
+
         public ProdutosCadastrados()
         {
             try

@@ -507,7 +507,7 @@ namespace FentaNia.Helpers
 
         public static void VerificaAlteraCota()
         {
-            using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication())
+            using (IsolatedStorageFile store = FentaNia.Helpers.LojaIsolada.DaAplicacao())
             {
                 // The threshold is 1048576000 bytes (1000 × 1024 × 1024). Below it the user is
                 // asked to grant more quota, since quota can only be raised through a user prompt.

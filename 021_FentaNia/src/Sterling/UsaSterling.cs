@@ -38,7 +38,7 @@ namespace FentaNia.Sterling
         /// </summary>
         public static void ApagarSterling()
         {
-            IsolatedStorageFile fileStorage = IsolatedStorageFile.GetUserStoreForApplication();
+            IsolatedStorageFile fileStorage = FentaNia.Helpers.LojaIsolada.DaAplicacao();
 
             //pega o 1o diretorio
             string[] directories = fileStorage.GetDirectoryNames("Sterling/");

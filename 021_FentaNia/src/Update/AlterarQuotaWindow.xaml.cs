@@ -30,7 +30,7 @@ namespace FentaNia.Update
                 MessageBox.Show("Informe o espaço em MB");
                 return;
             }
-            using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication())
+            using (IsolatedStorageFile store = FentaNia.Helpers.LojaIsolada.DaAplicacao())
             {
                 long bytes = megas * 1024 * 1024;
                 // A quota só pode crescer.

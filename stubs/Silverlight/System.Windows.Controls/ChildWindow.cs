@@ -1,12 +1,20 @@
 // Substituto de System.Windows.Controls.ChildWindow do SDK do Silverlight 5: Show marca a janela como aberta; ela só
 // fecha quando o código chama Close ou define DialogResult, e então dispara Closing (que pode cancelar) e Closed.
+// Abertas lista as janelas abertas (as que o Silverlight mostra sobre o visual raiz).
+using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace System.Windows.Controls
 {
     public class ChildWindow : ContentControl
     {
+        private static readonly List<ChildWindow> abertas = new List<ChildWindow>();
         private bool? resultado;
+
+        public static IList<ChildWindow> Abertas
+        {
+            get { return abertas.AsReadOnly(); }
+        }
 
         public ChildWindow()
         {
@@ -36,6 +44,7 @@ namespace System.Windows.Controls
         public void Show()
         {
             Aberta = true;
+            if (!abertas.Contains(this)) abertas.Add(this);
             DisparaLoaded();
         }
 
@@ -45,6 +54,7 @@ namespace System.Windows.Controls
             if (Closing != null) Closing(this, e);
             if (e.Cancel) return;
             Aberta = false;
+            abertas.Remove(this);
             if (Closed != null) Closed(this, EventArgs.Empty);
         }
     }

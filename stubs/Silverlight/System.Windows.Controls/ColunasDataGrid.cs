@@ -18,6 +18,34 @@ namespace System.Windows.Controls
         public string SortMemberPath { get; set; }
 
         public int DisplayIndex { get; set; }
+
+        public DataGridLength Width { get; set; }
+
+        private readonly System.Collections.Generic.Dictionary<object, FrameworkElement> celulas =
+            new System.Collections.Generic.Dictionary<object, FrameworkElement>();
+
+        /// <summary>
+        /// O elemento da célula desta coluna na linha (ou para o item) dado: o mesmo elemento a cada chamada. A coluna de
+        /// marcar dá um CheckBox; as outras (o modelo não é instanciado) um TextBlock.
+        /// </summary>
+        public FrameworkElement GetCellContent(object dataItemOuLinha)
+        {
+            if (dataItemOuLinha == null) return null;
+            FrameworkElement celula;
+            if (!celulas.TryGetValue(dataItemOuLinha, out celula))
+            {
+                celula = CriaCelula();
+                FrameworkElement linha = dataItemOuLinha as FrameworkElement;
+                celula.DataContext = linha != null ? linha.DataContext : dataItemOuLinha;
+                celulas[dataItemOuLinha] = celula;
+            }
+            return celula;
+        }
+
+        protected virtual FrameworkElement CriaCelula()
+        {
+            return new TextBlock();
+        }
     }
 
     public abstract class DataGridBoundColumn : DataGridColumn
@@ -30,6 +58,10 @@ namespace System.Windows.Controls
 
     public class DataGridCheckBoxColumn : DataGridBoundColumn
     {
+        protected override FrameworkElement CriaCelula()
+        {
+            return new CheckBox();
+        }
     }
 
     public class DataGridTemplateColumn : DataGridColumn

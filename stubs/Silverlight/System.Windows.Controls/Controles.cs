@@ -27,6 +27,12 @@ namespace System.Windows.Controls
 
         public double FontSize { get; set; }
 
+        public FontWeight FontWeight { get; set; }
+
+        public FontStyle FontStyle { get; set; }
+
+        public FontFamily FontFamily { get; set; }
+
         public bool TemFoco { get; private set; }
 
         public event KeyEventHandler KeyDown;
@@ -192,6 +198,14 @@ namespace System.Windows.Controls
         public Brush Foreground { get; set; }
 
         public double FontSize { get; set; }
+
+        public FontWeight FontWeight { get; set; }
+
+        public FontStyle FontStyle { get; set; }
+
+        public FontFamily FontFamily { get; set; }
+
+        public TextAlignment TextAlignment { get; set; }
     }
 
     public class Panel : FrameworkElement
@@ -212,6 +226,27 @@ namespace System.Windows.Controls
 
     public class Grid : Panel
     {
+        public Grid()
+        {
+            ColumnDefinitions = new Collection<ColumnDefinition>();
+            RowDefinitions = new Collection<RowDefinition>();
+        }
+
+        public Collection<ColumnDefinition> ColumnDefinitions { get; private set; }
+
+        public Collection<RowDefinition> RowDefinitions { get; private set; }
+
+        public static void SetColumn(UIElement elemento, int valor) { PosicaoGrade.De(elemento).Coluna = valor; }
+
+        public static int GetColumn(UIElement elemento) { return PosicaoGrade.De(elemento).Coluna; }
+
+        public static void SetRow(UIElement elemento, int valor) { PosicaoGrade.De(elemento).Linha = valor; }
+
+        public static int GetRow(UIElement elemento) { return PosicaoGrade.De(elemento).Linha; }
+
+        public static void SetColumnSpan(UIElement elemento, int valor) { PosicaoGrade.De(elemento).Colunas = valor; }
+
+        public static void SetRowSpan(UIElement elemento, int valor) { PosicaoGrade.De(elemento).Linhas = valor; }
     }
 
     public class StackPanel : Panel
@@ -241,11 +276,29 @@ namespace System.Windows.Controls
 
     public class ScrollViewer : ContentControl
     {
+        /// <summary>Posição vertical da rolagem; ScrollToTop volta ao início.</summary>
+        public double VerticalOffset { get; private set; }
+
+        public void ScrollToTop()
+        {
+            VerticalOffset = 0;
+        }
     }
 
     public class DatePicker : Control
     {
         public DateTime? SelectedDate { get; set; }
+
+        /// <summary>A data escolhida como texto (dd/MM/yyyy); um texto que não é data limpa a escolha.</summary>
+        public string Text
+        {
+            get { return SelectedDate.HasValue ? SelectedDate.Value.ToString("dd/MM/yyyy") : ""; }
+            set
+            {
+                DateTime data;
+                SelectedDate = DateTime.TryParse(value, out data) ? data : (DateTime?)null;
+            }
+        }
     }
 
     public class TimePicker : Control

@@ -17,6 +17,27 @@ namespace System.Windows.Controls
         public object Value { get; set; }
     }
 
+    /// <summary>
+    /// Os parâmetros da consulta. As telas os declaram no XAML (que o passo XAML não monta) e os
+    /// leem pela posição; uma posição ainda não declarada passa a existir, sem nome, ao ser lida.
+    /// </summary>
+    public class ParameterCollection : Collection<Parameter>
+    {
+        public new Parameter this[int index]
+        {
+            get
+            {
+                while (Count <= index) Add(new Parameter());
+                return base[index];
+            }
+            set
+            {
+                while (Count <= index) Add(new Parameter());
+                base[index] = value;
+            }
+        }
+    }
+
     public class LoadedDataEventArgs : EventArgs
     {
         public LoadedDataEventArgs(IEnumerable<object> entities, Exception error, bool cancelled)
@@ -88,6 +109,9 @@ namespace System.Windows.Controls
 
         public int Count { get { return itens.Count; } }
 
+        /// <summary>O item na posição dada da vista.</summary>
+        public object this[int index] { get { return itens[index]; } }
+
         public int TotalItemCount { get { return itens.Count; } }
 
         public bool CanAdd { get { return fonte.DomainContext != null; } }
@@ -148,7 +172,7 @@ namespace System.Windows.Controls
 
         public DomainDataSource()
         {
-            QueryParameters = new Collection<Parameter>();
+            QueryParameters = new ParameterCollection();
             DataView = new DomainDataSourceView(this, dados);
         }
 
@@ -167,11 +191,19 @@ namespace System.Windows.Controls
 
         public string QueryName { get; set; }
 
-        public Collection<Parameter> QueryParameters { get; private set; }
+        public ParameterCollection QueryParameters { get; private set; }
 
         public bool AutoLoad { get; set; }
 
         public int LoadSize { get; set; }
+
+        /// <summary>Intervalo de recarga automática (zero = sem recarga); sem relógio aqui, só é guardado.</summary>
+        public TimeSpan RefreshInterval { get; set; }
+
+        /// <summary>As cargas terminam dentro de Load; não há carga pendente a cancelar.</summary>
+        public void CancelLoad()
+        {
+        }
 
         public int PageSize { get; set; }
 

@@ -190,7 +190,28 @@ namespace System.Windows.Controls
 
         public bool IsReadOnly { get; set; }
 
+        public DataGridSelectionMode SelectionMode { get; set; }
+
         public event SelectionChangedEventHandler SelectionChanged;
+
+        public event EventHandler<DataGridRowEventArgs> LoadingRow;
+
+        public event EventHandler<DataGridRowEventArgs> UnloadingRow;
+
+        public event EventHandler<DataGridCellEditEndedEventArgs> CellEditEnded;
+
+        public event EventHandler<DataGridRowEditEndedEventArgs> RowEditEnded;
+
+        /// <summary>Dispara LoadingRow para cada item de ItemsSource, como a grade faz ao montar as linhas.</summary>
+        public void DisparaLoadingRow()
+        {
+            if (LoadingRow == null || ItemsSource == null) return;
+            int i = 0;
+            foreach (object item in ItemsSource)
+            {
+                LoadingRow(this, new DataGridRowEventArgs(new DataGridRow(item, i++)));
+            }
+        }
     }
 
     public class DataPager : Control

@@ -15,6 +15,27 @@ namespace System.Windows.Media
         {
             return new Color { A = a, R = r, G = g, B = b };
         }
+
+        // Como no Silverlight: duas cores são iguais quando os quatro canais são.
+        public static bool operator ==(Color a, Color b)
+        {
+            return a.A == b.A && a.R == b.R && a.G == b.G && a.B == b.B;
+        }
+
+        public static bool operator !=(Color a, Color b)
+        {
+            return !(a == b);
+        }
+
+        public override bool Equals(object o)
+        {
+            return o is Color && this == (Color)o;
+        }
+
+        public override int GetHashCode()
+        {
+            return (A << 24) | (R << 16) | (G << 8) | B;
+        }
     }
 
     public static class Colors

@@ -80,9 +80,12 @@ namespace System.Windows
         public SilverlightHost()
         {
             Source = new Uri(AppDomain.CurrentDomain.BaseDirectory);
+            Content = new System.Windows.Interop.Content();
         }
 
         public Uri Source { get; set; }
+
+        public System.Windows.Interop.Content Content { get; private set; }
     }
 
     /// <summary>Janela da aplicação fora do navegador: guarda conteúdo e estado; Show só a marca como visível.</summary>
@@ -101,9 +104,20 @@ namespace System.Windows
 
         public string Title { get; set; }
 
+        public double Width { get; set; }
+
+        public double Height { get; set; }
+
+        public double Top { get; set; }
+
+        public double Left { get; set; }
+
         public FrameworkElement Content { get; set; }
 
         public WindowState WindowState { get; set; }
+
+        /// <summary>Antes de fechar; quem cancela mantém a janela aberta.</summary>
+        public event EventHandler<System.ComponentModel.ClosingEventArgs> Closing;
 
         public void Show()
         {
@@ -112,6 +126,9 @@ namespace System.Windows
 
         public void Close()
         {
+            var e = new System.ComponentModel.ClosingEventArgs(true);
+            if (Closing != null) Closing(this, e);
+            if (e.Cancel) return;
             Fechada = true;
             Visivel = false;
         }
@@ -156,6 +173,15 @@ namespace System.Windows
         public event EventHandler Exit;
 
         public event EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException;
+
+        public event CheckAndDownloadUpdateCompletedEventHandler CheckAndDownloadUpdateCompleted;
+
+        /// <summary>Sem servidor de atualizações: a verificação termina logo, sem versão nova.</summary>
+        public void CheckAndDownloadUpdateAsync()
+        {
+            if (CheckAndDownloadUpdateCompleted != null)
+                CheckAndDownloadUpdateCompleted(this, new CheckAndDownloadUpdateCompletedEventArgs(false, null));
+        }
 
         /// <summary>O hospedeiro chama ao iniciar a aplicação.</summary>
         public void DisparaStartup(StartupEventArgs e)

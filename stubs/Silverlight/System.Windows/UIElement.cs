@@ -86,7 +86,8 @@ namespace System.Windows
 
         public VerticalAlignment VerticalAlignment { get; set; }
 
-        public ResourceDictionary Resources { get; set; }
+        // Como no Silverlight, nunca nulo (vazio: o passo XAML não monta recursos).
+        public ResourceDictionary Resources { get; set; } = new ResourceDictionary();
 
         public event RoutedEventHandler Loaded;
 

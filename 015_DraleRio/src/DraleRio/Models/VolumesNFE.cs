@@ -15,6 +15,7 @@ namespace DraleRio.Models {
     {
         private int _idNFE;
         private int _idVolumesNFE;
+        private string _especie;
         private string _lacres;
         private string _marca;
         private EntityRef<NFE> _nFE;
@@ -55,6 +56,21 @@ namespace DraleRio.Models {
                     this.ValidateProperty("idVolumesNFE", value);
                     this._idVolumesNFE = value;
                     this.RaisePropertyChanged("idVolumesNFE");
+                }
+            }
+        }
+        
+        [DataMember()]
+        public string especie {
+            get {
+                return this._especie;
+            }
+            set {
+                if ((this._especie != value)) {
+                    this.RaiseDataMemberChanging("especie");
+                    this.ValidateProperty("especie", value);
+                    this._especie = value;
+                    this.RaiseDataMemberChanged("especie");
                 }
             }
         }

@@ -151,7 +151,9 @@ namespace ZenviRix.Services
                 this.CreateEntitySet<DraleRio.Models.OrigemICMS>(EntitySetOperations.None);
                 this.CreateEntitySet<DraleRio.Models.PagamentoExcursao>(EntitySetOperations.None);
                 this.CreateEntitySet<DraleRio.Models.PagamentoOrdemServico>(EntitySetOperations.All);
+                this.CreateEntitySet<DraleRio.Models.PagamentoOrdemServicoGenerica>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.PagamentosCupomFiscal>(EntitySetOperations.All);
+                this.CreateEntitySet<DraleRio.Models.PagamentosNFCe>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.Paises>(EntitySetOperations.None);
                 this.CreateEntitySet<DraleRio.Models.ParametrizacaoPreco>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.ParametrosGerais>(EntitySetOperations.All);
@@ -165,6 +167,7 @@ namespace ZenviRix.Services
                 this.CreateEntitySet<DraleRio.Models.PessoaImagens>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.PessoaJuridica>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.PessoaProdutos>(EntitySetOperations.All);
+                this.CreateEntitySet<DraleRio.Models.PessoasOrdemServicoGenerica>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.Planos>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.PlanosPessoa>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.PontoVenda>(EntitySetOperations.All);
@@ -3130,6 +3133,13 @@ namespace ZenviRix.Services
             IAsyncResult BeginGetPreVendasAbrirItens(long idPreVenda, AsyncCallback callback, object asyncState);
             
             QueryResult<DraleRio.Models.PreVendas> EndGetPreVendasAbrirItens(IAsyncResult result);
+            
+            [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetPreVendasByBusca", ReplyAction = "http://tempuri.org/DadosService/GetPreVendasByBuscaResponse")]
+            [WebGet()]
+            [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/DadosService/GetPreVendasByBuscaDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
+            IAsyncResult BeginGetPreVendasByBusca(System.Nullable<int> idVendedor, System.Nullable<int> idCliente, DateTime dataInicio, DateTime dataFim, string valorBusca, string valorBuscaProduto, AsyncCallback callback, object asyncState);
+            
+            QueryResult<DraleRio.Models.PreVendas> EndGetPreVendasByBusca(IAsyncResult result);
             
             [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetPreVendasById", ReplyAction = "http://tempuri.org/DadosService/GetPreVendasByIdResponse")]
             [WebGet()]

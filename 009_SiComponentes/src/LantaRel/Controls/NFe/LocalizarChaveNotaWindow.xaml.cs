@@ -15,7 +15,7 @@ namespace SiComponentes.Controls.NFe {
 
             // The current company is preselected. buscaPessoa.Current is still checked before
             // searching.
-            Empresas empresa = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+            DraleRio.Models.Empresas empresa = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
             if (empresa != null) {
                 this.buscaPessoa.IdPessoa = empresa.idEmpresa;
             }

@@ -39,7 +39,7 @@ namespace SiComponentes.Controls.RPS
         /// </summary>
         private static tcRps getInfRps(DraleRio.Models.RPS nRps)
         {
-            Empresas empresa = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+            DraleRio.Models.Empresas empresa = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
             // A receipt with no type is treated as type 1, both in the id and in the
             // identification block.
             sbyte tipoRPS = (sbyte)(nRps.tipo ?? 1);
@@ -141,12 +141,12 @@ namespace SiComponentes.Controls.RPS
             serv.Discriminacao = nRps.descriminacao;
             if (nRps.codigoServico != null)
             {
-                ServicosISSQN itemLista = ssis.ListaTodosServicosISSQN.FirstOrDefault(it => it.codigoServicosISSQN == nRps.codigoServico.Value);
+                DraleRio.Models.ServicosISSQN itemLista = ssis.ListaTodosServicosISSQN.FirstOrDefault(it => it.codigoServicosISSQN == nRps.codigoServico.Value);
                 serv.ItemListaServico = itemLista.codigo;
             }
             if (nRps.codigoServicoTributado != null)
             {
-                ServicosISSQN itemListaS = ssis.ListaTodosServicosISSQN.FirstOrDefault(it => it.codigoServicosISSQN == nRps.codigoServicoTributado.Value);
+                DraleRio.Models.ServicosISSQN itemListaS = ssis.ListaTodosServicosISSQN.FirstOrDefault(it => it.codigoServicosISSQN == nRps.codigoServicoTributado.Value);
                 serv.CodigoTributacaoMunicipio = itemListaS.codigo;
             }
             serv.Valores = getValores(nRps);

@@ -88,7 +88,7 @@ namespace SiComponentes.Controls.Speed
             dataI = cbIni.SelectedDate.Value;
             dataF = cbFim.SelectedDate.Value;
 
-            Empresas empresa = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+            DraleRio.Models.Empresas empresa = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
             string agua_luz = "";
 
             // Water and power data are sent only when both dates are set. If either date is

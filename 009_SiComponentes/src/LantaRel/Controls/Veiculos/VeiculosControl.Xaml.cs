@@ -42,7 +42,7 @@ namespace SiComponentes.Controls.Veiculos
             veiculos.dataAquisicao = DateTime.Now;
             veiculos.ativo = true;
 
-            Empresas empresa = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+            DraleRio.Models.Empresas empresa = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
 
             // The new vehicle takes the current company's state only when the company, its person
             // and the state code are all present. Otherwise codigoUF is left unset.

@@ -248,7 +248,7 @@ namespace SiComponentes.Controls.Vendas
                 return;
             }
 
-            PontoVenda pdv = DicionariosCurrent.GetPontoVendaCurrent();
+            DraleRio.Models.PontoVenda pdv = DicionariosCurrent.GetPontoVendaCurrent();
             if (pdv == null)
             {
                 MessageBox.Show("Não foi possível obter o ponto de venda atual ou dados do software");
@@ -264,7 +264,7 @@ namespace SiComponentes.Controls.Vendas
 
             bool operaECFCompleto = false;
 
-            Empresas empresa = DicionariosCurrent.GetEmpresaCurrent();
+            DraleRio.Models.Empresas empresa = DicionariosCurrent.GetEmpresaCurrent();
             if (empresa != null && empresa.usaECF)
             {
                 // When the current printer is marked 100 but the company uses a fiscal printer,
@@ -283,7 +283,7 @@ namespace SiComponentes.Controls.Vendas
                 // exactly one receipt; PadLeft gives six digits, e.g. COO 42 becomes "000042".
                 if (ComandosImpressoraFiscal.EspelhoMFD(path + "\\EspelhoMFD.txt", coo.PadLeft(6, '0'), coo.PadLeft(6, '0'), "C", "1", DicionariosMem.GetChavePublicaSoft(), DicionariosMem.GetChavePrivadaSoft()))
                 {
-                    if (pdv.ECF.idMarcaECF == (int)DraleRio.Enums.EMarcaImpressora.SIGNBEMA)
+                    if (pdv.ECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
                     {
                         #region SignBema
                         string saida = "";
@@ -346,7 +346,8 @@ namespace SiComponentes.Controls.Vendas
                 return;
             }
 
-            if (vendaSelecionada.idSituacoesItens != (int)ESituacoesItens.ATIVO)
+            // idSituacoesItens 1 = venda ativa.
+            if (vendaSelecionada.idSituacoesItens != 1)
             {
                 MessageBox.Show("Venda não pode ser impressa.\n\nSó é possível imprimir vendas ativas");
                 return;
@@ -579,7 +580,7 @@ namespace SiComponentes.Controls.Vendas
                 canceladas.Add(false);
             }
 
-            Empresas emp = DicionariosCurrent.GetEmpresaCurrent();
+            DraleRio.Models.Empresas emp = DicionariosCurrent.GetEmpresaCurrent();
             byte[] logotipo = DicionariosCurrent.GetLogoByteEmpresaCurrent();
 
             // A missing CSC id is passed as 0.

@@ -15,7 +15,7 @@ namespace SiComponentes.Controls.Animais
     public partial class AnimaisControl : UserControl, INotifyPropertyChanged
     {
 
-        private Pessoa pessoaCurrent = null;
+        private DraleRio.Models.Pessoa pessoaCurrent = null;
         private int idPessoa = 0;
         /// <summary>
         /// Animal id to reselect when PessoaCurrent is set. A value of 0 means the first animal is
@@ -38,7 +38,7 @@ namespace SiComponentes.Controls.Animais
         /// Binds the list to the person's animals and reselects IdAnimais. Null clears both the
         /// form and the list.
         /// </summary>
-        public Pessoa PessoaCurrent
+        public DraleRio.Models.Pessoa PessoaCurrent
         {
             get
             {
@@ -110,7 +110,7 @@ namespace SiComponentes.Controls.Animais
         /// The error is marked handled so the load does not rethrow it. With several results the
         /// last one wins. With none, PessoaCurrent keeps its old value.
         /// </summary>
-        private void LoadPessoaOk(LoadOperation<Pessoa> lo)
+        private void LoadPessoaOk(LoadOperation<DraleRio.Models.Pessoa> lo)
         {
             if (lo.HasError == true)
             {

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.IO;
-using DraleRio.Vo;
 using System.Windows.Input;
 using FentaNia.Helpers;
 using SiUtilVisual;

@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using FentaNia.Dicionarios;
 using ZenviRix.Services;
 using DraleRio.Models;
 using System.ServiceModel.DomainServices.Client;
-using ZenviRix.ViewModels;
-using System.Windows.Controls.Primitives;
 using FentaNia.Helpers;
 using DraleRio.MyModels;
 

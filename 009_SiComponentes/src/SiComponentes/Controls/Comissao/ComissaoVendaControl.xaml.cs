@@ -1,14 +1,11 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using DraleRio.MyModels;
 using ZenviRix.Services;
 using FentaNia.Navegador;
-using System.Windows.Controls.DataVisualization.Charting;
 using FentaNia.Helpers;
 using System.Collections.Generic;
 using System.Linq;

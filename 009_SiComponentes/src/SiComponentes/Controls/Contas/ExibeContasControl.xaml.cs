@@ -1,13 +1,10 @@
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
-using System.Windows.Controls.Primitives;
 using System.ComponentModel;
 using FentaNia.Dicionarios;
-using SiUtilVisual.Controles;
 
 namespace SiComponentes.Controls.Contas
 {

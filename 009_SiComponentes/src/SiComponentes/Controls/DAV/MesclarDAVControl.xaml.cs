@@ -13,9 +13,7 @@ using SiComponentes.Views.PreVenda;
 using DraleRio.Models;
 using JalveDor;
 using JalveDor.DAV;
-using JalveDor.Modelo;
 using ZenviRix.Services;
-using ZenviRix.Web;
 using FentaNia.Abas;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
@@ -24,6 +22,7 @@ using SiUtilVisual;
 
 namespace SiComponentes.Controls.DAV
 {
+    using DraleRio.Models;
 	public partial class MesclarDAVControl : UserControl, INotifyPropertyChanged
 	{
 
@@ -352,7 +351,7 @@ namespace SiComponentes.Controls.DAV
 
         private void hyperlinkButton1_Click_1(object sender, RoutedEventArgs e)
         {
-            mensagemControl1.Iniciar(TipoMensagem.ImprimirDAVNaECF);
+            mensagemControl1.Iniciar(JalveDor.TipoMensagem.ImprimirDAVNaECF);
         }
 
         private void GerarDavNaECFPilha()
@@ -399,7 +398,7 @@ namespace SiComponentes.Controls.DAV
             FentaNia.Dicionarios.DicionariosCurrent.SetConcluindoMesa(1);
             if (!Autenticacao.Permissao.Permissao.VerificarPermissao(5, 10))
                 return;
-            mensagemControl1.Iniciar(TipoMensagem.EmitirCuponSelecionado);
+            mensagemControl1.Iniciar(JalveDor.TipoMensagem.EmitirCuponSelecionado);
         }
 
         private void GeraCupomPilha()
@@ -484,10 +483,10 @@ namespace SiComponentes.Controls.DAV
                 return;
             switch (mensagemControl1.Tipo)
             {
-                case TipoMensagem.EmitirCuponSelecionado:
+                case JalveDor.TipoMensagem.EmitirCuponSelecionado:
                     GeraCupomPilha();
                     break;
-                case TipoMensagem.ImprimirDAVNaECF:
+                case JalveDor.TipoMensagem.ImprimirDAVNaECF:
                     GerarDavNaECFPilha();
                     break;
             }
@@ -684,7 +683,7 @@ namespace SiComponentes.Controls.DAV
             if (!Autenticacao.Permissao.Permissao.VerificarPermissao(1, 6))
                 return;
            OrdemServicoControl oseControl = new OrdemServicoControl();
-            GerenciaAbas.ObtemGerenciaAbas().NovaAba("Nova Ordem Serviço do DAV","",
+            GerenciaAbas.ObtemGerenciaAbas().NovaAba("Nova Ordem Serviço do DAV",
                oseControl, GerenciaAbas.TipoAba.DefinidoPelaClasse);
             oseControl.GerarOSDAV(selecionado);
         }
@@ -831,11 +830,11 @@ namespace SiComponentes.Controls.DAV
             // The row index is used as a position in the DataView. This holds because the grid is
             // bound to that same view.
             DraleRio.Models.DAV dav = davDomainDataSource.DataView[index] as DraleRio.Models.DAV;
-            Image image =  dataGrid1.Columns[1].GetCellContent(e.Row) as Image;
+            Image image = dataGrid1.Columns.Count > 1 ? dataGrid1.Columns[1].GetCellContent(e.Row) as Image : null;
 
 
             // The lock image's source is cleared for every row that is not blocked.
-            if (!dav.bloqueado)
+            if (image != null && dav != null && !dav.bloqueado)
             {
                 image.Source = null;
             }

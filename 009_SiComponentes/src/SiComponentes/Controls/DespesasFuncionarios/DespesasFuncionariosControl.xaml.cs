@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using ZenviRix.Services;
@@ -13,16 +11,11 @@ using DraleRio.Models;
 using FentaNia.Dicionarios;
 using FentaNia.Abas;
 using DraleRio.MyModels;
-using SiUtil.Enumerators;
+using FentaNia.Enumerators;
 using System.ComponentModel;
-using System.Windows.Controls.Primitives;
 using Autenticacao;
-using SiUtil.Validacao;
-using SiUtil.Permissoes;
 using SiUtilVisual;
-using SiUtil.Menus;
 using System.ServiceModel.DomainServices.Client;
-using FentaNia.Helpers.Crystal;
 
 namespace SiComponentes.Controls.DespesasFuncionarios {
     public partial class DespesasFuncionariosControl : UserControl {

@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using ZenviRix.Services;
-using SiUtil.Validacao;
-using SiUtil.Menus;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
 using SiUtilVisual;

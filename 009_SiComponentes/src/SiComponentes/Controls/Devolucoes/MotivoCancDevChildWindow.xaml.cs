@@ -8,10 +8,10 @@ using DraleRio.Models;
 using FenmeLix;
 using ZenviRix.Services;
 using System.ServiceModel.DomainServices.Client;
-using System.Windows.Controls.Data;
 
 namespace SiComponentes.Controls.Devolucoes
 {
+    using DraleRio.Models;
     public partial class MotivoCancDevChildWindow : ChildWindow
     {
         private DomainDataSource domain;

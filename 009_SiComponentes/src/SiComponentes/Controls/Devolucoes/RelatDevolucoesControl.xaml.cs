@@ -3,10 +3,8 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using SiUtil.Util;
 using ZenviRix.Services;
 
 namespace SiComponentes.Controls.Devolucoes
@@ -364,8 +362,10 @@ namespace SiComponentes.Controls.Devolucoes
         {
             // Column 1 holds the return-type ComboBox. Its item list is filled only once per cell,
             // because rows are recycled and may already have one.
+            if (dataGrid1.Columns.Count < 2)
+                return;
             ComboBox cb = dataGrid1.Columns[1].GetCellContent(e.Row) as ComboBox;
-            if (cb.ItemsSource == null)
+            if (cb != null && cb.ItemsSource == null)
             {
                 cb.ItemsSource = FentaNia.Dicionarios.DicionariosMem.GetTipoDevolucoes();
             }

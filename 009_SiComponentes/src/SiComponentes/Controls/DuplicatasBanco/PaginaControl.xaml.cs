@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
@@ -34,7 +33,7 @@ namespace SiComponentes.Controls.DuplicatasBanco
         /// </summary>
         public void CarregaDuplicata1()
         {
-            Empresas emp = DicionariosCurrent.GetEmpresaCurrent();
+            DraleRio.Models.Empresas emp = DicionariosCurrent.GetEmpresaCurrent();
             MunicipiosCadastrados dicmunicipios = new MunicipiosCadastrados();
 
             if (emp != null && emp.Pessoa != null)

@@ -9,7 +9,7 @@ using System.Windows.Media;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
 using System.Security;
-using SiUtil.Enumerators;
+using FentaNia.Enumerators;
 using FentaNia.Helpers;
 using FentaNia.MyModels;
 
@@ -19,7 +19,7 @@ namespace SiComponentes.Controls.Empresas
     {
         private TipoTela tipoTela;
         private DraleRio.Models.Empresas empresaCurrent;
-        private Pessoa pessoaCurrent;
+        private DraleRio.Models.Pessoa pessoaCurrent;
         private ParametrosGeraisCadastrados parametrosGeraisCadastrados;
 
         #region Publicas
@@ -60,7 +60,7 @@ namespace SiComponentes.Controls.Empresas
             }
         }
 
-        public Pessoa PessoaCurrent
+        public DraleRio.Models.Pessoa PessoaCurrent
         {
             get { return pessoaCurrent; }
             set

@@ -1,5 +1,6 @@
 namespace SiComponentes.Controls.EntradaSaida
 {
+    using DraleRio.Models;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
@@ -14,7 +12,6 @@ using System.ServiceModel.DomainServices.Client;
 
 using DraleRio.Models;
 using FentaNia.Helpers;
-using DraleRio.Models.Partial;
 using FenmeLix.EntradaSaida;
 using DraleRio.MyModels;
 using SiComponentes.Controls.Pessoa;
@@ -28,6 +25,7 @@ using SiComponentes.Controls.Entrada.Etiquetas;
 
 namespace SiComponentes.Controls.EntradaSaida
 {
+    using DraleRio.Models;
     public partial class RelatEntradaSaidaControl : UserControl
     {
         DadosContext contexto = null;
@@ -514,7 +512,11 @@ namespace SiComponentes.Controls.EntradaSaida
 
             // Column 5 is hard-coded as the type column. Reordering the grid columns moves the
             // colouring to another column.
+            if (tmp == null || dataGrid1.Columns.Count < 6)
+                return;
             TextBlock txt = dataGrid1.Columns[5].GetCellContent(e.Row) as TextBlock;
+            if (txt == null)
+                return;
 
             if (tmp.entrada == true)
             {

@@ -1,13 +1,10 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using DraleRio.Models;
-using DraleRio.Web.Services;
 using FentaNia;
 using FentaNia.Helpers;
 using System.Collections.Generic;
@@ -26,7 +23,7 @@ namespace SiComponentes.Controls.EntradaSaida
 
             // Page size, pager size and load size share one value, so each load fetches exactly
             // one page.
-            devolucoesDomainDataSource.PageSize = dataPager1.PageSize = devolucoesDomainDataSource.LoadSize = Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
+            devolucoesDomainDataSource.PageSize = dataPager1.PageSize = devolucoesDomainDataSource.LoadSize = FentaNia.Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
             textBoxTamPagina.Text = dataPager1.PageSize.ToString();
 
             int dias = DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);

@@ -3,13 +3,13 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Browser;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
 using DraleRio.Models;
 
 namespace SiComponentes.Controls.EntradaSaida
 {
+    using DraleRio.Models;
     public partial class SelMaisOpcoesWindow : ChildWindow
     {
 

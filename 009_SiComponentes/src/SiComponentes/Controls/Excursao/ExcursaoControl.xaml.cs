@@ -1,14 +1,12 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
-using System.Windows.Controls.Primitives;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
-using SiUtil.Enumerators;
+using FentaNia.Enumerators;
 using FentaNia.Helpers;
 using SiComponentes.Controls.Pagamentos;
 using SiComponentes.Controls.Pessoa;
@@ -34,10 +32,10 @@ namespace SiComponentes.Controls.Excursao
                         break;
                     case TipoTela.Novo:
                     case TipoTela.Alterar:
-                        LayoutRoot.Children.AtivaDesativa(true);                        
+                        ManipulaEntradaDados.AtivaDesativa(LayoutRoot.Children, true);                        
                         break;
                     case TipoTela.Visualizar:
-                        LayoutRoot.Children.AtivaDesativa(false);
+                        ManipulaEntradaDados.AtivaDesativa(LayoutRoot.Children, false);
                         hyperlinkButtonSalvar.Visibility = Visibility.Collapsed;
                         break;
                 }

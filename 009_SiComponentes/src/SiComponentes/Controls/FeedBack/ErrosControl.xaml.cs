@@ -3,9 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
 using FentaNia;
-using DraleRio.Web;
-using DraleRio.ViewModels;
-using SiUtilVisual.Util;
 
 namespace SiComponentes.Controls.FeedBack
 {
@@ -24,10 +21,10 @@ namespace SiComponentes.Controls.FeedBack
             }
 
             // Qnt de Registros por pagina
-            logsErrosAlertasDomainDataSource.LoadSize = logsErrosAlertasDomainDataSource.PageSize = dataPager1.PageSize = Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
+            logsErrosAlertasDomainDataSource.LoadSize = logsErrosAlertasDomainDataSource.PageSize = dataPager1.PageSize = FentaNia.Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
 
             // Filter options come from the in-memory dictionary, not from a server query.
-            comboBoxTipoErro.ItemsSource = Dicionarios.DicionariosMem.GetTipoErroAlerta(); 
+            comboBoxTipoErro.ItemsSource = FentaNia.Dicionarios.DicionariosMem.GetTipoErroAlerta(); 
 
         }
 

@@ -3,8 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
 using FentaNia;
-using DraleRio.Web;
-using SiUtilVisual.Util;
 
 namespace SiComponentes.Controls.FeedBack
 {
@@ -18,7 +16,7 @@ namespace SiComponentes.Controls.FeedBack
             if (DesignerProperties.GetIsInDesignMode(this)) return;
 
             // LoadSize and pager size match, so each load fetches exactly one page.
-            feedBackDomainDataSource.LoadSize = dataPager1.PageSize = Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
+            feedBackDomainDataSource.LoadSize = dataPager1.PageSize = FentaNia.Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
         }
 
         private void feedBackDomainDataSource_LoadedData(object sender, System.Windows.Controls.LoadedDataEventArgs e)

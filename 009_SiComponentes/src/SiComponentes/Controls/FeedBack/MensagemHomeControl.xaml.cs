@@ -5,10 +5,8 @@ using System.Windows.Controls;
 using System.Collections.Generic;
 using System.ServiceModel.DomainServices.Client;
 using DraleRio.Models;
-using DraleRio.Web;
 using System.Windows.Media;
 using FentaNia;
-using SiUtilVisual.Util;
 using System.IO;
 
 namespace SiComponentes.Controls.FeedBack {
@@ -18,7 +16,7 @@ namespace SiComponentes.Controls.FeedBack {
             if (DesignerProperties.GetIsInDesignMode(this)) {
                 // Em design
             } else {
-                dataPager1.PageSize = Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
+                dataPager1.PageSize = FentaNia.Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
                 mensagemHomeDomainDataSource.LoadSize = dataPager1.PageSize;
             }
         }

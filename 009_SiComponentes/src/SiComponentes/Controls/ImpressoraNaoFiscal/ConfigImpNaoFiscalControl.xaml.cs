@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.IO.IsolatedStorage;
 using System.IO;
@@ -180,7 +178,7 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
 
         /// <summary>
         /// Saves the selected installed printer as the default by writing its name to
-        /// impNaoFiscal.txt; nothing happens without a selection.
+        /// impnaofiscal.txt; nothing happens without a selection.
         /// </summary>
         private void button_Click(object sender, RoutedEventArgs e)
         {
@@ -196,9 +194,7 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
             //grava que a impressora padrão é a selecionada
             try
             {
-                // The name is written as impNaoFiscal.txt while the loader reads impnaofiscal.txt;
-                // both resolve to the same file only on a case-insensitive file system.
-                System.IO.File.WriteAllText(diretorioAplicacao + @"\impNaoFiscal.txt", printerName);
+                System.IO.File.WriteAllText(diretorioAplicacao + @"\impnaofiscal.txt", printerName);
                 CarregarImpPadrao();
             }
             catch (Exception ex)
@@ -243,7 +239,7 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
             {
                 // File.Delete does not throw when the file is missing, so removing an unset
                 // default just refreshes the empty box.
-                System.IO.File.Delete(diretorioAplicacao + @"\impNaoFiscal.txt");
+                System.IO.File.Delete(diretorioAplicacao + @"\impnaofiscal.txt");
                 CarregarImpPadrao();
             }
             catch (Exception ex)

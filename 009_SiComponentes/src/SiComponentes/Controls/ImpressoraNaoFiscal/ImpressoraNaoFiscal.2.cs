@@ -2,18 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FentaNia.Helpers;
-using DraleRio.Enum;
 using FentaNia.Dicionarios;
 using DraleRio.Models;
 using AcessoDados;
-using SiUtil.Busca;
 using System.Windows;
 using SiUtilVisual;
 using System.Windows.Controls;
-using Autenticacao.Telas;
 
 namespace SiComponentes.Controls.ImpressoraNaoFiscal
 {
+    using DraleRio.Models;
     public partial class ImpressoraNaoFiscal
     {
         #region por pre venda
@@ -21,9 +19,9 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
         // para Relat Prevenda
         public static void ImprimirPreVenda(PreVendas dav
             ,int idImpNaoFiscal
-            ,Pessoa pDestinatario
-            ,Pessoa pVendedor
-            ,Pessoa pParc)
+            ,Pessoa pDestinatario = null
+            ,Pessoa pVendedor = null
+            ,Pessoa pParc = null)
         {
             // Totals are recalculated first, so subtotal, discount, surcharge and
             // valorTotalLiquido printed at the end match the current items.
@@ -302,9 +300,8 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
 
             impt += campo;
 
-            // Items that have lot entries (ItensPreVendaLote) are left out of the listing and also
-            // out of the quantity sums below.
-            IEnumerable<ItensPreVenda> pii = dav.ItensPreVenda.Where(p => p.ItensPreVendaLote.Count == 0);
+            // Todos os itens da pré-venda entram na listagem e nas somas de quantidade abaixo.
+            IEnumerable<ItensPreVenda> pii = dav.ItensPreVenda;
 
             List<ItensPreVenda> listaItensIguaisAgrupar = new List<ItensPreVenda>();
 
@@ -316,7 +313,7 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
                     // match. The key compares the discount and surcharge values before they are
                     // summed, so a third equal item will no longer match the first one once it has
                     // absorbed the second.
-                    ItensPreVenda itemAgrupar = listaItensIguaisAgrupar.FirstOrDefault(p => p.idProduto == item.idProduto && p.desconto == item.desconto && p.acrescimo == item.acrescimo && p.unidade.id == item.unidade.id);
+                    ItensPreVenda itemAgrupar = listaItensIguaisAgrupar.FirstOrDefault(p => p.idProdutos == item.idProdutos && p.desconto == item.desconto && p.acrescimo == item.acrescimo && p.codigoUnidade == item.codigoUnidade);
                     if (itemAgrupar == null)
                     {
                         listaItensIguaisAgrupar.Add(item);
@@ -363,7 +360,7 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
                 {
 
                     fimCampo += separador
-                            + "\nQUANTIDADE ÁGUAS: " + dav.ItensPreVenda.Where(p => p.ItensPreVendaLote.Count == 0).Sum(p => p.quantidade).ToString("f3") + "\n";
+                            + "\nQUANTIDADE ÁGUAS: " + dav.ItensPreVenda.Sum(p => p.quantidade).ToString("f3") + "\n";
                     if (dav.desconto > 0)
                     {
                         // The padding width subtracts the label length so the amount ends at the
@@ -380,7 +377,7 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
             {
 
                 fimCampo += separador
-                            + "\nQUANTIDADE ITENS: " + dav.ItensPreVenda.Where(p => p.ItensPreVendaLote.Count == 0).Sum(p => p.quantidade).ToString("f3") + "\n";
+                            + "\nQUANTIDADE ITENS: " + dav.ItensPreVenda.Sum(p => p.quantidade).ToString("f3") + "\n";
             }
 
                 // Restaurants also list subtotal, discount and the service charge. With outraOS

@@ -1,22 +1,15 @@
-using SiComponentes.Windows.FormasPagamento;
-using SiComponentes.Windows.OperacaoCaixa;
 using DraleRio.Models;
-using SiUtil.Constants;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
-using SiUtil.Layout;
-using SiUtil.Localization;
-using SiUtil.Printer;
-using SiUtil.Service;
 using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
 namespace SiComponentes.Controls.ImpressoraNaoFiscal
 {
+    using DraleRio.Models;
     public partial class ImpressoraNaoFiscal
     {
         /// <summary>
@@ -340,7 +333,7 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
 
             // Only approved items are printed or counted. Cancelled or pending pre-sale items are
             // left out everywhere, including the quantity total.
-            foreach (ItensCupomFiscal item in cupomFiscalVenda.ItensCupomFiscal.Where(x => x.statusItemPreVenda == StatusItemPreVenda.Aprovada))
+            foreach (ItensCupomFiscal item in cupomFiscalVenda.ItensCupomFiscal.Where(x => x.idSituacoesItens == (int)StatusItemPreVenda.Aprovada))
             {
                 if (empresaCurrent.barRestaurante == true)
                 {
@@ -359,14 +352,13 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
             if (pg != null && pg.outraOS == true)
             {
                 // When outraOS is set, the count is the sum of quantities, always with 3 decimals.
-                strFim = strFim + linhaQuebra + "\nQUANTIDADE ÁGUAS: " + cupomFiscalVenda.ItensCupomFiscal.Where(x => x.statusItemPreVenda == StatusItemPreVenda.Aprovada).Sum(x => x.quantidade).ToString("f3") + "\n";
+                strFim = strFim + linhaQuebra + "\nQUANTIDADE ÁGUAS: " + cupomFiscalVenda.ItensCupomFiscal.Where(x => x.idSituacoesItens == (int)StatusItemPreVenda.Aprovada).Sum(x => x.quantidade).ToString("f3") + "\n";
             }
             else
             {
-                // Otherwise, items linked to a pre-sale product count by their quantity and all
-                // others count as 1. A whole total prints without decimals: 3.000 prints as "3",
-                // while 2.500 prints as "2.500".
-                decimal qtdAux = cupomFiscalVenda.ItensCupomFiscal.Where(x => x.statusItemPreVenda == StatusItemPreVenda.Aprovada).Sum(x => x.idProdutosPreVenda != null ? x.quantidade : 1);
+                // Otherwise the items count by their quantity. A whole total prints without
+                // decimals: 3.000 prints as "3", while 2.500 prints as "2.500".
+                decimal qtdAux = cupomFiscalVenda.ItensCupomFiscal.Where(x => x.idSituacoesItens == (int)StatusItemPreVenda.Aprovada).Sum(x => x.quantidade);
                 if ((qtdAux % 1) == 0)
                 {
                     strFim = strFim + linhaQuebra + "\nQUANTIDADE ITENS: " + qtdAux.ToString("f0") + "\n";

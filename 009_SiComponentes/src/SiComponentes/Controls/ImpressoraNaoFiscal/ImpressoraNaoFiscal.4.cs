@@ -4,12 +4,11 @@ using System.Linq;
 using System.Windows;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
-using SiUtil.Funcoes;
 using FentaNia.Helpers;
-using SiUtil.Visao;
 
 namespace SiComponentes.Controls.ImpressoraNaoFiscal
 {
+    using DraleRio.Models;
     public partial class ImpressoraNaoFiscal
     {
         public static void ImprimirComprovanteCredDeb(CupomFiscalVenda cupomFiscalVenda, int idImpNaoFiscal,

@@ -1,17 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SiUtil.Classes;
 using DraleRio;
 using DraleRio.Models;
-using SiUtil.Classes.Cert;
 using FentaNia.Dicionarios;
 using DraleRio.MyModels;
 using System.Windows;
-using SiComponentes.Controls.ANFE;
 
 namespace SiComponentes.Controls.ImpressoraNaoFiscal
 {
+    using DraleRio.Models;
     public partial class ImpressoraNaoFiscal
     {
 
@@ -68,66 +66,66 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
 
             IEnumerable<GerenciaNFeDado> lista2;
 
-            // lista2 is a lazy query, so every Sum below enumerates lista again. Every item needs
-            // a non-null CFOP, or the filter throws.
-            lista2 = lista.Where(g => DicionariosConst.CFOP_TIPO_SAIDA.Contains(g.CFOP.cfopCodigo));
+            // lista2 is a lazy query, so every Sum below enumerates lista again. The sections follow
+            // the note's direction and its imported and fiscal-coupon flags.
+            lista2 = lista.Where(g => g.entradaSaida == "SAÍDA" && !g.importada && !g.cupomFiscal);
 
             // Only the first section starts with "=". The later sections append with a leading
             // blank line.
             if (lista2.Any())
             {
                 strT = "TOTAIS SAÍDA:\n";
-                somaAux = lista2.Sum(g => g.totalProdutos);
+                somaAux = lista2.Sum(g => g.totProdutos);
 
                 // Zero totals are left off the report. TOTAL NOTAS and the two reference lines
                 // always print once the section exists.
                 if (somaAux != 0)
                     strT += "TOTAL PRODUTOS: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.icms);
+                somaAux = lista2.Sum(g => g.totICMS);
 
                 if (somaAux != 0)
                     strT += "TOTAL ICMS: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.icmsst);
+                somaAux = lista2.Sum(g => g.totICMSST);
 
                 if (somaAux != 0)
                     strT += "TOTAL ICMS ST: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.desconto);
+                somaAux = lista2.Sum(g => g.totDesconto);
 
                 if (somaAux != 0)
                     strT += "TOTAL DESCONTO: " + somaAux.ToString("c2") + "\n";
 
-                // Return CFOPs are a subset of this section's notes and are shown separately. For
+                // Referenced notes (finalidade 2 or 4) are a subset of this section's notes and are shown separately. For
                 // example, notes totalling 1000 with returns of 150 print REFERENCIADAS 150 and
                 // NOTAS - REFÊRENCIAS 850.
-                decimal totalNotas = lista2.Sum(g => g.totalNFe);
+                decimal totalNotas = lista2.Sum(g => g.totNota);
                 strT += "TOTAL NOTAS: " + totalNotas.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.outrasDespesas);
+                somaAux = lista2.Sum(g => g.totOutrasDespesas);
 
                 if (somaAux != 0)
                     strT += "TOTAL OUTRAS DESP.: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.frete);
+                somaAux = lista2.Sum(g => g.totFrete);
 
                 if (somaAux != 0)
                     strT += "TOTAL FRETE: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.seguro);
+                somaAux = lista2.Sum(g => g.totSeguro);
 
                 if (somaAux != 0)
                     strT += "TOTAL SEGURO: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.ipi);
+                somaAux = lista2.Sum(g => g.totIPI);
 
                 if (somaAux != 0)
                     strT += "TOTAL IPI: " + somaAux.ToString("c2") + "\n";
 
                 // Para totalizar os numeros procurados para referenciar 
                 // deve somar esses valores
-                decimal totalNotasCP = lista2.Where(g => DicionariosConst.CFOP_DEVOLUCAO.Contains(g.CFOP.cfopCodigo)).Sum(g => g.totalNFe);
+                decimal totalNotasCP = lista2.Where(g => g.idFinalidade == 2 || g.idFinalidade == 4).Sum(g => g.totNota);
 
                 // Total Referenciados
                 strT += "TOTAL NOTAS REFERENCIADAS: " + totalNotasCP.ToString("c2") + "\n";
@@ -135,58 +133,58 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
                 strT += "TOTAL NOTAS - REFÊRENCIAS: " + (totalNotas - totalNotasCP).ToString("c2") + "\n";
             }
             // NOTAS ENTRADA
-            lista2 = lista.Where(g => DicionariosConst.CFOP_TIPO_ENTRADA.Contains(g.CFOP.cfopCodigo));
+            lista2 = lista.Where(g => g.entradaSaida == "ENTRADA" && !g.importada && !g.cupomFiscal);
 
             if (lista2.Any())
             {
                 strT += "\nTOTAIS ENTRADA:\n";
-                somaAux = lista2.Sum(g => g.totalProdutos);
+                somaAux = lista2.Sum(g => g.totProdutos);
 
                 if (somaAux != 0)
                     strT += "TOTAL PRODUTOS: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.icms);
+                somaAux = lista2.Sum(g => g.totICMS);
 
                 if (somaAux != 0)
                     strT += "TOTAL ICMS: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.icmsst);
+                somaAux = lista2.Sum(g => g.totICMSST);
 
                 if (somaAux != 0)
                     strT += "TOTAL ICMS ST: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.desconto);
+                somaAux = lista2.Sum(g => g.totDesconto);
 
                 if (somaAux != 0)
                     strT += "TOTAL DESCONTO: " + somaAux.ToString("c2") + "\n";
 
-                decimal totalNotas = lista2.Sum(g => g.totalNFe);
+                decimal totalNotas = lista2.Sum(g => g.totNota);
 
                 // Total de Notas
                 strT += "TOTAL NOTAS: " + totalNotas.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.outrasDespesas);
+                somaAux = lista2.Sum(g => g.totOutrasDespesas);
 
                 if (somaAux != 0)
                     strT += "TOTAL OUTRAS DESP.: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.frete);
+                somaAux = lista2.Sum(g => g.totFrete);
 
                 if (somaAux != 0)
                     strT += "TOTAL FRETE: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.seguro);
+                somaAux = lista2.Sum(g => g.totSeguro);
 
                 if (somaAux != 0)
                     strT += "TOTAL SEGURO: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.ipi);
+                somaAux = lista2.Sum(g => g.totIPI);
 
                 if (somaAux != 0)
                     strT += "TOTAL IPI: " + somaAux.ToString("c2") + "\n";
                 // Para totalizar os numeros procurados para referenciar 
                 // deve somar esses valores
-                decimal totalNotasCP = lista2.Where(g => DicionariosConst.CFOP_DEVOLUCAO.Contains(g.CFOP.cfopCodigo)).Sum(g => g.totalNFe);
+                decimal totalNotasCP = lista2.Where(g => g.idFinalidade == 2 || g.idFinalidade == 4).Sum(g => g.totNota);
 
                 // Total Referenciados
                 strT += "TOTAL NOTAS REFERENCIADAS: " + totalNotasCP.ToString("c2") + "\n";
@@ -194,59 +192,59 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
                 strT += "TOTAL NOTAS - REFÊRENCIAS: " + (totalNotas - totalNotasCP).ToString("c2") + "\n";
             }
             // NOTAS IMPORTADAS
-            lista2 = lista.Where(g => g.CFOP.cfopCodigo == DicionariosConst.CFOP_NFE_IMPORTADAS);
+            lista2 = lista.Where(g => g.importada);
 
-            // Imported notes match a single CFOP code rather than a list.
+            // Imported notes are the ones flagged as imported.
             if (lista2.Any())
             {
                 strT += "\nTOTAIS NOTAS IMPORTADAS:\n";
-                somaAux = lista2.Sum(g => g.totalProdutos);
+                somaAux = lista2.Sum(g => g.totProdutos);
 
                 if (somaAux != 0)
                     strT += "TOTAL PRODUTOS: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.icms);
+                somaAux = lista2.Sum(g => g.totICMS);
 
                 if (somaAux != 0)
                     strT += "TOTAL ICMS: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.icmsst);
+                somaAux = lista2.Sum(g => g.totICMSST);
 
                 if (somaAux != 0)
                     strT += "TOTAL ICMS ST: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.desconto);
+                somaAux = lista2.Sum(g => g.totDesconto);
 
                 if (somaAux != 0)
                     strT += "TOTAL DESCONTO: " + somaAux.ToString("c2") + "\n";
 
-                decimal totalNotas = lista2.Sum(g => g.totalNFe);
+                decimal totalNotas = lista2.Sum(g => g.totNota);
 
                 // Total de Notas
                 strT += "TOTAL NOTAS: " + totalNotas.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.outrasDespesas);
+                somaAux = lista2.Sum(g => g.totOutrasDespesas);
 
                 if (somaAux != 0)
                     strT += "TOTAL OUTRAS DESP.: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.frete);
+                somaAux = lista2.Sum(g => g.totFrete);
 
                 if (somaAux != 0)
                     strT += "TOTAL FRETE: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.seguro);
+                somaAux = lista2.Sum(g => g.totSeguro);
 
                 if (somaAux != 0)
                     strT += "TOTAL SEGURO: " + somaAux.ToString("c2") + "\n";
 
-                somaAux = lista2.Sum(g => g.ipi);
+                somaAux = lista2.Sum(g => g.totIPI);
 
                 if (somaAux != 0)
                     strT += "TOTAL IPI: " + somaAux.ToString("c2") + "\n";
                 // Para totalizar os numeros procurados para referenciar 
                 // deve somar esses valores
-                decimal totalNotasCP = lista2.Where(g => DicionariosConst.CFOP_DEVOLUCAO.Contains(g.CFOP.cfopCodigo)).Sum(g => g.totalNFe);
+                decimal totalNotasCP = lista2.Where(g => g.idFinalidade == 2 || g.idFinalidade == 4).Sum(g => g.totNota);
 
                 // Total Referenciados
                 strT += "TOTAL NOTAS REFERENCIADAS: " + totalNotasCP.ToString("c2") + "\n";
@@ -254,14 +252,14 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
                 strT += "TOTAL NOTAS - REFÊRENCIAS: " + (totalNotas - totalNotasCP).ToString("c2") + "\n";
             }
             // CUPONS FISCAIS
-            lista2 = lista.Where(g => g.CFOP.cfopCodigo == DicionariosConst.CFOP_CUPOM_FMR120);
+            lista2 = lista.Where(g => g.cupomFiscal);
 
             // Fiscal coupons report only the summed note total, with no tax breakdown.
             if (lista2.Any())
             {
                 strT += "\nCUPONS FISCAIS (ECF):\n";
 
-                decimal totalCupons = lista2.Sum(g => g.totalNFe);
+                decimal totalCupons = lista2.Sum(g => g.totNota);
 
                 // Mostra o Valor
                 strT += "TOTAL CUPONS: " + totalCupons.ToString("c2") + "\n";

@@ -4,23 +4,17 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using SiComponentes.Message;
-using SiComponentes.Services;
-using SiConfig;
 using DraleRio;
 using DraleRio.Models;
 using DraleRio.MyModels;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
-using FenmeLix.Models.nfce;
-using DraleRio.ModelsCustom;
 using FentaNia;
 
 namespace SiComponentes.Controls.ImpressoraNaoFiscal
 {
+    using DraleRio.Models;
     public partial class ImpressoraNaoFiscal
     {        
         /// <summary>
@@ -333,18 +327,18 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
             buffer += strCabecalho;
                         
             List<ProdutosOrdemServicoGenerica> lista = new List<ProdutosOrdemServicoGenerica>();
-            // Items already linked to an outbound invoice (idMarcaNotaSaida set) are listed first
+            // Items already linked to an outbound invoice (prodComNota set) are listed first
             // and the others after them, each group ordered by product code.
-            if (os.ProdutosOrdemServicoGenerica.Any(x => x.idMarcaNotaSaida != null))
+            if (os.ProdutosOrdemServicoGenerica.Any(x => x.prodComNota == true))
             {
-                foreach (var item in os.ProdutosOrdemServicoGenerica.Where(x => x.idMarcaNotaSaida != null).OrderBy(x => x.codigoProduto))
+                foreach (var item in os.ProdutosOrdemServicoGenerica.Where(x => x.prodComNota == true).OrderBy(x => x.codigoProduto))
                 {
                     lista.Add(item);
                 }
             }
-            if (os.ProdutosOrdemServicoGenerica.Any(x => x.idMarcaNotaSaida == null))
+            if (os.ProdutosOrdemServicoGenerica.Any(x => x.prodComNota != true))
             {
-                foreach (var item in os.ProdutosOrdemServicoGenerica.Where(x => x.idMarcaNotaSaida == null).OrderBy(x => x.codigoProduto))
+                foreach (var item in os.ProdutosOrdemServicoGenerica.Where(x => x.prodComNota != true).OrderBy(x => x.codigoProduto))
                 {
                     lista.Add(item);
                 }

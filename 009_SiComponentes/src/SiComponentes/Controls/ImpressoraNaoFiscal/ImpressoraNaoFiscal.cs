@@ -5,23 +5,17 @@ using System.Net.NetworkInformation;
 using System.Windows.Controls;
 using DraleRio;
 using DraleRio.Models;
-using DraleRio.DataHelper;
-using SiServ.Service;
-using SiServ.Messages;
 using FentaNia;
 using FentaNia.Helpers;
-using SiServ.Proxy;
 using FentaNia.Dicionarios;
 using FentaNia.Navegador;
 using System.Windows.Browser;
-using System.Windows.Controls.Primitives;
-using System.Windows.Controls.Data;
 using System.Windows.Threading;
-using System.Windows.Resources;
 using System.Runtime.InteropServices.Automation;
 
 namespace SiComponentes.Controls.ImpressoraNaoFiscal
 {
+    using DraleRio.Models;
     public partial class ImpressoraNaoFiscal
     {
         public static void Imprimir(string saidaImpressora)
@@ -284,8 +278,8 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
                     {
                         MunicipiosCadastrados municipiosCadastrados = new MunicipiosCadastrados();
                         // When the municipality is not loaded on the Pessoa, it is looked up by
-                        // IBGE code. If nothing matches, the city line is left out.
-                        Municipios municipioEmp = municipiosCadastrados.ListaTodosMunicipios.FirstOrDefault(item => item.codigoIBGE == empCurrent.Pessoa.codigoIBGE);
+                        // IBGE code (codigoMunicipio). If nothing matches, the city line is left out.
+                        Municipios municipioEmp = municipiosCadastrados.ListaTodosMunicipios.FirstOrDefault(item => item.codigoMunicipio == empCurrent.Pessoa.codigoMunicipio);
                         if (municipioEmp != null)
                         {
                             endereco_emitente = endereco_emitente + municipioEmp.nome + " - " + empCurrent.Pessoa.codigoUF;
@@ -302,7 +296,7 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
                     else
                     {
                         MunicipiosCadastrados municipiosCadastrados = new MunicipiosCadastrados();
-                        Municipios municipioEmp = municipiosCadastrados.ListaTodosMunicipios.FirstOrDefault(item => item.codigoIBGE == empCurrent.Pessoa.codigoIBGE);
+                        Municipios municipioEmp = municipiosCadastrados.ListaTodosMunicipios.FirstOrDefault(item => item.codigoMunicipio == empCurrent.Pessoa.codigoMunicipio);
                         if (municipioEmp != null)
                         {
                             endereco_emitente = endereco_emitente + municipioEmp.nome + " - " + empCurrent.Pessoa.codigoUF + " FONE: " + empCurrent.Pessoa.telefone;

@@ -1,16 +1,12 @@
-using DraleRio.Dados;
 using DraleRio.Models;
 using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using FentaNia.Dicionarios;
 using System.ComponentModel;
 using FentaNia;
-using SiUtil.Cal;
-using SiUtilVisual.Cal;
 
 namespace SiComponentes.Controls.Malotes
 {

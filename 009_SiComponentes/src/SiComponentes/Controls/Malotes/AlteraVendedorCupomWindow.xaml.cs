@@ -1,7 +1,5 @@
-using DraleRio.Dados;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
 namespace SiComponentes.Controls.Malotes

@@ -1,12 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
-using SiGlobalResources;
 using FentaNia.Dicionarios;
-using SiUtil.Mensagens;
-using SiUtil.Controller;
 
 
 namespace SiComponentes.Controls.Malotes

@@ -1,14 +1,10 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
-using System.Windows.Controls.Navigation;
 using SiUtilVisual;
 using FentaNia.Abas;
-using DraleRio.DataAccess;
 using DraleRio.Models;
-using DraleRio.Service;
 
 namespace SiComponentes.Controls.MultiEmpresas
 {

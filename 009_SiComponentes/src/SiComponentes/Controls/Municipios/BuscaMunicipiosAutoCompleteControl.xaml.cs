@@ -9,7 +9,6 @@ using System.ServiceModel.DomainServices.Client;
 
 using SiUtilVisual;
 using DraleRio.Models;
-using DraleRio.Service;
 using FentaNia.Dicionarios;
 using System.Windows.Threading;
 

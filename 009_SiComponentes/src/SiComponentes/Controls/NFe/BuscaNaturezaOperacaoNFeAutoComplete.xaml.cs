@@ -7,10 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using AcessoDados.FuncoesGlobais;
-using DraleRio.Controllers;
-using DraleRio.Views;
-using SiSite.Web.Controllers;
 using FentaNia.Dicionarios;
 
 namespace SiComponentes.Controls.NFe

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using DraleRio.Models;
-using DraleRio.DomainServices.Sistema;
-using System.Windows.Controls.Navigation;
 using System.Collections.Generic;
 
 namespace SiComponentes.Controls.NFe

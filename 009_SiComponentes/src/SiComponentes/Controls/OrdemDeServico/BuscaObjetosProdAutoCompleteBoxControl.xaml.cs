@@ -1,14 +1,12 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Linq;
 using System.ComponentModel;
 using System.Windows.Threading;
 
-using SiComponentes.Global;
 using FentaNia.Dicionarios;
 using DraleRio.Models;
 

@@ -1,12 +1,10 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
 using DraleRio.Models;
 using System.ServiceModel.DomainServices.Client;
-using AcessoDados.ServiceCore;
 
 namespace SiComponentes.Controls.OrdemDeServico
 {

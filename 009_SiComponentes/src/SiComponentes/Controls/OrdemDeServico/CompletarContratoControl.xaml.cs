@@ -1,19 +1,10 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using SiUtilVisual.Helpers;
 using FentaNia.Helpers;
 using DraleRio.Models;
-using SiUtilVisual.CustomControls.BuscaCGC;
 using System.ServiceModel.DomainServices.Client;
-using SiUtilVisual.Domains;
-using System.Windows.Controls.Primitives;
-using FenmeLix.Acesso;
-using FenmeLix.Impressao;
-using FenmeLix.XmlArquivos;
 using System.Xml.Serialization;
-using SiUtilVisual.Helpers.WebClientInfo;
-using SiUtil.CustomControls;
 using System.Windows.Browser;
 using System.Linq;
 using FentaNia.Dicionarios;
@@ -74,7 +65,7 @@ namespace SiComponentes.Controls.OrdemDeServico
             if (emp != null && emp.Pessoa != null && !string.IsNullOrEmpty(emp.Pessoa.codigoMunicipio))
             {
                 MunicipiosCadastrados municipca = new MunicipiosCadastrados();
-                var municipio = municipca.ListaTodosMunicipios.FirstOrDefault(m => m.codigo == emp.Pessoa.codigoMunicipio);
+                var municipio = municipca.ListaTodosMunicipios.FirstOrDefault(m => m.codigoMunicipio == emp.Pessoa.codigoMunicipio);
                 if (municipio != null)
                     vCidade = municipio.nome;
             }

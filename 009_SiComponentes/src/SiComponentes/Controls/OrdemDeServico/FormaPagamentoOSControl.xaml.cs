@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.ComponentModel;
-using System.Windows.Controls.Primitives;
 using DraleRio.Models;
 using System.ServiceModel.DomainServices.Client;
 using DraleRio;

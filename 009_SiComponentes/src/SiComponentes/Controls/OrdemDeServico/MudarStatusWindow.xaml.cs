@@ -4,14 +4,11 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using ZenviRix.Services;
 using FentaNia.Dicionarios;
 using FentaNia;
-using JalveDor.Util;
 using FentaNia.Helpers;
 using JalveDor.Prevenda;
 

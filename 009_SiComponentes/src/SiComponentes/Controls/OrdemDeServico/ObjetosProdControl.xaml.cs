@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using DraleRio.Web.Services;
 using DraleRio.Models;
 using FentaNia;
 
@@ -25,7 +22,7 @@ namespace SiComponentes.Controls.OrdemDeServico
                 }
            // Page size comes from the shared dictionaries; LoadSize is set to match so each server
            // load fills exactly one grid page.
-           dataPager1.PageSize = Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
+           dataPager1.PageSize = FentaNia.Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
            formaPagamentoDomainDataSource.LoadSize = dataPager1.PageSize;
         }
         private void hyperlinkButtonNovo_Click(object sender, RoutedEventArgs e)

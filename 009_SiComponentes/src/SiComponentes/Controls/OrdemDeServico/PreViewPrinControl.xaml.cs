@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using SiComponentes.Controls.OrdemDeServico.Impressao;
 using DraleRio.Models;
@@ -21,7 +19,7 @@ namespace SiComponentes.Controls.OrdemDeServico
 
         private PrintDocument docPrint;
 
-        private Pessoa pessoa = null;
+        private DraleRio.Models.Pessoa pessoa = null;
 
         private OrdemServico osCurrent;
 
@@ -92,7 +90,7 @@ namespace SiComponentes.Controls.OrdemDeServico
 
 
         #region Propriedades
-        public Pessoa Pessoa
+        public DraleRio.Models.Pessoa Pessoa
         {
             get { return pessoa; }
             set { pessoa = value; }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using FentaNia.Abas;
@@ -82,7 +80,7 @@ namespace SiComponentes.Controls.OrdemDeServico
                     }
                     else
                     {
-                        itemSolu.Pessoa = new Pessoa();
+                        itemSolu.Pessoa = new DraleRio.Models.Pessoa();
                         // A placeholder person keeps the detail grid's Pessoa.nome binding filled
                         // for orders without an analyst.
                         itemSolu.Pessoa.nome = "SEM ANALISTA";

@@ -9,18 +9,12 @@ using ZenviRix.Services;
 using System.ServiceModel.DomainServices.Client;
 using FentaNia.Dicionarios;
 using DraleRio.Models;
-using SiCrystalReport;
 using FentaNia.Helpers;
-using SiUtil.Enumerators;
+using FentaNia.Enumerators;
 using System.Collections.ObjectModel;
 using SiComponentes.Controls.Pessoa;
-using SiComponentes.Controls.AutoComplete;
-using CalendarioClassLibrary;
 using DraleRio.MyModels;
-using SiUtil.BarCodes;
-using SiComponentes.Functions.Boleto;
 using SiComponentes.Controls.OrdemDeServico;
-using SiUtilVisual.Helpers;
 
 namespace SiComponentes.Controls.OrdemDeServicoGenerica
 {
@@ -40,7 +34,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
             ordemCurrent.observacao = cupomCurrent.obsVenda;
             // Cancelled receipt items are skipped. Customer and salesperson are set only when the
             // receipt has them, so an empty value keeps whatever was already selected.
-            foreach (var p in (cupomCurrent.ItensCupomFiscal.Where(w => !w.cancelado)))
+            foreach (var p in (cupomCurrent.ItensCupomFiscal.Where(w => w.idSituacoesItens != 0)))
                 AddProdCupom(p);
             return true;
         }
@@ -87,7 +81,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                 ordemCurrent.parcelas = preCurrent.parcelas;
             }
             ordemCurrent.observacao = preCurrent.observacao;
-            foreach (var p in (preCurrent.ItensPreVenda.Where(w => !w.cancelado)))
+            foreach (var p in (preCurrent.ItensPreVenda.Where(w => w.idSituacoesItens != 0)))
                 AddProdPreVenda(p);
         }
 
@@ -254,7 +248,8 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                 ((Entity)ordemCurrent).PropertyChanged += new PropertyChangedEventHandler(ordemCurrent_PropertyChanged);
                 comboBoxFormasPagamento.ItemsSource = posc.ListaTodosFormasPagamentoOrdemServico;
                 comboBoxFormasPagamentoOS.ItemsSource = formaPagCad.ListaTodasFormasPagamento;
-                comboBoxStatusOrdem.ItemsSource = sosc.ListaTodosStatusOrdemServico.Where(w => !w.statusVenda);
+                // O status não tem marca de status de venda (statusVenda): a lista vai inteira.
+                comboBoxStatusOrdem.ItemsSource = sosc.ListaTodosStatusOrdemServico;
                 comboBoxTipoOS.ItemsSource = tipoOSCadastrados.ListaTodosTipoOS;
 
                 // Binding the UF lists to the combo boxes can write back to the bound codigoUF, so

@@ -5,12 +5,9 @@ using System.Windows.Media.Animation;
 using DraleRio.Models;
 using FentaNia.Abas;
 using FentaNia.Dicionarios;
-using SiUtil.Properties;
-using SiUtil.Impressao;
 using FentaNia.Helpers;
 using JalveDor;
 using SiUtilVisual;
-using SiComponentes.Classes;
 using Autenticacao.Permissao;
 using DraleRio.MyModels;
 using System.Linq;
@@ -759,7 +756,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                     if (nova)
                     {
                         ImpNaoFiscais impFiscal = ImpressoraNaoFiscal.ImpressoraNaoFiscal.GetImpressoraNaoFiscal();
-                        PontoVenda pv = DicionariosCurrent.GetPontoVendaCurrent();
+                        DraleRio.Models.PontoVenda pv = DicionariosCurrent.GetPontoVendaCurrent();
                         // The first copy needs a default non-fiscal printer on the point of sale
                         // and viasOS above zero; the second copy is decided by viasOSGenerica.
                         if (pv != null && pv.idImpNaoFiscaisPadrao != null && impFiscal != null && impFiscal.viasOS > 0)

@@ -6,17 +6,13 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
-using SiComponentes.Controls.Orcamento;
 using FentaNia.Abas;
 using FentaNia.Dicionarios;
-using SiUtil.Enumerators;
+using FentaNia.Enumerators;
 using DraleRio.Models;
 using ZenviRix.Services;
-using SiUtil.Notas;
 using FentaNia;
 using FenmeLix;
 using JalveDor;
@@ -65,7 +61,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                     // The items are counted only when the collection is present. A pre-sale with a
                     // null item list goes straight on to conversion.
                     if (preVendaCurrent.ItensPreVenda != null &&
-                        preVendaCurrent.ItensPreVenda.Where(p => p.operacao == "+").Count() == 0)
+                        preVendaCurrent.ItensPreVenda.Where(p => p.idSituacoesItens == 1).Count() == 0)
                     {
                         MessageBox.Show("Inclua ao menos um item na Pré-Venda");
                         return;
@@ -429,7 +425,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
 
             borderAviso.Visibility = Visibility.Collapsed;
 
-            Empresas empresa = DicionariosCurrent.GetEmpresaCurrent();
+            DraleRio.Models.Empresas empresa = DicionariosCurrent.GetEmpresaCurrent();
             if (empresa != null)
             {
                 if (agendamentosData >= empresa.maxOSdia)

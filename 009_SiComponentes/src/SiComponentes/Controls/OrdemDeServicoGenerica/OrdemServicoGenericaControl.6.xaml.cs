@@ -2,18 +2,14 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
 using DraleRio;
-using DraleRio.App;
 using System.ComponentModel;
-using SiUtil.Exceptions;
 using SiComponentes.Controls.OrdemDeServico;
-using SiComponentes.Controls.OrdemServicoGenerica;
 using FentaNia.Dicionarios;
 using SiComponentes.Controls.RPS;
 

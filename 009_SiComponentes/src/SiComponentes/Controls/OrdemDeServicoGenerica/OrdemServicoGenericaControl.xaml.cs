@@ -6,13 +6,11 @@ using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.Windows;
 using System.Windows.Browser;
 using System.Windows.Controls;
-using System.Windows.Documents;
 using System.Windows.Media.Animation;
 using FentaNia.Dicionarios;
 using System.Collections.Generic;
 using FentaNia.Helpers;
 using System.Windows.Printing;
-using DraleRio.BD;
 using System.Linq;
 
 

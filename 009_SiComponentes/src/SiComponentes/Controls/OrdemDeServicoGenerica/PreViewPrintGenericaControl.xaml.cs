@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Windows.Printing;
 using DraleRio.Models;
@@ -218,7 +216,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                     {
                         // Otherwise the analyst is looked up in the local person cache. If nothing
                         // is found, the description stays empty.
-                        Pessoa analista = pessoasCadastradas.BuscaPessoaByIdLocal(solucao.idAnalista);
+                        DraleRio.Models.Pessoa analista = pessoasCadastradas.BuscaPessoaByIdLocal(solucao.idAnalista);
                         if (analista != null)
                         {
                             linhaSolucao.descricaoProduto = analista.idPessoa + " - " + analista.nome;
@@ -451,7 +449,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                         }
                         else
                         {
-                            Pessoa analista = pessoasCadastradas.BuscaPessoaByIdLocal(solucao.idAnalista);
+                            DraleRio.Models.Pessoa analista = pessoasCadastradas.BuscaPessoaByIdLocal(solucao.idAnalista);
                             if (analista != null)
                             {
                                 linhaSolucao.descricaoProduto = analista.idPessoa + " - " + analista.nome;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using QuateRel;
@@ -12,7 +10,6 @@ using FentaNia.MyModels;
 using FentaNia.Helpers;
 using FentaNia.Abas;
 using Autenticacao.Permissao;
-using SiUtil.Chamadas;
 using FentaNia.Navegador;
 
 namespace SiComponentes.Controls.OrdemDeServicoGenerica

@@ -1,11 +1,10 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 
-namespace SiComponentes.Controls.OrdemServicoGenerica
+namespace SiComponentes.Controls.OrdemDeServicoGenerica
 {
     public partial class ImagemOSWindow : ChildWindow
     {

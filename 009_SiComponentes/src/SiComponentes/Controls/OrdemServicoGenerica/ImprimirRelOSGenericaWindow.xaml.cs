@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using SiComponentes.Controls.ImpressoraNaoFiscal;
 
-namespace SiComponentes.Controls.OrdemServicoGenerica
+namespace SiComponentes.Controls.OrdemDeServicoGenerica
 {
     public partial class ImprimirRelOSGenericaWindow : ChildWindow
     {

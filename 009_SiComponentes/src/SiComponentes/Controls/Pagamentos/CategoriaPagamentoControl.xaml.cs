@@ -6,7 +6,6 @@ using DraleRio.Models;
 using SiUtilVisual;
 using FentaNia.Helpers;
 using FentaNia.Dicionarios;
-using SiUtil.Constantes;
 
 namespace SiComponentes.Controls.Pagamentos
 {

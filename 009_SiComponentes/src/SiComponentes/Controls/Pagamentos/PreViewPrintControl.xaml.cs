@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Printing;
 using DraleRio.Models;
 using System.Collections.Generic;
+using SiComponentes.Controls.Pagamentos.Impressao;
 
 namespace SiComponentes.Controls.Pagamentos
 {

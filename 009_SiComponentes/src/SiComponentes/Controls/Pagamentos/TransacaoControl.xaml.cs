@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows;
 using System.ComponentModel;
 using DraleRio.Models;
-using ServicesSave;
 using FentaNia.Dicionarios;
 namespace SiComponentes.Controls.Pagamentos
 {

@@ -1,11 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using SiUtil.Generics;
 using SiUtilVisual;
 using System.ServiceModel.DomainServices.Client;
-using DraleRio.Web.Services;
 using DraleRio.Models;
 using AcessoDados;
 

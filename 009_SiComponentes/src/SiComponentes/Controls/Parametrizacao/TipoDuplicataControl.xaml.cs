@@ -1,14 +1,10 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using SiUtil.Generics;
 using SiUtilVisual;
 using System.ServiceModel.DomainServices.Client;
 using AcessoDados;
-using DraleRio.Web.Services;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
 

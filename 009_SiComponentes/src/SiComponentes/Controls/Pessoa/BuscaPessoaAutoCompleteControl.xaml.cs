@@ -12,7 +12,8 @@ namespace SiComponentes.Controls.Pessoa
     /// Busca de pessoas pelo nome, documento, telefone ou código na lista de PessoasCadastradas, como as outras
     /// buscas desta pasta. Current é a pessoa escolhida (avisada como "Current"); IdPessoa procura uma pessoa pelo
     /// código e a escolhe quando a encontra; um CPF ou CNPJ válido digitado sem pessoa cadastrada fica em
-    /// DocClienteAvulso (avisado como "ClienteAvulso").
+    /// DocClienteAvulso (avisado como "ClienteAvulso"). TipoBuscaEntidade limita a busca a um papel (clientes,
+    /// funcionários, fornecedores, empresas, transportadoras...; TODOS_ADM lista todos).
     /// </summary>
     public partial class BuscaPessoaAutoCompleteControl : UserControl, INotifyPropertyChanged
     {
@@ -115,6 +116,9 @@ namespace SiComponentes.Controls.Pessoa
         }
 
         [CategoryAttribute("Personalizacao")]
+        public TipoEntidade TipoBuscaEntidade { get; set; }
+
+        [CategoryAttribute("Personalizacao")]
         public long DocClienteAvulso
         {
             get { return docClienteAvulso; }
@@ -150,7 +154,7 @@ namespace SiComponentes.Controls.Pessoa
             if (e.Key == Key.Enter)
             {
                 // Enter procura o texto digitado; sem escolha na lista, fica a primeira pessoa achada.
-                listaPessoas.BuscaPessoa(PessoaAutoCompleteBox.Text, 0, 0);
+                listaPessoas.BuscaPessoa(PessoaAutoCompleteBox.Text, (int)TipoBuscaEntidade, 0);
                 if (PessoaAutoCompleteBox.SelectedItem == null && listaPessoas.ListaPessoas.Count > 0 && !String.IsNullOrEmpty(PessoaAutoCompleteBox.Text))
                 {
                     Current = listaPessoas.ListaPessoas[0];
@@ -174,7 +178,7 @@ namespace SiComponentes.Controls.Pessoa
 
         private void button1_Click(object sender, RoutedEventArgs e)
         {
-            listaPessoas.BuscaPessoa(PessoaAutoCompleteBox.Text, 0, 0);
+            listaPessoas.BuscaPessoa(PessoaAutoCompleteBox.Text, (int)TipoBuscaEntidade, 0);
             PessoaAutoCompleteBox.IsDropDownOpen = true;
             PessoaAutoCompleteBox.Focus();
         }

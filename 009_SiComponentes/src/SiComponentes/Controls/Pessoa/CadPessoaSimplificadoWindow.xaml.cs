@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
@@ -9,6 +8,7 @@ using System.ComponentModel;
 using SiComponentes.Controls.Pessoa;
 
 namespace SiComponentes.Controls.Pessoa {
+    using DraleRio.Models;
     public partial class CadPessoaSimplificadoWindow : ChildWindow {
 
         /// <summary>

@@ -1,15 +1,11 @@
 using System.Windows.Controls;
 using System.Windows;
 using FentaNia.Helpers;
-using SiUtil.Globalization;
 using FentaNia.Navegador;
 using FentaNia.Abas;
 using FentaNia;
-using System.Windows.Controls.Data.DataForm;
-using SiUtil.Messages;
 using DraleRio.Models;
 using System.ComponentModel.DataAnnotations;
-using SiUtil.Controls;
 
 namespace SiComponentes.Controls.Pessoa
 {

@@ -12,6 +12,7 @@ using ZenviRix.Services;
 
 namespace SiComponentes.Controls.Pessoa
 {
+    using DraleRio.Models;
     public partial class InfoPessoaControl : UserControl
     {
         private DraleRio.Models.Pessoa pessoaCurrent = null;

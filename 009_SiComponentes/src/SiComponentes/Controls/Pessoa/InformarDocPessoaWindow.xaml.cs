@@ -5,7 +5,6 @@ using System;
 using System.ServiceModel.DomainServices.Client;
 using DraleRio.Models;
 using S = ZenviRix.Services;
-using System.Windows.Resources;
 
 namespace SiComponentes.Controls.Pessoa
 {

@@ -6,6 +6,7 @@ using System.ComponentModel;
 
 namespace SiComponentes.Controls.Pessoa
 {
+    using DraleRio.Models;
   public partial class PessoaDadosComplementaresControl : UserControl
   {
     DraleRio.Models.Pessoa pessoa;

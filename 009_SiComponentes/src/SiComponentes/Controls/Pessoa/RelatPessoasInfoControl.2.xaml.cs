@@ -1,12 +1,8 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
-using SiComponentes.ViewModels;
-using SiComponentes.SiServicesReference;
 using SiUtilVisual;
 using System.Windows.Browser;
 using DraleRio.Models;

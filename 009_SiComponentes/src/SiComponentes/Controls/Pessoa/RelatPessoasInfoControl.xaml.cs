@@ -1,14 +1,12 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using SiUtilVisual;
 using System.ServiceModel.DomainServices.Client;
 using System.Linq.Expressions;
 using FentaNia.Abas;
 using FentaNia;
-using SiUtilVisual.ConverteArqIB3;
 
 namespace SiComponentes.Controls.Pessoa
 {

@@ -2,7 +2,6 @@ namespace SiComponentes.Controls.Planos
 {
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Ink;
     using System.Windows.Media.Animation;
     using DraleRio.Models;
 using ZenviRix.Services;

@@ -99,7 +99,7 @@ namespace SiComponentes.Controls.Planos
 
             // Loads at most 1000 products of the plan from the local SQLite store; the first is
             // preselected.
-            List<Produtos> ls = UtilSQLite.GetProdutosByIdPlanos(pl.idPlanos, 0, 1000);
+            List<DraleRio.Models.Produtos> ls = UtilSQLite.GetProdutosByIdPlanos(pl.idPlanos, 0, 1000);
 
             listBoxProdutos.ItemsSource = ls;
             if (listBoxProdutos.Items.Count > 0)

@@ -18,6 +18,7 @@ using System.ServiceModel.DomainServices.Client;
 using SiUtilVisual;
 namespace SiComponentes.Controls.PreVenda
 {
+    using DraleRio.Models;
     public partial class AddItemPreVendaWindow
     {
         Empresas empresaCurrent = null;
@@ -97,7 +98,7 @@ namespace SiComponentes.Controls.PreVenda
 
             // Stock visibility and the composition layout are chosen once, from the current
             // company, when the window is built.
-            var empre = Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+            var empre = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
             if (empre != null && buscaProdutosAutoCompleteControl1 != null)
             {
                 if (empre.naoExibeEstoque)
@@ -357,7 +358,7 @@ namespace SiComponentes.Controls.PreVenda
                 if (it.valorTotalLiquido <= 0) msg += "Total liquido não pode ser zero\n";
                 // pergunta se o acrescimo é maior que o total do item
                 if (empresaCurrent == null)
-                    empresaCurrent = Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+                    empresaCurrent = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
 
                 // Only for ECF companies: a surcharge at least equal to the gross value can be
                 // folded into the unit price. Example: surcharge 30 on qty 2 at 10 adds 15.00 per
@@ -608,7 +609,7 @@ namespace SiComponentes.Controls.PreVenda
         {
             if (empCurrent == null)
             {
-                empCurrent = Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+                empCurrent = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
             }
             if (empCurrent != null && (empCurrent.imprimirViaCozinha)) // gerênciamento de mesas.
             {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Windows.Navigation;
 
@@ -14,10 +13,10 @@ using ZenviRix.Services;
 using DraleRio.Models;
 using System.ServiceModel.DomainServices.Client;
 
-using System.Windows.Controls.Primitives;
 
 namespace SiComponentes.Controls.PreVenda
 {
+    using DraleRio.Models;
     public partial class ImpressaoPreVendaControl : Page
     {
         CupomFiscalVenda cup;
@@ -48,9 +47,6 @@ namespace SiComponentes.Controls.PreVenda
         public ImpressaoPreVendaControl()
         {
             InitializeComponent();
-        }
-        protected override void OnNavigatedTo(System.Windows.Navigation.NavigationEventArgs e)
-        {
         }
     }
 }

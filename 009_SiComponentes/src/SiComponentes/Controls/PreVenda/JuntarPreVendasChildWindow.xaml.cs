@@ -7,12 +7,13 @@ using DraleRio.Models;
 using ZenviRix.Services;
 using System.Collections.ObjectModel;
 using System.ServiceModel.DomainServices.Client;
-using SiComponentes.Views.PreVenda.PreVendaAgilControl;
+using static SiComponentes.Views.PreVenda.PreVendaAgilControl;
 using FentaNia.Helpers;
 using DraleRio.MyModels;
 
 namespace SiComponentes.Controls.PreVenda
 {
+    using DraleRio.Models;
     public partial class JuntarPreVendasChildWindow : ChildWindow
     {
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using DraleRio;
@@ -14,6 +13,7 @@ using System.ServiceModel.DomainServices.Client;
 
 namespace SiComponentes.Controls.PreVenda
 {
+    using Pessoa = DraleRio.Models.Pessoa;
     public partial class PreVendaDetaControl : UserControl
     {
         long idPreVenda;

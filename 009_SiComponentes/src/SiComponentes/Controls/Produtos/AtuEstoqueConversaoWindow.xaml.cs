@@ -7,12 +7,11 @@ using System.Collections.Generic;
 using System.ServiceModel.DomainServices.Client;
 using System.Collections.ObjectModel;
 using System.Windows.Browser;
-using SiComponentes.ModeloTela;
-using SiUtil.APL;
 using ZenviRix.Services;
 
 namespace SiComponentes.Controls.Produtos
 {
+    using DraleRio.Models;
     public partial class AtuEstoqueConversaoWindow : ChildWindow
     {
 

@@ -24,7 +24,7 @@ namespace SiComponentes.Controls.Produtos
             // LoadSize, the source's PageSize and the pager's PageSize all get the same value so
             // each load fetches exactly one pager page.
             produtosHistDomainDataSource.LoadSize = produtosHistDomainDataSource.PageSize = 
-                dataPager1.PageSize = Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
+                dataPager1.PageSize = FentaNia.Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
             
         }
 

@@ -16,6 +16,7 @@ using System.Linq;
 
 namespace SiComponentes.Controls.Produtos
 {
+    using DraleRio.Models;
     public partial class MenuControl : UserControl
     {
         DepartamentosCadastrados deptCad;

@@ -10,6 +10,7 @@ using System.ServiceModel.DomainServices.Client;
 
 namespace SiComponentes.Controls.Produtos
 {
+    using DraleRio.Models;
     public partial class MesclarProdutosWindow : ChildWindow
     {
         /// <summary>

@@ -1,19 +1,16 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
-using DraleRio.Services;
 using DraleRio.Models;
 using FentaNia.Helpers;
 using FentaNia.Dicionarios;
-using DraleRio.Models.ViewModel;
 using ZenviRix.Services;
 namespace SiComponentes.Controls.Produtos
 {
+    using DraleRio.Models;
     public partial class NCMControl : UserControl
     {
         public NCMControl()

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows;
 using System.Windows.Controls;
 using AcessoDados;
-using ControlLib;
 using DraleRio;
 using DraleRio.Models;
 using System.Linq;

@@ -12,15 +12,11 @@ using System.IO.IsolatedStorage;
 using Autenticacao;
 using DraleRio;
 using DraleRio.Models;
-using SiServ;
-using SiComponentes.Controls.UserController;
 using SiComponentes.Controls;
 using SiComponentes.Controls.Dic;
 
 using FentaNia;
-using SiUtil.Functions;
 using FentaNia.Dicionarios;
-using SiUtil.Query;
 using FentaNia.Helpers;
 
 #endregion using directives

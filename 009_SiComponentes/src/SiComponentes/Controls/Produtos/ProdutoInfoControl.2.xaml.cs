@@ -1,21 +1,10 @@
-using System.Windows.Controls.Primitives;
 using System.Windows;
 using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
 using AcessoDados;
 using System.Windows.Browser;
-using AcessoDados.DataSource.Logic;
-using System.Windows.Documents;
-using SiUtil.Arquivo;
-using Com.Cysano.Visual.SiVisual.Controls.Produto;
 
-using SiUtil.Enumeracao;
-using Com.Cysano.Visual.SiVisual.Util;
-using IBusiness.Externo;
-using Business.Externo;
 using System.ComponentModel;
-using SiComponentes.Controls.Mensagem;
-using Com.Cysano.Visual.SiVisual.Util.Versao;
 namespace SiComponentes.Controls.Produtos
 {
     public partial class ProdutoInfoControl : UserControl, INotifyPropertyChanged

@@ -4,20 +4,18 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using DraleRio.Models;
 using FentaNia.Abas;
 using FentaNia.Helpers;
-using System.Windows.Controls.Primitives;
 using Autenticacao.Permissao;
 
 
 namespace SiComponentes.Controls.Produtos
 {
+    using DraleRio.Models;
     public partial class ProdutoInfoControl : UserControl, INotifyPropertyChanged
     {
 
@@ -313,6 +311,9 @@ namespace SiComponentes.Controls.Produtos
             // start overlapping queries.
             if (produtoCurrent == null || produtoCurrent.ProdutosBase == null || !nfeEntradaDomainDataSource.CanLoad || nfeEntradaDomainDataSource.IsLoadingData) return;
 
+            // Sem fornecedor não há notas de entrada do produto a procurar.
+            if (string.IsNullOrEmpty(produtoCurrent.ProdutosBase.codigoFornecedor) || !produtoCurrent.ProdutosBase.idFornecedores.HasValue) return;
+
             // If the numeric value does not parse, TryParse sets nitens to 0 rather than keeping
             // 3, so LoadSize and PageSize become 0.
             int nitens = 3;
@@ -324,7 +325,7 @@ namespace SiComponentes.Controls.Produtos
             // Parameter order is fixed by the query: index 0 is the supplier code, index 1 the
             // supplier id.
             nfeEntradaDomainDataSource.QueryParameters[0].Value = produtoCurrent.ProdutosBase.codigoFornecedor;
-            nfeEntradaDomainDataSource.QueryParameters[1].Value = produtoCurrent.ProdutosBase.idFornecedores;
+            nfeEntradaDomainDataSource.QueryParameters[1].Value = produtoCurrent.ProdutosBase.idFornecedores.Value;
             nfeEntradaDomainDataSource.Load();
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
@@ -10,12 +9,8 @@ using System.Windows.Media.Imaging;
 using DraleRio.Models;
 using FentaNia;
 using System.Net;
-using System.Net.Browser;
 using System.Windows.Browser;
-using System.Windows.Automation;
-using System.Windows.Controls.Data;
 using SiUtilVisual;
-using SiComponentes.Windows.ParametrosGerais;
 using FentaNia.Helpers;
 using System.IO;
 
@@ -196,14 +191,14 @@ namespace SiComponentes.Controls.Produtos
             }
             String urlFormated = "";
 
-            ParametrosGerais paramGerais = Dicionarios.DicionariosCurrent.GetParametrosGeraisPadraoLocal();
+            ParametrosGerais paramGerais = FentaNia.Dicionarios.DicionariosCurrent.GetParametrosGeraisPadraoLocal();
 
             if (paramGerais != null)
             {
                 if (paramGerais.usarBucketS3 && !String.IsNullOrEmpty(paramGerais.bucketS3))
                 {
                     urlFormated = "https://s3.amazonaws.com/" + paramGerais.bucketS3 + "/";
-                    urlFormated += Dicionarios.DicionariosCurrent.GetEmpresaCurrent().Pessoa.PessoaJuridica.cnpj.ToString() + "/";
+                    urlFormated += FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent().Pessoa.PessoaJuridica.cnpj.ToString() + "/";
 
                 }
             }
@@ -248,14 +243,14 @@ namespace SiComponentes.Controls.Produtos
             }
             String urlFormated = "";
 
-            ParametrosGerais paramGerais = Dicionarios.DicionariosCurrent.GetParametrosGeraisPadraoLocal();
+            ParametrosGerais paramGerais = FentaNia.Dicionarios.DicionariosCurrent.GetParametrosGeraisPadraoLocal();
 
             if (paramGerais != null)
             {
                 if (paramGerais.usarBucketS3 && !String.IsNullOrEmpty(paramGerais.bucketS3))
                 {
                     urlFormated = "https://s3.amazonaws.com/" + paramGerais.bucketS3 + "/";
-                    urlFormated += Dicionarios.DicionariosCurrent.GetEmpresaCurrent().Pessoa.PessoaJuridica.cnpj.ToString() + "/";
+                    urlFormated += FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent().Pessoa.PessoaJuridica.cnpj.ToString() + "/";
 
                 }
             }
@@ -390,14 +385,14 @@ namespace SiComponentes.Controls.Produtos
             {
                 String urlFormated = "";
 
-                ParametrosGerais paramGerais = Dicionarios.DicionariosCurrent.GetParametrosGeraisPadraoLocal();
+                ParametrosGerais paramGerais = FentaNia.Dicionarios.DicionariosCurrent.GetParametrosGeraisPadraoLocal();
 
                 if (paramGerais != null)
                 {
                     if (paramGerais.usarBucketS3 && !String.IsNullOrEmpty(paramGerais.bucketS3))
                     {
                         urlFormated = "https://s3.amazonaws.com/" + paramGerais.bucketS3 + "/";
-                        urlFormated += Dicionarios.DicionariosCurrent.GetEmpresaCurrent().Pessoa.PessoaJuridica.cnpj.ToString() + "/";
+                        urlFormated += FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent().Pessoa.PessoaJuridica.cnpj.ToString() + "/";
 
                     }
                 }

@@ -1,18 +1,15 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using FentaNia;
-using System.Net.Browser;
 using System.Windows.Browser;
-using System.Windows.Automation;
-using System.Windows.Controls.Data;
 using SiUtilVisual;
 
 namespace SiComponentes.Controls.Produtos
 {
+    using DraleRio.Models;
     public partial class ProdutosVideoControl : UserControl
     {
         private Produtos produtoCurrent;

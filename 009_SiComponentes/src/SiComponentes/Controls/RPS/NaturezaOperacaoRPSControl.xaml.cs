@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using ZenviRix.Services;
-using DraleRio.Busines;
-using DraleRio.Models.Business;
 using System.ComponentModel;
 
 

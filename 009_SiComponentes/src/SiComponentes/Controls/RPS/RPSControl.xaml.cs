@@ -73,8 +73,7 @@ namespace SiComponentes.Controls.RPS
                 buscaPessoaAutoCompleteControl1.IdPessoa = Current.idPessoaEmitente;
                 buscaPessoaAutoCompleteControl2.IdPessoa = Current.idPessoaDestinatario;
 
-                // A null intermediary maps to 0, the same value SelecionaIntermediario writes when
-                // the selection is cleared.
+                // A null intermediary maps to 0, the lookup's value for no selection.
                 buscaPessoaAutoCompleteControl3.IdPessoa = Current.idPessoaIntermediaria == null ? 0 : (int)Current.idPessoaIntermediaria;
 
                 // A non-draft note is shown read-only and cannot be sent again from here.
@@ -346,7 +345,7 @@ namespace SiComponentes.Controls.RPS
 
             contexto.RPS.Add(novaEntidade);
 
-            Empresas empresa = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+            DraleRio.Models.Empresas empresa = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
 
             if (empresa != null)
             {
@@ -548,7 +547,7 @@ namespace SiComponentes.Controls.RPS
                 return false;
             }
 
-            var xmlRPS = FentaNia.Helpers.RPSUtil.GerarXML_NFSe(Current);
+            var xmlRPS = RPSUtil.GerarXML_NFSe(Current);
             Current.xmlRPS = xmlRPS;
 
             return true;
@@ -1031,7 +1030,8 @@ namespace SiComponentes.Controls.RPS
             }
             else
             {
-                _current.idPessoaIntermediaria = 0;
+                // Sem intermediário o campo fica nulo, como o RPSUtil e o servidor o leem.
+                _current.idPessoaIntermediaria = null;
                 infoPessoaIntermediarioControl.PessoaCurrent = null;
             }
 

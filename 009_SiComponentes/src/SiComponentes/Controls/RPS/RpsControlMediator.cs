@@ -1,9 +1,4 @@
-using SiComponentes.Busca_AutoComplete.Naturezas_de_Operacao_RPS;
-using SiComponentes.Busca_AutoComplete.Pessoas;
 using DraleRio.Models;
-using DraleRio.Service_References;
-using DraleRio.Service_References.SiServ;
-using SiUtil.Enums;
 
 namespace SiComponentes.Controls.RPS
 {

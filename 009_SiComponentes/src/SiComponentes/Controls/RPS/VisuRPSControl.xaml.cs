@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
 
@@ -12,7 +11,6 @@ using DraleRio.Models;
 using FentaNia.Abas;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
-using SiUtil.Validador;
 using SiUtilVisual;
 using System.Windows.Browser;
 using FenmeLix;

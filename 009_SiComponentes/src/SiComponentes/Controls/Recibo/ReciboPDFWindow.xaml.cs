@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Windows.Browser;
 using FentaNia.Dicionarios;
@@ -13,6 +12,7 @@ using SiComponentes.Controls.ImpressoraNaoFiscal;
 
 namespace SiComponentes.Controls.Recibo
 {
+    using DraleRio.Models;
     public partial class ReciboPDFWindow : ChildWindow
     {
         decimal valorRecibo;

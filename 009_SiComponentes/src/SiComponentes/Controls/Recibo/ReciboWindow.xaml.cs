@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Windows.Browser;
 using FentaNia.Dicionarios;
@@ -9,6 +8,7 @@ using DraleRio.Models;
 
 namespace SiComponentes.Controls.Recibo
 {
+    using DraleRio.Models;
     public partial class ReciboWindow : ChildWindow
     {
         CupomFiscalVenda cupomCurrent;

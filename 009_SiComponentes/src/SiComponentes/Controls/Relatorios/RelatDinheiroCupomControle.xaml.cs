@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using ZenviRix.Services;
-using DraleRio.Classes.Relatorios;
 using FentaNia;
 using DraleRio.Models;
 using FentaNia.Abas;
@@ -27,7 +26,7 @@ namespace SiComponentes.Controls.Relatorios
 
             riaDominio.DomainContext = contexto;
 
-            dataPager1.PageSize = Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
+            dataPager1.PageSize = FentaNia.Dicionarios.DicionariosCurrent.GetTamanhoPaginas();
             // Each load fetches exactly one pager page, so paging stays in step with what the
             // server returns.
             riaDominio.LoadSize = dataPager1.PageSize;

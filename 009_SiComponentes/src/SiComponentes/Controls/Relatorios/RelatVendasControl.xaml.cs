@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Collections.ObjectModel;
@@ -373,7 +371,7 @@ namespace SiComponentes.Controls.Relatorios
             {
                 // Any exception while filling the totals is swallowed, and the placeholders set
                 // above remain.
-                Entity primeiro = e.Entities.FirstOrDefault();
+                Entity primeiro = e.Entities.FirstOrDefault() as Entity;
                 if (primeiro != null)
                 {
                     // The totals are read from the first returned row only, so each row is

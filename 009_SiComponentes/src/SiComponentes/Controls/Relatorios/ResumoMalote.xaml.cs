@@ -3,15 +3,11 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using FentaNia;
-using Sellalor.DAL.Web.RIA.Services;
 using DraleRio.Models;
-using DraleRio.Services;
 using SiUtilVisual;
-using System.Windows.Controls.Primitives;
 using DraleRio.MyModels;
 using Autenticacao;
 

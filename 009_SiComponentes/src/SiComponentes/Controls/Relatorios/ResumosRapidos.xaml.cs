@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using FentaNia;
 using DraleRio.Models;

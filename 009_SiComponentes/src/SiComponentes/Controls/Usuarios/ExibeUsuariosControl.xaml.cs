@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using FentaNia.Dicionarios;
 using System.ComponentModel;
@@ -130,13 +128,13 @@ namespace SiComponentes.Controls.Usuarios {
 				// A separate DadosContext is used so the unlock query does not touch the pending
 				// changes of the grid's data source.
 				DadosContext context = new DadosContext();
-				EntityQuery<Funcionarios> loInvokeOp =
+				EntityQuery<DraleRio.Models.Funcionarios> loInvokeOp =
 					context.GetDesbloquearUsuarioQuery(usuario.Nome);
 				context.Load(loInvokeOp, LoadCompleto, null);
 			}
 		}
 
-		private void LoadCompleto(LoadOperation<Funcionarios> lo)
+		private void LoadCompleto(LoadOperation<DraleRio.Models.Funcionarios> lo)
 		{
 			if (lo.HasError)
 			{

@@ -4,10 +4,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using SiComponentes.Controls.Recibo;
+using SiComponentes.Controls.Pessoa;
 using FentaNia.Dicionarios;
 using DraleRio.Models;
 using System.Windows.Printing;
@@ -15,6 +14,7 @@ using SiComponentes.Controls.Vendas.Impressao;
 
 namespace SiComponentes.Controls.Vendas
 {
+    using DraleRio.Models;
     public partial class PreViewPrintReciboVendaControl : UserControl
     {
         private int pagePrintAtual = 0;

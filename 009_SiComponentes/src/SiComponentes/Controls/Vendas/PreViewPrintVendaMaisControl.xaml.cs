@@ -4,10 +4,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using SiComponentes.Controls.Recibo;
+using SiComponentes.Controls.Pessoa;
 using FentaNia.Dicionarios;
 using DraleRio.Models;
 using System.Windows.Printing;
@@ -125,9 +124,9 @@ namespace SiComponentes.Controls.Vendas
                 }
                 else
                 {
-                    cabecalho = new PaginaMaisControl();
-                    (cabecalho as PaginaMaisControl).ProdCad = this.prodCad;
-                    (cabecalho as PaginaMaisControl).ParamCurrent = this.paramCurrent;
+                    cabecalho = new PaginaControl();
+                    (cabecalho as PaginaControl).ProdCad = this.prodCad;
+                    (cabecalho as PaginaControl).ParamCurrent = this.paramCurrent;
                     espacolivre = espacolivre1;
                 }
                 // If a single item is taller than the free space of an empty page, no item is
@@ -149,7 +148,7 @@ namespace SiComponentes.Controls.Vendas
                         }
                         else
                         {
-                            (cabecalho as PaginaMaisControl).ListaItens.Add(listaItens[i]);
+                            (cabecalho as PaginaControl).ListaItens.Add(listaItens[i]);
                         }
                     }
                     else
@@ -169,9 +168,9 @@ namespace SiComponentes.Controls.Vendas
                 }
                 else
                 {
-                    (cabecalho as PaginaMaisControl).VendaCurrent = this.vendaCurrent;
-                    (cabecalho as PaginaMaisControl).Height = alturaPrinter;
-                    (cabecalho as PaginaMaisControl).MontaItensNaPagina();
+                    (cabecalho as PaginaControl).VendaCurrent = this.vendaCurrent;
+                    (cabecalho as PaginaControl).Height = alturaPrinter;
+                    (cabecalho as PaginaControl).MontaItensNaPagina();
                 }
                 this.listaPaginas.Add(cabecalho);
                 numpagina++;
@@ -187,7 +186,7 @@ namespace SiComponentes.Controls.Vendas
                 }
                 else
                 {
-                    (this.listaPaginas[page] as PaginaMaisControl).AtualizarPagina(page + 1, this.listaPaginas.Count);
+                    (this.listaPaginas[page] as PaginaControl).AtualizarPagina(page + 1, this.listaPaginas.Count);
                 }
             }
             this.TotalPages = this.listaPaginas.Count();
@@ -274,10 +273,10 @@ namespace SiComponentes.Controls.Vendas
             {
                 // Only the first-page control type takes the chosen customer; later pages are left
                 // as they are.
-                foreach (PaginaMaisControl pagina in this.listaPaginas.OfType<PaginaMaisControl>())
+                foreach (PaginaControl pagina in this.listaPaginas.OfType<PaginaControl>())
                 {
                     pagina.PessoaSelecionada = cupomWindow.PessoaCurrent;
-                    pagina.CarregarVenda();
+                    pagina.CarregaVenda();
                 }
             }
         }

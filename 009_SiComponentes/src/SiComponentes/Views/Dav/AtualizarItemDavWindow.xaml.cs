@@ -6,7 +6,6 @@ using DraleRio.Models;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using SiComponentes.Helpers;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
 using FentaNia;
@@ -160,7 +159,7 @@ namespace SiComponentes.Views.Dav
             {
                 // The dialog stays open when this check fails; the device id is stamped only on a
                 // confirmed line.
-                bool resRetorno = Util.ValidarDescontoAcrescimoItem(_itens);
+                bool resRetorno = SiComponentes.Helpers.Util.ValidarDescontoAcrescimoItem(_itens);
 
                 if (!resRetorno)
                     return;

@@ -4,12 +4,10 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using FentaNia.Erros;
 using DraleRio.Models;
-using System.Windows.Controls.DataVisualization.Charting;
 using System.ServiceModel.DomainServices.Client;
 
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
@@ -15,6 +13,7 @@ using FentaNia.Dicionarios;
 
 namespace SiComponentes.Views.PreVenda
 {
+    using DraleRio.Models;
     public partial class MemoCashWindow : ChildWindow
     {
         List<InfoDado> listaInfo = new List<InfoDado>();

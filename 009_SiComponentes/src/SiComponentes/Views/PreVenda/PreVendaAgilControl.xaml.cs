@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
@@ -19,26 +17,21 @@ using FentaNia.Dicionarios;
 using FentaNia.Helpers;
 using System.Linq;
 using SiComponentes.Controls.Composicao;
-using SiComponentes.Controls.Lancamentos;
+using SiComponentes.Controls.CuponsAju;
 using FentaNia.Abas;
 using Autenticacao;
 using Autenticacao.Permissao;
 using JalveDor.Prevenda;
 using System.IO;
-using DraleRio.Enums;
 using SiComponentes.Controls.QRCode;
 using SiComponentes.Controls.ImpressoraNaoFiscal;
-using FentaNia.Abas.Paginas;
-using SiComponentes.Controls.CuponsAju;
 using System.Windows.Browser;
-using SiUtil.Enums;
 using SiComponentes.Controls.PreVenda;
-using System.Windows.Controls.DataVisualization;
-using System.Windows.Controls.DataVisualization.Charting;
 
 
 namespace SiComponentes.Views.PreVenda
 {
+    using DraleRio.Models;
     public partial class PreVendaAgilControl : UserControl, INotifyPropertyChanged
     {
         /// <summary>

@@ -2,10 +2,8 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
-using SiComponentes.Base;
 using DraleRio.Models;
 
 namespace SiComponentes.Views.PreVenda {

@@ -78,7 +78,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
                 FentaNia.Dicionarios.MunicipiosCadastrados vmune = new FentaNia.Dicionarios.MunicipiosCadastrados();
                 // The city and state are appended only when the municipality code is found in the
                 // local list.
-                Municipios vvv = vmune.ListaTodosMunicipios.FirstOrDefault(it => it.codigoMunicipio == emp.Pessoa.codigoMunicipio);
+                DraleRio.Models.Municipios vvv = vmune.ListaTodosMunicipios.FirstOrDefault(it => it.codigoMunicipio == emp.Pessoa.codigoMunicipio);
                 if (vvv != null)
                 {
                     header += " - " + vvv.nome + " - " + emp.Pessoa.codigoUF;
@@ -156,7 +156,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
                 // not loaded.
                 if (OSCurrent.Municipios == null)
                 {
-                    Municipios vv = vmune.ListaTodosMunicipios.FirstOrDefault(it => it.codigoMunicipio == osCurrent.codigoMunicipio);
+                    DraleRio.Models.Municipios vv = vmune.ListaTodosMunicipios.FirstOrDefault(it => it.codigoMunicipio == osCurrent.codigoMunicipio);
                     if (vv != null)
                     {
                         this.textBlockMunicipio.Text = vv.nome;

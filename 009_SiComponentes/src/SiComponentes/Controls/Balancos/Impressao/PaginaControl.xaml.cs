@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using FentaNia;
 using FentaNia.Dicionarios;
@@ -12,6 +10,7 @@ using System.Collections.Generic;
 
 namespace SiComponentes.Controls.Balancos.Impressao
 {
+    using DraleRio.Models;
     public partial class PaginaControl : UserControl
     {
         /// <summary>

@@ -4,7 +4,6 @@ using System.IO;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using TallaTro.ClubModels;
 using TallaTro.MyClubModels;

@@ -2,16 +2,13 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using ZenviRix.Services;
 using System.ServiceModel.DomainServices.Client;
 using TallaTro.ClubModels;
 using FentaNia.Helpers;
-using SiUtilVisual.Helpers;
 using DraleRio.MyModels;
 using FentaNia.Dicionarios;
-using Autenticacao.Services;
 using FentaNia.Abas;
 using SiComponentes.Controls.Club.Dup;
 

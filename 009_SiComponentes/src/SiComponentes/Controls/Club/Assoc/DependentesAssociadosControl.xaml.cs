@@ -4,16 +4,13 @@ using System.Windows;
 using System.ServiceModel.DomainServices.Client;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using ZenviRix.Services;
-using TallaTro.Models;
 using TallaTro.ClubModels;
 using TallaTro.MyClubModels;
 using FentaNia;
 using System.Windows.Media.Imaging;
 using FentaNia.Dicionarios;
 using DraleRio.MyModels;
-using SiUtilVisual.Dialog;
 using System.Collections.Generic;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.IO;
 namespace SiComponentes.Controls.Club.Assoc {

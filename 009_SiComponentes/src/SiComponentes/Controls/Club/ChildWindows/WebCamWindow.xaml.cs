@@ -6,7 +6,6 @@ using System.Windows.Media.Imaging;
 using System.IO;
 using System.ComponentModel;
 using FentaNia.Helpers;
-using CropControl;
 
 namespace SiComponentes.Controls.Club.ChildWindows
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
@@ -11,7 +9,6 @@ using TallaTro.ClubModels;
 using FentaNia.Abas;
 using SiComponentes.Controls.Club.Relatorios;
 using FentaNia.Navegador;
-using SiComponentes.Controls.Socios;
 
 
 

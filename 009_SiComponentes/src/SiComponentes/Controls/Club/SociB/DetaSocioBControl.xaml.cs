@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Browser;
 using System.Windows.Controls;
-using System.Windows.Controls.Data;
 using System.ServiceModel.DomainServices.Client;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using FentaNia.Dicionarios; //18-07-2011
@@ -13,8 +12,6 @@ using TallaTro.ClubModels;
 using ZenviRix.Services;
 
 using System.ServiceModel;
-using FenmeLix.nfeRecepcao162;
-using FenmeLix.nfeRetAutorizacao310;
 using SiUtilVisual; //27/08/15
 using SiComponentes.Controls.Club.Dup;
 using FentaNia.Abas;
@@ -176,7 +173,7 @@ namespace SiComponentes.Controls.Club.SociB
             {
                 //-------------
                 //**ao carregar os dados
-                Entity entity = e.Entities.FirstOrDefault();
+                Entity entity = e.Entities.FirstOrDefault() as Entity;
 
                 if (entity != null)
                 {

@@ -9,6 +9,7 @@ using DraleRio.MyModels;
 
 namespace SiComponentes.Controls.DAV.ImpressaoDAVControls
 {
+    using DraleRio.Models;
     public partial class PaginaControl : UserControl
     {
         private ProdutosCadastrados prodCad = null;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
@@ -12,6 +10,7 @@ using System.Windows.Media.Imaging;
 
 namespace SiComponentes.Controls.Devolucoes.Impressao
 {
+    using DraleRio.Models;
     public partial class PaginaControl : UserControl
     {
 

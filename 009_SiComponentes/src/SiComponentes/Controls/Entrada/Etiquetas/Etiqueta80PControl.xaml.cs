@@ -2,19 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using System.Windows.Browser;
-using QuateRel.Models.Database;
-using SiComponentes.Classes;
 using FentaNia.Helpers;
 using FentaNia.Dicionarios;
 using System.Windows.Media.Imaging;
 
 namespace SiComponentes.Controls.Entrada.Etiquetas
 {
+    using DraleRio.Models;
     public partial class Etiqueta80PControl : UserControl
     {
         private int tipoExibicao = 0;
@@ -51,9 +49,9 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                 textBlockCodigoProduto.Text = pAtual.ProdutosBase.codigo ?? "";
 
                 var pg = DicionariosCurrent.GetParametrosGeraisPadraoLocal();
-                // When this parameter is on and the product has an EAN, the EAN replaces the
-                // internal code in the code text.
-                if (pg.imprimirEANExibeCodigoEtiqueta)
+                // When the parameters print EANs (imprimirEANRomaneio) and the product has an
+                // EAN, the EAN replaces the internal code in the code text.
+                if (pg != null && pg.imprimirEANRomaneio)
                 {
                     if (!String.IsNullOrEmpty(pAtual.ProdutosBase.codigoEAN))
                     {
@@ -109,7 +107,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                 textBlockCodigoProduto.Text = pAtual.ProdutosBase.codigo ?? "";
 
                 var pg = DicionariosCurrent.GetParametrosGeraisPadraoLocal();
-                if (pg.imprimirEANExibeCodigoEtiqueta)
+                if (pg != null && pg.imprimirEANRomaneio)
                 {
                     if (!String.IsNullOrEmpty(pAtual.ProdutosBase.codigoEAN))
                     {
@@ -176,10 +174,10 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                     
                     // Re-adds the dictionary under the same key because adding an existing
                     // resource key throws.
-                    if (App.Current.Resources.Contains("listaEtiquetas"))
-                        App.Current.Resources.Remove("listaEtiquetas");
+                    if (Application.Current.Resources.Contains("listaEtiquetas"))
+                        Application.Current.Resources.Remove("listaEtiquetas");
 
-                    App.Current.Resources.Add("listaEtiquetas", listaEtiquetas);
+                    Application.Current.Resources.Add("listaEtiquetas", listaEtiquetas);
                 }
                 else
                 {
@@ -212,10 +210,10 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                 bm = Util.byteArrayToImage(Util.ObterImagemEAN13(pAtual.ProdutosBase.codigoEAN));
                 listaEtiquetas.Add(pAtual.ProdutosBase.codigoEAN, bm);
                 
-                if (App.Current.Resources.Contains("listaEtiquetas"))
-                    App.Current.Resources.Remove("listaEtiquetas");
+                if (Application.Current.Resources.Contains("listaEtiquetas"))
+                    Application.Current.Resources.Remove("listaEtiquetas");
 
-                App.Current.Resources.Add("listaEtiquetas", listaEtiquetas);
+                Application.Current.Resources.Add("listaEtiquetas", listaEtiquetas);
             }
             else
             {
@@ -351,9 +349,9 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
             InitializeComponent();
             // Reuses the cache another label already stored so each code's image is generated once
             // per application.
-            if (App.Current.Resources.Contains("listaEtiquetas"))
+            if (Application.Current.Resources.Contains("listaEtiquetas"))
             {
-                listaEtiquetas = (Dictionary<string, BitmapImage>)App.Current.Resources["listaEtiquetas"];
+                listaEtiquetas = (Dictionary<string, BitmapImage>)Application.Current.Resources["listaEtiquetas"];
             }
             else
             {

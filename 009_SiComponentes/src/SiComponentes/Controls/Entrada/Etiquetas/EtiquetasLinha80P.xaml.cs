@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
-using SiComponentes.Classes;
 using FentaNia.Helpers;
 
 namespace SiComponentes.Controls.Entrada.Etiquetas

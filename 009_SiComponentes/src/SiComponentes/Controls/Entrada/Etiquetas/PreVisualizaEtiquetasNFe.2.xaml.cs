@@ -5,11 +5,10 @@ using System.Windows;
 using System.Windows.Controls;
 using AcessoDados;
 using DraleRio.Models;
-using JalveDor;
-using SiUtilVisual;
 
 namespace SiComponentes.Controls.Entrada.Etiquetas
 {
+    using DraleRio.Models;
     public partial class PreVisualizaEtiquetasNFe : UserControl
     {
         private void MontaEtiquetas80(double margemSuperior, double margemEsquerda)
@@ -17,12 +16,12 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
             Permissao();
             SetaMargensCompatibilidade(ref margemSuperior, ref margemEsquerda);
             _listaPaginas.Clear();
-            EtiquetasLinha etLinha = new EtiquetasLinha() { MargemEsquerda = margemEsquerda };
+            EtiquetasLinha80P etLinha = new EtiquetasLinha80P() { MargemEsquerda = margemEsquerda };
             StackPanel etPanel = new StackPanel();
             decimal totSem = 0;
             foreach (NFE ne in listaNFeFantasma)
             {
-                foreach (ItensNFE itemProdutos in ne.ItensNFE.OrderBy(x => x.Produtos.nomeProd))
+                foreach (ItensNFE itemProdutos in ne.ItensNFE.OrderBy(x => x.descricaoProduto))
                 {
                     for (int i = 0; i < itemProdutos.quantidadeComercial; i++)
                     {
@@ -34,24 +33,24 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                         Produtos pAtual;
                         if (itemProdutos.origemCadastro == 0)
                         {
-                            pAtual = listaFantasma.FirstOrDefault(x => x.idProdutos == itemProdutos.idProdutos);
+                            pAtual = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == itemProdutos.codigoProduto);
                             if (pAtual == null)
                             {
                                 if (itemProdutos.idFornecedorProd != null)
-                                    pAtual = listaFantasma.FirstOrDefault(x => x.idProdPorFornecedor == itemProdutos.idFornecedorProd);
+                                    pAtual = listaFantasma.FirstOrDefault(x => x.ProdutosBase.idFornecedores == itemProdutos.idFornecedorProd && x.ProdutosBase.codigoFornecedor == itemProdutos.codigoProduto);
                                 else
-                                    pAtual = listaFantasma.FirstOrDefault(x => x.nomeProd == itemProdutos.nomeProd);
+                                    pAtual = listaFantasma.FirstOrDefault(x => x.ProdutosBase.descricao == itemProdutos.descricaoProduto);
                             }
                         }
                         else
                         {
                             if (itemProdutos.idFornecedorProd != null)
-                                pAtual = listaFantasma.FirstOrDefault(x => x.idProdPorFornecedor == itemProdutos.idFornecedorProd);
+                                pAtual = listaFantasma.FirstOrDefault(x => x.ProdutosBase.idFornecedores == itemProdutos.idFornecedorProd && x.ProdutosBase.codigoFornecedor == itemProdutos.codigoProduto);
                             else
-                                pAtual = listaFantasma.FirstOrDefault(x => x.nomeProd == itemProdutos.nomeProd);
+                                pAtual = listaFantasma.FirstOrDefault(x => x.ProdutosBase.descricao == itemProdutos.descricaoProduto);
                             if (pAtual == null)
                             {
-                                pAtual = listaFantasma.FirstOrDefault(x => x.idProdutos == itemProdutos.idProdutos);
+                                pAtual = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == itemProdutos.codigoProduto);
                             }
                         }
                         if (pAtual == null)
@@ -100,7 +99,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                                 etLinha.etiquetaControl4.Prod = itemProdutos;
                             }
                             etPanel.Children.Add(etLinha);
-                            etLinha = new EtiquetasLinha { MargemEsquerda = margemEsquerda };
+                            etLinha = new EtiquetasLinha80P { MargemEsquerda = margemEsquerda };
                             if (etPanel.Children.Count == 21)
                             {
                                 if (!_listaPaginas.Contains(etPanel))
@@ -114,7 +113,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                 }
                 if (etLinha.etiquetaControl1.Prod != null && etLinha.etiquetaControl2.Prod != null && etLinha.etiquetaControl3.Prod != null && etLinha.etiquetaControl4.Prod != null)
                 {
-                    etLinha = new EtiquetasLinha();
+                    etLinha = new EtiquetasLinha80P();
                 }
                 if (!_listaPaginas.Contains(etPanel))
                 {
@@ -131,9 +130,9 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                 bool temEtiqueta = false;
                 foreach (UIElement item in sp.Children)
                 {
-                    if (item is EtiquetasLinha)
+                    if (item is EtiquetasLinha80P)
                     {
-                        EtiquetasLinha teste = item as EtiquetasLinha;
+                        EtiquetasLinha80P teste = item as EtiquetasLinha80P;
                         if (!(teste.etiquetaControl1.Prod == null && teste.etiquetaControl2.Prod == null && teste.etiquetaControl3.Prod == null && teste.etiquetaControl4.Prod == null))
                         {
                             temEtiqueta = true;
@@ -148,7 +147,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
             stackPanel1.Children.Clear();
             if (_listaPaginas.Count == 0) return;
             stackPanel1.Children.Add(_listaPaginas[0]);
-            var totalEt = listaNFeFantasma.Sum(x => x.TotNFe().TotalItens) - totSem;
+            var totalEt = listaNFeFantasma.Sum(x => x.ItensNFE.Sum(i => i.quantidadeComercial)) - totSem;
             _totalEtiquetasInt = Convert.ToInt32(totalEt);
             Int32.TryParse(paginasEmBrancoTextBox.Text, out int pagEmBrancoInt);
             if (textBoxTotalEtiquetas.Text == "")
@@ -170,7 +169,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
             decimal totSem = 0;
             foreach (NFE ne in listaNFeFantasma)
             {
-                foreach (ItensNFE itemProdutos in ne.ItensNFE.OrderBy(x => x.Produtos.nomeProd))
+                foreach (ItensNFE itemProdutos in ne.ItensNFE.OrderBy(x => x.descricaoProduto))
                 {
                     for (int i = 0; i < itemProdutos.quantidadeComercial; i++)
                     {
@@ -182,24 +181,24 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                         Produtos pAtual;
                         if (itemProdutos.origemCadastro == 0)
                         {
-                            pAtual = listaFantasma.FirstOrDefault(x => x.idProdutos == itemProdutos.idProdutos);
+                            pAtual = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == itemProdutos.codigoProduto);
                             if (pAtual == null)
                             {
                                 if (itemProdutos.idFornecedorProd != null)
-                                    pAtual = listaFantasma.FirstOrDefault(x => x.idProdPorFornecedor == itemProdutos.idFornecedorProd);
+                                    pAtual = listaFantasma.FirstOrDefault(x => x.ProdutosBase.idFornecedores == itemProdutos.idFornecedorProd && x.ProdutosBase.codigoFornecedor == itemProdutos.codigoProduto);
                                 else
-                                    pAtual = listaFantasma.FirstOrDefault(x => x.nomeProd == itemProdutos.nomeProd);
+                                    pAtual = listaFantasma.FirstOrDefault(x => x.ProdutosBase.descricao == itemProdutos.descricaoProduto);
                             }
                         }
                         else
                         {
                             if (itemProdutos.idFornecedorProd != null)
-                                pAtual = listaFantasma.FirstOrDefault(x => x.idProdPorFornecedor == itemProdutos.idFornecedorProd);
+                                pAtual = listaFantasma.FirstOrDefault(x => x.ProdutosBase.idFornecedores == itemProdutos.idFornecedorProd && x.ProdutosBase.codigoFornecedor == itemProdutos.codigoProduto);
                             else
-                                pAtual = listaFantasma.FirstOrDefault(x => x.nomeProd == itemProdutos.nomeProd);
+                                pAtual = listaFantasma.FirstOrDefault(x => x.ProdutosBase.descricao == itemProdutos.descricaoProduto);
                             if (pAtual == null)
                             {
-                                pAtual = listaFantasma.FirstOrDefault(x => x.idProdutos == itemProdutos.idProdutos);
+                                pAtual = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == itemProdutos.codigoProduto);
                             }
                         }
                         if (pAtual == null)
@@ -287,7 +286,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
             stackPanel1.Children.Clear();
             if (_listaPaginas.Count == 0) return;
             stackPanel1.Children.Add(_listaPaginas[0]);
-            var totalEt = listaNFeFantasma.Sum(x => x.TotNFe().TotalItens) - totSem;
+            var totalEt = listaNFeFantasma.Sum(x => x.ItensNFE.Sum(i => i.quantidadeComercial)) - totSem;
             _totalEtiquetasInt = Convert.ToInt32(totalEt);
             Int32.TryParse(paginasEmBrancoTextBox.Text, out int pagEmBrancoInt);
             if (textBoxTotalEtiquetas.Text == "")

@@ -11,6 +11,7 @@ using FenmeLix.Helpers;
 
 namespace SiComponentes.Controls.Entrada.Etiquetas
 {
+    using DraleRio.Models;
     public partial class PreVisualizaEtiquetasNFe : UserControl
     {
         /// <summary>
@@ -27,25 +28,25 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
             {
                 foreach (NFE nfe in listaNFeFantasma)
                 {
-                    foreach (var item in nfe.ItensNFE.OrderBy(x=>x.nomeProd))
+                    foreach (var item in nfe.ItensNFE.OrderBy(x=>x.descricaoProduto))
                     {
                         DraleRio.Models.Produtos pp = null;
-                        // Items with origemCadastro 0 are matched first by codigoJunto; otherwise
-                        // by code plus supplier, with a null supplier matched only to products
+                        // Items with origemCadastro 0 are matched first by the product code; otherwise
+                        // by supplier code plus supplier, with a null supplier matched on the own code of products
                         // without a supplier. Other origins fall back to an exact description
                         // match. The first match wins, and items with no match get no label.
                         if (item.origemCadastro == 0)
                         {
-                            pp = listaFantasma.FirstOrDefault(x => x.codigoJunto == item.codigoJunto);
+                            pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigoProduto);
                             if (pp == null)
                             {
                                 if (item.idFornecedorProd != null)
                                 {
-                                    pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigo && x.idFornecedor == item.idFornecedorProd);
+                                    pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigoFornecedor == item.codigoProduto && x.ProdutosBase.idFornecedores == item.idFornecedorProd);
                                 }
                                 else
                                 {
-                                    pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigo && x.idFornecedor == null);
+                                    pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigoProduto && x.ProdutosBase.idFornecedores == null);
                                 }
                             }
                         }
@@ -53,15 +54,15 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                         {
                             if (item.idFornecedorProd != null)
                             {
-                                pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigo && x.idFornecedor == item.idFornecedorProd);
+                                pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigoFornecedor == item.codigoProduto && x.ProdutosBase.idFornecedores == item.idFornecedorProd);
                             }
                             else
                             {
-                                pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigo && x.idFornecedor == null);
+                                pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigoProduto && x.ProdutosBase.idFornecedores == null);
                             }
                             if (pp == null)
                             {
-                                pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.descricao == item.nomeProd);
+                                pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.descricao == item.descricaoProduto);
                             }
                         }
 
@@ -103,9 +104,9 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
             }
             else if (listaProdutos != null)
             {
-                // Products with idMateriaPrima set are excluded, and the label quantity is the
+                // Raw-material products (materiaPrima) are excluded, and the label quantity is the
                 // current stock.
-                foreach (var arq in listaFantasma.Where(p => p.idMateriaPrima == null).OrderBy(x => x.ProdutosBase.descricao))
+                foreach (var arq in listaFantasma.Where(p => !p.materiaPrima).OrderBy(x => x.ProdutosBase.descricao))
                 {
                     if (arq.gerarEtiqueta)
                     {
@@ -422,21 +423,21 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
             {
                 foreach (NFE nfe in listaNFeFantasma)
                 {
-                    foreach (var item in nfe.ItensNFE.OrderBy(x=>x.nomeProd))
+                    foreach (var item in nfe.ItensNFE.OrderBy(x=>x.descricaoProduto))
                     {
                         DraleRio.Models.Produtos pp = null;
                         if (item.origemCadastro == 0)
                         {
-                            pp = listaFantasma.FirstOrDefault(x => x.codigoJunto == item.codigoJunto);
+                            pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigoProduto);
                             if (pp == null)
                             {
                                 if (item.idFornecedorProd != null)
                                 {
-                                    pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigo && x.idFornecedor == item.idFornecedorProd);
+                                    pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigoFornecedor == item.codigoProduto && x.ProdutosBase.idFornecedores == item.idFornecedorProd);
                                 }
                                 else
                                 {
-                                    pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigo && x.idFornecedor == null);
+                                    pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigoProduto && x.ProdutosBase.idFornecedores == null);
                                 }
                             }
                         }
@@ -444,15 +445,15 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                         {
                             if (item.idFornecedorProd != null)
                             {
-                                pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigo && x.idFornecedor == item.idFornecedorProd);
+                                pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigoFornecedor == item.codigoProduto && x.ProdutosBase.idFornecedores == item.idFornecedorProd);
                             }
                             else
                             {
-                                pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigo && x.idFornecedor == null);
+                                pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.codigo == item.codigoProduto && x.ProdutosBase.idFornecedores == null);
                             }
                             if (pp == null)
                             {
-                                pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.descricao == item.nomeProd);
+                                pp = listaFantasma.FirstOrDefault(x => x.ProdutosBase.descricao == item.descricaoProduto);
                             }
                         }
 
@@ -468,7 +469,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
             }
             else if (listaProdutos != null)
             {
-                foreach (var arq in listaFantasma.Where(p => p.idMateriaPrima == null).OrderBy(x => x.ProdutosBase.descricao))
+                foreach (var arq in listaFantasma.Where(p => !p.materiaPrima).OrderBy(x => x.ProdutosBase.descricao))
                 {
                     if (arq.gerarEtiqueta)
                     {

@@ -2,19 +2,17 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Printing;
 using System.Collections.Generic;
 using System.Linq;
-using JalveDor.Arquivo;
 using FentaNia.Dicionarios;
 using DraleRio.Models;
 
 namespace SiComponentes.Controls.Entrada.Etiquetas
 {
+    using DraleRio.Models;
     public partial class PreVisualizaEtiquetasNFe : UserControl
     {
         private bool liberado = false;
@@ -556,7 +554,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
             }
             else if (comboEtiquetasAntigas.SelectedIndex == 2)
             {
-                MontaEtiquetas21(32, 5);
+                MontaEtiquetas65(32, 5);
             }
         }
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
@@ -13,6 +11,7 @@ using System.Windows.Media.Imaging;
 
 namespace SiComponentes.Controls.EntradaSaida.Impressao
 {
+    using DraleRio.Models;
     public partial class PaginaControl : UserControl
     {
         private bool adm;

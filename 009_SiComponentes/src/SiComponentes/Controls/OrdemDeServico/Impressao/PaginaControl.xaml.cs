@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using DraleRio.ModelsCFe;
 using DraleRio.Models;
 using System.Windows.Media.Imaging;
 
@@ -16,8 +13,8 @@ namespace SiComponentes.Controls.OrdemDeServico.Impressao
     {
         private OrdemServico osCurrent = null;
 
-        Pessoa pessoa = null;
-        public Pessoa Pessoa
+        DraleRio.Models.Pessoa pessoa = null;
+        public DraleRio.Models.Pessoa Pessoa
         {
             get { return pessoa; }
             set { pessoa = value; }

@@ -61,7 +61,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
                 if (osCurrent.Pessoa == null)
                 {
                     PessoasCadastradas p = new PessoasCadastradas();
-                    Pessoa pessoaDest = p.BuscaPessoaByIdLocal(osCurrent.idDestinatario);
+                    DraleRio.Models.Pessoa pessoaDest = p.BuscaPessoaByIdLocal(osCurrent.idDestinatario);
 
                     if (pessoaDest != null)
                     {
@@ -89,7 +89,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
                 if (osCurrent.Pessoa1 == null)
                 {
                     PessoasCadastradas pr = new PessoasCadastradas();
-                    Pessoa pessoaPR = pr.BuscaPessoaByIdLocal(osCurrent.idPessoaRecebeu);
+                    DraleRio.Models.Pessoa pessoaPR = pr.BuscaPessoaByIdLocal(osCurrent.idPessoaRecebeu);
 
                     if (pessoaPR != null)
                     {
@@ -102,7 +102,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
                 if (OSCurrent.Municipios == null)
                 {
                     MunicipiosCadastrados mc = new MunicipiosCadastrados();
-                    Municipios mun = mc.ListaTodosMunicipios.FirstOrDefault(it => it.codigoMunicipio == osCurrent.codigoMunicipio);
+                    DraleRio.Models.Municipios mun = mc.ListaTodosMunicipios.FirstOrDefault(it => it.codigoMunicipio == osCurrent.codigoMunicipio);
 
                     if(mun != null)
                     {

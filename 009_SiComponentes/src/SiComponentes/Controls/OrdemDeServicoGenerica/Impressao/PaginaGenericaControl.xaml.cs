@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
 
@@ -48,7 +46,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
                 // DataContext is set first so the XAML bindings resolve. The lookups below then
                 // overwrite bound fields only when the related entity is not loaded.
                 DataContext = osCurrent;
-                Empresas empresaCurrent = DicionariosCurrent.GetEmpresaCurrent();
+                DraleRio.Models.Empresas empresaCurrent = DicionariosCurrent.GetEmpresaCurrent();
                 textBlockTituloOS1.Text = empresaCurrent.tituloOS1;
                 textBlockTituloOS2.Text = empresaCurrent.tituloOS2;
                 SetaLogoEmpresa();
@@ -83,7 +81,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
                         pessoas.BuscaPessoaById(osCurrent.idDestinatario.Value);
                     // The local lookup runs even when idDestinatario is null, and a miss leaves
                     // the fields empty.
-                    Pessoa p = pessoas.BuscaPessoaByIdLocal(osCurrent.idDestinatario);
+                    DraleRio.Models.Pessoa p = pessoas.BuscaPessoaByIdLocal(osCurrent.idDestinatario);
                     if (p != null)
                     {
                         string txt = "";
@@ -105,7 +103,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
                 if (osCurrent.Pessoa1 == null)
                 {
                     var pessoas = new PessoasCadastradas();
-                    Pessoa p = pessoas.BuscaPessoaByIdLocal(osCurrent.idPessoaRecebeu);
+                    DraleRio.Models.Pessoa p = pessoas.BuscaPessoaByIdLocal(osCurrent.idPessoaRecebeu);
                     if (p != null)
                     {
                         textBlockRec.Text = p.nome;

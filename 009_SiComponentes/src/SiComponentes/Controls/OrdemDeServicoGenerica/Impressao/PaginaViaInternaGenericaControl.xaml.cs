@@ -47,7 +47,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
 
                 this.DataContext = osCurrent;
 
-                Empresas empresaCurrent = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+                DraleRio.Models.Empresas empresaCurrent = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
 
                 textBlockTituloOS1.Text = empresaCurrent.tituloOS1;
                 textBlockTituloOS2.Text = empresaCurrent.tituloOS2;
@@ -59,7 +59,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
                 if (osCurrent.Pessoa == null)
                 {
                     PessoasCadastradas p = new PessoasCadastradas();
-                    Pessoa pessoaDest = p.BuscaPessoaByIdLocal(osCurrent.idDestinatario);
+                    DraleRio.Models.Pessoa pessoaDest = p.BuscaPessoaByIdLocal(osCurrent.idDestinatario);
 
                     if (pessoaDest != null)
                     {
@@ -87,7 +87,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
                 if (osCurrent.Pessoa1 == null)
                 {
                     PessoasCadastradas pr = new PessoasCadastradas();
-                    Pessoa pessoaPR = pr.BuscaPessoaByIdLocal(osCurrent.idPessoaRecebeu);
+                    DraleRio.Models.Pessoa pessoaPR = pr.BuscaPessoaByIdLocal(osCurrent.idPessoaRecebeu);
 
                     if (pessoaPR != null)
                     {
@@ -100,7 +100,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
                 if (osCurrent.Pessoa2 == null)
                 {
                     PessoasCadastradas pa2 = new PessoasCadastradas();
-                    Pessoa pessoaAnalista = pa2.BuscaPessoaByIdLocal(osCurrent.idAnalistaInicial);
+                    DraleRio.Models.Pessoa pessoaAnalista = pa2.BuscaPessoaByIdLocal(osCurrent.idAnalistaInicial);
 
                     if (pessoaAnalista != null)
                     {

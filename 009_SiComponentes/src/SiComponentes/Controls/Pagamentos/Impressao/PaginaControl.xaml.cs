@@ -55,7 +55,7 @@ namespace SiComponentes.Controls.Pagamentos.Impressao
         /// </summary>
         public void CarregaCabecalho()
         {
-            Empresas empresa = DicionariosCurrent.GetEmpresaCurrent();
+            DraleRio.Models.Empresas empresa = DicionariosCurrent.GetEmpresaCurrent();
             this.textBlockTituloOS1.Text = empresa.tituloOS1;
             this.textBlockTituloOS2.Text = empresa.tituloOS2;
             SetaLogoEmpresa();

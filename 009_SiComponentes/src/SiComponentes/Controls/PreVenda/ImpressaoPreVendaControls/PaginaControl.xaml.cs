@@ -1,12 +1,11 @@
 namespace SiComponentes.Controls.PreVenda.ImpressaoPreVendaControls
 {
+    using DraleRio.Models;
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Documents;
-    using System.Windows.Ink;
     using System.Windows.Media.Animation;
     using System.Windows.Media.Imaging;
     using DraleRio.Models;

@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
 using DraleRio.Models;
 
 namespace SiComponentes.Controls.Produtos.Impressao
 {
+    using DraleRio.Models;
     public partial class PaginaControl : UserControl
     {
         List<DraleRio.Models.Produtos> listaProdutos = new List<DraleRio.Models.Produtos>();

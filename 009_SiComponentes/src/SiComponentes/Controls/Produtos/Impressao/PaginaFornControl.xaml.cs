@@ -8,6 +8,7 @@ using FentaNia.Dicionarios;
 using System.Windows.Media.Imaging;
 
 namespace SiComponentes.Controls.Produtos.Impressao    {
+    using DraleRio.Models;
    public partial class PaginaFornControl : UserControl    {
 
       private List<DraleRio.Models.Produtos> listaProdutos = new List<DraleRio.Models.Produtos>();

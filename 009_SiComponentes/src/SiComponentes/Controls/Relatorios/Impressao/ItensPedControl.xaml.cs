@@ -1,12 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using SiUtilVisual.Helpers;
-using SiUtilVisual.Controles;
 using DraleRio.Models;
 using MyModels = DraleRio.MyModels;
-using SiComponentes.DataServices;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
 using System.ServiceModel.DomainServices.Client;

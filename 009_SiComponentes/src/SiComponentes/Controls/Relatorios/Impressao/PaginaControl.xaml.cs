@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using SiUtilVisual.Helpers;
-using SiUtilVisual.Controles;
 using DraleRio.Models;
 using MyModels = DraleRio.MyModels;
-using SiComponentes.DataServices;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
 using System.ServiceModel.DomainServices.Client;
@@ -21,6 +16,7 @@ using FentaNia;
 
 namespace SiComponentes.Controls.Relatorios.Impressao
 {
+    using DraleRio.Models;
     public partial class PaginaControl : UserControl
     {
 

@@ -1,9 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using SiComponentes.DataServices;
 using DraleRio.Models;
 using ZenviRix.Services;
 using System.ServiceModel.DomainServices.Client;

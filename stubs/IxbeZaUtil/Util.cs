@@ -1,0 +1,12 @@
+// Substituto do componente COM "SellaLor.IxbeZa.Util": as utilidades locais do cliente (compactar os XML guardados,
+// escolher o certificado digital, impressões em PDF e etiquetas, a base SQLite local...). Esta parte declara a classe
+// do ProgID; cada grupo de membros fica num arquivo próprio desta pasta (partial), com os membros que o código chama.
+using System.Runtime.InteropServices;
+
+namespace SellaLor.IxbeZa
+{
+    [ProgId("SellaLor.IxbeZa.Util")]
+    public partial class Util
+    {
+    }
+}
