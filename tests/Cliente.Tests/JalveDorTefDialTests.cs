@@ -56,8 +56,16 @@ namespace Cliente.Tests
                     continue;
                 }
                 Thread.Sleep(50);
-                string pedido = File.ReadAllText(arquivo);
-                File.Delete(arquivo);
+                string pedido;
+                try
+                {
+                    pedido = File.ReadAllText(arquivo);
+                    File.Delete(arquivo);
+                }
+                catch (IOException)
+                {
+                    continue;
+                }
                 string tipo = Campo(pedido, "000-000");
                 string id = Campo(pedido, "001-000");
                 Recebidas.Enqueue(tipo);
