@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
@@ -24,29 +23,22 @@ using System.ComponentModel;
 using SiComponentes.Controls.Parametrizacao;
 using SiComponentes.Views.Produtos;
 using SiComponentes.Controls.FeedBack;
-using SiComponentes.Controls.Total;
-using SiComponentes.ReportBuilder.ViewModels;
 using FenmeLix.Pessoa;
 using System.Windows.Media.Imaging;
 using System.Linq;
-using FentaNia.Dicionarios.Cest;
 using FentaNia.Sterling;
 using FentaNia;
-using SiComponentes.Controls.Financeiro;
 using SiComponentes.Controls.NFe;
 using System.Linq.Expressions;
 using FentaNia.Dicionarios;
-using SiUtil.FCP;
 using SiComponentes.Controls.OrdemDeServico;
 using SiComponentes.Controls.Pagamentos;
-using Autenticacao.UsuarioGerencia;
 using FenmeLix.NFe;
 using SiComponentes.Controls.Empresa;
 using FenmeLix.Gerador;
 using FentaNia.Helpers;
 using FenmeLix.Inutilizacao;
 using FenmeLix.MDFe;
-using SiComponentes.ReportBuilder.ViewModels;
 
 namespace SiNFe
 {
@@ -586,7 +578,7 @@ namespace SiNFe
                 {
                     // StayFullScreen keeps Silverlight in full screen when the window loses focus.
                     // Without it, full screen would end as soon as the user clicks elsewhere.
-                    App.Current.Host.Content.FullScreenOptions = System.Windows.Interop.FullScreenOptions.StayFullScreen;
+                    App.Current.Host.Content.FullScreenOptions = System.Windows.Interop.FullScreenOptions.StaysFullScreenWhenUnfocused;
                     App.Current.Host.Content.IsFullScreen = true;
                 }
             }
@@ -905,7 +897,7 @@ namespace SiNFe
         {
             try
             {
-                GerenciaAbas.ObtemGerenciaAbas().NovaAba("Clientes", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.Cliente), 0);
+                GerenciaAbas.ObtemGerenciaAbas().NovaAba("Clientes", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.CLIENTES), 0);
             }
             catch (Exception erro)
             { MessageBox.Show("ERRO: " + erro.Message); }
@@ -914,7 +906,7 @@ namespace SiNFe
         {
             try
             {
-                GerenciaAbas.ObtemGerenciaAbas().NovaAba("Transportadoras", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.Transportadora), 0);
+                GerenciaAbas.ObtemGerenciaAbas().NovaAba("Transportadoras", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.TRANSPORTADORAS), 0);
             }
             catch (Exception erro)
             { MessageBox.Show("ERRO: " + erro.Message); }
@@ -936,7 +928,7 @@ namespace SiNFe
         {
             try
             {
-                GerenciaAbas.ObtemGerenciaAbas().NovaAba("Fornecedores", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.Fornecedor), 0);
+                GerenciaAbas.ObtemGerenciaAbas().NovaAba("Fornecedores", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.FORNECEDORES), 0);
             }
             catch (Exception erro)
             { MessageBox.Show("ERRO: " + erro.Message); }
@@ -946,7 +938,7 @@ namespace SiNFe
         {
             try
             {
-                GerenciaAbas.ObtemGerenciaAbas().NovaAba("Emitenets/Empresas", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.Empresa), 0);
+                GerenciaAbas.ObtemGerenciaAbas().NovaAba("Emitenets/Empresas", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.EMPRESAS), 0);
             }
             catch (Exception erro)
             { MessageBox.Show("ERRO: " + erro.Message); }

@@ -159,7 +159,7 @@ namespace CaldeVex {
                     }
                 }
                 if (pontoVenda.telaCheia) {
-                    Application.Current.Host.Content.FullScreenOptions = FullScreenOptions.StayFullScreen;
+                    Application.Current.Host.Content.FullScreenOptions = FullScreenOptions.StaysFullScreenWhenUnfocused;
                     Application.Current.Host.Content.IsFullScreen = true;
                 }
             }
@@ -609,7 +609,7 @@ namespace CaldeVex {
 
                 var ultPorEmp = FentaNia.Dicionarios.DicionariosCurrent.GetUltNumeroNFe55();
                 ultPorEmp = FentaNia.Dicionarios.DicionariosCurrent.GetUltNumeroNFe65();
-                var ulta = FentaNia.Dicionarios.DicionariosCurrent.GetDinheiroCupomControle();
+                FentaNia.Dicionarios.DicionariosCurrent.GetDinheiroCupomControle();
             }
         }
 
@@ -1206,7 +1206,7 @@ namespace CaldeVex {
         }
 
         private void MenuItem_Click_33(object sender, RoutedEventArgs e) {
-            MenuControl.MenuItem item = sender as MenuControl.MenuItem;
+            global::MenuControl.MenuItem item = sender as global::MenuControl.MenuItem;
             try {
                 var page = new NFeControl();
                 gerenciaAbas.NovaAba(item.MenuText, page);
@@ -1556,7 +1556,7 @@ namespace CaldeVex {
         }
 
         private void MenuItem_Click_49(object sender, RoutedEventArgs e) {
-            MenuControl.MenuItem item = sender as MenuControl.MenuItem;
+            global::MenuControl.MenuItem item = sender as global::MenuControl.MenuItem;
             try {
                 var page = new RPSControl();
                 gerenciaAbas.NovaAba(item.MenuText, page);
@@ -1567,7 +1567,7 @@ namespace CaldeVex {
         }
 
         void MenuItem_Click_49nota(object sender, RoutedEventArgs e) {
-            MenuControl.MenuItem item = sender as MenuControl.MenuItem;
+            global::MenuControl.MenuItem item = sender as global::MenuControl.MenuItem;
             try {
                 var pageNote = new ObterItensNFEWindow();
                 pageNote.EmissaoNota();
@@ -1579,7 +1579,7 @@ namespace CaldeVex {
         }
 
         private void MenuItem_Click_49nota2(object sender, RoutedEventArgs e) {
-            MenuControl.MenuItem item = sender as MenuControl.MenuItem;
+            global::MenuControl.MenuItem item = sender as global::MenuControl.MenuItem;
             try {                
                 var page = new SiComponentes.Controls.Animais.RelatEventosAnimaisControl();
                 gerenciaAbas.NovaAba(item.MenuText, page);
@@ -1598,7 +1598,7 @@ namespace CaldeVex {
                 return;
             }
 
-            MenuControl.MenuItem item = sender as MenuControl.MenuItem;
+            global::MenuControl.MenuItem item = sender as global::MenuControl.MenuItem;
             try {
                 var page = new SiComponentes.Controls.RPS.VisuRPSControl();
                 gerenciaAbas.NovaAba(item.MenuText, page);
@@ -1611,7 +1611,7 @@ namespace CaldeVex {
         #region MDF-e
 
         private void MenuItem_Click_49mdfe(object sender, RoutedEventArgs e) {
-            MenuControl.MenuItem item = sender as MenuControl.MenuItem;
+            global::MenuControl.MenuItem item = sender as global::MenuControl.MenuItem;
             try {
                 var page = new VisuMDFeControl();
                 gerenciaAbas.NovaAba(item.MenuText, page);

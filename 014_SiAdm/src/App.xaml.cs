@@ -1,14 +1,10 @@
 using System;
 using System.IO.IsolatedStorage;
 using System.Windows;
-using SiAdm.Views;
 using DraleRio;
 using FentaNia.Dicionarios;
 using FentaNia.Erros;
-using SiUtil.Generico;
 using FentaNia.Helpers;
-using SiUtil.Locais;
-using SiUtil.Rede;
 using FentaNia.Sterling;
 using FentaNia.Update;
 using FentaNia.Autenticacao;
@@ -50,7 +46,7 @@ namespace SiAdm
 
             FentaNia.Erros.TrataErros.RegistraErros();
 
-            Util.ObtemDadosIniciais(2);
+            FentaNia.Helpers.Util.ObtemDadosIniciais(2);
 
             if (Current.IsRunningOutOfBrowser)
             {
@@ -63,7 +59,7 @@ namespace SiAdm
                 mp.borderAtuProg.Visibility = Visibility.Visible;
             }
 
-            Util.VerificaAlteraCota();
+            FentaNia.Helpers.Util.VerificaAlteraCota();
         }
 
         //Executado após a conclusão da atualização

@@ -1,5 +1,4 @@
 using System;
-using SiAdm.Views;
 using System.Collections.ObjectModel;
 using System.IO.IsolatedStorage;
 using System.Linq;
@@ -10,7 +9,6 @@ using FentaNia.Autenticacao;
 using FentaNia.Criptografia;
 using FentaNia.Erros;
 using FentaNia.Helpers;
-using SiUtil.Rede;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.ComponentModel;
 using FentaNia.Dicionarios;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
@@ -960,7 +959,7 @@ namespace SiAdm
         {
             try
             {
-                Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Clientes", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.CLIENTE), 0);
+                Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Clientes", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.CLIENTES), 0);
             }
             catch (Exception ex)
             {
@@ -973,7 +972,7 @@ namespace SiAdm
         {
             try
             {
-                Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Transportadoras", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.TRANSP), 0);
+                Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Transportadoras", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.TRANSPORTADORAS), 0);
             }
             catch (Exception ex)
             {
@@ -1021,7 +1020,7 @@ namespace SiAdm
         {
             try
             {
-                Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Fornecedores", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.FORNEC), 0);
+                Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Fornecedores", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.FORNECEDORES), 0);
             }
             catch (Exception ex)
             {
@@ -1034,7 +1033,7 @@ namespace SiAdm
         {
             try
             {
-                Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Emitenets/Empresas", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.EMPRESA), 0);
+                Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Emitenets/Empresas", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.EMPRESAS), 0);
             }
             catch (Exception ex)
             {
@@ -1949,7 +1948,7 @@ namespace SiAdm
         {
             try
             {
-                Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Funcionários", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.FUNCION), 0);
+                Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Funcionários", "", new SiComponentes.Controls.Pessoa.CadPessoaControl(SiComponentes.Controls.Pessoa.TipoEntidade.FUNCIONARIOS), 0);
             }
             catch (Exception ex)
             {

@@ -1,10 +1,8 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using SiUtil.Extensoes;
 
 namespace CaldeVex.Controls
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using FentaNia.Dicionarios;
 using DraleRio.Models;
@@ -9,6 +8,11 @@ namespace CaldeVex.Views
 {
     public partial class MudaTabPrecoVendaWindow : ChildWindow
     {
+        public MudaTabPrecoVendaWindow()
+        {
+            InitializeComponent();
+        }
+
 
         // Executes when the user clicks OK button.
         private void OKButton_Click(object sender, RoutedEventArgs e)

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using CaldeVex.Controls;
 using SiComponentes.Controls.Pessoa;
@@ -17,18 +16,15 @@ using SiUtilVisual;
 using JalveDor;
 using JalveDor.ECF;
 using JalveDor.MyModels;
-using JalveDor.Sitef;
 using JalveDor.SiTef;
 using JalveDor.TEFDial;
 using System.Windows.Threading;
-using DraleRio.ViewModels;
 using SiComponentes.Controls.Vendas;
 using Autenticacao.Permissao;
 using SiComponentes.Views.PreVenda;
 using Autenticacao;
 using FentaNia;
 using System.ComponentModel;
-using Autenticacao.Cookies;
 using DraleRio.MyModels;
 using System.Windows.Controls.DataVisualization.Charting;
 
@@ -295,7 +291,7 @@ namespace CaldeVex.Views
         {
             foreach (ItemCupom itemCupom in listBox1.SelectedItems)
             {
-                if (itemCupom.Tipo == ItemCupom.TipoItemCupom.Produto)
+                if (itemCupom.Tipo == ItemCupom.TipoItemCupom.ItemProduto)
                 {
                     if (!Permissao.VerificarPermissao(5, 20))
                     {
@@ -317,7 +313,7 @@ namespace CaldeVex.Views
                     // and the permission check runs once.
                     break;//cai fora do foreach pq a listbox que lista todos os itens no cupom esta com multiselect false, o listbox de pagamentos está false 
                 }
-                else if (itemCupom.Tipo == ItemCupom.TipoItemCupom.PagamentoCupom)
+                else if (itemCupom.Tipo == ItemCupom.TipoItemCupom.ItemPagamento)
                 {
                     CancelarItemAgora("");
                     break;//cai fora do foreach pq a listbox que lista todos os itens no cupom esta com multiselect false, o listbox de pagamentos está false 
@@ -344,7 +340,7 @@ namespace CaldeVex.Views
 
             foreach (ItemCupom itemCupom in listBox1.SelectedItems)
             {
-                if (itemCupom.Tipo == ItemCupom.TipoItemCupom.Produto)
+                if (itemCupom.Tipo == ItemCupom.TipoItemCupom.ItemProduto)
                 {
                     if (hyperlinkButtonCancelaItem.Tag != null)
                     {
@@ -412,7 +408,7 @@ namespace CaldeVex.Views
                         itemRemovido.info = 2;
                     }                                        
                 }
-                else if (itemCupom.Tipo == ItemCupom.TipoItemCupom.PagamentoCupom)
+                else if (itemCupom.Tipo == ItemCupom.TipoItemCupom.ItemPagamento)
                 {                 
                     PagamentosCupomFiscal pagamentoRemovido = itemCupom.Objeto as PagamentosCupomFiscal;
 

@@ -43,8 +43,8 @@ namespace CaldeVex.Views
             // Credit or debit against a person's account asks for the customer's document once,
             // while docPessoa is still 0. The prompt asks for CPF, CNPJ or phone, depending on
             // which one the customer has filled in.
-            if (parametrosCurrent != null && parametrosCurrent.pedirDocPessoaCredVenda && buscaClienteAutoCompleteBox1.Current != null && CupomCurrent.PagamentosCupomFiscal.Any(a => (a.PagamentosFormas != null && (a.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA || a.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.DEBITO_PESSOA)) ||
-                                                                                                    (a.idPagamentosFormas != null && (a.PagamentosFormas.idCatFormaPagto == (int)PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA || a.PagamentosFormas.idCatFormaPagto == (int)PagamentosFormas.CatFormaPagtoDesc.DEBITO_PESSOA))) && docPessoa == 0)
+            if (parametrosCurrent != null && parametrosCurrent.pedirDocPessoaCredVenda && buscaClienteAutoCompleteBox1.Current != null && CupomCurrent.PagamentosCupomFiscal.Any(a => CreditoPessoa(a) || DebitoPessoa(a))
+                && docPessoa == 0)
             {
                 SiComponentes.Controls.Pessoa.InformarDocPessoaWindow TelaInfoDocPessoa = new SiComponentes.Controls.Pessoa.InformarDocPessoaWindow();
                 if (buscaClienteAutoCompleteBox1.Current != null && buscaClienteAutoCompleteBox1.Current.PessoaFisica != null && buscaClienteAutoCompleteBox1.Current.PessoaFisica.cpf != 0)
@@ -98,7 +98,7 @@ namespace CaldeVex.Views
             // A customer without active sale status needs permission (2, 18). Receipts that came
             // from a pre-sale are exempt, as are configurations that block such sales or never
             // block people.
-            if (buscaClienteAutoCompleteBox1 != null && buscaClienteAutoCompleteBox1.Current != null && buscaClienteAutoCompleteBox1.Current.idSituacao != (int)Pessoas.situacao_kind.SITUACAO_VENDA_ATIVO && CupomCurrent.idPreVendas == null && parametrosCurrent != null && !parametrosCurrent.naoVenderPessoaBloq && parametrosCurrent != null && !parametrosCurrent.naoBloquearPessoas)
+            if (buscaClienteAutoCompleteBox1 != null && buscaClienteAutoCompleteBox1.Current != null && buscaClienteAutoCompleteBox1.Current.idSituacao != SituacaoPessoaAtiva && CupomCurrent.idPreVendas == null && parametrosCurrent != null && !parametrosCurrent.naoVenderPessoaBloq && parametrosCurrent != null && !parametrosCurrent.naoBloquearPessoas)
             {
                 if (!Autenticacao.Permissao.Permissao.VerificarPermissao(2, 18))
                 {
@@ -107,9 +107,9 @@ namespace CaldeVex.Views
                 }
             }
 
-            if (CupomCurrent.idClientes > 0 && CupomCurrent.PagamentosCupomFiscal.Any(a => a.PagamentosFormas != null && a.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA || (a.idPagamentosFormas != null && a.PagamentosFormas.idCatFormaPagto == (int)PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA)) && parametrosCurrent != null && parametrosCurrent.verificaLimitePessoa)
+            if (CupomCurrent.idClientes > 0 && CupomCurrent.PagamentosCupomFiscal.Any(DebitoPessoa) && parametrosCurrent != null && parametrosCurrent.verificaLimitePessoa)
             {
-                decimal debitos = CupomCurrent.PagamentosCupomFiscal.Where(r => r.PagamentosFormas != null && r.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA || (r.idPagamentosFormas != null && r.PagamentosFormas.idCatFormaPagto == (int)PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA)).Sum(x => x.valor);
+                decimal debitos = CupomCurrent.PagamentosCupomFiscal.Where(DebitoPessoa).Sum(x => x.valorPago);
                 decimal saldo = statusPessoaConta1.Saldo;
                 decimal limite = statusPessoaConta1.LimiteCredito;
                 // The needed limit is the negated balance after this sale's credit entries. For
@@ -137,7 +137,7 @@ namespace CaldeVex.Views
 
             // Charging the account of an inactive customer needs both a confirmation and
             // permission (2, 18).
-            if (buscaClienteAutoCompleteBox1.Current != null && !(buscaClienteAutoCompleteBox1.Current.idSituacao == (int)Pessoas.situacao_kind.SITUACAO_VENDA_ATIVO) && CupomCurrent.idClientes > 0 && CupomCurrent.PagamentosCupomFiscal.Any(a => a.PagamentosFormas != null && a.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.DEBITO_PESSOA || (a.idPagamentosFormas != null && a.PagamentosFormas.idCatFormaPagto == (int)PagamentosFormas.CatFormaPagtoDesc.DEBITO_PESSOA)) && parametrosCurrent != null && parametrosCurrent.naoVenderPessoaBloq)
+            if (buscaClienteAutoCompleteBox1.Current != null && !(buscaClienteAutoCompleteBox1.Current.idSituacao == SituacaoPessoaAtiva) && CupomCurrent.idClientes > 0 && CupomCurrent.PagamentosCupomFiscal.Any(DebitoPessoa) && parametrosCurrent != null && parametrosCurrent.naoVenderPessoaBloq)
             {
                 if (parametrosCurrent != null && !parametrosCurrent.naoBloquearPessoas)
                 {
@@ -154,10 +154,10 @@ namespace CaldeVex.Views
                 }
             }
 
-            if (CupomCurrent.idClientes > 0 && CupomCurrent.PagamentosCupomFiscal.Any(a => a.PagamentosFormas != null && a.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA || (a.idPagamentosFormas != null && (a.PagamentosFormas.idCatFormaPagto == (int)PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA))))
+            if (CupomCurrent.idClientes > 0 && CupomCurrent.PagamentosCupomFiscal.Any(CreditoPessoa))
             {
                 decimal CreditoCliente = statusPessoaConta1.Credito;
-                decimal valorLancado = CupomCurrent.PagamentosCupomFiscal.Where(r => r.PagamentosFormas != null && r.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA || (r.idPagamentosFormas != null && r.PagamentosFormas.idCatFormaPagto == (int)PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA)).Sum(x => x.valor);
+                decimal valorLancado = CupomCurrent.PagamentosCupomFiscal.Where(CreditoPessoa).Sum(x => x.valorPago);
                 // The credit-person payments on this receipt may not exceed the customer's
                 // available credit. Unlike the limit check, this cannot be overridden.
                 if (valorLancado > CreditoCliente)
@@ -191,14 +191,14 @@ namespace CaldeVex.Views
                 }
             }
 
-            if (CupomCurrent.PagamentosCupomFiscal.Any(a => a.PagamentosFormas != null && (a.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.DEBITO_PESSOA || a.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA) || (a.idPagamentosFormas != null && (a.PagamentosFormas.idCatFormaPagto == (int)PagamentosFormas.CatFormaPagtoDesc.DEBITO_PESSOA || a.PagamentosFormas.idCatFormaPagto == (int)PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA))) && CupomCurrent.idClientes == null)
+            if (CupomCurrent.PagamentosCupomFiscal.Any(a => DebitoPessoa(a) || CreditoPessoa(a)) && CupomCurrent.idClientes == null)
             {
                 MessageBox.Show("FOI INFORMADO UM CRÉDITO/DÉBITO DE CLIENTE.\n\nINFORME O CLIENTE","ATENÇÃO",MessageBoxButton.OK);
                 DicionariosCurrent.RemoveConcluindoVenda();
                 return;
             }
             
-            if (CupomCurrent.PagamentosCupomFiscal.Any(a => a.PagamentosFormas !=null && a.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA || (a.idPagamentosFormas != null && a.PagamentosFormas.idCatFormaPagto == (int)PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA)) && CupomCurrent.idClientes == null)
+            if (CupomCurrent.PagamentosCupomFiscal.Any(CreditoPessoa) && CupomCurrent.idClientes == null)
             {
                 MessageBox.Show("FOI INFORMADO CRÉDITO DE CLIENTE.\n\nINFORME O CLIENTE","ATENÇÃO",MessageBoxButton.OK);
                 DicionariosCurrent.RemoveConcluindoVenda();
@@ -207,7 +207,7 @@ namespace CaldeVex.Views
             
             if (parametrosCurrent != null && parametrosCurrent.clienteNaoDevedor && buscaClienteAutoCompleteBox1.Current != null)
             {
-                decimal valor = CupomCurrent.PagamentosCupomFiscal.Where(r => r.PagamentosFormas != null && r.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.DEBITO_PESSOA || r.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA).Sum(x => x.valor);
+                decimal valor = CupomCurrent.PagamentosCupomFiscal.Where(r => DebitoPessoa(r) || CreditoPessoa(r)).Sum(x => x.valorPago);
                 if (buscaClienteAutoCompleteBox1.Current.Funcionarios == null)
                 {
                     // The one-unit margin lets a sale through when the amount charged to the
@@ -226,7 +226,7 @@ namespace CaldeVex.Views
 
             if (CupomCurrent.idDevolucoes != null)
             {
-                PagamentosCupomFiscal attDev = CupomCurrent.PagamentosCupomFiscal.FirstOrDefault(a => a.PagamentosFormas != null && a.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.ATUALIZAR_DEVOLUCAO);
+                PagamentosCupomFiscal attDev = CupomCurrent.PagamentosCupomFiscal.FirstOrDefault(a => a.creditoDevolucao);
 
                 // The discount check runs only when the return update is the single payment on the
                 // receipt.
@@ -245,7 +245,7 @@ namespace CaldeVex.Views
 
             // AutoTotal sums the payments that update a return. It may not exceed the net value,
             // and it also decides which closing path runs further down.
-            decimal AutoTotal = CupomCurrent.PagamentosCupomFiscal.Where(r => r.PagamentosFormas != null && r.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.ATUALIZAR_DEVOLUCAO || (r.idPagamentosFormas != null && r.PagamentosFormas.idCatFormaPagto == (int)PagamentosFormas.CatFormaPagtoDesc.ATUALIZAR_DEVOLUCAO)).Sum(x => x.valor);
+            decimal AutoTotal = CupomCurrent.PagamentosCupomFiscal.Where(r => r.creditoDevolucao).Sum(x => x.valorPago);
             if (AutoTotal > CupomCurrent.valorTotalLiquido)
             {
                 radioButtonProd.IsChecked = true;
@@ -254,7 +254,7 @@ namespace CaldeVex.Views
                 return;
             }
 
-            decimal totalProd = CupomCurrent.ItensCupomFiscal.Where(p => p.Produtos != null && p.Produtos.compoeTotal == (int)Produtos.kind_compoeTotal.COMPOE_TOTAL || p.Produtos == null).Sum(x => x.valor);
+            decimal totalProd = CupomCurrent.ItensCupomFiscal.Where(p => p.Produtos != null && p.Produtos.compoeTotal == (int)Produtos.kind_compoeTotal.COMPOE_TOTAL || p.Produtos == null).Sum(x => x.valorTotalLiquido);
             // The product total counts only items that make up the total, plus items with no
             // product. With acrescimo added and desconto taken off, it must equal the net value
             // exactly. For example, 100 + 5 - 10 must equal 95. A mismatch stops the sale, since
@@ -411,7 +411,7 @@ namespace CaldeVex.Views
 
                 // Printers other than the PDV printer model need the ECF pendency to be raised
                 // first. If that fails, the sale is stopped.
-                if (impressora.idMarcaECF != (int)JalveDor.ECF.RetornaImpressoraPDV.IMPRESSORA_PDV_MODELO_ECF)
+                if (impressora.idMarcaECF != (int)DicionariosCurrent.MarcaECF.Sale)
                 {
                     if (!LancaPendenciaECF(false))
                     {
@@ -421,7 +421,7 @@ namespace CaldeVex.Views
                 }
             }
 
-            if (CupomCurrent.PagamentosCupomFiscal.Any(a => a.PagamentosFormas != null && (a.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA || a.PagamentosFormas.catFormaPagtoDesc == PagamentosFormas.CatFormaPagtoDesc.DEBITO_PESSOA) || (a.idPagamentosFormas != null && (a.PagamentosFormas.idCatFormaPagto == (int)PagamentosFormas.CatFormaPagtoDesc.DEBITO_PESSOA || a.PagamentosFormas.idCatFormaPagto == (int)PagamentosFormas.CatFormaPagtoDesc.CREDITO_PESSOA))) && CupomCurrent.numContaCliente == null)
+            if (CupomCurrent.PagamentosCupomFiscal.Any(a => CreditoPessoa(a) || DebitoPessoa(a)) && CupomCurrent.numContaCliente == null)
             {
                 // The account number is read, given to this receipt, and the stored counter is
                 // then advanced by one. Only receipts that use person credit or debit and have no

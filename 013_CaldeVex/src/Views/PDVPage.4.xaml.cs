@@ -4,24 +4,16 @@ using System.Linq;
 using System.Windows.Browser;
 using System.Windows.Controls;
 using System.Windows.Input;
-using SiComponentes.Controls.CaixaBoleto;
-using SiComponentes.DAO;
 using SiComponentes.Controls.CuponsAju;
 using System.ServiceModel.DomainServices.Client;
 
 using System.Windows.Printing;
-using System.Windows.Resources;
-using System.Windows.Markup;
-using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using JalveDor;
 
 using SiComponentes.Controls;
-using ContextoAplicacao;
 
 using System.Windows.Printing;
-using System.Windows.Resources;
-using System.Windows.Markup;
 using FentaNia.Helpers;
 using Autenticacao;
 using SiComponentes.Controls.Pessoa;
@@ -29,11 +21,9 @@ using System.Windows.Printing;
 
 using System.ComponentModel.DataAnnotations;
 
-using DraleRio.ServicoFiscal;
 
 using FenmeLix;
 using JalveDor.Cupom;
-using CaldeVex.Relatorios.View;
 using SiComponentes.Controls.Pessoa;
 using SiComponentes.Controls.ImpressoraNaoFiscal;
 
@@ -41,10 +31,6 @@ using SiComponentes.Controls.ImpressaoPDF;
 using FentaNia.Dicionarios;
 using System.Windows;
 using FentaNia.MyModels;
-using CaldeVex.Conectividade;
-using CaldeVex.Novidades;
-using CaldeVex.Controls.Vendas;
-using DraleRio.DomainAbstractManagerServicoFiscal;
 using DraleRio.Models;
 using FentaNia.Helpers;
 
@@ -89,7 +75,7 @@ namespace CaldeVex.Views
             if (!((impNaoFiscal == null || impNaoFiscal.viasPDV <= 0) && !((CupomCurrent.nomeReferenciaPreVenda ?? "").ToLower().Contains("viagem"))) || this.imprimirNaoFiscal)
             {
                 imprimiu = true;
-                ImpressoraNaoFiscal.ImprimirCupomFiscal(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current);
+                ImpressoraNaoFiscal.ImprimirCupomFiscal(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current, null);
             }
             
             // Extra copies go through this path only when GetUsaNaoFiscalHTML returns 0; any other
@@ -107,7 +93,7 @@ namespace CaldeVex.Views
                     // account-customer receipts.
                     if (impNaoFiscal != null && (impNaoFiscal.viasPDV > 1 || impNaoFiscal.viasViagem > 1 && (CupomCurrent.nomeReferenciaPreVenda ?? "").ToLower().Contains("viagem")))
                     {
-                        ImpressoraNaoFiscal.ImprimirCupomFiscal(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current);
+                        ImpressoraNaoFiscal.ImprimirCupomFiscal(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current, null);
                     }
                     else if (impNaoFiscal != null && (impNaoFiscal.viasContaCliente > 1 || impNaoFiscal.imprimirContaClienteNota || impNaoFiscal.imprimirReciboNota))
                     {
@@ -120,11 +106,11 @@ namespace CaldeVex.Views
                             
                             if (impNaoFiscal != null && impNaoFiscal.imprimirSegundaViaResumida)
                             {
-                                ImpressoraNaoFiscal.ImprimirComprovanteCredDeb(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current);
+                                ImpressoraNaoFiscal.ImprimirComprovanteCredDeb(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current, null);
                             }
                             else
                             {
-                                ImpressoraNaoFiscal.ImprimirCupomFiscal(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current);
+                                ImpressoraNaoFiscal.ImprimirCupomFiscal(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current, null);
                             }
                             
                             // Prints a second account copy only when the first copy above was not
@@ -134,11 +120,11 @@ namespace CaldeVex.Views
                             {
                                 if (impNaoFiscal != null && impNaoFiscal.imprimirSegundaViaResumida)
                                 {
-                                    ImpressoraNaoFiscal.ImprimirComprovanteCredDeb(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current);
+                                    ImpressoraNaoFiscal.ImprimirComprovanteCredDeb(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current, null);
                                 }
                                 else
                                 {
-                                    ImpressoraNaoFiscal.ImprimirCupomFiscal(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current);
+                                    ImpressoraNaoFiscal.ImprimirCupomFiscal(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current, null);
                                 }                            
                             }
                         }
@@ -343,7 +329,7 @@ namespace CaldeVex.Views
                 // Items marked Excluido stay in the collection but are left out of the count. The
                 // sum is rounded to 3 decimals, so 1.2345 + 2 shows as 3.235 (rounding half to
                 // even). Any exception blanks both totals instead of breaking the refresh.
-                decimal totalQuantidade = CupomCurrent.ItensCupomFiscal.Where(cp => cp.EstadoObjeto != EstadoObjeto.Excluido).Sum(bm => (decimal)bm.quantidade);
+                decimal totalQuantidade = CupomCurrent.ItensCupomFiscal.Where(cp => cp.idSituacoesItens != 0).Sum(bm => (decimal)bm.quantidade);
                 totalQuantidade = decimal.Round(totalQuantidade, 3);
                 txtQunatidadeItens.Text = totalQuantidade.ToString("n3");
                 txtSubTotal.Text = CupomCurrent.subtotal.ToString("n2");

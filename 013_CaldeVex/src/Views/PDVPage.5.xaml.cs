@@ -108,13 +108,13 @@ namespace CaldeVex.Views
                             }
                             else if (iNaoFiscal != null && iNaoFiscal.viasPDV > 1)
                             {
-                                ImpressoraNaoFiscal.ImprimirCupomFiscal(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current);
+                                ImpressoraNaoFiscal.ImprimirCupomFiscal(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current, null);
                             }
                             else if (iNaoFiscal != null && (iNaoFiscal.viasContaCliente > 1 || iNaoFiscal.imprimirContaClienteNota || iNaoFiscal.imprimirReciboNota))
                             {
                                 if (Util.GetCupomFiscalVendaContaCliente(CupomCurrent) || iNaoFiscal.imprimirReciboNota)
                                 {
-                                    ImpressoraNaoFiscal.ImprimirCupomFiscal(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current);
+                                    ImpressoraNaoFiscal.ImprimirCupomFiscal(CupomCurrent, 1, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current, null);
                                 }
                             }
                         }
@@ -187,7 +187,7 @@ namespace CaldeVex.Views
 
                     // If TEF Dial slips fail to print, pending TEF Dial transactions are cancelled
                     // and the flow stops without finalizing.
-                    if (CupomCurrent.PagamentosCupomFiscal.Where(p => p.TefDialController != null).Count() > 0)
+                    if (CupomCurrent.PagamentosCupomFiscal.Where(p => p.TEFDial != null).Count() > 0)
                     {
                         if (!JalveDor.ECF.ImpressaoRelatorios.ImprimirRelatorioVinculadoTefDial(CupomCurrent))
                         {
@@ -215,7 +215,7 @@ namespace CaldeVex.Views
                     {
                         // A TEF Dial confirmation failure matters only when a payment used TEF
                         // Dial. Otherwise the sale finalizes normally.
-                        if (CupomCurrent.PagamentosCupomFiscal.Where(p => p.TefDialController != null).Count() > 0)
+                        if (CupomCurrent.PagamentosCupomFiscal.Where(p => p.TEFDial != null).Count() > 0)
                         {
                             mensagemControl1.Mensagem = "";
                             tefDialControl1.CancelaTransacoesPendentes();
@@ -414,7 +414,7 @@ namespace CaldeVex.Views
                         // Only SiTef configurations (not TEF Dial) are checked. A configuration
                         // that fails to set up, or has no stored temporary transactions, is
                         // skipped.
-                        foreach (ConfigTef conf in configTEF.ListaTodasConfigTef.Where(p => !p.usarTEFDial).ToList())
+                        foreach (ConfigTef conf in configTEF.ListaTodasConfigTef.Where(p => p.tipo != 1).ToList())
                         {
                             if (!JalveDor.SiTef.ComandosSiTef.ConfiguraSiTef(conf))
                             {
@@ -526,7 +526,7 @@ namespace CaldeVex.Views
                     mensagemControl1.Mensagem = "";
                     if (configTEF.ListaTodasConfigTef != null)
                     {
-                        if (configTEF.ListaTodasConfigTef.Where(p => p.usarTEFDial).Count() > 0)
+                        if (configTEF.ListaTodasConfigTef.Where(p => p.tipo == 1).Count() > 0)
                         {
                             tefDialControl1.VerificaCancelaGP();
                         }
@@ -577,9 +577,9 @@ namespace CaldeVex.Views
 
             if (this.radioButtonPag != null)
             {
-                // Payment entry needs at least one item that is not cancelled (indcanc null or
-                // "N"). Otherwise the screen goes back to products.
-                if (CupomCurrent.ItensCupomFiscal.Count(p => p.indcanc == null || p.indcanc == "N") == 0)
+                // Payment entry needs at least one item that is not cancelled (situation other than 0,
+                // the one given to removed items). Otherwise the screen goes back to products.
+                if (CupomCurrent.ItensCupomFiscal.Count(p => p.idSituacoesItens != 0) == 0)
                 {
                     this.radioButtonProd.IsChecked = true;
                     return;
@@ -600,11 +600,13 @@ namespace CaldeVex.Views
                         // When person search mode is 3 and a customer is chosen, the default is
                         // the first payment form flagged DesprezarPDV, or 0 when there is none.
                         // Otherwise the point of sale's default form is used.
+                        // (DesprezarPDV não existe na forma de pagamento: no modo 3 a venda vai para a conta do
+                        // cliente, então vale a primeira forma ativa que debita a conta cliente.)
                         if (parametrosCurrent != null && parametrosCurrent.buscaPessoaPadrao == 3 && buscaClienteAutoCompleteBox1.Current != null)
                         {
                             int idPag = 0;
                             FormaPagamento pagGenerico = pagamentoCupomControl1.formasPagamentoAutoCompleteControl1.ListaFormasPagamento.ListaTodasFormasPagamento
-                                .FirstOrDefault(p => p.DesprezarPDV);
+                                .FirstOrDefault(p => p.ativo && p.idTipoContaCliente == (int)ContaClienteTipo.ContaCliente);
 
                             if (pagGenerico != null)
                             {

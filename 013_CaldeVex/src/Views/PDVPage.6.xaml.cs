@@ -7,34 +7,25 @@ using System.Windows;
 using DraleRio.Models;
 using SiComponentes.Controls.Pessoa;
 using System.Linq;
-using SiUtilVisual.Enumerators;
 using FentaNia.Abas;
 using SiComponentes.Controls.ImpressoraNaoFiscal;
-using JalveDor.Formatador;
-using SiUtil.Util;
 using CaldeVex.Controls;
 using System.Windows.Input;
 using System.Windows.Documents;
-using System.Windows.Automation.Peers;
 using System.Net.NetworkInformation;
 using Autenticacao.Permissao;
 using System.ServiceModel.DomainServices.Client;
 using System.IO;
 using System.Windows.Media.Imaging;
 using SiComponentes.Controls.Produtos;
-using SiUtilVisual.Popup;
 using SiComponentes.Views.PreVenda;
-using SiUtil.Enumerators;
+using FentaNia.Enumerators;
 using JalveDor.MyModels;
-using JalveDor.Enumerators;
-using SiUtil.Utilidades;
-using SiComponentes.Util.Relatorios;
 using JalveDor.Cupom;
 using SiComponentes.Controls.Pessoa;
 using CaldeVex.Views.Malote;
 using FentaNia;
 using SiComponentes.Controls.OrdemDeServico;
-using CaldeVex.Views.Espelho;
 using SiComponentes.Controls.Vendas;
 
 
@@ -82,9 +73,9 @@ namespace CaldeVex.Views
                         decimal value = 0;
 
                         // verifica se tem serviço
-                        if (CupomCurrent.ItensCupomFiscal.Any(f => f.tipoServico == false))
+                        if (CupomCurrent.ItensCupomFiscal.Any(f => f.idTipoProduto != 2))
                         {
-                            decimal subtotalSomenteProduto = CupomCurrent.ItensCupomFiscal.Where(w => w.tipoServico == false).Sum(s => s.subTotal);
+                            decimal subtotalSomenteProduto = CupomCurrent.ItensCupomFiscal.Where(w => w.idTipoProduto != 2).Sum(s => s.quantidade * s.valorUnitario);
                             // Surcharge base is the subtotal minus the product items, so only the
                             // non-product part is charged. Example: subtotal 150.00, products
                             // 100.00, rate 10 gives 50.00 * 10 / 100 = 5.00.
@@ -127,9 +118,9 @@ namespace CaldeVex.Views
                         {
                             decimal value = 0;
 
-                            if (CupomCurrent.ItensCupomFiscal.Any(f => f.tipoServico == false))
+                            if (CupomCurrent.ItensCupomFiscal.Any(f => f.idTipoProduto != 2))
                             {
-                                decimal subtotalSomenteProduto = CupomCurrent.ItensCupomFiscal.Where(w => w.tipoServico == false).Sum(s => s.subTotal);
+                                decimal subtotalSomenteProduto = CupomCurrent.ItensCupomFiscal.Where(w => w.idTipoProduto != 2).Sum(s => s.quantidade * s.valorUnitario);
                                 // Same base as the customer surcharge: subtotal minus the product
                                 // items' subTotal.
                                 decimal subTotalAux = CupomCurrent.subtotal - subtotalSomenteProduto;
@@ -765,7 +756,7 @@ namespace CaldeVex.Views
             {
                 // Only product-type rows become service-order items; other selected rows are
                 // ignored.
-                if (value.Tipo == ItemCupom.TipoItemCupom.Produto)
+                if (value.Tipo == ItemCupom.TipoItemCupom.ItemProduto)
                 {
                     itens.Add(value.Objeto as ItensCupomFiscal);
                 }
@@ -849,7 +840,7 @@ namespace CaldeVex.Views
                 return;
             }
 
-            if (!CupomCurrent.ItensCupomFiscal.Any(a => a.tipoServico == false))
+            if (!CupomCurrent.ItensCupomFiscal.Any(a => a.idTipoProduto != 2))
             {
                 return; // Sai, se somente tiverem serviços
             }

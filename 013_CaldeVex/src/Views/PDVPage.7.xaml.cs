@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using FentaNia;
@@ -15,11 +14,9 @@ using JalveDor.MyModels;
 using System.ComponentModel.DataAnnotations;
 using System.Windows.Browser;
 using System.Windows.Printing;
-using Comp = SiComponentes.Controls.Comp;
 using FenmeLix;
 using FenmeLix.Pessoa;
 using SiUtilVisual;
-using SiUtilVisual.SiUtilVisualWeb;
 using JalveDor.TEFDial;
 
 namespace CaldeVex.Views
@@ -130,7 +127,7 @@ namespace CaldeVex.Views
                     // Items are matched by numeroItem, not by product id, so two lines of the same
                     // product are handled separately.
                     foreach (var itemSel in listBox1.SelectedItems.Cast<ItemCupom>())
-                        if (itemSel.Tipo == ItemCupom.TipoItemCupom.ItemCupom)
+                        if (itemSel.Tipo == ItemCupom.TipoItemCupom.ItemProduto)
                             idItemsSel.Add((itemSel.Objeto as DraleRio.Models.ItensCupomFiscal).numeroItem);
 
                     var itemsCupom = CupomCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == 1); //ativo

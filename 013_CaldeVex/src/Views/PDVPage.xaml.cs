@@ -10,12 +10,10 @@ using ZenviRix.Services;
 using FentaNia;
 using System.Linq;
 using System.ServiceModel.DomainServices.Client;
-using SiUtil.Contratos;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
 using JalveDor.Cupom;
 using System.ComponentModel.DataAnnotations;
-using SiComponentes.Controls.AutoCompleteBox;
 
 
 namespace CaldeVex.Views
@@ -456,7 +454,7 @@ namespace CaldeVex.Views
                             return;
                         }
 
-                        if (CupomCurrent.ItensCupomFiscal.Any(icf => icf.excluido == false))
+                        if (CupomCurrent.ItensCupomFiscal.Any(icf => icf.idSituacoesItens != 0))
                         {
                             // The base excludes the surcharge already placed on items. For
                             // example, subtotal 200 with 20 in item surcharges gives base 180, so
@@ -606,6 +604,9 @@ namespace CaldeVex.Views
                     }
                     break;
                 case "NovoItem":
+                    // With items in the sale the receipt is open, and the fiscal menu waits until the sale
+                    // ends (TerminaConcluirVenda raises "AtivaMenuFiscal").
+                    OnPropertyChanged("DesativaMenuFiscal");
                     if (empresaCurrent != null)
                     {
                         // incluindoItem is raised only when no automatic surcharge or discount is

@@ -4,11 +4,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using SiUtilVisual;
-using JalveDor.Assinatura;
 using JalveDor.ECF;
 
 namespace SiConfig.Controls

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using DraleRio.Models;
 using FentaNia;
@@ -18,7 +17,7 @@ namespace SiConfig.Controls
         {
             // Combo order must match brand ids: index 0 becomes brand 1. With no selection,
             // SelectedIndex is -1, giving brand 0.
-            Dicionarios.DicionariosCurrent.SetImpressoraCurrent(new ECF(){idECF=1, idMarcaECF= this.comboBox1.SelectedIndex+1});            
+            FentaNia.Dicionarios.DicionariosCurrent.SetImpressoraCurrent(new ECF(){idECF=1, idMarcaECF= this.comboBox1.SelectedIndex+1});            
         }
     }
 }

@@ -5,17 +5,13 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
 using DraleRio.Models;
-using System.Windows.Controls.Data;
 using DraleRio.MyModels;
-using SiUtil.Extensions;
-using ZenviRix.Entidades;
 using FentaNia.Dicionarios;
 using SiComponentes.Controls.ImpressoraNaoFiscal;
 

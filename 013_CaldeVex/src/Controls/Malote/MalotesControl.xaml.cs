@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,6 +13,7 @@ using DraleRio;
 using DraleRio.Models;
 using DraleRio.MyModels;
 using CaldeVex.Views.Malote;
+using SiComponentes.Controls.Malotes;
 using SiComponentes.Controls.Pagamentos;
 using FentaNia.Dicionarios;
 using FentaNia.Erros;
@@ -21,13 +21,10 @@ using FentaNia.Helpers;
 using SiUtilVisual;
 using ZenviRix.Services;
 using SiComponentes.Controls.Vendas;
-using SiComponentes.Controls.Imptributos;
 using SiComponentes.Controls.ImpressaoPDF;
 using SiComponentes.Controls.Pessoa;
-using SiComponentes.Controls.ImpressoraFiscal;
 using SiComponentes.Controls.ImpressoraNaoFiscal;
 using FentaNia.Abas;
-using SiUtil.Devolucoes;
 
 namespace CaldeVex.Controls.Malote
 {
@@ -257,7 +254,7 @@ namespace CaldeVex.Controls.Malote
                 if (paramGeral != null && paramGeral.clienteConecte && !adm)
                     listaTodosCupons.Clear();
 
-                foreach (var v in e.Entities)
+                foreach (CupomFiscalVenda v in e.Entities)
                 {
 
                     if (paramGeral != null && paramGeral.clienteConecte && !adm)
@@ -478,18 +475,21 @@ namespace CaldeVex.Controls.Malote
             AlteraVendedorCupomWindow tela = sender as AlteraVendedorCupomWindow;
             if (tela.DialogResult.HasValue && tela.DialogResult.Value)
             {
+                // A janela é a de SiComponentes (outro assembly): o campo da busca é lido pelo nome.
+                SiComponentes.Controls.Pessoa.BuscaPessoaAutoCompleteControl buscaPessoaVend =
+                    (SiComponentes.Controls.Pessoa.BuscaPessoaAutoCompleteControl)tela.FindName("buscaPessoaVend");
                 // The chosen seller applies to every selected row. No selection means clearing it.
                 // Changes stay pending until Salvar.
                 foreach (object o in cuponsDataGrid.SelectedItems)
                 {
                     CupomFiscalVenda cf = (CupomFiscalVenda)o;
-                    if (tela.buscaVend.Current == null)
+                    if (buscaPessoaVend.Current == null)
                     {
                         cf.idVendedor = null;
                     }
                     else
                     {
-                        cf.idVendedor = tela.buscaVend.Current.idPessoa;
+                        cf.idVendedor = buscaPessoaVend.Current.idPessoa;
                     }
                 }
 
@@ -1700,7 +1700,7 @@ namespace CaldeVex.Controls.Malote
                 {
                     List<DuplicatasRecebimento> dups = lo.Entities.ToList();
 
-                    SiComponentes.Controls.ImpressaoPDF.ImpressaoRelatPDF.ImprimirRelatDuplicatas(dups, 1);
+                    ImpressaoDuplicatasVenda.ImprimirRelatDuplicatas(dups, 1);
                 }
                 else
                 {
