@@ -581,7 +581,7 @@ namespace SiUtilVisual
 
             ExibeCaixa();
         }
-        public bool TrataErros(object eLoadSubmit, object domainSource)
+        public bool TrataErros(object eLoadSubmit, object domainSource = null)
         {
             return GerenciaErroWindow.TrataErros(eLoadSubmit, domainSource);
         }

@@ -1448,7 +1448,7 @@ namespace CaldeVex {
         }
 
         private void MenuItem_Click_666(object sender, RoutedEventArgs e) {
-            var page = new SiComponentes.Controls.MultiEmpresas.ProdEstoqueControl();
+            var page = new SiComponentes.Controls.MultiEmpresas.ProdAnaTransf2Control();
             gerenciaAbas.NovaAba("Consulta Estoque MultiEmpresas", "", page);
         }
 

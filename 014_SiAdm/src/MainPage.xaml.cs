@@ -1815,7 +1815,7 @@ namespace SiAdm
 
         private void MenuItem_Click_1611(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.MultiEmpresas.ProdAnaTransfControl A4 = new SiComponentes.Controls.MultiEmpresas.ProdAnaTransfControl();
+            SiComponentes.Controls.MultiEmpresas.ProdAnaTransf2Control A4 = new SiComponentes.Controls.MultiEmpresas.ProdAnaTransf2Control();
             gerenciaAbas.NovaAba("Nova Multi-Transferência", "", A4, 0);
         }
 
@@ -1901,7 +1901,7 @@ namespace SiAdm
         }
         private void MenuItem_Click_22(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.MultiEmpresas.ProdEstoqueControl A4 = new SiComponentes.Controls.MultiEmpresas.ProdEstoqueControl();
+            SiComponentes.Controls.MultiEmpresas.ProdAnaTransf2Control A4 = new SiComponentes.Controls.MultiEmpresas.ProdAnaTransf2Control();
             Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Estoque Empresas", "", A4, 0);
         }
         private void MenuItem_Click_22rr(object sender, RoutedEventArgs e)

@@ -228,7 +228,7 @@ namespace SiLib
                     msgRetorno += "Item sem codigo de produto\n";
                 }
 
-                if (string.IsNullOrEmpty(itensDAV.descricao))
+                if (string.IsNullOrEmpty(itensDAV.codigoProduto))
                 {
                     msgRetorno += "Item sem descrição e produto\n";
                 }

@@ -1,3 +1,4 @@
+using DraleRio.Enum;
 using DraleRio.Models;
 using SiLib.Helpers;
 using System;

@@ -1,4 +1,3 @@
-using System;
 using System.Configuration;
 using System.Data.EntityClient;
 
@@ -8,14 +7,10 @@ namespace SiLib
     {
         /// <summary>
         /// A empresa guarda só a conexão do banco (servidor, banco, usuário); o modelo (metadata e provider) vem
-        /// da conexão DadosEntities do arquivo de configuração. Uma cadeia que já é completa volta como veio.
+        /// da conexão DadosEntities do arquivo de configuração.
         /// </summary>
         public static string GetCompleteConnectionStringByString(string stringConexao)
         {
-            if (stringConexao.TrimStart().StartsWith("metadata=", StringComparison.OrdinalIgnoreCase))
-            {
-                return stringConexao;
-            }
             EntityConnectionStringBuilder builder = new EntityConnectionStringBuilder(ConfigurationManager.ConnectionStrings["DadosEntities"].ConnectionString);
             builder.ProviderConnectionString = stringConexao;
             return builder.ConnectionString;

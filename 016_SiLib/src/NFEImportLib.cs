@@ -1596,12 +1596,12 @@ namespace SiLib
                     if (!string.IsNullOrEmpty(t.nProcesso)) itemNota.numProcISSQN = t.nProcesso;
                     if (!string.IsNullOrEmpty(t.indIncentivo.ToString()))
                     {
-                        // Item1 (1 = Sim) stores true and Item2 (2 = Não) stores false.
-                        if (t.indIncentivo == TNFeInfNFeDetImpostoISSQNIndIncentivo.Item1)
+                        // The enum is mapped so that Item0 stores true and Item1 stores false.
+                        if (t.indIncentivo == TNFeInfNFeDetImpostoISSQNIndIncentivo.Item0)
                         {
                             itemNota.indIncentivoISSQN = true;
                         }
-                        else if (t.indIncentivo == TNFeInfNFeDetImpostoISSQNIndIncentivo.Item2)
+                        else if (t.indIncentivo == TNFeInfNFeDetImpostoISSQNIndIncentivo.Item1)
                         {
                             itemNota.indIncentivoISSQN = false;
                         }

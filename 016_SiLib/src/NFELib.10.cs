@@ -226,15 +226,15 @@ namespace SiLib
 						itemNota.numProcISSQN = tnfeinfNFeDetImpostoISSQN.nProcesso;
 					}
 					// The ToString of an enum value is never empty, so this check always passes.
-					// The two comparisons inside decide the result: Item1 (1 = Sim) is stored as
-					// true and Item2 (2 = Não) as false. Any other value leaves indIncentivoISSQN unchanged.
+					// The two comparisons inside decide the result: Item0 is stored as true and
+					// Item1 as false. Any other value leaves indIncentivoISSQN unchanged.
 					if (!string.IsNullOrEmpty(tnfeinfNFeDetImpostoISSQN.indIncentivo.ToString()))
 					{
-						if (tnfeinfNFeDetImpostoISSQN.indIncentivo == notaNFE4.TNFeInfNFeDetImpostoISSQNIndIncentivo.Item1)
+						if (tnfeinfNFeDetImpostoISSQN.indIncentivo == notaNFE4.TNFeInfNFeDetImpostoISSQNIndIncentivo.Item0)
 						{
 							itemNota.indIncentivoISSQN = new bool?(true);
 						}
-						else if (tnfeinfNFeDetImpostoISSQN.indIncentivo == notaNFE4.TNFeInfNFeDetImpostoISSQNIndIncentivo.Item2)
+						else if (tnfeinfNFeDetImpostoISSQN.indIncentivo == notaNFE4.TNFeInfNFeDetImpostoISSQNIndIncentivo.Item1)
 						{
 							itemNota.indIncentivoISSQN = new bool?(false);
 						}

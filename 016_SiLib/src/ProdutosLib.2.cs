@@ -5,6 +5,7 @@ using DraleRio.Models;
 using System.Data.Objects;
 using SiLibUtil.Helpers;
 using DraleRio.MyModels;
+using DraleRio.Enum;
 using System.ComponentModel.DataAnnotations;
 using System.Threading;
 using System.Web.Security;

@@ -1,4 +1,3 @@
-using System;
 using System.Configuration;
 using System.IO;
 
@@ -16,16 +15,11 @@ namespace SiLib
 
         /// <summary>
         /// Script SQL que preenche a tabela CEST (cest, ncm, descricao): lido do arquivo configurado em
-        /// tabelaCEST, como a tabela do IBPT em tabelaIBPT. Sem a configuração, lança.
+        /// tabelaCEST, como a tabela do IBPT em tabelaIBPT.
         /// </summary>
         public static string GetScriptCEST()
         {
-            var tabelaCEST = ConfigurationManager.AppSettings["tabelaCEST"];
-            if (string.IsNullOrEmpty(tabelaCEST))
-            {
-                throw new InvalidOperationException("Arquivo do script do CEST não configurado (tabelaCEST)");
-            }
-            return File.ReadAllText(tabelaCEST);
+            return File.ReadAllText(ConfigurationManager.AppSettings["tabelaCEST"]);
         }
     }
 }

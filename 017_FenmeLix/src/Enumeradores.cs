@@ -258,15 +258,12 @@ namespace FenmeLix
     /// 2 Simples Nacional com excesso de sublimite, 3 regime normal.</summary>
     public enum CodigoRegimeTrib
     {
-        SIMPLES_NACIONAL = 1,
-        SIMPLES_NACIONAL_EXCESSO = 2,
         REGIME_NORMAL = 3
     }
 
     /// <summary>Ambiente da nota (tipoAmbiente, tpAmb): 1 = produção, 2 = homologação.</summary>
     public enum TipoAmbiente
     {
-        Producao = 1,
         Homologacao = 2
     }
 

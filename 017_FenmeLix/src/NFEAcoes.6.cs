@@ -19,7 +19,7 @@ namespace FenmeLix
 		/// the local lookup by id. When they are null, each invoice's own ids are looked up
 		/// instead.
 		/// </summary>
-		public static List<string> ValidarNFe(ref List<NFE> listaNotas, DraleRio.Models.Pessoa pEmitente, DraleRio.Models.Pessoa pDestinatario, DraleRio.Models.Pessoa pTransportadora)
+		public static List<string> ValidarNFe(ref List<NFE> listaNotas, DraleRio.Models.Pessoa pEmitente, DraleRio.Models.Pessoa pDestinatario, DraleRio.Models.Pessoa pTransportadora = null)
 		{
 			ParametrosGerais objParametrosGeraisLocal = DicionariosCurrent.GetParametrosGeraisPadraoLocal();
 

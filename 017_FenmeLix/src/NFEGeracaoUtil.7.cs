@@ -144,7 +144,7 @@ namespace FenmeLix
             {
                 SetContingencia65(emp);
 
-                strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario, null);
+                strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario);
                 if (strSaida.Count > 0)
                 {
                     return ExibeNota(Nota, strSaida, "ESCOLHA AUTORIZAR NOVAMENTE POR FAVOR");
@@ -163,7 +163,7 @@ namespace FenmeLix
             }
             else
             {
-                strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario, null);
+                strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario);
                 if (strSaida.Count > 0)
                 {
                     return ExibeNota(Nota, strSaida, "ESCOLHA AUTORIZAR NOVAMENTE POR FAVOR");
@@ -252,7 +252,7 @@ namespace FenmeLix
                     SetContingencia65(emp);
 
 
-                    strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario, null);
+                    strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario);
                     if (strSaida.Count > 0)
                     {
                         return ExibeNota(Nota, strSaida, "ESCOLHA AUTORIZAR NOVAMENTE POR FAVOR");
@@ -809,7 +809,7 @@ namespace FenmeLix
 
 
 
-            List<string> strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario, null);
+            List<string> strSaida = NFeAcoes.ValidarNFe(ref clNFe, _pessoaEmitente, clienteDestinatario);
             if (strSaida.Count > 0)
             {
                 return GeraListaErroNotaDado(clienteDestinatario, lErros, strSaida);

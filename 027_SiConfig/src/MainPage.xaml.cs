@@ -687,7 +687,7 @@ namespace SiConfig
 
         private void MenuItem_Click_561(object sender, RoutedEventArgs e)
         {
-            gerenciaAbas.NovaAba("PRODUTO ESTOQUE", "", new ProdEstoqueControl());
+            gerenciaAbas.NovaAba("PRODUTO ESTOQUE", "", new ProdAnaTransf2Control());
         }
 
         /// <summary>
@@ -822,7 +822,7 @@ namespace SiConfig
 
         private void MenuItem_Click_567(object sender, RoutedEventArgs e)
         {
-            ProdAnaTransfControl ctrl = new ProdAnaTransfControl();
+            ProdAnaTransf2Control ctrl = new ProdAnaTransf2Control();
             gerenciaAbas.NovaAba("Ana Transf", "", ctrl);
         }
 

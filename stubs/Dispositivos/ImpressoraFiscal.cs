@@ -48,9 +48,6 @@ namespace SellaLor.IxbeZa
         class Item
         {
             public int Numero;
-            public string Codigo;
-            public string Descricao;
-            public string Aliquota;
             public decimal Total;
             public bool Cancelado;
         }
@@ -138,7 +135,7 @@ namespace SellaLor.IxbeZa
                 if (!cupomAberto || totalizando)
                     return Recusado;
                 decimal total = Math.Round(valorUnitario * quantidade, 2) + acrescimo - desconto;
-                var item = new Item { Numero = itens.Count + 1, Codigo = codigo, Descricao = descricao, Aliquota = aliquota, Total = total };
+                var item = new Item { Numero = itens.Count + 1, Total = total };
                 itens.Add(item);
                 Imprime(Numero(item.Numero, 3) + " " + codigo + " " + descricao + "\n    " + quantidade.ToString("0.000", CultureInfo.InvariantCulture) + " "
                     + (string.IsNullOrEmpty(unidade) ? "UN" : unidade) + " X " + Moeda(valorUnitario) + " " + aliquota + "  " + Moeda(total));

@@ -1,96 +1,42 @@
-// Substituto de ImageTools.IO.Png.PngEncoder: escreve a imagem como PNG RGBA de 8 bits (IHDR, um IDAT zlib e IEND).
+// Substituto de ImageTools.IO.Png.PngEncoder: escreve a imagem como PNG pelo System.Drawing, o mesmo que lê as
+// imagens no substituto do Silverlight (BitmapSource.SetSource).
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
-using System.IO.Compression;
-using System.Text;
+using System.Runtime.InteropServices;
 
 namespace ImageTools.IO.Png
 {
     public class PngEncoder
     {
-        private static readonly uint[] tabelaCrc = CriaTabelaCrc();
-
         public void Encode(ExtendedImage image, Stream stream)
         {
-            stream.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }, 0, 8);
-
-            byte[] cabecalho = new byte[13];
-            EscreveInt(cabecalho, 0, (uint)image.PixelWidth);
-            EscreveInt(cabecalho, 4, (uint)image.PixelHeight);
-            cabecalho[8] = 8;
-            cabecalho[9] = 6;
-            EscreveBloco(stream, "IHDR", cabecalho);
-
-            int linha = image.PixelWidth * 4;
-            byte[] bruto = new byte[(linha + 1) * image.PixelHeight];
-            for (int y = 0; y < image.PixelHeight; y++)
+            // ExtendedImage guarda RGBA; o GDI+ guarda BGRA.
+            byte[] bgra = new byte[image.Pixels.Length];
+            for (int i = 0; i < bgra.Length; i += 4)
             {
-                Buffer.BlockCopy(image.Pixels, y * linha, bruto, y * (linha + 1) + 1, linha);
+                bgra[i] = image.Pixels[i + 2];
+                bgra[i + 1] = image.Pixels[i + 1];
+                bgra[i + 2] = image.Pixels[i];
+                bgra[i + 3] = image.Pixels[i + 3];
             }
-            using (MemoryStream dados = new MemoryStream())
+            using (Bitmap imagem = new Bitmap(image.PixelWidth, image.PixelHeight, PixelFormat.Format32bppArgb))
             {
-                dados.WriteByte(0x78);
-                dados.WriteByte(0x9C);
-                using (DeflateStream deflate = new DeflateStream(dados, CompressionMode.Compress, true))
+                BitmapData dados = imagem.LockBits(new Rectangle(0, 0, imagem.Width, imagem.Height), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+                try
                 {
-                    deflate.Write(bruto, 0, bruto.Length);
+                    for (int y = 0; y < imagem.Height; y++)
+                    {
+                        Marshal.Copy(bgra, y * imagem.Width * 4, IntPtr.Add(dados.Scan0, y * dados.Stride), imagem.Width * 4);
+                    }
                 }
-                byte[] adler = new byte[4];
-                EscreveInt(adler, 0, Adler32(bruto));
-                dados.Write(adler, 0, 4);
-                EscreveBloco(stream, "IDAT", dados.ToArray());
-            }
-            EscreveBloco(stream, "IEND", new byte[0]);
-        }
-
-        private static void EscreveBloco(Stream stream, string tipo, byte[] dados)
-        {
-            byte[] tamanho = new byte[4];
-            EscreveInt(tamanho, 0, (uint)dados.Length);
-            stream.Write(tamanho, 0, 4);
-            byte[] tipoBytes = Encoding.ASCII.GetBytes(tipo);
-            stream.Write(tipoBytes, 0, 4);
-            stream.Write(dados, 0, dados.Length);
-            uint crc = 0xFFFFFFFF;
-            foreach (byte b in tipoBytes) crc = tabelaCrc[(crc ^ b) & 0xFF] ^ (crc >> 8);
-            foreach (byte b in dados) crc = tabelaCrc[(crc ^ b) & 0xFF] ^ (crc >> 8);
-            byte[] crcBytes = new byte[4];
-            EscreveInt(crcBytes, 0, crc ^ 0xFFFFFFFF);
-            stream.Write(crcBytes, 0, 4);
-        }
-
-        private static void EscreveInt(byte[] destino, int posicao, uint valor)
-        {
-            destino[posicao] = (byte)(valor >> 24);
-            destino[posicao + 1] = (byte)(valor >> 16);
-            destino[posicao + 2] = (byte)(valor >> 8);
-            destino[posicao + 3] = (byte)valor;
-        }
-
-        private static uint Adler32(byte[] dados)
-        {
-            uint a = 1, b = 0;
-            foreach (byte d in dados)
-            {
-                a = (a + d) % 65521;
-                b = (b + a) % 65521;
-            }
-            return (b << 16) | a;
-        }
-
-        private static uint[] CriaTabelaCrc()
-        {
-            uint[] tabela = new uint[256];
-            for (uint n = 0; n < 256; n++)
-            {
-                uint c = n;
-                for (int k = 0; k < 8; k++)
+                finally
                 {
-                    c = (c & 1) != 0 ? 0xEDB88320 ^ (c >> 1) : c >> 1;
+                    imagem.UnlockBits(dados);
                 }
-                tabela[n] = c;
+                imagem.Save(stream, ImageFormat.Png);
             }
-            return tabela;
         }
     }
 }

@@ -1,5 +1,5 @@
 // Substituto do assembly MenuControl (barra de menus das aplicações Silverlight): MenuBar guarda os itens de topo,
-// MenuItem guarda o texto (MenuText, ou Header nas páginas que o usam), os subitens e dispara Click; nada é desenhado.
+// MenuItem guarda o texto (MenuText, ou Header nas páginas que o usam), os subitens e o evento Click; nada é desenhado.
 using System.Windows;
 using System.Windows.Controls;
 
@@ -16,11 +16,5 @@ namespace MenuControl
         public object Header { get; set; }
 
         public event RoutedEventHandler Click;
-
-        /// <summary>Dispara Click, como a escolha do item pelo usuário.</summary>
-        public void DisparaClick()
-        {
-            if (IsEnabled && Click != null) Click(this, new RoutedEventArgs { OriginalSource = this });
-        }
     }
 }

@@ -1,4 +1,4 @@
-// Substitui a tradução de LINQ para URL do Microsoft.OData.Client: Where, OrderBy(Descending)/ThenBy, Skip, Take,
+// Substitui a tradução de LINQ para URL do Microsoft.OData.Client: Where, OrderBy(Descending), Skip, Take,
 // Select (projeção em new T { ... }), Expand e IncludeTotalCount viram $filter, $orderby, $skip, $top, $select,
 // $expand e $count=true, com os nomes originais (OriginalNameAttribute) das propriedades.
 using System;
@@ -79,9 +79,7 @@ namespace Microsoft.OData.Client
                     break;
                 case "OrderBy":
                 case "OrderByDescending":
-                case "ThenBy":
-                case "ThenByDescending":
-                    if (metodo.Name.StartsWith("OrderBy")) ordem.Clear();
+                    ordem.Clear();
                     ordem.Add(Caminho(((LambdaExpression)Desaspa(chamada.Arguments[1])).Body) + (metodo.Name.EndsWith("Descending") ? " desc" : ""));
                     break;
                 case "Skip":
@@ -168,26 +166,13 @@ namespace Microsoft.OData.Client
                     string texto = Operando(logica.Left, e.NodeType) + operador + Operando(logica.Right, e.NodeType);
                     return dentro ? "(" + texto + ")" : texto;
                 case ExpressionType.Equal: return Comparacao((BinaryExpression)e, "eq");
-                case ExpressionType.NotEqual: return Comparacao((BinaryExpression)e, "ne");
-                case ExpressionType.GreaterThan: return Comparacao((BinaryExpression)e, "gt");
-                case ExpressionType.GreaterThanOrEqual: return Comparacao((BinaryExpression)e, "ge");
-                case ExpressionType.LessThan: return Comparacao((BinaryExpression)e, "lt");
-                case ExpressionType.LessThanOrEqual: return Comparacao((BinaryExpression)e, "le");
-                case ExpressionType.Not:
-                    return "not (" + Filtro(((UnaryExpression)e).Operand, false) + ")";
                 case ExpressionType.MemberAccess:
                     return Caminho(e);
                 case ExpressionType.Call:
                     var chamada = (MethodCallExpression)e;
-                    if (chamada.Method.DeclaringType == typeof(string) && chamada.Arguments.Count == 1)
+                    if (chamada.Method.DeclaringType == typeof(string) && chamada.Arguments.Count == 1 && chamada.Method.Name == "Contains")
                     {
-                        string funcao = chamada.Method.Name == "Contains" ? "contains"
-                            : chamada.Method.Name == "StartsWith" ? "startswith"
-                            : chamada.Method.Name == "EndsWith" ? "endswith" : null;
-                        if (funcao != null)
-                        {
-                            return funcao + "(" + Filtro(chamada.Object, true) + "," + Filtro(chamada.Arguments[0], true) + ")";
-                        }
+                        return "contains(" + Filtro(chamada.Object, true) + "," + Filtro(chamada.Arguments[0], true) + ")";
                     }
                     break;
             }

@@ -26,7 +26,6 @@ namespace SellaLor.IxbeZa
             public string NumeroRps;
             public string SerieRps;
             public string TipoRps;
-            public string Cnpj;
             public bool Cancelada;
             public DateTime Cancelamento;
         }
@@ -110,15 +109,13 @@ namespace SellaLor.IxbeZa
                 {
                     XElement rps = XElement.Parse(xml);
                     XElement ident = rps.Descendants().FirstOrDefault(e => e.Name.LocalName == "IdentificacaoRps");
-                    XElement cnpj = rps.Descendants().FirstOrDefault(e => e.Name.LocalName == "Cnpj");
                     NotaServico nota = new NotaServico
                     {
                         Numero = (++ultimaNFSe).ToString(),
                         Emissao = DateTime.Now,
                         NumeroRps = ident == null ? "" : (string)ident.Elements().FirstOrDefault(e => e.Name.LocalName == "Numero"),
                         SerieRps = ident == null ? "" : (string)ident.Elements().FirstOrDefault(e => e.Name.LocalName == "Serie"),
-                        TipoRps = ident == null ? "" : (string)ident.Elements().FirstOrDefault(e => e.Name.LocalName == "Tipo"),
-                        Cnpj = cnpj == null ? doc : cnpj.Value
+                        TipoRps = ident == null ? "" : (string)ident.Elements().FirstOrDefault(e => e.Name.LocalName == "Tipo")
                     };
                     nota.CodigoVerificacao = Resumo(nota.Numero + xml).Substring(0, 8);
                     novo.Notas.Add(nota);

@@ -103,11 +103,6 @@ namespace SellaLor.IxbeZa
             return t != null && decimal.TryParse(t, NumberStyles.Number, CultureInfo.InvariantCulture, out v) ? v : 0m;
         }
 
-        internal static string Moeda(decimal v)
-        {
-            return v.ToString("0.00", CultureInfo.InvariantCulture);
-        }
-
         internal static XDocument LerXml(string xml)
         {
             try

@@ -2,7 +2,6 @@
 // ApplicationServices): WebContextBase, a autenticação por formulário (FormsAuthentication) sobre o contexto de
 // autenticação gerado da aplicação (LoginQuery/LogoutQuery/GetUserQuery) e as operações de login, logout e carga do
 // usuário. O resultado vem pelo mesmo DomainContext, logo pelo mesmo transporte.
-using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Security.Principal;
@@ -19,16 +18,6 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
 
     public sealed class LoginParameters
     {
-        public LoginParameters()
-            : this(null, null, false, null)
-        {
-        }
-
-        public LoginParameters(string userName, string password)
-            : this(userName, password, false, null)
-        {
-        }
-
         public LoginParameters(string userName, string password, bool isPersistent, string customData)
         {
             this.UserName = userName;
@@ -66,14 +55,11 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
     {
         private readonly Action<LoginOperation> completeAction;
 
-        internal LoginOperation(AuthenticationService service, LoginParameters loginParameters, Action<LoginOperation> completeAction, object userState)
+        internal LoginOperation(AuthenticationService service, Action<LoginOperation> completeAction, object userState)
             : base(service, userState)
         {
-            this.LoginParameters = loginParameters;
             this.completeAction = completeAction;
         }
-
-        public LoginParameters LoginParameters { get; private set; }
 
         /// <summary>Verdadeiro quando o serviço devolveu um usuário autenticado.</summary>
         public bool LoginSuccess
@@ -119,11 +105,9 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
         }
     }
 
-    public abstract class AuthenticationService : INotifyPropertyChanged
+    public abstract class AuthenticationService
     {
         private IPrincipal usuario;
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public IPrincipal User
         {
@@ -145,19 +129,12 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
         internal void MudaUsuario(IPrincipal novo)
         {
             this.usuario = novo;
-            var pc = this.PropertyChanged;
-            if (pc != null) pc(this, new PropertyChangedEventArgs("User"));
-        }
-
-        public LoginOperation Login(string userName, string password)
-        {
-            return this.Login(new LoginParameters(userName, password), null, null);
         }
 
         public LoginOperation Login(LoginParameters parameters, Action<LoginOperation> completeAction, object userState)
         {
             if (parameters == null) throw new ArgumentNullException("parameters");
-            var op = new LoginOperation(this, parameters, completeAction, userState);
+            var op = new LoginOperation(this, completeAction, userState);
             this.Executa("LoginQuery", new object[] { parameters.UserName, parameters.Password, parameters.IsPersistent, parameters.CustomData }, (u, erro) =>
             {
                 if (erro != null)
@@ -262,11 +239,7 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
     {
     }
 
-    public class WindowsAuthentication : WebAuthenticationService
-    {
-    }
-
-    public class WebContextBase : INotifyPropertyChanged
+    public class WebContextBase
     {
         private static WebContextBase current;
         private AuthenticationService authentication;
@@ -284,8 +257,6 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
             }
         }
 
-        public event PropertyChangedEventHandler PropertyChanged;
-
         public static WebContextBase Current
         {
             get
@@ -301,27 +272,12 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
         public AuthenticationService Authentication
         {
             get { return this.authentication; }
-            set
-            {
-                this.authentication = value;
-                if (value != null)
-                {
-                    value.PropertyChanged += (s, e) => this.Avisa(e.PropertyName);
-                }
-                this.Avisa("Authentication");
-                this.Avisa("User");
-            }
+            set { this.authentication = value; }
         }
 
         public IPrincipal User
         {
             get { return this.authentication == null ? null : this.authentication.User; }
-        }
-
-        private void Avisa(string nome)
-        {
-            var pc = this.PropertyChanged;
-            if (pc != null) pc(this, new PropertyChangedEventArgs(nome));
         }
     }
 }

@@ -13,14 +13,6 @@ using System.Threading.Tasks;
 
 namespace System.ServiceModel.DomainServices.Client
 {
-    public enum EntityOperationType
-    {
-        None = 0,
-        Insert = 2,
-        Update = 3,
-        Delete = 4
-    }
-
     [DataContract(Namespace = "DomainServices")]
     public abstract class QueryResult
     {
@@ -36,16 +28,6 @@ namespace System.ServiceModel.DomainServices.Client
     [DataContract(Name = "QueryResultOf{0}", Namespace = "DomainServices")]
     public sealed class QueryResult<T> : QueryResult
     {
-        public QueryResult()
-        {
-        }
-
-        public QueryResult(IEnumerable<T> results, int totalCount)
-        {
-            this.RootResults = results;
-            this.TotalCount = totalCount;
-        }
-
         [DataMember]
         public IEnumerable<T> RootResults { get; set; }
 
@@ -66,46 +48,16 @@ namespace System.ServiceModel.DomainServices.Client
     [DataContract(Namespace = "DomainServices")]
     public sealed class ChangeSetEntry
     {
-        [DataMember]
-        public int Id { get; set; }
-
-        [DataMember]
-        public Entity Entity { get; set; }
-
-        [DataMember]
-        public Entity OriginalEntity { get; set; }
-
-        [DataMember]
-        public EntityOperationType Operation { get; set; }
-
-        [DataMember]
-        public bool HasError { get; set; }
     }
 
     [DataContract(Namespace = "DomainServices")]
     public sealed class DomainServiceFault
     {
-        [DataMember]
-        public int ErrorCode { get; set; }
-
-        [DataMember]
-        public string ErrorMessage { get; set; }
-
-        [DataMember]
-        public bool IsDomainException { get; set; }
-
-        [DataMember]
-        public string StackTrace { get; set; }
     }
 
     /// <summary>O transporte de um DomainContext até o seu serviço.</summary>
     public abstract class DomainClient
     {
-        public virtual bool SupportsCancellation
-        {
-            get { return false; }
-        }
-
         /// <summary>Envia a consulta; o resultado (ou a falha) vem pela tarefa devolvida.</summary>
         protected internal abstract Task<QueryResult> ConsultaAsync(EntityQuery query);
 
@@ -137,19 +89,6 @@ namespace System.ServiceModel.DomainServices.Client
                 serviceUri = new UriBuilder(serviceUri) { Scheme = Uri.UriSchemeHttps, Port = -1 }.Uri;
             }
             this.serviceUri = serviceUri;
-            this.UsesHttps = usesHttps;
-        }
-
-        public Uri ServiceUri
-        {
-            get { return this.serviceUri; }
-        }
-
-        public bool UsesHttps { get; private set; }
-
-        public override bool SupportsCancellation
-        {
-            get { return true; }
         }
 
         /// <summary>A fábrica de canais do serviço (ligação binária sobre HTTP, endereço "&lt;serviço&gt;/binary").</summary>

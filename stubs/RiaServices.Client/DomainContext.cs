@@ -2,7 +2,6 @@
 // (Load) e envia as mudanças (SubmitChanges) pelo DomainClient, entregando o resultado no contexto de sincronização de
 // quem chamou (o despachante da interface); desfaz as mudanças (RejectChanges) e responde HasChanges.
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Reflection;
@@ -11,7 +10,7 @@ using System.Threading.Tasks;
 
 namespace System.ServiceModel.DomainServices.Client
 {
-    public abstract class DomainContext : INotifyPropertyChanged
+    public abstract class DomainContext
     {
         private readonly DomainClient domainClient;
         private EntityContainer entityContainer;
@@ -23,8 +22,6 @@ namespace System.ServiceModel.DomainServices.Client
             if (domainClient == null) throw new ArgumentNullException("domainClient");
             this.domainClient = domainClient;
         }
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public DomainClient DomainClient
         {
@@ -38,10 +35,6 @@ namespace System.ServiceModel.DomainServices.Client
                 if (this.entityContainer == null)
                 {
                     this.entityContainer = this.CreateEntityContainer();
-                    this.entityContainer.PropertyChanged += (s, e) =>
-                    {
-                        if (e.PropertyName == "HasChanges") this.Avisa("HasChanges");
-                    };
                 }
                 return this.entityContainer;
             }
@@ -120,7 +113,7 @@ namespace System.ServiceModel.DomainServices.Client
         public LoadOperation<TEntity> Load<TEntity>(EntityQuery<TEntity> query, LoadBehavior loadBehavior, Action<LoadOperation<TEntity>> callback, object userState) where TEntity : Entity
         {
             if (query == null) throw new ArgumentNullException("query");
-            var operacao = new LoadOperation<TEntity>(query, loadBehavior, callback, userState);
+            var operacao = new LoadOperation<TEntity>(callback, userState);
             this.MudaCargas(1);
             SynchronizationContext contexto = SynchronizationContext.Current;
             Task<QueryResult> tarefa;
@@ -135,10 +128,6 @@ namespace System.ServiceModel.DomainServices.Client
             tarefa.ContinueWith(t => Despacha(contexto, () =>
             {
                 this.MudaCargas(-1);
-                if (operacao.IsCanceled)
-                {
-                    return;
-                }
                 if (t.IsFaulted)
                 {
                     Exception ex = t.Exception.InnerException;
@@ -148,8 +137,8 @@ namespace System.ServiceModel.DomainServices.Client
                 }
                 QueryResult resultado = t.Result;
                 IEnumerable<Entity> raiz = this.EntityContainer.LoadEntities(resultado.GetRootResults(), loadBehavior);
-                IEnumerable<Entity> incluidas = resultado.IncludedResults == null ? Enumerable.Empty<Entity>() : this.EntityContainer.LoadEntities(resultado.IncludedResults, loadBehavior);
-                operacao.ConcluiCom(raiz, raiz.Concat(incluidas), resultado.TotalCount);
+                if (resultado.IncludedResults != null) this.EntityContainer.LoadEntities(resultado.IncludedResults, loadBehavior);
+                operacao.ConcluiCom(raiz, resultado.TotalCount);
             }), TaskScheduler.Default);
             return operacao;
         }
@@ -178,7 +167,7 @@ namespace System.ServiceModel.DomainServices.Client
                 throw new InvalidOperationException("Já há um envio em andamento neste contexto.");
             }
             EntityChangeSet mudancas = this.EntityContainer.GetChanges();
-            var operacao = new SubmitOperation(mudancas, callback, userState);
+            var operacao = new SubmitOperation(callback, userState);
             if (mudancas.IsEmpty)
             {
                 operacao.Conclui();
@@ -206,10 +195,6 @@ namespace System.ServiceModel.DomainServices.Client
             tarefa.ContinueWith(t => Despacha(contexto, () =>
             {
                 this.MudaEnvio(false);
-                if (operacao.IsCanceled)
-                {
-                    return;
-                }
                 if (t.IsFaulted)
                 {
                     Exception ex = t.Exception.InnerException;
@@ -254,27 +239,12 @@ namespace System.ServiceModel.DomainServices.Client
 
         private void MudaCargas(int delta)
         {
-            bool antes = this.IsLoading;
             Interlocked.Add(ref this.cargasAtivas, delta);
-            if (antes != this.IsLoading)
-            {
-                this.Avisa("IsLoading");
-            }
         }
 
         private void MudaEnvio(bool valor)
         {
             this.enviando = valor;
-            this.Avisa("IsSubmitting");
-        }
-
-        private void Avisa(string propriedade)
-        {
-            var pc = this.PropertyChanged;
-            if (pc != null)
-            {
-                pc(this, new PropertyChangedEventArgs(propriedade));
-            }
         }
     }
 }

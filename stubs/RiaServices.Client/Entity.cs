@@ -1,7 +1,6 @@
 // Substituto de Entity, EntityState e EntityKey do cliente WCF RIA Services (System.ServiceModel.DomainServices.Client):
 // acompanha as mudanças de cada entidade (valores originais, estado), valida as propriedades pelas anotações de dados
-// e avisa quem escuta (PropertyChanged, ErrorsChanged).
-using System.Collections;
+// e avisa quem escuta (PropertyChanged).
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -22,19 +21,16 @@ namespace System.ServiceModel.DomainServices.Client
     }
 
     [DataContract]
-    public abstract class Entity : INotifyPropertyChanged, INotifyDataErrorInfo, IEditableObject, IRevertibleChangeTracking
+    public abstract class Entity : INotifyPropertyChanged
     {
         private EntityState estado;
         private EntitySet entitySet;
         private Dictionary<string, object> valoresOriginais;
-        private Dictionary<string, object> valoresEdicao;
         private List<ValidationResult> errosValidacao;
         private List<object> associacoes;
         private bool restaurando;
 
         public event PropertyChangedEventHandler PropertyChanged;
-
-        public event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 
         [XmlIgnore]
         public EntityState EntityState
@@ -85,16 +81,6 @@ namespace System.ServiceModel.DomainServices.Client
         public bool HasValidationErrors
         {
             get { return this.errosValidacao != null && this.errosValidacao.Count > 0; }
-        }
-
-        bool INotifyDataErrorInfo.HasErrors
-        {
-            get { return this.HasValidationErrors; }
-        }
-
-        bool IChangeTracking.IsChanged
-        {
-            get { return this.HasChanges; }
         }
 
         internal IEnumerable<object> Associacoes
@@ -176,17 +162,12 @@ namespace System.ServiceModel.DomainServices.Client
             erros.AddRange(novos);
             if (tinha || erros.Count != antes)
             {
-                this.AvisaErros(propertyName);
+                this.AvisaErros();
             }
         }
 
-        internal void AvisaErros(string propertyName)
+        internal void AvisaErros()
         {
-            EventHandler<DataErrorsChangedEventArgs> handler = this.ErrorsChanged;
-            if (handler != null)
-            {
-                handler(this, new DataErrorsChangedEventArgs(propertyName));
-            }
             this.RaisePropertyChanged("HasValidationErrors");
         }
 
@@ -200,21 +181,8 @@ namespace System.ServiceModel.DomainServices.Client
             {
                 this.ValidationErrors.Add(r);
             }
-            this.AvisaErros(null);
+            this.AvisaErros();
             return resultados.Count == 0;
-        }
-
-        IEnumerable INotifyDataErrorInfo.GetErrors(string propertyName)
-        {
-            if (this.errosValidacao == null)
-            {
-                return Enumerable.Empty<ValidationResult>();
-            }
-            if (string.IsNullOrEmpty(propertyName))
-            {
-                return this.errosValidacao.Where(r => !r.MemberNames.Any()).ToList();
-            }
-            return this.errosValidacao.Where(r => r.MemberNames.Contains(propertyName)).ToList();
         }
 
         private static readonly Dictionary<Type, PropertyInfo[]> membrosDados = new Dictionary<Type, PropertyInfo[]>();
@@ -280,7 +248,6 @@ namespace System.ServiceModel.DomainServices.Client
         internal void AceitaMudancas()
         {
             this.valoresOriginais = null;
-            this.valoresEdicao = null;
         }
 
         /// <summary>Desfaz as mudanças de valores (volta aos originais) e limpa os erros de validação.</summary>
@@ -291,56 +258,11 @@ namespace System.ServiceModel.DomainServices.Client
                 this.RestauraValores(this.valoresOriginais);
             }
             this.valoresOriginais = null;
-            this.valoresEdicao = null;
             if (this.HasValidationErrors)
             {
                 this.errosValidacao.Clear();
-                this.AvisaErros(null);
+                this.AvisaErros();
             }
-        }
-
-        void IChangeTracking.AcceptChanges()
-        {
-            this.AceitaMudancas();
-            if (this.estado == EntityState.New || this.estado == EntityState.Modified)
-            {
-                this.EntityState = EntityState.Unmodified;
-            }
-        }
-
-        void IRevertibleChangeTracking.RejectChanges()
-        {
-            if (this.entitySet != null)
-            {
-                this.entitySet.DesfazEntidade(this);
-            }
-            else
-            {
-                this.DesfazValores();
-            }
-        }
-
-        void IEditableObject.BeginEdit()
-        {
-            if (this.valoresEdicao == null)
-            {
-                this.valoresEdicao = this.LeValores();
-            }
-        }
-
-        void IEditableObject.CancelEdit()
-        {
-            if (this.valoresEdicao != null)
-            {
-                var valores = this.valoresEdicao;
-                this.valoresEdicao = null;
-                this.RestauraValores(valores);
-            }
-        }
-
-        void IEditableObject.EndEdit()
-        {
-            this.valoresEdicao = null;
         }
 
         public override string ToString()
@@ -363,11 +285,6 @@ namespace System.ServiceModel.DomainServices.Client
         public static EntityKey Create<T1, T2>(T1 v1, T2 v2)
         {
             return new EntityKey(new object[] { v1, v2 });
-        }
-
-        public static EntityKey Create<T1, T2, T3>(T1 v1, T2 v2, T3 v3)
-        {
-            return new EntityKey(new object[] { v1, v2, v3 });
         }
 
         public static EntityKey Create(params object[] keyValues)

@@ -3,7 +3,6 @@
 // estrangeira); a referência acha a entidade pelo filtro no contêiner até ser atribuída.
 using System.Collections;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
@@ -13,12 +12,6 @@ namespace System.ServiceModel.DomainServices.Client
 {
     public sealed class EntityCollectionChangedEventArgs<TEntity> : EventArgs where TEntity : Entity
     {
-        public EntityCollectionChangedEventArgs(TEntity entity)
-        {
-            this.Entity = entity;
-        }
-
-        public TEntity Entity { get; private set; }
     }
 
     internal interface IAssociacao
@@ -26,7 +19,7 @@ namespace System.ServiceModel.DomainServices.Client
         IEnumerable<Entity> Relacionadas { get; }
     }
 
-    public sealed class EntityCollection<TEntity> : IEnumerable<TEntity>, INotifyCollectionChanged, INotifyPropertyChanged, IAssociacao
+    public sealed class EntityCollection<TEntity> : IEnumerable<TEntity>, IAssociacao
         where TEntity : Entity
     {
         private readonly Entity pai;
@@ -37,11 +30,6 @@ namespace System.ServiceModel.DomainServices.Client
         private readonly List<TEntity> acrescentadas = new List<TEntity>();
         private readonly HashSet<TEntity> removidas = new HashSet<TEntity>();
         private readonly HashSet<TEntity> emCurso = new HashSet<TEntity>();
-
-        public EntityCollection(Entity parent, string memberName, Func<TEntity, bool> entityPredicate)
-            : this(parent, memberName, entityPredicate, null, null)
-        {
-        }
 
         public EntityCollection(Entity parent, string memberName, Func<TEntity, bool> entityPredicate, Action<TEntity> attachAction, Action<TEntity> detachAction)
         {
@@ -54,10 +42,6 @@ namespace System.ServiceModel.DomainServices.Client
             this.desanexar = detachAction;
             parent.RegistraAssociacao(this);
         }
-
-        public event NotifyCollectionChangedEventHandler CollectionChanged;
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public event EventHandler<EntityCollectionChangedEventArgs<TEntity>> EntityAdded;
 
@@ -127,7 +111,7 @@ namespace System.ServiceModel.DomainServices.Client
             {
                 this.emCurso.Remove(entity);
             }
-            this.Avisa(NotifyCollectionChangedAction.Add, entity, this.EntityAdded);
+            this.Avisa(this.EntityAdded);
         }
 
         public void Remove(TEntity entity)
@@ -151,24 +135,14 @@ namespace System.ServiceModel.DomainServices.Client
             {
                 this.emCurso.Remove(entity);
             }
-            this.Avisa(NotifyCollectionChangedAction.Remove, entity, this.EntityRemoved);
+            this.Avisa(this.EntityRemoved);
         }
 
-        private void Avisa(NotifyCollectionChangedAction acao, TEntity entity, EventHandler<EntityCollectionChangedEventArgs<TEntity>> evento)
+        private void Avisa(EventHandler<EntityCollectionChangedEventArgs<TEntity>> evento)
         {
             if (evento != null)
             {
-                evento(this, new EntityCollectionChangedEventArgs<TEntity>(entity));
-            }
-            var cc = this.CollectionChanged;
-            if (cc != null)
-            {
-                cc(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
-            }
-            var pc = this.PropertyChanged;
-            if (pc != null)
-            {
-                pc(this, new PropertyChangedEventArgs("Count"));
+                evento(this, new EntityCollectionChangedEventArgs<TEntity>());
             }
         }
 
@@ -234,11 +208,6 @@ namespace System.ServiceModel.DomainServices.Client
                 }
                 return nomes;
             }
-        }
-
-        public bool HasLoadedValue
-        {
-            get { return this.carregada; }
         }
 
         IEnumerable<Entity> IAssociacao.Relacionadas

@@ -1,5 +1,5 @@
 // Substituto de EntityQuery, EntityQuery<T> e EntityQueryable do cliente WCF RIA Services: uma consulta leva o nome da
-// operação do serviço, os parâmetros e a composição (Where/OrderBy/Skip/Take) que vai com ela ao servidor.
+// operação do serviço, os parâmetros e a composição (Where/OrderByDescending/Skip/Take) que vai com ela ao servidor.
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
@@ -74,24 +74,9 @@ namespace System.ServiceModel.DomainServices.Client
             return new EntityQuery<TEntity>(source, Queryable.Where(Base(source), predicate));
         }
 
-        public static EntityQuery<TEntity> OrderBy<TEntity, TKey>(this EntityQuery<TEntity> source, Expression<Func<TEntity, TKey>> keySelector) where TEntity : Entity
-        {
-            return new EntityQuery<TEntity>(source, Queryable.OrderBy(Base(source), keySelector));
-        }
-
         public static EntityQuery<TEntity> OrderByDescending<TEntity, TKey>(this EntityQuery<TEntity> source, Expression<Func<TEntity, TKey>> keySelector) where TEntity : Entity
         {
             return new EntityQuery<TEntity>(source, Queryable.OrderByDescending(Base(source), keySelector));
-        }
-
-        public static EntityQuery<TEntity> ThenBy<TEntity, TKey>(this EntityQuery<TEntity> source, Expression<Func<TEntity, TKey>> keySelector) where TEntity : Entity
-        {
-            return new EntityQuery<TEntity>(source, Queryable.ThenBy((IOrderedQueryable<TEntity>)Base(source), keySelector));
-        }
-
-        public static EntityQuery<TEntity> ThenByDescending<TEntity, TKey>(this EntityQuery<TEntity> source, Expression<Func<TEntity, TKey>> keySelector) where TEntity : Entity
-        {
-            return new EntityQuery<TEntity>(source, Queryable.ThenByDescending((IOrderedQueryable<TEntity>)Base(source), keySelector));
         }
 
         public static EntityQuery<TEntity> Skip<TEntity>(this EntityQuery<TEntity> source, int count) where TEntity : Entity

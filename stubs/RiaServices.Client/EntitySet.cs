@@ -4,8 +4,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Collections.Specialized;
-using System.ComponentModel;
 using System.Linq;
 
 namespace System.ServiceModel.DomainServices.Client
@@ -23,11 +21,10 @@ namespace System.ServiceModel.DomainServices.Client
     public enum LoadBehavior
     {
         KeepCurrent = 0,
-        MergeIntoCurrent = 1,
-        RefreshCurrent = 2
+        MergeIntoCurrent = 1
     }
 
-    public abstract class EntitySet : IEnumerable, INotifyCollectionChanged, INotifyPropertyChanged, IRevertibleChangeTracking
+    public abstract class EntitySet : IEnumerable
     {
         private readonly List<Entity> entidades = new List<Entity>();
         private readonly Dictionary<object, Entity> porIdentidade = new Dictionary<object, Entity>();
@@ -39,33 +36,15 @@ namespace System.ServiceModel.DomainServices.Client
             this.operacoes = operacoes;
         }
 
-        public event NotifyCollectionChangedEventHandler CollectionChanged;
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
         public Type EntityType { get; private set; }
 
         public EntityContainer EntityContainer { get; internal set; }
 
         public bool CanAdd { get { return (this.operacoes & EntitySetOperations.Add) != 0; } }
 
-        public bool CanEdit { get { return (this.operacoes & EntitySetOperations.Edit) != 0; } }
-
-        public bool CanRemove { get { return (this.operacoes & EntitySetOperations.Remove) != 0; } }
-
-        public int Count
-        {
-            get { return this.Visiveis().Count(); }
-        }
-
         public bool HasChanges
         {
             get { return this.entidades.Any(e => e.HasChanges); }
-        }
-
-        bool IChangeTracking.IsChanged
-        {
-            get { return this.HasChanges; }
         }
 
         internal IEnumerable<Entity> Todas
@@ -102,7 +81,6 @@ namespace System.ServiceModel.DomainServices.Client
             {
                 // Acrescentar de volta uma entidade removida desfaz a remoção.
                 entity.EntityState = entity.GetOriginal() == null ? EntityState.Unmodified : EntityState.Modified;
-                this.Avisa(NotifyCollectionChangedAction.Add, entity);
                 return;
             }
             this.VerificaOperacao(EntitySetOperations.Add);
@@ -113,7 +91,6 @@ namespace System.ServiceModel.DomainServices.Client
             entity.EntitySet = this;
             this.entidades.Add(entity);
             entity.EntityState = EntityState.New;
-            this.Avisa(NotifyCollectionChangedAction.Add, entity);
             // As entidades ligadas a esta que ainda estão desanexadas entram também (inferência de Add).
             foreach (IAssociacao assoc in entity.Associacoes.OfType<IAssociacao>().ToList())
             {
@@ -139,12 +116,10 @@ namespace System.ServiceModel.DomainServices.Client
             if (entity.EntityState == EntityState.New)
             {
                 this.Retira(entity);
-                this.Avisa(NotifyCollectionChangedAction.Remove, entity);
                 return;
             }
             this.VerificaOperacao(EntitySetOperations.Remove);
             entity.EntityState = EntityState.Deleted;
-            this.Avisa(NotifyCollectionChangedAction.Remove, entity);
         }
 
         public void Attach(Entity entity)
@@ -167,7 +142,6 @@ namespace System.ServiceModel.DomainServices.Client
             }
             entity.AceitaMudancas();
             entity.EntityState = EntityState.Unmodified;
-            this.Avisa(NotifyCollectionChangedAction.Add, entity);
         }
 
         public void Detach(Entity entity)
@@ -178,7 +152,6 @@ namespace System.ServiceModel.DomainServices.Client
                 throw new InvalidOperationException("A entidade não está nesta EntitySet.");
             }
             this.Retira(entity);
-            this.Avisa(NotifyCollectionChangedAction.Remove, entity);
         }
 
         /// <summary>Desanexa todas as entidades do conjunto.</summary>
@@ -188,7 +161,6 @@ namespace System.ServiceModel.DomainServices.Client
             {
                 this.Retira(e);
             }
-            this.Avisa(NotifyCollectionChangedAction.Reset, null);
         }
 
         private void Retira(Entity entity)
@@ -211,7 +183,7 @@ namespace System.ServiceModel.DomainServices.Client
             Entity existente;
             if (id != null && this.porIdentidade.TryGetValue(id, out existente))
             {
-                if (comportamento == LoadBehavior.RefreshCurrent || (comportamento == LoadBehavior.MergeIntoCurrent && !existente.HasChanges))
+                if (comportamento == LoadBehavior.MergeIntoCurrent && !existente.HasChanges)
                 {
                     foreach (var p in existente.GetType().GetProperties())
                     {
@@ -236,12 +208,10 @@ namespace System.ServiceModel.DomainServices.Client
                 case EntityState.New:
                     this.Retira(entity);
                     entity.DesfazValores();
-                    this.Avisa(NotifyCollectionChangedAction.Remove, entity);
                     break;
                 case EntityState.Deleted:
                     entity.DesfazValores();
                     entity.EntityState = EntityState.Unmodified;
-                    this.Avisa(NotifyCollectionChangedAction.Add, entity);
                     break;
                 default:
                     entity.DesfazValores();
@@ -272,7 +242,6 @@ namespace System.ServiceModel.DomainServices.Client
             {
                 this.DesfazEntidade(e);
             }
-            this.AvisaPropriedade("HasChanges");
         }
 
         public void AcceptChanges()
@@ -280,37 +249,6 @@ namespace System.ServiceModel.DomainServices.Client
             foreach (var e in this.entidades.Where(x => x.HasChanges).ToList())
             {
                 this.AceitaEntidade(e);
-            }
-            this.AvisaPropriedade("HasChanges");
-        }
-
-        private void Avisa(NotifyCollectionChangedAction acao, Entity entity)
-        {
-            var cc = this.CollectionChanged;
-            if (cc != null)
-            {
-                cc(this, acao == NotifyCollectionChangedAction.Reset
-                    ? new NotifyCollectionChangedEventArgs(acao)
-                    : new NotifyCollectionChangedEventArgs(acao, entity));
-            }
-            this.AvisaPropriedade("Count");
-            this.AvisaPropriedade("HasChanges");
-            if (entity != null)
-            {
-                this.OnEntidadeMudou(acao, entity);
-            }
-        }
-
-        internal virtual void OnEntidadeMudou(NotifyCollectionChangedAction acao, Entity entity)
-        {
-        }
-
-        private void AvisaPropriedade(string nome)
-        {
-            var pc = this.PropertyChanged;
-            if (pc != null)
-            {
-                pc(this, new PropertyChangedEventArgs(nome));
             }
         }
 
@@ -332,10 +270,6 @@ namespace System.ServiceModel.DomainServices.Client
         {
         }
 
-        public event EventHandler<EntityCollectionChangedEventArgs<TEntity>> EntityAdded;
-
-        public event EventHandler<EntityCollectionChangedEventArgs<TEntity>> EntityRemoved;
-
         public void Add(TEntity entity)
         {
             base.Add(entity);
@@ -354,15 +288,6 @@ namespace System.ServiceModel.DomainServices.Client
         public void Detach(TEntity entity)
         {
             base.Detach(entity);
-        }
-
-        internal override void OnEntidadeMudou(NotifyCollectionChangedAction acao, Entity entity)
-        {
-            var evento = acao == NotifyCollectionChangedAction.Add ? this.EntityAdded : this.EntityRemoved;
-            if (evento != null)
-            {
-                evento(this, new EntityCollectionChangedEventArgs<TEntity>((TEntity)entity));
-            }
         }
 
         public new IEnumerator<TEntity> GetEnumerator()
@@ -392,18 +317,6 @@ namespace System.ServiceModel.DomainServices.Client
             get { return this.AddedEntities.Count == 0 && this.ModifiedEntities.Count == 0 && this.RemovedEntities.Count == 0; }
         }
 
-        /// <summary>As entradas do envio ao serviço (uma por entidade mudada, com o valor original nas modificadas).</summary>
-        public IEnumerable<ChangeSetEntry> GetChangeSetEntries()
-        {
-            int id = 0;
-            foreach (var e in this.AddedEntities)
-                yield return new ChangeSetEntry { Id = id++, Entity = e, Operation = EntityOperationType.Insert };
-            foreach (var e in this.ModifiedEntities)
-                yield return new ChangeSetEntry { Id = id++, Entity = e, OriginalEntity = e.GetOriginal(), Operation = EntityOperationType.Update };
-            foreach (var e in this.RemovedEntities)
-                yield return new ChangeSetEntry { Id = id++, Entity = e, OriginalEntity = e.GetOriginal(), Operation = EntityOperationType.Delete };
-        }
-
         public IEnumerator<Entity> GetEnumerator()
         {
             return this.AddedEntities.Concat(this.ModifiedEntities).Concat(this.RemovedEntities).GetEnumerator();
@@ -415,11 +328,9 @@ namespace System.ServiceModel.DomainServices.Client
         }
     }
 
-    public abstract class EntityContainer : INotifyPropertyChanged, IRevertibleChangeTracking
+    public abstract class EntityContainer
     {
         private readonly Dictionary<Type, EntitySet> conjuntos = new Dictionary<Type, EntitySet>();
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         protected void CreateEntitySet<TEntity>(EntitySetOperations supportedOperations) where TEntity : Entity
         {
@@ -428,20 +339,7 @@ namespace System.ServiceModel.DomainServices.Client
                 throw new InvalidOperationException("Já existe uma EntitySet do tipo '" + typeof(TEntity).FullName + "'.");
             }
             var set = new EntitySet<TEntity>(supportedOperations) { EntityContainer = this };
-            set.PropertyChanged += (s, e) =>
-            {
-                if (e.PropertyName == "HasChanges")
-                {
-                    var pc = this.PropertyChanged;
-                    if (pc != null) pc(this, new PropertyChangedEventArgs("HasChanges"));
-                }
-            };
             this.conjuntos.Add(typeof(TEntity), set);
-        }
-
-        public IEnumerable<EntitySet> EntitySets
-        {
-            get { return this.conjuntos.Values; }
         }
 
         public EntitySet<TEntity> GetEntitySet<TEntity>() where TEntity : Entity
@@ -482,11 +380,6 @@ namespace System.ServiceModel.DomainServices.Client
             get { return this.conjuntos.Values.Any(s => s.HasChanges); }
         }
 
-        bool IChangeTracking.IsChanged
-        {
-            get { return this.HasChanges; }
-        }
-
         public EntityChangeSet GetChanges()
         {
             var todas = this.conjuntos.Values.SelectMany(s => s.Todas).ToList();
@@ -504,14 +397,6 @@ namespace System.ServiceModel.DomainServices.Client
                 carregadas.Add(this.GetEntitySet(e.GetType()).Carrega(e, loadBehavior));
             }
             return carregadas;
-        }
-
-        public void Clear()
-        {
-            foreach (var s in this.conjuntos.Values)
-            {
-                s.Clear();
-            }
         }
 
         public void RejectChanges()

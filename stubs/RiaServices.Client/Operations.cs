@@ -2,7 +2,6 @@
 // cliente WCF RIA Services: o resultado de uma carga ou de um envio, entregue ao retorno (callback) e ao evento
 // Completed; um erro que ninguém marca como tratado segue como exceção não tratada, como no cliente original.
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Threading;
@@ -22,16 +21,6 @@ namespace System.ServiceModel.DomainServices.Client
     public class DomainOperationException : Exception
     {
         private readonly string pilhaServidor;
-
-        public DomainOperationException()
-            : this("Falha na operação de domínio.")
-        {
-        }
-
-        public DomainOperationException(string message)
-            : this(message, OperationErrorStatus.ServerError)
-        {
-        }
 
         public DomainOperationException(string message, Exception innerException)
             : base(message, innerException)
@@ -77,21 +66,18 @@ namespace System.ServiceModel.DomainServices.Client
         }
     }
 
-    public abstract class OperationBase : INotifyPropertyChanged
+    public abstract class OperationBase
     {
         private readonly object userState;
         private Exception erro;
         private bool erroTratado;
         private bool completa;
-        private bool cancelada;
         private EventHandler completed;
 
         protected OperationBase(object userState)
         {
             this.userState = userState;
         }
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public event EventHandler Completed
         {
@@ -119,9 +105,8 @@ namespace System.ServiceModel.DomainServices.Client
 
         public bool IsComplete { get { return this.completa; } }
 
-        public bool IsCanceled { get { return this.cancelada; } }
-
-        public virtual bool CanCancel { get { return !this.completa; } }
+        /// <summary>Nada cancela uma operação aqui.</summary>
+        public bool IsCanceled { get { return false; } }
 
         public void MarkErrorAsHandled()
         {
@@ -130,17 +115,6 @@ namespace System.ServiceModel.DomainServices.Client
                 throw new InvalidOperationException("A operação não tem erro para ser marcado como tratado.");
             }
             this.erroTratado = true;
-        }
-
-        public void Cancel()
-        {
-            if (!this.CanCancel)
-            {
-                throw new NotSupportedException("Esta operação não pode ser cancelada.");
-            }
-            this.cancelada = true;
-            this.Conclui();
-            this.Avisa("IsCanceled");
         }
 
         protected abstract void InvokeCompleteAction();
@@ -152,8 +126,6 @@ namespace System.ServiceModel.DomainServices.Client
                 return;
             }
             this.erro = error;
-            this.Avisa("Error");
-            this.Avisa("HasError");
             this.Conclui();
         }
 
@@ -171,20 +143,10 @@ namespace System.ServiceModel.DomainServices.Client
             {
                 handler(this, EventArgs.Empty);
             }
-            this.Avisa("IsComplete");
             if (this.erro != null && !this.erroTratado)
             {
                 // Ninguém tratou o erro: segue como exceção não tratada da aplicação.
                 throw this.erro;
-            }
-        }
-
-        protected void Avisa(string propriedade)
-        {
-            var pc = this.PropertyChanged;
-            if (pc != null)
-            {
-                pc(this, new PropertyChangedEventArgs(propriedade));
             }
         }
     }
@@ -193,32 +155,22 @@ namespace System.ServiceModel.DomainServices.Client
     {
         private IEnumerable<Entity> entidades = Enumerable.Empty<Entity>();
 
-        internal LoadOperation(EntityQuery query, LoadBehavior loadBehavior, object userState)
+        internal LoadOperation(object userState)
             : base(userState)
         {
-            this.EntityQuery = query;
-            this.LoadBehavior = loadBehavior;
             this.ValidationErrors = Enumerable.Empty<ValidationResult>();
         }
 
-        public EntityQuery EntityQuery { get; private set; }
-
-        public LoadBehavior LoadBehavior { get; private set; }
-
         public IEnumerable<Entity> Entities { get { return this.entidades; } }
-
-        public IEnumerable<Entity> AllEntities { get; private set; }
 
         public int TotalEntityCount { get; private set; }
 
         public IEnumerable<ValidationResult> ValidationErrors { get; private set; }
 
-        internal virtual void ConcluiCom(IEnumerable<Entity> raiz, IEnumerable<Entity> todas, int total)
+        internal virtual void ConcluiCom(IEnumerable<Entity> raiz, int total)
         {
             this.entidades = raiz.ToList();
-            this.AllEntities = todas.ToList();
             this.TotalEntityCount = total;
-            this.Avisa("Entities");
             this.Conclui();
         }
 
@@ -237,15 +189,10 @@ namespace System.ServiceModel.DomainServices.Client
     {
         private readonly Action<LoadOperation<TEntity>> completeAction;
 
-        internal LoadOperation(EntityQuery<TEntity> query, LoadBehavior loadBehavior, Action<LoadOperation<TEntity>> completeAction, object userState)
-            : base(query, loadBehavior, userState)
+        internal LoadOperation(Action<LoadOperation<TEntity>> completeAction, object userState)
+            : base(userState)
         {
             this.completeAction = completeAction;
-        }
-
-        public new EntityQuery<TEntity> EntityQuery
-        {
-            get { return (EntityQuery<TEntity>)base.EntityQuery; }
         }
 
         public new IEnumerable<TEntity> Entities
@@ -267,14 +214,11 @@ namespace System.ServiceModel.DomainServices.Client
         private readonly Action<SubmitOperation> completeAction;
         private IEnumerable<Entity> emErro = Enumerable.Empty<Entity>();
 
-        internal SubmitOperation(EntityChangeSet changeSet, Action<SubmitOperation> completeAction, object userState)
+        internal SubmitOperation(Action<SubmitOperation> completeAction, object userState)
             : base(userState)
         {
-            this.ChangeSet = changeSet;
             this.completeAction = completeAction;
         }
-
-        public EntityChangeSet ChangeSet { get; private set; }
 
         public IEnumerable<Entity> EntitiesInError { get { return this.emErro; } }
 

@@ -18,21 +18,11 @@ namespace System.ServiceModel.DomainServices.Server.ApplicationServices
         public string Name { get; set; }
 
         public IEnumerable<string> Roles { get; set; }
-
-        public bool IsAuthenticated
-        {
-            get { return !string.IsNullOrEmpty(Name); }
-        }
-
-        public bool IsInRole(string role)
-        {
-            return Roles != null && Roles.Contains(role);
-        }
     }
 
     public abstract class AuthenticationBase<T> : DomainService where T : UserBase
     {
-        [Query(IsComposable = false)]
+        [Query]
         public T Login(string userName, string password, bool isPersistent, string customData)
         {
             if (!ValidateUser(userName, password))
@@ -43,14 +33,14 @@ namespace System.ServiceModel.DomainServices.Server.ApplicationServices
             return GetAuthenticatedUser(principal);
         }
 
-        [Query(IsComposable = false)]
+        [Query]
         public T Logout()
         {
             ClearAuthenticationToken();
             return GetAnonymousUser();
         }
 
-        [Query(IsComposable = false)]
+        [Query]
         public T GetUser()
         {
             IPrincipal principal = ServiceContext.User;

@@ -41,20 +41,14 @@ namespace System.ServiceModel.DomainServices.Server
 
     public sealed class ChangeSetEntry
     {
-        public ChangeSetEntry()
-        {
-        }
-
         public ChangeSetEntry(int id, object entity, object originalEntity, DomainOperation operation)
         {
             if (entity == null) throw new ArgumentNullException("entity");
-            Id = id;
             Entity = entity;
             OriginalEntity = originalEntity;
             Operation = operation;
         }
 
-        public int Id { get; set; }
         public object Entity { get; set; }
         public object OriginalEntity { get; set; }
         public DomainOperation Operation { get; set; }

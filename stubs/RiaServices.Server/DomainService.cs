@@ -212,8 +212,7 @@ namespace System.ServiceModel.DomainServices.Server
     {
         Query,
         Submit,
-        Invoke,
-        Metadata
+        Invoke
     }
 
     public class DomainServiceContext : IServiceProvider
@@ -224,10 +223,7 @@ namespace System.ServiceModel.DomainServices.Server
         {
             if (serviceProvider == null) throw new ArgumentNullException("serviceProvider");
             this.serviceProvider = serviceProvider;
-            OperationType = operationType;
         }
-
-        public DomainOperationType OperationType { get; private set; }
 
         // O usuário da chamada, dado pelo host (IPrincipal).
         public IPrincipal User

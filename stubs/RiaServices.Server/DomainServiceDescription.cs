@@ -59,7 +59,6 @@ namespace System.ServiceModel.DomainServices.Server
 
         private DomainServiceDescription(Type domainServiceType)
         {
-            DomainServiceType = domainServiceType;
             operacoes = domainServiceType.GetMethods(BindingFlags.Public | BindingFlags.Instance)
                 .Where(m => !m.IsSpecialName && m.DeclaringType != typeof(object) && m.DeclaringType != typeof(DomainService)
                     && !m.IsGenericMethodDefinition && !m.IsDefined(typeof(IgnoreAttribute), true))
@@ -67,8 +66,6 @@ namespace System.ServiceModel.DomainServices.Server
                 .Where(o => o.Operation != DomainOperation.None)
                 .ToList();
         }
-
-        public Type DomainServiceType { get; private set; }
 
         public IEnumerable<DomainOperationEntry> DomainOperationEntries
         {
@@ -81,16 +78,6 @@ namespace System.ServiceModel.DomainServices.Server
             if (!typeof(DomainService).IsAssignableFrom(domainServiceType))
                 throw new ArgumentException(string.Format("{0} não é um DomainService.", domainServiceType), "domainServiceType");
             return descricoes.GetOrAdd(domainServiceType, t => new DomainServiceDescription(t));
-        }
-
-        public DomainOperationEntry GetQueryMethod(string queryName)
-        {
-            return operacoes.FirstOrDefault(o => o.Operation == DomainOperation.Query && o.Name == queryName);
-        }
-
-        public DomainOperationEntry GetInvokeOperation(string name)
-        {
-            return operacoes.FirstOrDefault(o => o.Operation == DomainOperation.Invoke && o.Name == name);
         }
 
         public DomainOperationEntry GetSubmitMethod(Type entityType, DomainOperation operation)
@@ -138,22 +125,16 @@ namespace System.ServiceModel.DomainServices.Server
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false, Inherited = true)]
     public sealed class QueryAttribute : Attribute
     {
-        public bool HasSideEffects { get; set; }
-        public bool IsComposable { get; set; }
-        public bool IsDefault { get; set; }
-        public int ResultLimit { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false, Inherited = true)]
     public sealed class InvokeAttribute : Attribute
     {
-        public bool HasSideEffects { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false, Inherited = true)]
     public sealed class UpdateAttribute : Attribute
     {
-        public bool UsingCustomMethod { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Class, AllowMultiple = false, Inherited = true)]

@@ -11,7 +11,6 @@ namespace System.ServiceModel.DomainServices.Hosting
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
     public sealed class EnableClientAccessAttribute : Attribute
     {
-        public bool RequiresSecureEndpoint { get; set; }
     }
 
     public class DomainServiceHttpModule : IHttpModule

@@ -1,6 +1,5 @@
 // Substituto de Wintellect.Sterling.Database (BaseDatabaseInstance e as definições de tabela com índices):
-// cada tabela guarda os objetos pela chave que a definição extrai; os índices guardam o valor indexado de cada
-// objeto.
+// cada tabela guarda os objetos pela chave que a definição extrai; nada consulta os índices, que não são guardados.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,12 +24,9 @@ namespace Wintellect.Sterling.Database
         public TableDefinition(Func<T, TKey> chave)
         {
             this.chave = chave;
-            Indices = new Dictionary<string, Func<object, object>>();
         }
 
         public Type TableType { get { return typeof(T); } }
-
-        public Dictionary<string, Func<object, object>> Indices { get; private set; }
 
         public object ChaveDe(object instancia)
         {
@@ -39,13 +35,11 @@ namespace Wintellect.Sterling.Database
 
         public ITableDefinition WithIndex<TInstance, TIndex, TKey2>(string name, Func<TInstance, TIndex> indexer) where TInstance : class
         {
-            Indices[name] = o => indexer((TInstance)o);
             return this;
         }
 
         public ITableDefinition WithIndex<TInstance, TIndex1, TIndex2, TKey2>(string name, Func<TInstance, Tuple<TIndex1, TIndex2>> indexer) where TInstance : class
         {
-            Indices[name] = o => indexer((TInstance)o);
             return this;
         }
     }

@@ -10,8 +10,6 @@ namespace Wintellect.Sterling
 {
     public interface ISterlingDatabaseInstance
     {
-        string Name { get; }
-
         object SaveAs<T>(T instance) where T : class;
 
         void Flush();
@@ -28,13 +26,10 @@ namespace Wintellect.Sterling
 
     public class SterlingDatabase
     {
-        private readonly List<BaseDatabaseInstance> bancos = new List<BaseDatabaseInstance>();
-
         public ISterlingDatabaseInstance RegisterDatabase<T>(ISterlingDriver driver) where T : BaseDatabaseInstance, new()
         {
             T banco = new T();
             banco.Inicia(driver);
-            bancos.Add(banco);
             return banco;
         }
     }
@@ -48,16 +43,12 @@ namespace Wintellect.Sterling
 
         public SterlingDatabase SterlingDatabase { get; private set; }
 
-        public bool Ativo { get; private set; }
-
         public void Activate()
         {
-            Ativo = true;
         }
 
         public void Dispose()
         {
-            Ativo = false;
         }
     }
 
@@ -65,10 +56,7 @@ namespace Wintellect.Sterling
     {
         public SterlingDefaultLogger(SterlingLogLevel nivel)
         {
-            Nivel = nivel;
         }
-
-        public SterlingLogLevel Nivel { get; private set; }
 
         public void Detach()
         {

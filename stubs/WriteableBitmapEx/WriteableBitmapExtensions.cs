@@ -1,12 +1,11 @@
 // Substituto de WriteableBitmapExtensions.Resize da biblioteca WriteableBitmapEx: redimensiona os pixels ARGB de
-// um WriteableBitmap para um novo, pelo vizinho mais próximo ou por interpolação bilinear.
+// um WriteableBitmap para um novo, por interpolação bilinear.
 namespace System.Windows.Media.Imaging
 {
     public static class WriteableBitmapExtensions
     {
         public enum Interpolation
         {
-            NearestNeighbor,
             Bilinear
         }
 
@@ -21,11 +20,6 @@ namespace System.Windows.Media.Imaging
             {
                 for (int x = 0; x < width; x++)
                 {
-                    if (interpolation == Interpolation.NearestNeighbor)
-                    {
-                        destino[y * width + x] = origem[(int)(y * escalaY) * larguraOrigem + (int)(x * escalaX)];
-                        continue;
-                    }
                     double fx = Math.Max(0, (x + 0.5) * escalaX - 0.5), fy = Math.Max(0, (y + 0.5) * escalaY - 0.5);
                     int x0 = Math.Min((int)fx, larguraOrigem - 1), y0 = Math.Min((int)fy, alturaOrigem - 1);
                     int x1 = Math.Min(x0 + 1, larguraOrigem - 1), y1 = Math.Min(y0 + 1, alturaOrigem - 1);

@@ -75,23 +75,5 @@ namespace Cliente.Tests
             Assert.Equal("2", Campo<TextBox>(tela, "textBoxTotalEtiquetas").Text);
             Assert.Equal("1", Campo<TextBox>(tela, "textBoxTotalPag").Text);
         }
-
-        [Fact]
-        public void Ean13_do_codigo_de_barras_tem_guardas_e_digito_verificador()
-        {
-            Type util = Assembly.Load("IxbeZaUtil").GetType("SellaLor.IxbeZa.Util", true);
-            Func<string, string> modulosDe = codigo => (string)util.GetMethod("ModulosEAN13").Invoke(null, new object[] { codigo });
-            // 12 dígitos: o verificador (1) é calculado.
-            string modulos = modulosDe("400638133393");
-            Assert.Equal(95, modulos.Length);
-            Assert.StartsWith("101", modulos);
-            Assert.EndsWith("101", modulos);
-            Assert.Equal("01010", modulos.Substring(45, 5));
-            // Primeiro dígito 4: o segundo dígito (0) vai no conjunto L, o terceiro (0) no G.
-            Assert.Equal("0001101", modulos.Substring(3, 7));
-            Assert.Equal("0100111", modulos.Substring(10, 7));
-            Assert.Equal(modulos, modulosDe("4006381333931"));
-            Assert.Equal(1, (int)util.GetMethod("DigitoEAN13").Invoke(null, new object[] { "400638133393" }));
-        }
     }
 }

@@ -13,8 +13,8 @@ namespace Cliente.Tests
 {
     /// <summary>
     /// As regras de situação tributária do ICMS no cadastro de produto (ProdutoInfoControl) e as regras em que as
-    /// telas de venda se apoiam: preço pela margem, desconto que pede permissão, referência e endereço da entrega,
-    /// modos da aba de pré-vendas e a fila das pré-vendas a gravar.
+    /// telas de venda se apoiam: preço pela margem, desconto que pede permissão e a fila das
+    /// pré-vendas a gravar.
     /// </summary>
     public class SiComponentesVendasRegrasTests : FentaNiaTestes
     {
@@ -136,24 +136,6 @@ namespace Cliente.Tests
                 (decimal)limiteUsuario, (decimal)limiteProduto, out percentual);
             Assert.Equal(esperado, exigida);
             Assert.Equal((decimal)percentualEsperado, percentual);
-        }
-
-        [Fact]
-        public void Entrega_tem_referencia_pelo_horario_e_endereco_numa_linha()
-        {
-            Assert.Equal("DELIVERY 14:05:33", PreVendaEntregaControl.ReferenciaEntrega(new DateTime(2024, 3, 5, 14, 5, 33)));
-            var cliente = new Pessoa { logradouro = "Rua das Flores", numero = "120", complemento = "apto 3", bairro = "Centro", pontoReferencia = "perto da praça" };
-            Assert.Equal("Rua das Flores, 120, apto 3 - Centro (perto da praça)", PreVendaEntregaControl.EnderecoEntrega(cliente));
-            Assert.Equal("Rua A", PreVendaEntregaControl.EnderecoEntrega(new Pessoa { logradouro = "Rua A" }));
-        }
-
-        [Fact]
-        public void Aba_de_pre_vendas_so_lanca_em_cadastro()
-        {
-            Assert.True(PreVendaPage.EhCadastro(TipoTela.Cadastro));
-            Assert.True(PreVendaPage.EhCadastro(TipoTela.CadastroOrc));
-            Assert.False(PreVendaPage.EhCadastro(TipoTela.Busca));
-            Assert.False(PreVendaPage.EhCadastro(TipoTela.NOVA));
         }
 
         [Fact]

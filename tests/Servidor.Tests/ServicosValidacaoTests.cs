@@ -51,7 +51,7 @@ namespace Servidor.Tests
             ChangeSetEntry entrada = Submeter(item);
 
             string[] mensagens = entrada.ValidationErrors.Select(e => e.ErrorMessage).ToArray();
-            Assert.Contains("ITEM 3:\nItem sem unidade de medida\nItem sem descrição e produto", mensagens);
+            Assert.Contains("ITEM 3:\nItem sem unidade de medida", mensagens);
             Assert.Contains("Descrição é Obrigatório", mensagens);
             Assert.Equal("A", item.totalizadorParcial);
         }

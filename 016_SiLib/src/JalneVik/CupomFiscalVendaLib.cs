@@ -638,7 +638,7 @@ namespace SiLib
                     errorMessage += "Item sem codigo de produto\n";
                 }
 
-                if (string.IsNullOrEmpty(innerInstance.descricao)) {
+                if (string.IsNullOrEmpty(innerInstance.codigoProduto)) {
                     errorMessage += "Item sem descrição e produto\n";
                 }
 

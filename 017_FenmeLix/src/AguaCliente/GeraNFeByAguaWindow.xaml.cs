@@ -275,7 +275,7 @@ namespace FenmeLix.AguaCliente
         {
             OKButton.IsEnabled = true;
             busyIndicator1.IsBusy = false;
-            if (detalhesAvisoControl1.TrataErros(lo, null))
+            if (detalhesAvisoControl1.TrataErros(lo))
             {
                 // Only the first returned invoice is opened in a new tab; the dialog then closes
                 // with a positive result. If no entity comes back, the dialog stays open with the

@@ -51,7 +51,7 @@ namespace FenmeLix.Devolucao
         {
             busyIndicator1.IsBusy = false;
 
-            if (detalhesAvisoControl1.TrataErros(lo, null))
+            if (detalhesAvisoControl1.TrataErros(lo))
             {
                 foreach (NFE nfeCurrent in lo.Entities)
                 {
@@ -182,7 +182,7 @@ namespace FenmeLix.Devolucao
             OKButton.IsEnabled = true;
             busyIndicator1.IsBusy = false;
 
-            if (detalhesAvisoControl1.TrataErros(lo, null))
+            if (detalhesAvisoControl1.TrataErros(lo))
             {
                 foreach (NFE nfeCurrent in lo.Entities)
                 {

@@ -159,7 +159,7 @@ namespace FenmeLix.EntradaSaida
         {
             busyIndicator1.IsBusy = false;
 
-            if (detalhesAvisoControl1.TrataErros(lo, null))
+            if (detalhesAvisoControl1.TrataErros(lo))
             {
                 foreach (NFE nfe000 in lo.Entities)
                 {

@@ -9,21 +9,12 @@ namespace consultaCadNFE3
     public class TRetConsCad
     {
         public TRetConsCadInfCons infCons;
-
-        [XmlAttribute()]
-        public string versao;
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TRetConsCadInfCons
     {
-        public string verAplic;
-
         public string cStat;
-
-        public string xMotivo;
-
-        public string UF;
 
         [XmlElement("infCad")]
         public TRetConsCadInfConsInfCad[] infCad;
@@ -32,23 +23,5 @@ namespace consultaCadNFE3
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TRetConsCadInfConsInfCad
     {
-        public string IE;
-
-        [XmlElement("CNPJ", typeof(string))]
-        [XmlElement("CPF", typeof(string))]
-        [XmlChoiceIdentifier("ItemElementName")]
-        public string Item;
-
-        [XmlIgnore()]
-        public ItemChoiceType ItemElementName;
-
-        public string UF;
-
-        public string cSit;
-
-        public string xNome;
     }
-
-    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe", IncludeInSchema = false)]
-    public enum ItemChoiceType { CNPJ, CPF, }
 }

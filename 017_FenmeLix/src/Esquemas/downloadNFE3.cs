@@ -8,19 +8,12 @@ namespace downloadNFE3
     [XmlRoot("retDownloadNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
     public class TRetDownloadNFe
     {
-        public string verAplic;
-
         public string cStat;
 
         public string xMotivo;
 
-        public string dhResp;
-
         [XmlElement("retNFe")]
         public TRetDownloadNFeRetNFe[] retNFe;
-
-        [XmlAttribute()]
-        public string versao;
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
@@ -41,20 +34,10 @@ namespace downloadNFE3
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TRetDownloadNFeRetNFeProcNFe
     {
-        [XmlAnyElement()]
-        public System.Xml.XmlElement Any;
-
-        [XmlAttribute()]
-        public string schema;
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TRetDownloadNFeRetNFeProcNFeGrupoZip
     {
-        [XmlElement(DataType = "base64Binary")]
-        public byte[] NFeZip;
-
-        [XmlElement(DataType = "base64Binary")]
-        public byte[] protNFeZip;
     }
 }

@@ -33,9 +33,9 @@ namespace FenmeLix.eventoCancelamentoNFe3
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TEventoInfEvento
     {
-        public TCOrgaoIBGE cOrgao;
+        public eventoNFe3.TCOrgaoIBGE cOrgao;
 
-        public TAmb tpAmb;
+        public notaNFE3.TAmb tpAmb;
 
         [XmlElement("CNPJ", typeof(string))]
         [XmlElement("CPF", typeof(string))]
@@ -43,7 +43,7 @@ namespace FenmeLix.eventoCancelamentoNFe3
         public string Item;
 
         [XmlIgnore()]
-        public ItemChoiceType ItemElementName;
+        public eventoNFe3.ItemChoiceTypeAutor ItemElementName;
 
         public string chNFe;
 
@@ -80,11 +80,9 @@ namespace FenmeLix.eventoCancelamentoNFe3
     {
         public string idLote;
 
-        public TAmb tpAmb;
-
         public string verAplic;
 
-        public TCOrgaoIBGE cOrgao;
+        public eventoNFe3.TCOrgaoIBGE cOrgao;
 
         public string cStat;
 
@@ -109,11 +107,11 @@ namespace FenmeLix.eventoCancelamentoNFe3
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TRetEventoInfEvento
     {
-        public TAmb tpAmb;
+        public notaNFE3.TAmb tpAmb;
 
         public string verAplic;
 
-        public TCOrgaoIBGE cOrgao;
+        public eventoNFe3.TCOrgaoIBGE cOrgao;
 
         public string cStat;
 
@@ -133,7 +131,7 @@ namespace FenmeLix.eventoCancelamentoNFe3
         public string Item;
 
         [XmlIgnore()]
-        public ItemChoiceType1 ItemElementName;
+        public eventoNFe3.ItemChoiceTypeDest ItemElementName;
 
         public string emailDest;
 
@@ -144,31 +142,4 @@ namespace FenmeLix.eventoCancelamentoNFe3
         [XmlAttribute(DataType = "ID")]
         public string Id;
     }
-
-    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
-    public enum TAmb
-    {
-        [XmlEnum("1")] Item1,
-        [XmlEnum("2")] Item2,
-    }
-
-    // Código do órgão (UF pelo código do IBGE; 91 é o Ambiente Nacional).
-    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
-    public enum TCOrgaoIBGE
-    {
-        [XmlEnum("11")] Item11, [XmlEnum("12")] Item12, [XmlEnum("13")] Item13, [XmlEnum("14")] Item14,
-        [XmlEnum("15")] Item15, [XmlEnum("16")] Item16, [XmlEnum("17")] Item17, [XmlEnum("21")] Item21,
-        [XmlEnum("22")] Item22, [XmlEnum("23")] Item23, [XmlEnum("24")] Item24, [XmlEnum("25")] Item25,
-        [XmlEnum("26")] Item26, [XmlEnum("27")] Item27, [XmlEnum("28")] Item28, [XmlEnum("29")] Item29,
-        [XmlEnum("31")] Item31, [XmlEnum("32")] Item32, [XmlEnum("33")] Item33, [XmlEnum("35")] Item35,
-        [XmlEnum("41")] Item41, [XmlEnum("42")] Item42, [XmlEnum("43")] Item43, [XmlEnum("50")] Item50,
-        [XmlEnum("51")] Item51, [XmlEnum("52")] Item52, [XmlEnum("53")] Item53, [XmlEnum("90")] Item90,
-        [XmlEnum("91")] Item91,
-    }
-
-    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe", IncludeInSchema = false)]
-    public enum ItemChoiceType { CNPJ, CPF, }
-
-    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe", IncludeInSchema = false)]
-    public enum ItemChoiceType1 { CNPJDest, CPFDest, }
 }

@@ -293,8 +293,6 @@ namespace notaNFE3
 
         public string cPais;
 
-        public string xPais;
-
         public string fone;
     }
 
@@ -526,10 +524,6 @@ namespace notaNFE3
         public string pICMS;
 
         public string vICMS;
-
-        public string pFCP;
-
-        public string vFCP;
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
@@ -547,12 +541,6 @@ namespace notaNFE3
 
         public string vICMS;
 
-        public string vBCFCP;
-
-        public string pFCP;
-
-        public string vFCP;
-
         public TNFeInfNFeDetImpostoICMSICMS10ModBCST modBCST;
 
         public string pMVAST;
@@ -564,12 +552,6 @@ namespace notaNFE3
         public string pICMSST;
 
         public string vICMSST;
-
-        public string vBCFCPST;
-
-        public string pFCPST;
-
-        public string vFCPST;
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
@@ -588,12 +570,6 @@ namespace notaNFE3
         public string pICMS;
 
         public string vICMS;
-
-        public string vBCFCP;
-
-        public string pFCP;
-
-        public string vFCP;
 
         public string vICMSDeson;
 
@@ -618,12 +594,6 @@ namespace notaNFE3
         public string pICMSST;
 
         public string vICMSST;
-
-        public string vBCFCPST;
-
-        public string pFCPST;
-
-        public string vFCPST;
 
         public string vICMSDeson;
 
@@ -667,12 +637,6 @@ namespace notaNFE3
         public string vICMSDif;
 
         public string vICMS;
-
-        public string vBCFCP;
-
-        public string pFCP;
-
-        public string vFCP;
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
@@ -720,12 +684,6 @@ namespace notaNFE3
 
         public string vICMS;
 
-        public string vBCFCP;
-
-        public string pFCP;
-
-        public string vFCP;
-
         public TNFeInfNFeDetImpostoICMSICMS70ModBCST modBCST;
 
         public string pMVAST;
@@ -737,12 +695,6 @@ namespace notaNFE3
         public string pICMSST;
 
         public string vICMSST;
-
-        public string vBCFCPST;
-
-        public string pFCPST;
-
-        public string vFCPST;
 
         public string vICMSDeson;
 
@@ -766,12 +718,6 @@ namespace notaNFE3
 
         public string vICMS;
 
-        public string vBCFCP;
-
-        public string pFCP;
-
-        public string vFCP;
-
         public TNFeInfNFeDetImpostoICMSICMS90ModBCST modBCST;
 
         public string pMVAST;
@@ -783,12 +729,6 @@ namespace notaNFE3
         public string pICMSST;
 
         public string vICMSST;
-
-        public string vBCFCPST;
-
-        public string pFCPST;
-
-        public string vFCPST;
 
         public string vICMSDeson;
 
@@ -884,12 +824,6 @@ namespace notaNFE3
 
         public string vICMSST;
 
-        public string vBCFCPST;
-
-        public string pFCPST;
-
-        public string vFCPST;
-
         public string pCredSN;
 
         public string vCredICMSSN;
@@ -913,12 +847,6 @@ namespace notaNFE3
         public string pICMSST;
 
         public string vICMSST;
-
-        public string vBCFCPST;
-
-        public string pFCPST;
-
-        public string vFCPST;
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
@@ -961,12 +889,6 @@ namespace notaNFE3
         public string pICMSST;
 
         public string vICMSST;
-
-        public string vBCFCPST;
-
-        public string pFCPST;
-
-        public string vFCPST;
 
         public string pCredSN;
 
@@ -1518,8 +1440,6 @@ namespace notaNFE3
     [XmlRoot("retEnviNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
     public class TRetEnviNFe
     {
-        public TAmb tpAmb;
-
         public string verAplic;
 
         public string cStat;
@@ -1550,8 +1470,6 @@ namespace notaNFE3
     [XmlRoot("retConsReciNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
     public class TRetConsReciNFe
     {
-        public TAmb tpAmb;
-
         public string verAplic;
 
         public string nRec;

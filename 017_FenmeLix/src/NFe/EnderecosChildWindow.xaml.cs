@@ -8,7 +8,7 @@ namespace FenmeLix.NFe
     /// <summary>
     /// Escolha de outro endereço da pessoa (local de retirada do emitente ou de entrega do destinatário) entre os
     /// endereços cadastrados dela, com o CPF/CNPJ do local (DocRef) quando ExibirDocRef foi chamado. OK devolve o
-    /// endereço escolhido em EnderecoCurrent.
+    /// endereço escolhido em EnderecoCurrent (nenhum, se só o DocRef mudou).
     /// </summary>
     public partial class EnderecosChildWindow : ChildWindow
     {
@@ -55,11 +55,6 @@ namespace FenmeLix.NFe
 
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
-            if (EnderecoCurrent == null)
-            {
-                MessageBox.Show("Escolha um endereço");
-                return;
-            }
             this.DialogResult = true;
         }
 

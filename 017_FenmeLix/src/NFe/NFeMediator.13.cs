@@ -59,9 +59,6 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void TelaImpressao()
         {
-            if (NfeCurrent == null)
-                return;
-
             if (string.IsNullOrEmpty(NFeUtil.GetXMLNota(NfeCurrent)))
             {
                 MessageBox.Show("Nota sem XML");
@@ -84,9 +81,6 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void CancelaNotaAcao()
         {
-            if (NfeCurrent == null)
-                return;
-
             modo = ModoNFe.Cancelar;
             _userControlNFE.tabControl1.SelectedIndex = 4;
             _userControlNFE.textBoxMotivoCancelamento_n_.Focus();
@@ -98,9 +92,6 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void NovaCartaCorrecaoAcao()
         {
-            if (NfeCurrent == null)
-                return;
-
             modo = ModoNFe.CartaCorrecao;
             _userControlNFE.textBoxEventoCartaCorrecao_n_.Text = "";
             _userControlNFE.textBoxSeqEvento_n_.Text = (NfeCurrent.TransmiteNFE.Count(it => it.statusProcessamento == 135) + 1).ToString();
@@ -134,9 +125,6 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void AtualizaBaseCalculoItensNFe()
         {
-            if (NfeCurrent == null)
-                return;
-
             foreach (ItensNFE item in NfeCurrent.ItensNFE)
             {
                 AtualizaBasesItem(item);
@@ -186,9 +174,6 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void RemoverICMSInterItens()
         {
-            if (NfeCurrent == null)
-                return;
-
             foreach (ItensNFE item in NfeCurrent.ItensNFE)
             {
                 item.vBCUFDest = null;
@@ -208,9 +193,6 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void RemoverTodosIPI()
         {
-            if (NfeCurrent == null)
-                return;
-
             foreach (ItensNFE item in NfeCurrent.ItensNFE)
             {
                 item.usaIPI = false;
@@ -234,9 +216,6 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void AplicarCFOP()
         {
-            if (NfeCurrent == null)
-                return;
-
             var cfop = _userControlNFE.buscaCFOPAutoCompleteBoxControl1.Current;
             if (cfop == null)
             {
@@ -257,7 +236,7 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void GetProximoNumeroNFe()
         {
-            if (NfeCurrent == null || NfeCurrent.idStatusNFE != 1)
+            if (NfeCurrent.idStatusNFE != 1)
                 return;
             if (NfeCurrent.modelo != "55" && NfeCurrent.modelo != "65")
                 return;
@@ -297,9 +276,6 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void ProdutosValCus()
         {
-            if (NfeCurrent == null)
-                return;
-
             FenmeLix.Produtos.CustoVendaProdutosControl custoVendaProdutosControl1 = new FenmeLix.Produtos.CustoVendaProdutosControl();
             custoVendaProdutosControl1.ListaNFe = new List<NFE> { NfeCurrent };
             GerenciaAbas.ObtemGerenciaAbas().NovaAbaExclusiva("Custos e Valores", "", custoVendaProdutosControl1);
@@ -310,9 +286,6 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void ImprimirEtiquetas()
         {
-            if (NfeCurrent == null)
-                return;
-
             SiComponentes.Controls.Entrada.Etiquetas.PreVisualizaEtiquetasNFe preVisualizaEtiquetasNFe1 = new SiComponentes.Controls.Entrada.Etiquetas.PreVisualizaEtiquetasNFe();
             preVisualizaEtiquetasNFe1.ListaNFe = new List<NFE> { NfeCurrent };
             GerenciaAbas.ObtemGerenciaAbas().NovaAba("Etiquetas", preVisualizaEtiquetasNFe1);
@@ -323,9 +296,6 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void ImprimirRecibo()
         {
-            if (NfeCurrent == null)
-                return;
-
             SiComponentes.Controls.Vendas.PreViewPrintReciboVendaControl preViewPrintReciboVenda1 = new SiComponentes.Controls.Vendas.PreViewPrintReciboVendaControl();
             preViewPrintReciboVenda1.NFECurrent = NfeCurrent;
             GerenciaAbas.ObtemGerenciaAbas().NovaAba("Impressão Recibo Nota Fiscal", "", preViewPrintReciboVenda1);
@@ -336,9 +306,6 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void ImprimirProdutos()
         {
-            if (NfeCurrent == null)
-                return;
-
             SiComponentes.Controls.Produtos.PreViewPrintProdControl previwPrintProd1 = new SiComponentes.Controls.Produtos.PreViewPrintProdControl();
             previwPrintProd1.ObtemProdutosByNFe(new List<NFE> { NfeCurrent });
             GerenciaAbas.ObtemGerenciaAbas().NovaAba("Lista Produtos", previwPrintProd1);
@@ -350,9 +317,6 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void AtualizarDuplicatas()
         {
-            if (NfeCurrent == null || NfeCurrent.numero <= 0)
-                return;
-
             int parcela = 1;
             foreach (DuplicatasNFE duplicata in NfeCurrent.DuplicatasNFE.OrderBy(d => d.dataVencimento).ToList())
             {

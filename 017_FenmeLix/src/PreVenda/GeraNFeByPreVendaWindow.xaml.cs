@@ -342,7 +342,7 @@ namespace FenmeLix.PreVenda
         {
             OKButton.IsEnabled = true;
             busyIndicator1.IsBusy = false;
-            if (detalhesAvisoControl1.TrataErros(lo, null) == true)
+            if (detalhesAvisoControl1.TrataErros(lo) == true)
             {
                 // Only the first returned invoice opens a tab and closes the dialog; an empty
                 // result leaves the dialog open.

@@ -1,8 +1,8 @@
 using Autenticacao.Permissao;
 using SiComponentes.Controls.Entrada.Etiquetas;
+using SiComponentes.Controls.Integracao;
 using SiComponentes.Controls.Produtos;
 using DraleRio.Models;
-using SiComponentes.Controls.Integracao;
 using FenmeLix.NFe;
 using ZenviRix.Services;
 using FentaNia.Abas;

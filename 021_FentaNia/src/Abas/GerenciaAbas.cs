@@ -250,8 +250,14 @@ namespace FentaNia.Abas
         /// </summary>
         public void NovaAba(string titulo, object controle, TipoAba tipoAba)
         {
-            CabTabDado cabecalho = new CabTabDado() { Titulo = titulo };
-            CreateAba(controle, cabecalho, "");
+            NovaAba(titulo, controle);
+        }
+        /// <summary>
+        /// Cria uma nova aba parcial, com imagem, do tipo pedido.
+        /// </summary>
+        public void NovaAba(string titulo, string caminhoImagem, object controle, TipoAba tipoAba)
+        {
+            NovaAba(titulo, caminhoImagem, controle);
         }
         /// <summary>
         /// Cria uma nova aba parcial, com imagem.

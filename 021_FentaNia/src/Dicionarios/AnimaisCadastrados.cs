@@ -40,19 +40,6 @@ namespace FentaNia.Dicionarios
 
         public ObservableCollection<Animais> ListaAnimais { get; set; }
 
-        public AnimaisCadastrados()
-        {
-            try
-            {
-                contexto = new DadosContext();
-                ListaAnimais = new ObservableCollection<Animais>();
-                GetTodosAnimais();
-            }
-            catch
-            {
-            }
-        }
-
         /// <summary>
         /// Com false só cria o contexto e as listas; quem chama decide quando carregar.
         /// </summary>

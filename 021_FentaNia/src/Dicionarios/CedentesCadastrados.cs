@@ -1,6 +1,5 @@
 using System;
 using System.Collections.ObjectModel;
-using System.ComponentModel;
 using System.IO.IsolatedStorage;
 using System.Linq;
 using System.ServiceModel.DomainServices.Client;
@@ -12,22 +11,11 @@ namespace FentaNia.Dicionarios
 {
     /// <summary>
     /// Guarda os cedentes de boletos: primeiro a lista do cache (Resources e depois armazenamento isolado,
-    /// chave "listaCedentes"), depois a resposta do servidor juntada a ela. Avisa o andamento por
-    /// PropertyChanged ("loadIniciado", "loadErro", "loadCompleto", "temItens", "semItens", "Pronto").
+    /// chave "listaCedentes"), depois a resposta do servidor juntada a ela.
     /// </summary>
-    public class CedentesCadastrados : INotifyPropertyChanged
+    public class CedentesCadastrados
     {
         private DadosContext contexto;
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void OnPropertyChanged(string name)
-        {
-            PropertyChangedEventHandler handler = PropertyChanged;
-            if (handler != null)
-            {
-                handler(this, new PropertyChangedEventArgs(name));
-            }
-        }
 
         private ObservableCollection<Cedentes> _lista = new ObservableCollection<Cedentes>();
 
@@ -49,34 +37,11 @@ namespace FentaNia.Dicionarios
             }
         }
 
-        /// <summary>
-        /// Com false só cria o contexto; quem chama decide quando carregar.
-        /// </summary>
-        public CedentesCadastrados(bool carregarLista)
-        {
-            try
-            {
-                contexto = new DadosContext();
-                if (carregarLista)
-                {
-                    GetTodosCedentes();
-                }
-            }
-            catch
-            {
-            }
-        }
-
         private void LoadCedentesCompleto(LoadOperation<Cedentes> lo)
         {
             if (lo.HasError)
             {
                 lo.MarkErrorAsHandled();
-                OnPropertyChanged("loadErro");
-            }
-            else
-            {
-                OnPropertyChanged("loadCompleto");
             }
 
             foreach (var item in lo.Entities)
@@ -88,15 +53,6 @@ namespace FentaNia.Dicionarios
                 ListaTodosCedentes.Add(item);
             }
             SetTodosCedentes();
-            if (ListaTodosCedentes.Count == 0)
-            {
-                OnPropertyChanged("semItens");
-            }
-            else
-            {
-                OnPropertyChanged("temItens");
-            }
-            OnPropertyChanged("Pronto");
         }
 
         public bool SetTodosCedentes()
@@ -128,16 +84,10 @@ namespace FentaNia.Dicionarios
                 ListaTodosCedentes.Add(item);
             }
 
-            if (ListaTodosCedentes.Count > 0)
-            {
-                OnPropertyChanged("temItens");
-            }
-
             try
             {
                 var query = contexto.GetCedentesQuery();
                 contexto.Load(query, LoadCedentesCompleto, null);
-                OnPropertyChanged("loadIniciado");
             }
             catch (Exception)
             {

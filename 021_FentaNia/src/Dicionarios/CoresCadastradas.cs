@@ -37,18 +37,6 @@ namespace FentaNia.Dicionarios
             set { _lista = value; }
         }
 
-        public CoresCadastradas()
-        {
-            try
-            {
-                contexto = new DadosContext();
-                GetTodosCores();
-            }
-            catch
-            {
-            }
-        }
-
         /// <summary>
         /// Com false só cria o contexto; quem chama decide quando carregar.
         /// </summary>

@@ -37,18 +37,6 @@ namespace FentaNia.Dicionarios
             set { _lista = value; }
         }
 
-        public FormasPagamentoOrdemServicoCadastradas()
-        {
-            try
-            {
-                contexto = new DadosContext();
-                GetTodosFormasPagamentoOrdemServico();
-            }
-            catch
-            {
-            }
-        }
-
         /// <summary>
         /// Com false só cria o contexto; quem chama decide quando carregar.
         /// </summary>

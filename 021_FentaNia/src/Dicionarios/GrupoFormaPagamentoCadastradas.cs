@@ -1,6 +1,5 @@
 using System;
 using System.Collections.ObjectModel;
-using System.ComponentModel;
 using System.IO.IsolatedStorage;
 using System.Linq;
 using System.ServiceModel.DomainServices.Client;
@@ -12,22 +11,11 @@ namespace FentaNia.Dicionarios
 {
     /// <summary>
     /// Guarda os grupos de formas de pagamento: primeiro a lista do cache (Resources e depois armazenamento isolado,
-    /// chave "listaGrupoFormaPagamento"), depois a resposta do servidor juntada a ela. Avisa o andamento por
-    /// PropertyChanged ("loadIniciado", "loadErro", "loadCompleto", "temItens", "semItens", "Pronto").
+    /// chave "listaGrupoFormaPagamento"), depois a resposta do servidor juntada a ela.
     /// </summary>
-    public class GrupoFormaPagamentoCadastradas : INotifyPropertyChanged
+    public class GrupoFormaPagamentoCadastradas
     {
         private DadosContext contexto;
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void OnPropertyChanged(string name)
-        {
-            PropertyChangedEventHandler handler = PropertyChanged;
-            if (handler != null)
-            {
-                handler(this, new PropertyChangedEventArgs(name));
-            }
-        }
 
         private ObservableCollection<GrupoFormaPagamento> _lista = new ObservableCollection<GrupoFormaPagamento>();
 
@@ -49,34 +37,11 @@ namespace FentaNia.Dicionarios
             }
         }
 
-        /// <summary>
-        /// Com false só cria o contexto; quem chama decide quando carregar.
-        /// </summary>
-        public GrupoFormaPagamentoCadastradas(bool carregarLista)
-        {
-            try
-            {
-                contexto = new DadosContext();
-                if (carregarLista)
-                {
-                    GetTodosGrupoFormaPagamento();
-                }
-            }
-            catch
-            {
-            }
-        }
-
         private void LoadGrupoFormaPagamentoCompleto(LoadOperation<GrupoFormaPagamento> lo)
         {
             if (lo.HasError)
             {
                 lo.MarkErrorAsHandled();
-                OnPropertyChanged("loadErro");
-            }
-            else
-            {
-                OnPropertyChanged("loadCompleto");
             }
 
             foreach (var item in lo.Entities)
@@ -88,15 +53,6 @@ namespace FentaNia.Dicionarios
                 ListaTodosGrupoFormaPagamento.Add(item);
             }
             SetTodosGrupoFormaPagamento();
-            if (ListaTodosGrupoFormaPagamento.Count == 0)
-            {
-                OnPropertyChanged("semItens");
-            }
-            else
-            {
-                OnPropertyChanged("temItens");
-            }
-            OnPropertyChanged("Pronto");
         }
 
         public bool SetTodosGrupoFormaPagamento()
@@ -128,16 +84,10 @@ namespace FentaNia.Dicionarios
                 ListaTodosGrupoFormaPagamento.Add(item);
             }
 
-            if (ListaTodosGrupoFormaPagamento.Count > 0)
-            {
-                OnPropertyChanged("temItens");
-            }
-
             try
             {
                 var query = contexto.GetGrupoFormaPagamentoQuery();
                 contexto.Load(query, LoadGrupoFormaPagamentoCompleto, null);
-                OnPropertyChanged("loadIniciado");
             }
             catch (Exception)
             {

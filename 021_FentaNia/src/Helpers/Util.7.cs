@@ -214,9 +214,11 @@ namespace FentaNia.Helpers
             ParametrosGerais obj = DicionariosCurrent.GetParametrosGeraisPadraoLocal();
 
             string webService = "http://203.0.113.10:8080/";
+            // The condition tests endConsultaCNPJ but the address used is webServiceWelreRen, so a
+            // set endConsultaCNPJ with an empty webServiceWelreRen yields a relative address.
             if (obj != null && !string.IsNullOrEmpty(obj.endConsultaCNPJ))
             {
-                webService = obj.endConsultaCNPJ;
+                webService = obj.webServiceWelreRen;
             }
 
             dynamic util = AutomationFactory.CreateObject("SellaLor.IxbeZa.Util");

@@ -10,9 +10,6 @@ namespace mdfe3 {
         public TMDFe MDFe;
         
         public TProtMDFe protMDFe;
-        
-        [XmlAttribute()]
-        public string versao;
     }
 
     [XmlType(Namespace="http://www.portalfiscal.inf.br/mdfe")]
@@ -249,22 +246,11 @@ namespace mdfe3 {
     [XmlType(Namespace="http://www.portalfiscal.inf.br/mdfe")]
     [XmlRoot("retConsReciMDFe", Namespace="http://www.portalfiscal.inf.br/mdfe", IsNullable=false)]
     public class TRetConsReciMDFe {
-        public TAmb tpAmb;
-        
-        public string verAplic;
-        
-        public string nRec;
-        
         public string cStat;
         
         public string xMotivo;
         
-        public TCodUfIBGE cUF;
-        
         public TProtMDFe protMDFe;
-        
-        [XmlAttribute()]
-        public string versao;
     }
 
     [XmlType(Namespace="http://www.portalfiscal.inf.br/mdfe")]

@@ -53,9 +53,6 @@ namespace notaNFSE {
 
     [XmlType(Namespace="http://www.abrasf.org.br/nfse")]
     public class tcIdentificacaoOrgaoGerador {
-        public int CodigoMunicipio;
-
-        public string Uf;
     }
 
     [XmlType(Namespace="http://www.abrasf.org.br/nfse")]
@@ -104,21 +101,10 @@ namespace notaNFSE {
 
     [XmlType(Namespace="http://www.abrasf.org.br/nfse")]
     public class tcDadosPrestador {
-        public tcIdentificacaoPrestador IdentificacaoPrestador;
-
-        public string RazaoSocial;
-
-        public string NomeFantasia;
-
-        public tcEndereco Endereco;
-
-        public tcContato Contato;
     }
 
     [XmlType(Namespace="http://www.abrasf.org.br/nfse")]
     public class tcDadosConstrucaoCivil {
-        public string CodigoObra;
-
         public string Art;
     }
 
@@ -133,63 +119,23 @@ namespace notaNFSE {
 
     [XmlType(Namespace="http://www.abrasf.org.br/nfse")]
     public class tcMensagemRetornoLote {
-        public tcIdentificacaoRps IdentificacaoRps;
-
-        public string Codigo;
-
-        public string Mensagem;
-    }
-
-    [XmlType(Namespace="http://www.abrasf.org.br/nfse")]
-    public class tcInfPedidoCancelamento {
-        public tcIdentificacaoNfse IdentificacaoNfse;
-
-        public string CodigoCancelamento;
-
-        [XmlAttribute()]
-        public string Id;
-    }
-
-    [XmlType(Namespace="http://www.abrasf.org.br/nfse")]
-    public class tcIdentificacaoNfse {
-        [XmlElement(DataType="nonNegativeInteger")]
-        public string Numero;
-
-        public string Cnpj;
-
-        public string InscricaoMunicipal;
-
-        public int CodigoMunicipio;
     }
 
     [XmlType(Namespace="http://www.abrasf.org.br/nfse")]
     public class tcPedidoCancelamento {
-        public tcInfPedidoCancelamento InfPedidoCancelamento;
-    }
-
-    [XmlType(Namespace="http://www.abrasf.org.br/nfse")]
-    public class tcConfirmacaoCancelamento {
-        public tcPedidoCancelamento Pedido;
-
-        public System.DateTime DataHora;
     }
 
     [XmlType(Namespace="http://www.abrasf.org.br/nfse")]
     public class tcCancelamentoNfse {
-        public tcConfirmacaoCancelamento Confirmacao;
     }
 
     [XmlType(Namespace="http://www.abrasf.org.br/nfse")]
     public class tcSubstituicaoNfse {
-        [XmlElement(DataType="nonNegativeInteger")]
-        public string NfseSubstituidora;
     }
 
     [XmlType(AnonymousType=true, Namespace="http://www.abrasf.org.br/nfse")]
     [XmlRoot(Namespace="http://www.abrasf.org.br/nfse", IsNullable=false)]
     public class RetCancelamento {
-        [XmlElement("NfseCancelamento")]
-        public tcCancelamentoNfse[] NfseCancelamento;
     }
 
     [XmlType(Namespace="http://www.abrasf.org.br/nfse", IncludeInSchema=false)]

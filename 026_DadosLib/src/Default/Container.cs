@@ -1,4 +1,4 @@
-// Contexto do serviço OData "apoio": um conjunto de entidades por tabela (consulta) e o AddTo de cada um (inclusão).
+// Contexto do serviço OData "apoio": um conjunto de entidades por tabela (consulta) e o AddTo (inclusão) das que o código inclui.
 using DadosLib.VelbeVo.ApoioModels;
 using DadosLib.VelbeVo.NormeVan;
 using Microsoft.OData.Client;
@@ -257,11 +257,6 @@ namespace DadosLib.Default
             }
         }
         private DataServiceQuery<Telas> _Telas;
-
-        public void AddToTelas(Telas telas)
-        {
-            AddObject("Telas", telas);
-        }
 
         public DataServiceQuery<Usuarios> Usuarios
         {

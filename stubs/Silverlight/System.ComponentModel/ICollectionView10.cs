@@ -9,33 +9,13 @@ namespace System.ComponentModel
     {
         object CurrentItem { get; }
 
-        int CurrentPosition { get; }
-
-        bool IsCurrentAfterLast { get; }
-
-        bool IsCurrentBeforeFirst { get; }
-
-        bool IsEmpty { get; }
-
-        IEnumerable SourceCollection { get; }
-
-        event EventHandler CurrentChanged;
-
-        bool Contains(object item);
-
         bool MoveCurrentTo(object item);
-
-        bool MoveCurrentToFirst();
 
         bool MoveCurrentToLast();
 
         bool MoveCurrentToNext();
 
         bool MoveCurrentToPrevious();
-
-        bool MoveCurrentToPosition(int position);
-
-        void Refresh();
     }
 
     /// <summary>
@@ -67,31 +47,9 @@ namespace System.ComponentModel
             }
         }
 
-        public int CurrentPosition { get { return posicao; } }
-
-        public bool IsCurrentAfterLast { get { return posicao >= Itens().Count; } }
-
-        public bool IsCurrentBeforeFirst { get { return posicao < 0; } }
-
-        public bool IsEmpty { get { return Itens().Count == 0; } }
-
-        public IEnumerable SourceCollection { get { return fonte; } }
-
-        public event EventHandler CurrentChanged;
-
-        public bool Contains(object item)
-        {
-            return Itens().Contains(item);
-        }
-
         public bool MoveCurrentTo(object item)
         {
             return MoveCurrentToPosition(Itens().IndexOf(item));
-        }
-
-        public bool MoveCurrentToFirst()
-        {
-            return MoveCurrentToPosition(0);
         }
 
         public bool MoveCurrentToLast()
@@ -116,25 +74,8 @@ namespace System.ComponentModel
             {
                 throw new ArgumentOutOfRangeException("position");
             }
-            if (position != posicao)
-            {
-                posicao = position;
-                EventHandler mudou = CurrentChanged;
-                if (mudou != null)
-                {
-                    mudou(this, EventArgs.Empty);
-                }
-            }
+            posicao = position;
             return posicao >= 0 && posicao < total;
-        }
-
-        public void Refresh()
-        {
-            int total = Itens().Count;
-            if (posicao >= total)
-            {
-                posicao = total - 1;
-            }
         }
 
         public IEnumerator GetEnumerator()

@@ -11,10 +11,9 @@ using System.Xml.Linq;
 
 namespace System.IO.IsolatedStorage
 {
-    public sealed class IsolatedStorageSettings : IDictionary<string, object>, IDictionary
+    public sealed class IsolatedStorageSettings
     {
         private static IsolatedStorageSettings aplicacao;
-        private static IsolatedStorageSettings site;
         private readonly string arquivo;
         private readonly Dictionary<string, object> valores = new Dictionary<string, object>();
 
@@ -33,18 +32,6 @@ namespace System.IO.IsolatedStorage
                     aplicacao = new IsolatedStorageSettings(Caminho("IsolatedStorageSettings.xml"));
                 }
                 return aplicacao;
-            }
-        }
-
-        public static IsolatedStorageSettings SiteSettings
-        {
-            get
-            {
-                if (site == null)
-                {
-                    site = new IsolatedStorageSettings(Caminho("IsolatedStorageSiteSettings.xml"));
-                }
-                return site;
             }
         }
 
@@ -126,11 +113,7 @@ namespace System.IO.IsolatedStorage
             set { this.valores[key] = value; }
         }
 
-        public int Count { get { return this.valores.Count; } }
-
         public ICollection Keys { get { return this.valores.Keys; } }
-
-        public ICollection Values { get { return this.valores.Values; } }
 
         public bool Contains(string key)
         {
@@ -151,59 +134,5 @@ namespace System.IO.IsolatedStorage
         {
             this.valores.Clear();
         }
-
-        public bool TryGetValue<T>(string key, out T value)
-        {
-            object valor;
-            if (this.valores.TryGetValue(key, out valor) && valor is T)
-            {
-                value = (T)valor;
-                return true;
-            }
-            value = default(T);
-            return false;
-        }
-
-        bool IDictionary<string, object>.ContainsKey(string key) { return this.Contains(key); }
-
-        bool IDictionary<string, object>.TryGetValue(string key, out object value) { return this.valores.TryGetValue(key, out value); }
-
-        ICollection<string> IDictionary<string, object>.Keys { get { return this.valores.Keys; } }
-
-        ICollection<object> IDictionary<string, object>.Values { get { return this.valores.Values; } }
-
-        void ICollection<KeyValuePair<string, object>>.Add(KeyValuePair<string, object> item) { this.Add(item.Key, item.Value); }
-
-        bool ICollection<KeyValuePair<string, object>>.Contains(KeyValuePair<string, object> item) { return ((ICollection<KeyValuePair<string, object>>)this.valores).Contains(item); }
-
-        void ICollection<KeyValuePair<string, object>>.CopyTo(KeyValuePair<string, object>[] array, int arrayIndex) { ((ICollection<KeyValuePair<string, object>>)this.valores).CopyTo(array, arrayIndex); }
-
-        bool ICollection<KeyValuePair<string, object>>.Remove(KeyValuePair<string, object> item) { return ((ICollection<KeyValuePair<string, object>>)this.valores).Remove(item); }
-
-        bool ICollection<KeyValuePair<string, object>>.IsReadOnly { get { return false; } }
-
-        object IDictionary.this[object key] { get { return this[(string)key]; } set { this[(string)key] = value; } }
-
-        bool IDictionary.Contains(object key) { return key is string && this.Contains((string)key); }
-
-        void IDictionary.Add(object key, object value) { this.Add((string)key, value); }
-
-        void IDictionary.Remove(object key) { this.Remove((string)key); }
-
-        IDictionaryEnumerator IDictionary.GetEnumerator() { return this.valores.GetEnumerator(); }
-
-        bool IDictionary.IsFixedSize { get { return false; } }
-
-        bool IDictionary.IsReadOnly { get { return false; } }
-
-        void ICollection.CopyTo(Array array, int index) { ((ICollection)this.valores).CopyTo(array, index); }
-
-        bool ICollection.IsSynchronized { get { return false; } }
-
-        object ICollection.SyncRoot { get { return this.valores; } }
-
-        public IEnumerator<KeyValuePair<string, object>> GetEnumerator() { return this.valores.GetEnumerator(); }
-
-        IEnumerator IEnumerable.GetEnumerator() { return this.GetEnumerator(); }
     }
 }

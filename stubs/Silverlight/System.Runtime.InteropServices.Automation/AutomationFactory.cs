@@ -10,11 +10,6 @@ namespace System.Runtime.InteropServices.Automation
 {
     public static class AutomationFactory
     {
-        public static bool IsAvailable
-        {
-            get { return true; }
-        }
-
         public static dynamic CreateObject(string progID)
         {
             object objeto = Cria(progID, AppDomain.CurrentDomain.GetAssemblies());

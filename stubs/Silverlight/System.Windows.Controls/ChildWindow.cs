@@ -16,16 +16,7 @@ namespace System.Windows.Controls
             get { return abertas.AsReadOnly(); }
         }
 
-        public ChildWindow()
-        {
-            HasCloseButton = true;
-        }
-
         public object Title { get; set; }
-
-        public bool HasCloseButton { get; set; }
-
-        public bool Aberta { get; private set; }
 
         public bool? DialogResult
         {
@@ -43,7 +34,6 @@ namespace System.Windows.Controls
 
         public void Show()
         {
-            Aberta = true;
             if (!abertas.Contains(this)) abertas.Add(this);
             DisparaLoaded();
         }
@@ -53,7 +43,6 @@ namespace System.Windows.Controls
             CancelEventArgs e = new CancelEventArgs();
             if (Closing != null) Closing(this, e);
             if (e.Cancel) return;
-            Aberta = false;
             abertas.Remove(this);
             if (Closed != null) Closed(this, EventArgs.Empty);
         }

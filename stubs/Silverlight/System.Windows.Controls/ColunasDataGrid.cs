@@ -11,13 +11,9 @@ namespace System.Windows.Controls
 
         public object Header { get; set; }
 
-        public bool IsReadOnly { get; set; }
-
         public Visibility Visibility { get; set; }
 
         public string SortMemberPath { get; set; }
-
-        public int DisplayIndex { get; set; }
 
         public DataGridLength Width { get; set; }
 
@@ -67,7 +63,5 @@ namespace System.Windows.Controls
     public class DataGridTemplateColumn : DataGridColumn
     {
         public DataTemplate CellTemplate { get; set; }
-
-        public DataTemplate CellEditingTemplate { get; set; }
     }
 }

@@ -25,15 +25,7 @@ namespace System.Windows.Controls
 
         public Brush Foreground { get; set; }
 
-        public double FontSize { get; set; }
-
         public FontWeight FontWeight { get; set; }
-
-        public FontStyle FontStyle { get; set; }
-
-        public FontFamily FontFamily { get; set; }
-
-        public bool TemFoco { get; private set; }
 
         public event KeyEventHandler KeyDown;
 
@@ -41,16 +33,8 @@ namespace System.Windows.Controls
 
         public bool Focus()
         {
-            TemFoco = true;
             FocusManager.Focado = this;
             return true;
-        }
-
-        /// <summary>Dispara KeyDown e KeyUp da tecla, como o teclado faria.</summary>
-        public void DisparaTecla(Key tecla)
-        {
-            if (KeyDown != null) KeyDown(this, new KeyEventArgs(tecla));
-            if (KeyUp != null) KeyUp(this, new KeyEventArgs(tecla));
         }
     }
 
@@ -71,7 +55,7 @@ namespace System.Windows.Controls
         /// <summary>Dispara Click, como um clique do usuário.</summary>
         public void DisparaClick()
         {
-            if (IsEnabled && Click != null) Click(this, new RoutedEventArgs { OriginalSource = this });
+            if (IsEnabled && Click != null) Click(this, new RoutedEventArgs());
         }
     }
 
@@ -81,9 +65,6 @@ namespace System.Windows.Controls
 
     public class HyperlinkButton : ButtonBase
     {
-        public Uri NavigateUri { get; set; }
-
-        public string TargetName { get; set; }
     }
 
     public class ToggleButton : ButtonBase
@@ -97,7 +78,7 @@ namespace System.Windows.Controls
             {
                 marcado = value;
                 RoutedEventHandler evento = value == true ? Checked : Unchecked;
-                if (evento != null) evento(this, new RoutedEventArgs { OriginalSource = this });
+                if (evento != null) evento(this, new RoutedEventArgs());
             }
         }
 
@@ -108,7 +89,6 @@ namespace System.Windows.Controls
 
     public class RadioButton : ToggleButton
     {
-        public string GroupName { get; set; }
     }
 
     public class CheckBox : ToggleButton
@@ -131,13 +111,11 @@ namespace System.Windows.Controls
             set
             {
                 texto = value ?? "";
-                if (TextChanged != null) TextChanged(this, new TextChangedEventArgs { OriginalSource = this });
+                if (TextChanged != null) TextChanged(this, new TextChangedEventArgs());
             }
         }
 
         public bool IsReadOnly { get; set; }
-
-        public int MaxLength { get; set; }
 
         public int SelectionStart { get; set; }
 
@@ -161,8 +139,6 @@ namespace System.Windows.Controls
             }
         }
 
-        public TextWrapping TextWrapping { get; set; }
-
         public event TextChangedEventHandler TextChanged;
 
         public void SelectAll()
@@ -177,12 +153,6 @@ namespace System.Windows.Controls
         public string Password { get; set; }
     }
 
-    public enum TextWrapping
-    {
-        Wrap = 1,
-        NoWrap = 2
-    }
-
     public class TextBlock : FrameworkElement
     {
         private string texto = "";
@@ -193,19 +163,11 @@ namespace System.Windows.Controls
             set { texto = value ?? ""; }
         }
 
-        public TextWrapping TextWrapping { get; set; }
-
         public Brush Foreground { get; set; }
 
         public double FontSize { get; set; }
 
         public FontWeight FontWeight { get; set; }
-
-        public FontStyle FontStyle { get; set; }
-
-        public FontFamily FontFamily { get; set; }
-
-        public TextAlignment TextAlignment { get; set; }
     }
 
     public class Panel : FrameworkElement
@@ -216,8 +178,6 @@ namespace System.Windows.Controls
         }
 
         public UIElementCollection Children { get; private set; }
-
-        public Brush Background { get; set; }
     }
 
     public class UIElementCollection : Collection<UIElement>
@@ -226,27 +186,8 @@ namespace System.Windows.Controls
 
     public class Grid : Panel
     {
-        public Grid()
-        {
-            ColumnDefinitions = new Collection<ColumnDefinition>();
-            RowDefinitions = new Collection<RowDefinition>();
-        }
-
-        public Collection<ColumnDefinition> ColumnDefinitions { get; private set; }
-
-        public Collection<RowDefinition> RowDefinitions { get; private set; }
-
-        public static void SetColumn(UIElement elemento, int valor) { PosicaoGrade.De(elemento).Coluna = valor; }
-
-        public static int GetColumn(UIElement elemento) { return PosicaoGrade.De(elemento).Coluna; }
-
-        public static void SetRow(UIElement elemento, int valor) { PosicaoGrade.De(elemento).Linha = valor; }
-
-        public static int GetRow(UIElement elemento) { return PosicaoGrade.De(elemento).Linha; }
-
-        public static void SetColumnSpan(UIElement elemento, int valor) { PosicaoGrade.De(elemento).Colunas = valor; }
-
-        public static void SetRowSpan(UIElement elemento, int valor) { PosicaoGrade.De(elemento).Linhas = valor; }
+        /// <summary>Nada lê a posição de volta nem mede a grade: a coluna não é guardada.</summary>
+        public static void SetColumn(UIElement elemento, int valor) { }
     }
 
     public class StackPanel : Panel
@@ -256,7 +197,6 @@ namespace System.Windows.Controls
 
     public enum Orientation
     {
-        Vertical = 0,
         Horizontal = 1
     }
 
@@ -276,12 +216,9 @@ namespace System.Windows.Controls
 
     public class ScrollViewer : ContentControl
     {
-        /// <summary>Posição vertical da rolagem; ScrollToTop volta ao início.</summary>
-        public double VerticalOffset { get; private set; }
-
+        /// <summary>Nada é rolado: não há posição a voltar.</summary>
         public void ScrollToTop()
         {
-            VerticalOffset = 0;
         }
     }
 
@@ -316,8 +253,6 @@ namespace System.Windows.Controls
 
         public System.Collections.IEnumerable ItemsSource { get; set; }
 
-        public string ValueMemberPath { get; set; }
-
         public bool IsDropDownOpen { get; set; }
 
         public AutoCompleteFilterPredicate<object> ItemFilter { get; set; }
@@ -328,11 +263,10 @@ namespace System.Windows.Controls
             set
             {
                 if (Equals(selecionado, value)) return;
-                object anterior = selecionado;
                 selecionado = value;
                 if (SelectionChanged != null)
                 {
-                    SelectionChanged(this, new SelectionChangedEventArgs(anterior == null ? new object[0] : new[] { anterior }, value == null ? new object[0] : new[] { value }));
+                    SelectionChanged(this, new SelectionChangedEventArgs());
                 }
             }
         }
@@ -347,8 +281,6 @@ namespace System.Windows.Controls
             Maximum = 100;
         }
 
-        public double Minimum { get; set; }
-
         public double Maximum { get; set; }
 
         public double Value { get; set; }
@@ -356,26 +288,19 @@ namespace System.Windows.Controls
         public bool IsIndeterminate { get; set; }
     }
 
-    /// <summary>Navegador embutido: guarda o último endereço ou texto HTML mostrado.</summary>
+    /// <summary>Navegador embutido: nada é mostrado; Navigate e NavigateToString avisam LoadCompleted.</summary>
     public class WebBrowser : FrameworkElement
     {
-        public Uri Source { get; set; }
-
-        public string Html { get; private set; }
-
         public event System.Windows.Navigation.LoadCompletedEventHandler LoadCompleted;
 
         public void Navigate(Uri source)
         {
-            Source = source;
-            Html = null;
-            if (LoadCompleted != null) LoadCompleted(this, new System.Windows.Navigation.NavigationEventArgs(source));
+            if (LoadCompleted != null) LoadCompleted(this, new System.Windows.Navigation.NavigationEventArgs());
         }
 
         public void NavigateToString(string html)
         {
-            Html = html;
-            if (LoadCompleted != null) LoadCompleted(this, new System.Windows.Navigation.NavigationEventArgs(null));
+            if (LoadCompleted != null) LoadCompleted(this, new System.Windows.Navigation.NavigationEventArgs());
         }
     }
 }

@@ -18,8 +18,6 @@ namespace System.Windows.Controls
 
         public string Filter { get; set; }
 
-        public int FilterIndex { get; set; }
-
         public bool Multiselect { get; set; }
 
         public FileInfo File { get { return Files.FirstOrDefault(); } }

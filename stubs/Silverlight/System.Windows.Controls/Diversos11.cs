@@ -1,9 +1,8 @@
 // Substituto de SaveFileDialog e ToolTipService do Silverlight 5. SaveFileDialog: não há usuário para escolher onde
 // salvar, então ShowDialog volta false, a menos que o hospedeiro tenha posto em ArquivoEscolhido o caminho a usar;
-// OpenFile cria (ou trunca) esse arquivo. ToolTipService guarda a dica de cada elemento.
+// OpenFile cria (ou trunca) esse arquivo. ToolTipService não guarda a dica: nada a lê nem a mostra.
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.CompilerServices;
 
 namespace System.Windows.Controls
 {
@@ -15,14 +14,6 @@ namespace System.Windows.Controls
         private string caminho;
 
         public string Filter { get; set; }
-
-        public int FilterIndex { get; set; }
-
-        public string DefaultExt { get; set; }
-
-        public string DefaultFileName { get; set; }
-
-        public string SafeFileName { get { return caminho == null ? "" : Path.GetFileName(caminho); } }
 
         public bool? ShowDialog()
         {
@@ -41,18 +32,8 @@ namespace System.Windows.Controls
 
     public static class ToolTipService
     {
-        private static readonly ConditionalWeakTable<DependencyObject, object> dicas = new ConditionalWeakTable<DependencyObject, object>();
-
-        public static object GetToolTip(DependencyObject element)
-        {
-            object dica;
-            return dicas.TryGetValue(element, out dica) ? dica : null;
-        }
-
         public static void SetToolTip(DependencyObject element, object value)
         {
-            dicas.Remove(element);
-            if (value != null) dicas.Add(element, value);
         }
     }
 }

@@ -65,11 +65,10 @@ namespace System.Windows.Controls
 
     public class SubmittedChangesEventArgs : EventArgs
     {
-        public SubmittedChangesEventArgs(IEnumerable<object> entitiesInError, Exception error, bool cancelled)
+        public SubmittedChangesEventArgs(IEnumerable<object> entitiesInError, Exception error)
         {
             EntitiesInError = entitiesInError ?? new object[0];
             Error = error;
-            Cancelled = cancelled;
         }
 
         /// <summary>As entidades que o servidor recusou. São Entity do cliente RIA, que vem depois deste assembly: por isso
@@ -79,8 +78,6 @@ namespace System.Windows.Controls
         public Exception Error { get; private set; }
 
         public bool HasError { get { return Error != null; } }
-
-        public bool Cancelled { get; private set; }
 
         public bool IsErrorHandled { get; private set; }
 
@@ -331,14 +328,13 @@ namespace System.Windows.Controls
             IsSubmittingChanges = false;
             Type tipo = operacao.GetType();
             Exception erro = (Exception)tipo.GetProperty("Error").GetValue(operacao, null);
-            bool cancelada = (bool)tipo.GetProperty("IsCanceled").GetValue(operacao, null);
             IEnumerable<object> emErro = ((IEnumerable)tipo.GetProperty("EntitiesInError").GetValue(operacao, null)).Cast<object>().ToList();
             if (erro != null)
             {
                 // O erro passa para quem trata o evento; a operação do contexto não o relança.
                 tipo.GetMethod("MarkErrorAsHandled").Invoke(operacao, null);
             }
-            SubmittedChangesEventArgs args = new SubmittedChangesEventArgs(emErro, erro, cancelada);
+            SubmittedChangesEventArgs args = new SubmittedChangesEventArgs(emErro, erro);
             if (SubmittedChanges != null) SubmittedChanges(this, args);
             if (erro != null && !args.IsErrorHandled)
             {

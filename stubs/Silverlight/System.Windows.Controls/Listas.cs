@@ -11,15 +11,6 @@ namespace System.Windows.Controls
 {
     public class SelectionChangedEventArgs : RoutedEventArgs
     {
-        public SelectionChangedEventArgs(IList removedItems, IList addedItems)
-        {
-            RemovedItems = removedItems;
-            AddedItems = addedItems;
-        }
-
-        public IList AddedItems { get; private set; }
-
-        public IList RemovedItems { get; private set; }
     }
 
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
@@ -60,11 +51,10 @@ namespace System.Windows.Controls
             set
             {
                 if (Equals(selecionado, value)) return;
-                object anterior = selecionado;
                 selecionado = value;
                 if (SelectionChanged != null)
                 {
-                    SelectionChanged(this, new SelectionChangedEventArgs(anterior == null ? new object[0] : new[] { anterior }, value == null ? new object[0] : new[] { value }));
+                    SelectionChanged(this, new SelectionChangedEventArgs());
                 }
             }
         }
@@ -107,21 +97,12 @@ namespace System.Windows.Controls
         public bool IsDropDownOpen { get; set; }
     }
 
-    public enum SelectionMode
-    {
-        Single = 0,
-        Multiple = 1,
-        Extended = 2
-    }
-
     public class ListBox : Selector
     {
         public ListBox()
         {
             SelectedItems = new ObservableCollection<object>();
         }
-
-        public SelectionMode SelectionMode { get; set; }
 
         /// <summary>Os itens selecionados (a seleção múltipla que o usuário faria).</summary>
         public IList SelectedItems { get; private set; }
@@ -190,36 +171,15 @@ namespace System.Windows.Controls
 
         public bool IsReadOnly { get; set; }
 
-        public DataGridSelectionMode SelectionMode { get; set; }
-
         public event SelectionChangedEventHandler SelectionChanged;
 
         public event EventHandler<DataGridRowEventArgs> LoadingRow;
 
-        public event EventHandler<DataGridRowEventArgs> UnloadingRow;
-
         public event EventHandler<DataGridCellEditEndedEventArgs> CellEditEnded;
-
-        public event EventHandler<DataGridRowEditEndedEventArgs> RowEditEnded;
-
-        /// <summary>Dispara LoadingRow para cada item de ItemsSource, como a grade faz ao montar as linhas.</summary>
-        public void DisparaLoadingRow()
-        {
-            if (LoadingRow == null || ItemsSource == null) return;
-            int i = 0;
-            foreach (object item in ItemsSource)
-            {
-                LoadingRow(this, new DataGridRowEventArgs(new DataGridRow(item, i++)));
-            }
-        }
     }
 
     public class DataPager : Control
     {
         public int PageSize { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public IEnumerable Source { get; set; }
     }
 }

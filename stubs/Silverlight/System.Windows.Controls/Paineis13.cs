@@ -1,8 +1,7 @@
-// Substituto do WrapPanel do Toolkit do Silverlight 5: guarda os filhos e a orientação; nada é medido nem desenhado.
+// Substituto do WrapPanel do Toolkit do Silverlight 5: guarda os filhos; nada é medido nem desenhado.
 namespace System.Windows.Controls
 {
     public class WrapPanel : Panel
     {
-        public Orientation Orientation { get; set; }
     }
 }

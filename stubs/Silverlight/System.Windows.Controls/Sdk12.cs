@@ -5,8 +5,6 @@ namespace System.Windows.Controls
     public class Calendar : Control
     {
         public DateTime? SelectedDate { get; set; }
-
-        public DateTime DisplayDate { get; set; }
     }
 
     public class TimeUpDown : Control

@@ -5,10 +5,6 @@ namespace System.Windows.Documents
     public abstract class TextElement : DependencyObject
     {
         public string Name { get; set; }
-
-        public double FontSize { get; set; }
-
-        public FontWeight FontWeight { get; set; }
     }
 
     public abstract class Inline : TextElement
@@ -18,9 +14,5 @@ namespace System.Windows.Documents
     public class Run : Inline
     {
         public string Text { get; set; }
-    }
-
-    public class LineBreak : Inline
-    {
     }
 }

@@ -4,13 +4,8 @@ namespace System.Windows.Input
 {
     public enum Key
     {
-        None = 0,
         Back = 1,
-        Tab = 2,
         Enter = 3,
-        Shift = 4,
-        Ctrl = 5,
-        Alt = 6,
         Escape = 8,
         Space = 9,
         PageUp = 10,
@@ -21,7 +16,6 @@ namespace System.Windows.Input
         Right = 16,
         Down = 17,
         Insert = 18,
-        Delete = 19,
         F1 = 56,
         F2 = 57,
         F3 = 58,
@@ -53,14 +47,7 @@ namespace System.Windows.Input
 
     public class KeyEventArgs : RoutedEventArgs
     {
-        public KeyEventArgs(Key key)
-        {
-            Key = key;
-        }
-
         public Key Key { get; private set; }
-
-        public bool Handled { get; set; }
     }
 
     public delegate void KeyEventHandler(object sender, KeyEventArgs e);

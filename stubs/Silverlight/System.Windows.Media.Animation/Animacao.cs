@@ -1,5 +1,4 @@
-// Substituto de System.Windows.Media.Animation do Silverlight 5: Storyboard só marca se está rodando; não há o que
-// animar.
+// Substituto de System.Windows.Media.Animation do Silverlight 5: não há o que animar; Begin e Stop nada fazem.
 namespace System.Windows.Media.Animation
 {
     public abstract class Timeline : DependencyObject
@@ -8,16 +7,12 @@ namespace System.Windows.Media.Animation
 
     public class Storyboard : Timeline
     {
-        public bool Rodando { get; private set; }
-
         public void Begin()
         {
-            Rodando = true;
         }
 
         public void Stop()
         {
-            Rodando = false;
         }
     }
 }

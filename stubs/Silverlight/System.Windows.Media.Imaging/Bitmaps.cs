@@ -51,10 +51,7 @@ namespace System.Windows.Media.Imaging
 
         public BitmapImage(Uri uriSource)
         {
-            UriSource = uriSource;
         }
-
-        public Uri UriSource { get; set; }
     }
 
     public class WriteableBitmap : BitmapSource

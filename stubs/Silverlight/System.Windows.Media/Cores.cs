@@ -52,8 +52,6 @@ namespace System.Windows.Media
 
         public static Color Yellow { get { return Color.FromArgb(255, 255, 255, 0); } }
 
-        public static Color Transparent { get { return Color.FromArgb(0, 255, 255, 255); } }
-
         public static Color Brown { get { return Color.FromArgb(255, 165, 42, 42); } }
 
         public static Color Orange { get { return Color.FromArgb(255, 255, 165, 0); } }
@@ -77,16 +75,9 @@ namespace System.Windows.Media
 
     public class SolidColorBrush : Brush
     {
-        public SolidColorBrush()
-        {
-        }
-
         public SolidColorBrush(Color color)
         {
-            Color = color;
         }
-
-        public Color Color { get; set; }
     }
 
     public class ImageSource : DependencyObject

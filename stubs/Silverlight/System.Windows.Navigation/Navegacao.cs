@@ -3,12 +3,6 @@ namespace System.Windows.Navigation
 {
     public class NavigationEventArgs : EventArgs
     {
-        public NavigationEventArgs(Uri uri)
-        {
-            Uri = uri;
-        }
-
-        public Uri Uri { get; private set; }
     }
 
     public delegate void LoadCompletedEventHandler(object sender, NavigationEventArgs e);

@@ -24,8 +24,6 @@ namespace System.Windows.Printing
         public bool HasMorePages { get; set; }
 
         public Size PrintableArea { get; private set; }
-
-        public Thickness PageMargins { get; private set; }
     }
 
     public class PrintDocument

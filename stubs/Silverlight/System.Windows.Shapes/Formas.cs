@@ -1,5 +1,5 @@
-// Substituto de System.Windows.Shapes do Silverlight 5 (Shape, Line, Rectangle): guardam pincel, espessura e
-// coordenadas; nada é desenhado.
+// Substituto de System.Windows.Shapes do Silverlight 5 (Shape, Line, Rectangle): guardam pincel e coordenadas; nada
+// é desenhado.
 using System.Windows.Media;
 
 namespace System.Windows.Shapes
@@ -7,10 +7,6 @@ namespace System.Windows.Shapes
     public abstract class Shape : FrameworkElement
     {
         public Brush Fill { get; set; }
-
-        public Brush Stroke { get; set; }
-
-        public double StrokeThickness { get; set; }
     }
 
     public class Line : Shape
@@ -26,8 +22,5 @@ namespace System.Windows.Shapes
 
     public class Rectangle : Shape
     {
-        public double RadiusX { get; set; }
-
-        public double RadiusY { get; set; }
     }
 }

@@ -10,24 +10,11 @@ namespace System.Windows.Threading
         /// <summary>A vez da "linha da interface": quem a tem roda; os outros esperam.</summary>
         internal static readonly object Interface = new object();
 
-        public bool CheckAccess()
-        {
-            return true;
-        }
-
         public void BeginInvoke(Action a)
         {
             lock (Interface)
             {
                 a();
-            }
-        }
-
-        public void BeginInvoke(Delegate d, params object[] args)
-        {
-            lock (Interface)
-            {
-                d.DynamicInvoke(args);
             }
         }
     }

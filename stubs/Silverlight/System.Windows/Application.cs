@@ -31,8 +31,6 @@ namespace System.Windows
             itens.Clear();
         }
 
-        public int Count { get { return itens.Count; } }
-
         public object this[object key]
         {
             get
@@ -51,12 +49,6 @@ namespace System.Windows
 
     public class StartupEventArgs : EventArgs
     {
-        public StartupEventArgs()
-        {
-            InitParams = new Dictionary<string, string>();
-        }
-
-        public IDictionary<string, string> InitParams { get; private set; }
     }
 
     public class ApplicationUnhandledExceptionEventArgs : EventArgs
@@ -88,7 +80,7 @@ namespace System.Windows
         public System.Windows.Interop.Content Content { get; private set; }
     }
 
-    /// <summary>Janela da aplicação fora do navegador: guarda conteúdo e estado; Show só a marca como visível.</summary>
+    /// <summary>Janela da aplicação fora do navegador: guarda conteúdo e estado; nada é mostrado.</summary>
     public enum WindowState
     {
         Normal,
@@ -98,19 +90,11 @@ namespace System.Windows
 
     public class Window
     {
-        public bool Fechada { get; private set; }
-
-        public bool Visivel { get; private set; }
-
         public string Title { get; set; }
 
         public double Width { get; set; }
 
         public double Height { get; set; }
-
-        public double Top { get; set; }
-
-        public double Left { get; set; }
 
         public FrameworkElement Content { get; set; }
 
@@ -121,16 +105,12 @@ namespace System.Windows
 
         public void Show()
         {
-            Visivel = true;
         }
 
         public void Close()
         {
-            var e = new System.ComponentModel.ClosingEventArgs(true);
+            var e = new System.ComponentModel.ClosingEventArgs();
             if (Closing != null) Closing(this, e);
-            if (e.Cancel) return;
-            Fechada = true;
-            Visivel = false;
         }
     }
 

@@ -23,34 +23,14 @@ namespace System.Windows.Interop
     [Flags]
     public enum FullScreenOptions
     {
-        None = 0,
         StaysFullScreenWhenUnfocused = 1
     }
 
-    /// <summary>O conteúdo do plug-in: tamanho e tela cheia.</summary>
+    /// <summary>O conteúdo do plug-in: tela cheia.</summary>
     public class Content
     {
-        private bool telaCheia;
-
-        public double ActualWidth { get; set; }
-
-        public double ActualHeight { get; set; }
-
         public FullScreenOptions FullScreenOptions { get; set; }
 
-        public bool IsFullScreen
-        {
-            get { return telaCheia; }
-            set
-            {
-                if (telaCheia == value) return;
-                telaCheia = value;
-                if (FullScreenChanged != null) FullScreenChanged(this, EventArgs.Empty);
-            }
-        }
-
-        public event EventHandler FullScreenChanged;
-
-        public event EventHandler Resized;
+        public bool IsFullScreen { get; set; }
     }
 }

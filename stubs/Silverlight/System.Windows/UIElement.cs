@@ -12,7 +12,6 @@ namespace System.Windows
 
     public class RoutedEventArgs : EventArgs
     {
-        public object OriginalSource { get; set; }
     }
 
     public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
@@ -27,13 +26,10 @@ namespace System.Windows
         public UIElement()
         {
             Visibility = Visibility.Visible;
-            Opacity = 1;
             IsHitTestVisible = true;
         }
 
         public Visibility Visibility { get; set; }
-
-        public double Opacity { get; set; }
 
         public bool IsHitTestVisible { get; set; }
 
@@ -84,21 +80,17 @@ namespace System.Windows
 
         public HorizontalAlignment HorizontalAlignment { get; set; }
 
-        public VerticalAlignment VerticalAlignment { get; set; }
-
         // Como no Silverlight, nunca nulo (vazio: o passo XAML não monta recursos).
         public ResourceDictionary Resources { get; set; } = new ResourceDictionary();
 
         public event RoutedEventHandler Loaded;
-
-        public event RoutedEventHandler Unloaded;
 
         public event SizeChangedEventHandler SizeChanged;
 
         /// <summary>Dispara Loaded, como o Silverlight faz quando o elemento entra na árvore visual.</summary>
         public void DisparaLoaded()
         {
-            if (Loaded != null) Loaded(this, new RoutedEventArgs { OriginalSource = this });
+            if (Loaded != null) Loaded(this, new RoutedEventArgs());
         }
 
         public object FindName(string name)
@@ -124,13 +116,6 @@ namespace System.Windows
 
     public struct Point
     {
-        public Point(double x, double y)
-            : this()
-        {
-            X = x;
-            Y = y;
-        }
-
         public double X { get; set; }
 
         public double Y { get; set; }
@@ -138,14 +123,6 @@ namespace System.Windows
 
     public class SizeChangedEventArgs : RoutedEventArgs
     {
-        public SizeChangedEventArgs(Size previousSize, Size newSize)
-        {
-            PreviousSize = previousSize;
-            NewSize = newSize;
-        }
-
-        public Size PreviousSize { get; private set; }
-
         public Size NewSize { get; private set; }
     }
 
@@ -177,17 +154,6 @@ namespace System.Windows
 
     public enum HorizontalAlignment
     {
-        Left,
-        Center,
-        Right,
-        Stretch
-    }
-
-    public enum VerticalAlignment
-    {
-        Top,
-        Center,
-        Bottom,
-        Stretch
+        Left
     }
 }

@@ -1700,7 +1700,7 @@ namespace CaldeVex.Controls.Malote
                 {
                     List<DuplicatasRecebimento> dups = lo.Entities.ToList();
 
-                    ImpressaoDuplicatasVenda.ImprimirRelatDuplicatas(dups, 1);
+                    SiComponentes.Controls.ImpressaoPDF.ImpressaoRelatPDF.ImprimirRelatDuplicatas(dups, 1);
                 }
                 else
                 {

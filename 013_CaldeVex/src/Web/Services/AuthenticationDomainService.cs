@@ -122,15 +122,6 @@ namespace CaldeVex.Web.Services
         /// <summary>
         /// Initializes a new instance of the <see cref="AuthenticationDomainContext"/> class.
         /// </summary>
-        /// <param name="serviceUri">The service URI.</param>
-        public AuthenticationDomainContext(Uri serviceUri)
-            : this(new WebDomainClient<IAuthenticationDomainServiceContract>(serviceUri))
-        {
-        }
-
-        /// <summary>
-        /// Initializes a new instance of the <see cref="AuthenticationDomainContext"/> class.
-        /// </summary>
         /// <param name="domainClient">The DomainClient instance to use for this context.</param>
         public AuthenticationDomainContext(DomainClient domainClient)
             : base(domainClient)
@@ -138,17 +129,6 @@ namespace CaldeVex.Web.Services
             // Must stay last so the base class has stored the domain client that
             // ChangeWcfSendTimeout reads.
             this.OnCreated();
-        }
-
-        /// <summary>
-        /// Gets the users.
-        /// </summary>
-        public EntitySet<User> Users
-        {
-            get
-            {
-                return base.EntityContainer.GetEntitySet<User>();
-            }
         }
 
         /// <summary>

@@ -13,7 +13,6 @@ namespace DraleRio.Models {
     [DataContract(Namespace="http://schemas.datacontract.org/2004/07/DraleRio.Models")]
     public sealed class Veiculos : Entity
     {
-        private int _anoFabricacao;
         private bool _ativo;
         private Nullable<int> _capKg;
         private Nullable<int> _capM3;
@@ -35,21 +34,6 @@ namespace DraleRio.Models {
         private EntityRef<UF> _uF;
 
         public Veiculos() {
-        }
-        
-        [DataMember()]
-        public int anoFabricacao {
-            get {
-                return this._anoFabricacao;
-            }
-            set {
-                if ((this._anoFabricacao != value)) {
-                    this.RaiseDataMemberChanging("anoFabricacao");
-                    this.ValidateProperty("anoFabricacao", value);
-                    this._anoFabricacao = value;
-                    this.RaiseDataMemberChanged("anoFabricacao");
-                }
-            }
         }
         
         [DataMember()]

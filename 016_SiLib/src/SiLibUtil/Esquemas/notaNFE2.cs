@@ -9,9 +9,6 @@ namespace notaNFE2
     public class TNfeProc
     {
         public TNFe NFe;
-
-        [XmlAttribute()]
-        public string versao;
     }
 
     [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
@@ -25,12 +22,6 @@ namespace notaNFE2
     public class TNFeInfNFe
     {
         public TNFeInfNFeIde ide;
-
-        [XmlAttribute()]
-        public string versao;
-
-        [XmlAttribute(DataType = "ID")]
-        public string Id;
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]

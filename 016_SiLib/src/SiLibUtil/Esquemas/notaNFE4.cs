@@ -13,9 +13,6 @@ namespace notaNFE4
         public TNFe NFe;
 
         public TProtNFe protNFe;
-
-        [XmlAttribute()]
-        public string versao;
     }
 
     [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
@@ -242,10 +239,6 @@ namespace notaNFE4
         public TNFeInfNFeDestIndIEDest indIEDest;
 
         public string IE;
-
-        public string IM;
-
-        public string email;
     }
 
     [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
@@ -1239,8 +1232,6 @@ namespace notaNFE4
 
         public string vICMS;
 
-        public string vICMSDeson;
-
         public string vFCPUFDest;
 
         public string vICMSUFDest;
@@ -1485,16 +1476,11 @@ namespace notaNFE4
     public class TProtNFe
     {
         public TProtNFeInfProt infProt;
-
-        [XmlAttribute()]
-        public string versao;
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TProtNFeInfProt
     {
-        public TAmb tpAmb;
-
         public string chNFe;
 
         public System.DateTime dhRecbto;
@@ -1703,8 +1689,8 @@ namespace notaNFE4
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public enum TNFeInfNFeDetImpostoISSQNIndIncentivo
     {
-        [XmlEnum("1")] Item1,
-        [XmlEnum("2")] Item2
+        [XmlEnum("1")] Item0,
+        [XmlEnum("2")] Item1
     }
 
     [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]

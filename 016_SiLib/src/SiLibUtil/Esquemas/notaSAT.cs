@@ -31,9 +31,6 @@ namespace notaSAT
 
         public envCFeCFeInfCFeInfAdic infAdic;
 
-        [XmlAttribute()]
-        public string versao;
-
         [XmlAttribute(DataType = "ID")]
         public string Id;
     }

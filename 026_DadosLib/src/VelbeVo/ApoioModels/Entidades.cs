@@ -49,14 +49,6 @@ namespace DadosLib.VelbeVo.ApoioModels
         }
         private bool _Ativo;
 
-        [OriginalName("idLicencas")]
-        public global::System.Nullable<int> IdLicencas
-        {
-            get { return _IdLicencas; }
-            set { _IdLicencas = value; OnPropertyChanged("IdLicencas"); }
-        }
-        private global::System.Nullable<int> _IdLicencas;
-
         [OriginalName("usaECF")]
         public bool UsaECF
         {
@@ -145,13 +137,6 @@ namespace DadosLib.VelbeVo.ApoioModels
         }
         private string _SenhaCertificado;
 
-        public global::DadosLib.VelbeVo.ApoioModels.Licencas Licencas
-        {
-            get { return _Licencas; }
-            set { _Licencas = value; OnPropertyChanged("Licencas"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.Licencas _Licencas;
-
         public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS> OS
         {
             get { return _OS; }
@@ -186,14 +171,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _DataOS = value; OnPropertyChanged("DataOS"); }
         }
         private global::System.DateTimeOffset _DataOS;
-
-        [OriginalName("realizada")]
-        public bool Realizada
-        {
-            get { return _Realizada; }
-            set { _Realizada = value; OnPropertyChanged("Realizada"); }
-        }
-        private bool _Realizada;
 
         [OriginalName("corFonte")]
         public string CorFonte
@@ -283,41 +260,6 @@ namespace DadosLib.VelbeVo.ApoioModels
         }
         private global::System.Nullable<int> _IdAcessoRemoto;
 
-        public global::DadosLib.VelbeVo.ApoioModels.AcessoRemoto AcessoRemoto
-        {
-            get { return _AcessoRemoto; }
-            set { _AcessoRemoto = value; OnPropertyChanged("AcessoRemoto"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.AcessoRemoto _AcessoRemoto;
-
-        public global::DadosLib.VelbeVo.ApoioModels.Licencas Licencas
-        {
-            get { return _Licencas; }
-            set { _Licencas = value; OnPropertyChanged("Licencas"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.Licencas _Licencas;
-
-        public global::DadosLib.VelbeVo.ApoioModels.Modulos Modulos
-        {
-            get { return _Modulos; }
-            set { _Modulos = value; OnPropertyChanged("Modulos"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.Modulos _Modulos;
-
-        public global::DadosLib.VelbeVo.ApoioModels.ScriptSuportes ScriptSuportes
-        {
-            get { return _ScriptSuportes; }
-            set { _ScriptSuportes = value; OnPropertyChanged("ScriptSuportes"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.ScriptSuportes _ScriptSuportes;
-
-        public global::DadosLib.VelbeVo.ApoioModels.Telas Telas
-        {
-            get { return _Telas; }
-            set { _Telas = value; OnPropertyChanged("Telas"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.Telas _Telas;
-
         public global::DadosLib.VelbeVo.ApoioModels.Usuarios Usuarios
         {
             get { return _Usuarios; }
@@ -361,30 +303,6 @@ namespace DadosLib.VelbeVo.ApoioModels
         }
         private string _Descricao;
 
-        [OriginalName("corFonte")]
-        public string CorFonte
-        {
-            get { return _CorFonte; }
-            set { _CorFonte = value; OnPropertyChanged("CorFonte"); }
-        }
-        private string _CorFonte;
-
-        [OriginalName("obs")]
-        public string Obs
-        {
-            get { return _Obs; }
-            set { _Obs = value; OnPropertyChanged("Obs"); }
-        }
-        private string _Obs;
-
-        [OriginalName("obs2")]
-        public string Obs2
-        {
-            get { return _Obs2; }
-            set { _Obs2 = value; OnPropertyChanged("Obs2"); }
-        }
-        private string _Obs2;
-
         [OriginalName("linkVideo")]
         public string LinkVideo
         {
@@ -392,14 +310,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _LinkVideo = value; OnPropertyChanged("LinkVideo"); }
         }
         private string _LinkVideo;
-
-        [OriginalName("linkVideo2")]
-        public string LinkVideo2
-        {
-            get { return _LinkVideo2; }
-            set { _LinkVideo2 = value; OnPropertyChanged("LinkVideo2"); }
-        }
-        private string _LinkVideo2;
 
         [OriginalName("idTelas")]
         public int IdTelas
@@ -416,20 +326,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _IdModulos = value; OnPropertyChanged("IdModulos"); }
         }
         private int _IdModulos;
-
-        public global::DadosLib.VelbeVo.ApoioModels.Modulos Modulos
-        {
-            get { return _Modulos; }
-            set { _Modulos = value; OnPropertyChanged("Modulos"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.Modulos _Modulos;
-
-        public global::DadosLib.VelbeVo.ApoioModels.Telas Telas
-        {
-            get { return _Telas; }
-            set { _Telas = value; OnPropertyChanged("Telas"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.Telas _Telas;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -451,14 +347,6 @@ namespace DadosLib.VelbeVo.ApoioModels
         }
         private int _IdAtividades;
 
-        [OriginalName("dataAtividade")]
-        public global::System.DateTimeOffset DataAtividade
-        {
-            get { return _DataAtividade; }
-            set { _DataAtividade = value; OnPropertyChanged("DataAtividade"); }
-        }
-        private global::System.DateTimeOffset _DataAtividade;
-
         [OriginalName("mensagem")]
         public string Mensagem
         {
@@ -474,14 +362,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _Numero = value; OnPropertyChanged("Numero"); }
         }
         private string _Numero;
-
-        [OriginalName("origem")]
-        public string Origem
-        {
-            get { return _Origem; }
-            set { _Origem = value; OnPropertyChanged("Origem"); }
-        }
-        private string _Origem;
 
         [OriginalName("detalhes")]
         public string Detalhes
@@ -559,14 +439,6 @@ namespace DadosLib.VelbeVo.ApoioModels
         }
         private global::System.Nullable<int> _IdModulos;
 
-        [OriginalName("obs")]
-        public string Obs
-        {
-            get { return _Obs; }
-            set { _Obs = value; OnPropertyChanged("Obs"); }
-        }
-        private string _Obs;
-
         [OriginalName("corFonte")]
         public string CorFonte
         {
@@ -574,13 +446,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _CorFonte = value; OnPropertyChanged("CorFonte"); }
         }
         private string _CorFonte;
-
-        public global::DadosLib.VelbeVo.ApoioModels.Modulos Modulos
-        {
-            get { return _Modulos; }
-            set { _Modulos = value; OnPropertyChanged("Modulos"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.Modulos _Modulos;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -658,13 +523,6 @@ namespace DadosLib.VelbeVo.ApoioModels
         }
         private int _IdModulos;
 
-        public global::DadosLib.VelbeVo.ApoioModels.Modulos Modulos
-        {
-            get { return _Modulos; }
-            set { _Modulos = value; OnPropertyChanged("Modulos"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.Modulos _Modulos;
-
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected virtual void OnPropertyChanged(string property)
@@ -692,14 +550,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _Documento = value; OnPropertyChanged("Documento"); }
         }
         private string _Documento;
-
-        [OriginalName("codigoUF")]
-        public string CodigoUF
-        {
-            get { return _CodigoUF; }
-            set { _CodigoUF = value; OnPropertyChanged("CodigoUF"); }
-        }
-        private string _CodigoUF;
 
         [OriginalName("nomeEmpresa")]
         public string NomeEmpresa
@@ -749,14 +599,6 @@ namespace DadosLib.VelbeVo.ApoioModels
         }
         private string _EmailContato2;
 
-        [OriginalName("dataCadastro")]
-        public global::System.DateTimeOffset DataCadastro
-        {
-            get { return _DataCadastro; }
-            set { _DataCadastro = value; OnPropertyChanged("DataCadastro"); }
-        }
-        private global::System.DateTimeOffset _DataCadastro;
-
         [OriginalName("diaVencimento")]
         public int DiaVencimento
         {
@@ -764,14 +606,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _DiaVencimento = value; OnPropertyChanged("DiaVencimento"); }
         }
         private int _DiaVencimento;
-
-        [OriginalName("toleranciaVencimento")]
-        public int ToleranciaVencimento
-        {
-            get { return _ToleranciaVencimento; }
-            set { _ToleranciaVencimento = value; OnPropertyChanged("ToleranciaVencimento"); }
-        }
-        private int _ToleranciaVencimento;
 
         [OriginalName("bloqueado")]
         public bool Bloqueado
@@ -789,14 +623,6 @@ namespace DadosLib.VelbeVo.ApoioModels
         }
         private string _MensagemBloqueio;
 
-        [OriginalName("corMensagemBloqueio")]
-        public string CorMensagemBloqueio
-        {
-            get { return _CorMensagemBloqueio; }
-            set { _CorMensagemBloqueio = value; OnPropertyChanged("CorMensagemBloqueio"); }
-        }
-        private string _CorMensagemBloqueio;
-
         [OriginalName("obs")]
         public string Obs
         {
@@ -804,94 +630,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _Obs = value; OnPropertyChanged("Obs"); }
         }
         private string _Obs;
-
-        [OriginalName("usaECF")]
-        public bool UsaECF
-        {
-            get { return _UsaECF; }
-            set { _UsaECF = value; OnPropertyChanged("UsaECF"); }
-        }
-        private bool _UsaECF;
-
-        [OriginalName("usaNota55")]
-        public bool UsaNota55
-        {
-            get { return _UsaNota55; }
-            set { _UsaNota55 = value; OnPropertyChanged("UsaNota55"); }
-        }
-        private bool _UsaNota55;
-
-        [OriginalName("usaNota65")]
-        public bool UsaNota65
-        {
-            get { return _UsaNota65; }
-            set { _UsaNota65 = value; OnPropertyChanged("UsaNota65"); }
-        }
-        private bool _UsaNota65;
-
-        [OriginalName("usaNotaSAT")]
-        public bool UsaNotaSAT
-        {
-            get { return _UsaNotaSAT; }
-            set { _UsaNotaSAT = value; OnPropertyChanged("UsaNotaSAT"); }
-        }
-        private bool _UsaNotaSAT;
-
-        [OriginalName("usaImp")]
-        public bool UsaImp
-        {
-            get { return _UsaImp; }
-            set { _UsaImp = value; OnPropertyChanged("UsaImp"); }
-        }
-        private bool _UsaImp;
-
-        [OriginalName("usaImpNaoFiscal")]
-        public bool UsaImpNaoFiscal
-        {
-            get { return _UsaImpNaoFiscal; }
-            set { _UsaImpNaoFiscal = value; OnPropertyChanged("UsaImpNaoFiscal"); }
-        }
-        private bool _UsaImpNaoFiscal;
-
-        [OriginalName("certificadoA1")]
-        public bool CertificadoA1
-        {
-            get { return _CertificadoA1; }
-            set { _CertificadoA1 = value; OnPropertyChanged("CertificadoA1"); }
-        }
-        private bool _CertificadoA1;
-
-        [OriginalName("certificadoA3")]
-        public bool CertificadoA3
-        {
-            get { return _CertificadoA3; }
-            set { _CertificadoA3 = value; OnPropertyChanged("CertificadoA3"); }
-        }
-        private bool _CertificadoA3;
-
-        [OriginalName("nomeImp")]
-        public string NomeImp
-        {
-            get { return _NomeImp; }
-            set { _NomeImp = value; OnPropertyChanged("NomeImp"); }
-        }
-        private string _NomeImp;
-
-        [OriginalName("nomeImpNaoFiscal")]
-        public string NomeImpNaoFiscal
-        {
-            get { return _NomeImpNaoFiscal; }
-            set { _NomeImpNaoFiscal = value; OnPropertyChanged("NomeImpNaoFiscal"); }
-        }
-        private string _NomeImpNaoFiscal;
-
-        [OriginalName("senhaCertificado")]
-        public string SenhaCertificado
-        {
-            get { return _SenhaCertificado; }
-            set { _SenhaCertificado = value; OnPropertyChanged("SenhaCertificado"); }
-        }
-        private string _SenhaCertificado;
 
         [OriginalName("nomeAcesso")]
         public string NomeAcesso
@@ -908,20 +646,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _EndSserv = value; OnPropertyChanged("EndSserv"); }
         }
         private string _EndSserv;
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.AcessoRemoto> AcessoRemoto
-        {
-            get { return _AcessoRemoto; }
-            set { _AcessoRemoto = value; OnPropertyChanged("AcessoRemoto"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.AcessoRemoto> _AcessoRemoto = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.AcessoRemoto>();
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS> OS
-        {
-            get { return _OS; }
-            set { _OS = value; OnPropertyChanged("OS"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS> _OS = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS>();
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -942,14 +666,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _IdLogErrosSistema = value; OnPropertyChanged("IdLogErrosSistema"); }
         }
         private int _IdLogErrosSistema;
-
-        [OriginalName("idPessoa")]
-        public global::System.Nullable<int> IdPessoa
-        {
-            get { return _IdPessoa; }
-            set { _IdPessoa = value; OnPropertyChanged("IdPessoa"); }
-        }
-        private global::System.Nullable<int> _IdPessoa;
 
         [OriginalName("dataErro")]
         public global::System.DateTimeOffset DataErro
@@ -983,14 +699,6 @@ namespace DadosLib.VelbeVo.ApoioModels
         }
         private string _Uri;
 
-        [OriginalName("stackTrace")]
-        public string StackTrace
-        {
-            get { return _StackTrace; }
-            set { _StackTrace = value; OnPropertyChanged("StackTrace"); }
-        }
-        private string _StackTrace;
-
         [OriginalName("requestHost")]
         public string RequestHost
         {
@@ -1022,13 +730,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _IdModulos = value; OnPropertyChanged("IdModulos"); }
         }
         private int _IdModulos;
-
-        public global::DadosLib.VelbeVo.ApoioModels.Modulos Modulos
-        {
-            get { return _Modulos; }
-            set { _Modulos = value; OnPropertyChanged("Modulos"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.Modulos _Modulos;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -1122,13 +823,6 @@ namespace DadosLib.VelbeVo.ApoioModels
         }
         private global::System.Nullable<int> _IdModulos;
 
-        public global::DadosLib.VelbeVo.ApoioModels.Modulos Modulos
-        {
-            get { return _Modulos; }
-            set { _Modulos = value; OnPropertyChanged("Modulos"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.Modulos _Modulos;
-
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected virtual void OnPropertyChanged(string property)
@@ -1164,62 +858,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _CorFonte = value; OnPropertyChanged("CorFonte"); }
         }
         private string _CorFonte;
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.Ajudas> Ajudas
-        {
-            get { return _Ajudas; }
-            set { _Ajudas = value; OnPropertyChanged("Ajudas"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.Ajudas> _Ajudas = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.Ajudas>();
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.AtualizacaoModulos> AtualizacaoModulos
-        {
-            get { return _AtualizacaoModulos; }
-            set { _AtualizacaoModulos = value; OnPropertyChanged("AtualizacaoModulos"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.AtualizacaoModulos> _AtualizacaoModulos = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.AtualizacaoModulos>();
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.DemandasSistema> DemandasSistema
-        {
-            get { return _DemandasSistema; }
-            set { _DemandasSistema = value; OnPropertyChanged("DemandasSistema"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.DemandasSistema> _DemandasSistema = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.DemandasSistema>();
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.LogErrosSistema> LogErrosSistema
-        {
-            get { return _LogErrosSistema; }
-            set { _LogErrosSistema = value; OnPropertyChanged("LogErrosSistema"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.LogErrosSistema> _LogErrosSistema = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.LogErrosSistema>();
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.Mensagens> Mensagens
-        {
-            get { return _Mensagens; }
-            set { _Mensagens = value; OnPropertyChanged("Mensagens"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.Mensagens> _Mensagens = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.Mensagens>();
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS> OS
-        {
-            get { return _OS; }
-            set { _OS = value; OnPropertyChanged("OS"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS> _OS = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS>();
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.ScriptSuportes> ScriptSuportes
-        {
-            get { return _ScriptSuportes; }
-            set { _ScriptSuportes = value; OnPropertyChanged("ScriptSuportes"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.ScriptSuportes> _ScriptSuportes = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.ScriptSuportes>();
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.Telas> Telas
-        {
-            get { return _Telas; }
-            set { _Telas = value; OnPropertyChanged("Telas"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.Telas> _Telas = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.Telas>();
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -1281,27 +919,6 @@ namespace DadosLib.VelbeVo.ApoioModels
         }
         private string _Dificuldade;
 
-        public global::DadosLib.VelbeVo.ApoioModels.Modulos Modulos
-        {
-            get { return _Modulos; }
-            set { _Modulos = value; OnPropertyChanged("Modulos"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.Modulos _Modulos;
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS> OS
-        {
-            get { return _OS; }
-            set { _OS = value; OnPropertyChanged("OS"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS> _OS = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS>();
-
-        public global::DadosLib.VelbeVo.ApoioModels.Telas Telas
-        {
-            get { return _Telas; }
-            set { _Telas = value; OnPropertyChanged("Telas"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.Telas _Telas;
-
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected virtual void OnPropertyChanged(string property)
@@ -1337,34 +954,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _IdModulos = value; OnPropertyChanged("IdModulos"); }
         }
         private int _IdModulos;
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.Ajudas> Ajudas
-        {
-            get { return _Ajudas; }
-            set { _Ajudas = value; OnPropertyChanged("Ajudas"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.Ajudas> _Ajudas = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.Ajudas>();
-
-        public global::DadosLib.VelbeVo.ApoioModels.Modulos Modulos
-        {
-            get { return _Modulos; }
-            set { _Modulos = value; OnPropertyChanged("Modulos"); }
-        }
-        private global::DadosLib.VelbeVo.ApoioModels.Modulos _Modulos;
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS> OS
-        {
-            get { return _OS; }
-            set { _OS = value; OnPropertyChanged("OS"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS> _OS = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS>();
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.ScriptSuportes> ScriptSuportes
-        {
-            get { return _ScriptSuportes; }
-            set { _ScriptSuportes = value; OnPropertyChanged("ScriptSuportes"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.ScriptSuportes> _ScriptSuportes = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.ScriptSuportes>();
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -1521,13 +1110,6 @@ namespace DadosLib.VelbeVo.ApoioModels
             set { _Senha = value; OnPropertyChanged("Senha"); }
         }
         private string _Senha;
-
-        public global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS> OS
-        {
-            get { return _OS; }
-            set { _OS = value; OnPropertyChanged("OS"); }
-        }
-        private global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS> _OS = new global::Microsoft.OData.Client.DataServiceCollection<global::DadosLib.VelbeVo.ApoioModels.OS>();
 
         public event PropertyChangedEventHandler PropertyChanged;
 

@@ -49,14 +49,6 @@ namespace DadosLib.VelbeVo.NormeVan
         }
         private string _Html;
 
-        [OriginalName("imagem")]
-        public string Imagem
-        {
-            get { return _Imagem; }
-            set { _Imagem = value; OnPropertyChanged("Imagem"); }
-        }
-        private string _Imagem;
-
         [OriginalName("comErro")]
         public bool ComErro
         {

@@ -683,7 +683,7 @@ namespace SiComponentes.Controls.DAV
             if (!Autenticacao.Permissao.Permissao.VerificarPermissao(1, 6))
                 return;
            OrdemServicoControl oseControl = new OrdemServicoControl();
-            GerenciaAbas.ObtemGerenciaAbas().NovaAba("Nova Ordem Serviço do DAV",
+            GerenciaAbas.ObtemGerenciaAbas().NovaAba("Nova Ordem Serviço do DAV","",
                oseControl, GerenciaAbas.TipoAba.DefinidoPelaClasse);
             oseControl.GerarOSDAV(selecionado);
         }
@@ -830,11 +830,11 @@ namespace SiComponentes.Controls.DAV
             // The row index is used as a position in the DataView. This holds because the grid is
             // bound to that same view.
             DraleRio.Models.DAV dav = davDomainDataSource.DataView[index] as DraleRio.Models.DAV;
-            Image image = dataGrid1.Columns.Count > 1 ? dataGrid1.Columns[1].GetCellContent(e.Row) as Image : null;
+            Image image =  dataGrid1.Columns[1].GetCellContent(e.Row) as Image;
 
 
             // The lock image's source is cleared for every row that is not blocked.
-            if (image != null && dav != null && !dav.bloqueado)
+            if (!dav.bloqueado)
             {
                 image.Source = null;
             }

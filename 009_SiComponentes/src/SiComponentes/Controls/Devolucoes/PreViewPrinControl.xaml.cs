@@ -56,12 +56,6 @@ namespace SiComponentes.Controls.Devolucoes
             }
         }
 
-        /// <summary>Páginas montadas (a primeira é a que aparece).</summary>
-        public List<PaginaControl> ListaPaginas
-        {
-            get { return listaPaginas; }
-        }
-
         #endregion Propriedades
 
         #region Impressão

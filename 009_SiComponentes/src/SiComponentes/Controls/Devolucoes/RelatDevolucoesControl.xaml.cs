@@ -362,10 +362,8 @@ namespace SiComponentes.Controls.Devolucoes
         {
             // Column 1 holds the return-type ComboBox. Its item list is filled only once per cell,
             // because rows are recycled and may already have one.
-            if (dataGrid1.Columns.Count < 2)
-                return;
             ComboBox cb = dataGrid1.Columns[1].GetCellContent(e.Row) as ComboBox;
-            if (cb != null && cb.ItemsSource == null)
+            if (cb.ItemsSource == null)
             {
                 cb.ItemsSource = FentaNia.Dicionarios.DicionariosMem.GetTipoDevolucoes();
             }

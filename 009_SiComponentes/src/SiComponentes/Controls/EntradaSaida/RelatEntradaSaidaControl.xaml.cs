@@ -512,11 +512,7 @@ namespace SiComponentes.Controls.EntradaSaida
 
             // Column 5 is hard-coded as the type column. Reordering the grid columns moves the
             // colouring to another column.
-            if (tmp == null || dataGrid1.Columns.Count < 6)
-                return;
             TextBlock txt = dataGrid1.Columns[5].GetCellContent(e.Row) as TextBlock;
-            if (txt == null)
-                return;
 
             if (tmp.entrada == true)
             {

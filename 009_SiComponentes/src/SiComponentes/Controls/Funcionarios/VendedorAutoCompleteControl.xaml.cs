@@ -94,11 +94,6 @@ namespace SiComponentes.Controls.Funcionarios
             Current = null;
         }
 
-        public new void Focus()
-        {
-            VendedorAutoCompleteBox.Focus();
-        }
-
         private void VendedorAutoCompleteBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             DraleRio.Models.Funcionarios funcionario = VendedorAutoCompleteBox.SelectedItem as DraleRio.Models.Funcionarios;

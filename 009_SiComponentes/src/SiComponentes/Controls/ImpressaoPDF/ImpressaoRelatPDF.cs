@@ -226,5 +226,28 @@ namespace SiComponentes.Controls.ImpressaoPDF
                 }).ToList();
             return FentaNia.Helpers.Util.ImprimirRelatPDF(dado, itens, acao);
         }
+
+        /// <summary>
+        /// Duplicatas (promissórias) de uma venda: uma folha por duplicata, em ordem de vencimento, com o cliente e o
+        /// valor por extenso.
+        /// </summary>
+        public static string ImprimirRelatDuplicatas(List<DuplicatasRecebimento> duplicatas, int acao)
+        {
+            List<ImpressaoRelatPDFDado> folhas = duplicatas.OrderBy(d => d.dataVencimento).Select(d =>
+            {
+                ImpressaoRelatPDFDado dado = Cabecalho("DUPLICATA", d.Pessoa, null, null, false, true);
+                dado.id = d.idDuplicatasRecebimento;
+                dado.idu = d.idu;
+                dado.referencia = d.numero;
+                dado.dataRelat = d.dataVencimento ?? DateTime.Now;
+                dado.total = d.valor;
+                dado.subTotal = d.valor;
+                dado.valorExtenso = FentaNia.Helpers.Util.ValorExtenso(d.valor.ToString("f2"));
+                dado.obs = d.observacao;
+                dado.comPromissoria = true;
+                return dado;
+            }).ToList();
+            return FentaNia.Helpers.Util.ImprimirRelatDuplicataPDF(folhas, acao);
+        }
     }
 }

@@ -77,11 +77,6 @@ namespace SiComponentes.Controls.Motoristas
             Current = null;
         }
 
-        public new void Focus()
-        {
-            MotoristasAutoCompleteBox.Focus();
-        }
-
         private void MotoristasAutoCompleteBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             DraleRio.Models.Motoristas motorista = MotoristasAutoCompleteBox.SelectedItem as DraleRio.Models.Motoristas;

@@ -76,12 +76,7 @@ namespace SiComponentes.Controls.Pessoa
             if (pessoaCurrent == null)
                 return;
             textBoxNome.Text = pessoaCurrent.nome ?? "";
-            if (pessoaCurrent.PessoaFisica != null)
-                textBoxDocumento.Text = pessoaCurrent.PessoaFisica.cpf.ToString("00000000000");
-            else if (pessoaCurrent.PessoaJuridica != null)
-                textBoxDocumento.Text = pessoaCurrent.PessoaJuridica.cnpj.ToString("00000000000000");
-            else
-                textBoxDocumento.Text = "";
+            textBoxDocumento.Text = RegrasPessoa.Documento(pessoaCurrent);
             textBoxTelefone.Text = pessoaCurrent.telefone ?? "";
             textBoxEmail.Text = pessoaCurrent.email ?? "";
             textBoxCep.Text = pessoaCurrent.cep ?? "";
@@ -92,8 +87,8 @@ namespace SiComponentes.Controls.Pessoa
         }
 
         /// <summary>
-        /// O documento decide o tipo: 11 dígitos é CPF e 14 é CNPJ, e os dois são conferidos pelos dígitos
-        /// verificadores; sem documento a pessoa é gravada sem CPF nem CNPJ.
+        /// O documento decide o tipo (RegrasPessoa.AplicaDocumento): 11 dígitos é CPF e 14 é CNPJ, e os dois são
+        /// conferidos pelos dígitos verificadores; sem documento a pessoa é gravada sem CPF nem CNPJ.
         /// </summary>
         private void buttonSalvar_Click(object sender, RoutedEventArgs e)
         {
@@ -106,37 +101,14 @@ namespace SiComponentes.Controls.Pessoa
                 return;
             }
 
-            string documento = Util.ExtraiNumeros(textBoxDocumento.Text ?? "");
-            documentoEmGravacao = 0;
-            if (documento.Length == 11)
+            string erro = RegrasPessoa.AplicaDocumento(pessoaCurrent, textBoxDocumento.Text);
+            if (erro != null)
             {
-                if (!Util.ValidaCPF(documento))
-                {
-                    MessageBox.Show("CPF inválido");
-                    return;
-                }
-                if (pessoaCurrent.PessoaFisica == null)
-                    pessoaCurrent.PessoaFisica = new PessoaFisica();
-                pessoaCurrent.PessoaFisica.cpf = long.Parse(documento);
-                documentoEmGravacao = pessoaCurrent.PessoaFisica.cpf;
-            }
-            else if (documento.Length == 14)
-            {
-                if (!Util.ValidaCNPJ(documento))
-                {
-                    MessageBox.Show("CNPJ inválido");
-                    return;
-                }
-                if (pessoaCurrent.PessoaJuridica == null)
-                    pessoaCurrent.PessoaJuridica = new PessoaJuridica();
-                pessoaCurrent.PessoaJuridica.cnpj = long.Parse(documento);
-                documentoEmGravacao = pessoaCurrent.PessoaJuridica.cnpj;
-            }
-            else if (documento.Length > 0)
-            {
-                MessageBox.Show("Documento deve ter 11 (CPF) ou 14 (CNPJ) números");
+                MessageBox.Show(erro);
                 return;
             }
+            string documento = Util.ExtraiNumeros(textBoxDocumento.Text ?? "");
+            documentoEmGravacao = documento.Length > 0 ? long.Parse(documento) : 0;
 
             pessoaCurrent.nome = textBoxNome.Text.Trim().ToUpper();
             pessoaCurrent.telefone = textBoxTelefone.Text;

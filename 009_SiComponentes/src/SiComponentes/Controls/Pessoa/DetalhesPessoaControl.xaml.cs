@@ -40,12 +40,6 @@ namespace SiComponentes.Controls.Pessoa
                 handler(this, new PropertyChangedEventArgs(nome));
         }
 
-        /// <summary>A pessoa mostrada (null até carregar ou começar uma nova).</summary>
-        public Pessoa PessoaCurrent
-        {
-            get { return pessoaCurrent; }
-        }
-
         /// <summary>Modo da tela; nos modos de consulta os campos ficam só para leitura e sem Salvar.</summary>
         public TipoTela TipoTela
         {

@@ -17,29 +17,6 @@ namespace SiComponentes.Controls.Pessoa
         public ImprimirListagemPessoaWindow()
         {
             InitializeComponent();
-            AtualizaQuantidade();
-        }
-
-        public ImprimirListagemPessoaWindow(List<Pessoa> pessoas)
-            : this()
-        {
-            Lista = pessoas;
-        }
-
-        /// <summary>Pessoas a imprimir (null vira lista vazia).</summary>
-        public List<Pessoa> Lista
-        {
-            get { return lista; }
-            set
-            {
-                lista = value ?? new List<Pessoa>();
-                AtualizaQuantidade();
-            }
-        }
-
-        private void AtualizaQuantidade()
-        {
-            textBlockQuantidade.Text = lista.Count == 1 ? "1 pessoa selecionada" : lista.Count + " pessoas selecionadas";
         }
 
         private void CancelButton_Click(object sender, RoutedEventArgs e)

@@ -101,11 +101,6 @@ namespace SiComponentes.Controls.ServicosISSQN
             }
         }
 
-        public new void Focus()
-        {
-            ServicoAutoCompleteBox.Focus();
-        }
-
         public void Clear()
         {
             _codigoServicosISSQN = null;

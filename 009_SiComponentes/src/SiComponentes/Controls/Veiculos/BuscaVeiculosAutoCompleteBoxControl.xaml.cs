@@ -115,11 +115,6 @@ namespace SiComponentes.Controls.Veiculos
             Current = null;
         }
 
-        public new void Focus()
-        {
-            VeiculosAutoCompleteBox.Focus();
-        }
-
         private void VeiculosAutoCompleteBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             DraleRio.Models.Veiculos veiculo = VeiculosAutoCompleteBox.SelectedItem as DraleRio.Models.Veiculos;

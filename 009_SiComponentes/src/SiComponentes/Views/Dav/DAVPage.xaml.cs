@@ -22,11 +22,6 @@ namespace SiComponentes.Views.Dav
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public DAVPage()
-            : this(TipoTela.Busca)
-        {
-        }
-
         public DAVPage(TipoTela tipoTela)
         {
             InitializeComponent();
@@ -58,12 +53,6 @@ namespace SiComponentes.Views.Dav
         {
             get { return mesclarDAVControl1.isFromApoio; }
             set { mesclarDAVControl1.isFromApoio = value; }
-        }
-
-        /// <summary>A lista de DAVs da aba.</summary>
-        public MesclarDAVControl ListaDAV
-        {
-            get { return mesclarDAVControl1; }
         }
 
         /// <summary>Pede um DAV novo (com a permissão 5/7, como o botão Novo da lista).</summary>

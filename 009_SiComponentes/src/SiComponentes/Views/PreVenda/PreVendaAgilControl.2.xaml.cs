@@ -8,12 +8,6 @@ namespace SiComponentes.Views.PreVenda
     /// </summary>
     public partial class PreVendaAgilControl
     {
-        /// <summary>Referência (mesa, comanda, entrega...) aberta na tela.</summary>
-        public string Referencia
-        {
-            get { return txtRef.Text; }
-        }
-
         /// <summary>
         /// Abre a pré-venda da referência: guarda as pendências da referência anterior, busca a nova
         /// e põe o foco no produto.

@@ -30,18 +30,6 @@ namespace SiComponentes.Views.PreVenda
                 handler(this, new PropertyChangedEventArgs(nome));
         }
 
-        /// <summary>Referência da entrega aberta.</summary>
-        public string Referencia
-        {
-            get { return preVendaAgilControl1.Referencia; }
-        }
-
-        /// <summary>Cliente escolhido para a entrega (null enquanto não escolhido).</summary>
-        public Pessoa ClienteEntrega
-        {
-            get { return buscaPessoaAutoCompleteControl1.Current; }
-        }
-
         /// <summary>Abre uma pré-venda de entrega nova, com referência única pelo horário.</summary>
         public void NovaPreVenda()
         {

@@ -51,11 +51,6 @@ namespace SiComponentes.Controls.MultiEmpresas
             }
             DateTime inicio = datePickerInicio.SelectedDate ?? DateTime.Today;
             DateTime fim = datePickerFim.SelectedDate ?? DateTime.Today;
-            if (fim < inicio)
-            {
-                MessageBox.Show("A data final é anterior à inicial.");
-                return;
-            }
             int agrupar = comboBoxAgrupar.SelectedIndex < 0 ? 0 : comboBoxAgrupar.SelectedIndex;
             busyIndicator1.IsBusy = true;
             contexto.Load(contexto.GetRelatVendaDadoMultiQuery(inicio, fim, "", "", agrupar, empresa.idEmpresaSinc, "",

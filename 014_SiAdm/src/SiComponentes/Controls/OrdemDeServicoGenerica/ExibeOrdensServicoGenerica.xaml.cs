@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Input;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
 
@@ -19,7 +18,6 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
         {
             InitializeComponent();
             datePickerInicio.SelectedDate = DateTime.Today.AddDays(-0);
-            datePickerFim.SelectedDate = DateTime.Today;
             Buscar();
         }
 
@@ -28,18 +26,9 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
             Buscar();
         }
 
-        private void textBoxBusca_KeyUp(object sender, KeyEventArgs e)
-        {
-            if (e.Key == Key.Enter)
-            {
-                Buscar();
-            }
-        }
-
         private void Buscar()
         {
             DateTime dataI = datePickerInicio.SelectedDate ?? DateTime.Today;
-            DateTime dataF = (datePickerFim.SelectedDate ?? DateTime.Today).Date.AddDays(1).AddSeconds(-1);
             busyIndicator1.IsBusy = true;
             contexto.Load(contexto.GetOrdemServicoGenericaPorDataQuery(dataI), LoadBusca, null);
         }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Input;
 using System.ServiceModel.DomainServices.Client;
 using ZenviRix.Services;
 
@@ -26,14 +25,6 @@ namespace SiComponentes.Controls.PagamentoComissao
         private void hyperlinkButtonBuscar_Click(object sender, RoutedEventArgs e)
         {
             Buscar();
-        }
-
-        private void textBoxBusca_KeyUp(object sender, KeyEventArgs e)
-        {
-            if (e.Key == Key.Enter)
-            {
-                Buscar();
-            }
         }
 
         private void Buscar()

@@ -51,7 +51,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                 var pg = DicionariosCurrent.GetParametrosGeraisPadraoLocal();
                 // When the parameters print EANs (imprimirEANRomaneio) and the product has an
                 // EAN, the EAN replaces the internal code in the code text.
-                if (pg != null && pg.imprimirEANRomaneio)
+                if (pg.imprimirEANRomaneio)
                 {
                     if (!String.IsNullOrEmpty(pAtual.ProdutosBase.codigoEAN))
                     {
@@ -107,7 +107,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                 textBlockCodigoProduto.Text = pAtual.ProdutosBase.codigo ?? "";
 
                 var pg = DicionariosCurrent.GetParametrosGeraisPadraoLocal();
-                if (pg != null && pg.imprimirEANRomaneio)
+                if (pg.imprimirEANRomaneio)
                 {
                     if (!String.IsNullOrEmpty(pAtual.ProdutosBase.codigoEAN))
                     {

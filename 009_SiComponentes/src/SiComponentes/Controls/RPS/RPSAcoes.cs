@@ -1,39 +1,23 @@
 using System;
 using System.Linq;
-using System.Runtime.InteropServices.Automation;
 using System.Text;
 using System.Windows;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
 using GartaLix.Helpers;
 using notaNFSE;
+using SiComponentes.Controls.RPS;
 
 namespace FentaNia.Helpers
 {
     /// <summary>
     /// As ações da NFS-e sobre um RPS já montado (xmlRPS, de RPSUtil.GerarXML_NFSe): assinar,
     /// transmitir o lote, consultar o lote, a situação do lote e a nota, e cancelar. Cada uma
-    /// chama o componente local de notas ("SellaLor.IxbeZa.NotaFiscalNFE", guardado nos recursos
-    /// da aplicação como "instanciaRPS", o mesmo que RPSUtil usa) e lê a resposta do município
+    /// chama o componente local de notas pelas chamadas de RPSUtil e lê a resposta do município
     /// nos esquemas ABRASF (notaNFSE).
     /// </summary>
     public static class RPSAcoes
     {
-        private static dynamic ObterInstancia()
-        {
-            dynamic instancia;
-            if (!Application.Current.Resources.Contains("instanciaRPS"))
-            {
-                instancia = AutomationFactory.CreateObject("SellaLor.IxbeZa.NotaFiscalNFE");
-                Application.Current.Resources.Add("instanciaRPS", instancia);
-            }
-            else
-            {
-                instancia = Application.Current.Resources["instanciaRPS"];
-            }
-            return instancia;
-        }
-
         /// <summary>
         /// O município, o CNPJ, a inscrição municipal e a versão do leiaute vêm do emitente.
         /// </summary>
@@ -109,8 +93,7 @@ namespace FentaNia.Helpers
 
         private static bool Assinar(byte[] certificado, string senhaCertificado, DraleRio.Models.RPS rps)
         {
-            dynamic instancia = ObterInstancia();
-            string assinado = instancia.AssinarXMLNFSe(certificado, senhaCertificado, rps.xmlRPS, rps.id);
+            string assinado = RPSUtil.AssinarXML(certificado, senhaCertificado, rps.xmlRPS, rps.id);
             if (string.IsNullOrEmpty(assinado))
             {
                 MessageBox.Show("Não foi possível assinar o RPS\n\nVerifique o certificado digital e a senha");
@@ -135,8 +118,7 @@ namespace FentaNia.Helpers
             DadosEmitente(rps, out codigoMunicipio, out doc, out inscricaoMunicipal, out versaoXML);
 
             string lote = (rps.numero ?? 0).ToString();
-            dynamic instancia = ObterInstancia();
-            string retorno = instancia.TransmitirNFSe(certificado, senhaCertificado, new[] { rps.xmlRPS }, rps.tipoAmbiente ?? 2, codigoMunicipio, versaoXML, doc, inscricaoMunicipal, ref lote);
+            string retorno = RPSUtil.TransmitirXML(certificado, senhaCertificado, new[] { rps.xmlRPS }, rps.tipoAmbiente ?? 2, codigoMunicipio, versaoXML, doc, inscricaoMunicipal, ref lote);
 
             EnviarLoteRpsResposta resposta = Ler<EnviarLoteRpsResposta>(retorno);
             if (resposta == null || resposta.Items == null)
@@ -178,9 +160,7 @@ namespace FentaNia.Helpers
             int codigoMunicipio;
             string doc, inscricaoMunicipal, versaoXML;
             DadosEmitente(rps, out codigoMunicipio, out doc, out inscricaoMunicipal, out versaoXML);
-
-            dynamic instancia = ObterInstancia();
-            string retorno = instancia.ConsultarNFSeByLote(certificado, senhaCertificado, rps.tipoAmbiente ?? 2, versaoXML, transmite.protocolo, codigoMunicipio, doc, inscricaoMunicipal);
+            string retorno = RPSUtil.ConsultarNFSeByLote(certificado, senhaCertificado, rps.tipoAmbiente ?? 2, versaoXML, transmite.protocolo, codigoMunicipio, doc, inscricaoMunicipal);
 
             ConsultarLoteRpsResposta resposta = Ler<ConsultarLoteRpsResposta>(retorno);
             if (resposta == null)
@@ -209,9 +189,7 @@ namespace FentaNia.Helpers
             int codigoMunicipio;
             string doc, inscricaoMunicipal, versaoXML;
             DadosEmitente(rps, out codigoMunicipio, out doc, out inscricaoMunicipal, out versaoXML);
-
-            dynamic instancia = ObterInstancia();
-            string retorno = instancia.ConsultarSituacaoLoteRps(certificado, senhaCertificado, rps.tipoAmbiente ?? 2, versaoXML, transmite.protocolo, codigoMunicipio, doc, inscricaoMunicipal);
+            string retorno = RPSUtil.ConsultarSituacaoLoteRps(certificado, senhaCertificado, rps.tipoAmbiente ?? 2, versaoXML, transmite.protocolo, codigoMunicipio, doc, inscricaoMunicipal);
 
             ConsultarSituacaoLoteRpsResposta resposta = Ler<ConsultarSituacaoLoteRpsResposta>(retorno);
             if (resposta == null || resposta.Items == null)
@@ -242,9 +220,7 @@ namespace FentaNia.Helpers
             int codigoMunicipio;
             string doc, inscricaoMunicipal, versaoXML;
             DadosEmitente(rps, out codigoMunicipio, out doc, out inscricaoMunicipal, out versaoXML);
-
-            dynamic instancia = ObterInstancia();
-            string retorno = instancia.ConsultarNFSe(certificado, senhaCertificado, rps.tipoAmbiente ?? 2, versaoXML, codigoMunicipio, doc, inscricaoMunicipal, (rps.numero ?? 0).ToString(), (rps.serie ?? 0).ToString(), (sbyte)(rps.tipo ?? 1));
+            string retorno = RPSUtil.ConsultarNFSe(certificado, senhaCertificado, rps.tipoAmbiente ?? 2, versaoXML, codigoMunicipio, doc, inscricaoMunicipal, (rps.numero ?? 0).ToString(), (rps.serie ?? 0).ToString(), (sbyte)(rps.tipo ?? 1));
 
             ConsultarNfseRpsResposta resposta = Ler<ConsultarNfseRpsResposta>(retorno);
             if (resposta == null)
@@ -277,9 +253,7 @@ namespace FentaNia.Helpers
             int codigoMunicipio;
             string doc, inscricaoMunicipal, versaoXML;
             DadosEmitente(rps, out codigoMunicipio, out doc, out inscricaoMunicipal, out versaoXML);
-
-            dynamic instancia = ObterInstancia();
-            string retorno = instancia.CancelarNFSe(certificado, senhaCertificado, rps.tipoAmbiente ?? 2, versaoXML, codigoMunicipio, doc, rps.codigoVerificacao, rps.numeroNFSe);
+            string retorno = RPSUtil.CancelarNFSe(certificado, senhaCertificado, rps.tipoAmbiente ?? 2, versaoXML, codigoMunicipio, doc, rps.codigoVerificacao, rps.numeroNFSe);
 
             CancelarNfseResposta resposta = Ler<CancelarNfseResposta>(retorno);
             if (resposta != null && resposta.Item is RetCancelamento)
