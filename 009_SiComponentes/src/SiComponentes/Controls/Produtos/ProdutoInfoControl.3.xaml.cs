@@ -311,9 +311,6 @@ namespace SiComponentes.Controls.Produtos
             // start overlapping queries.
             if (produtoCurrent == null || produtoCurrent.ProdutosBase == null || !nfeEntradaDomainDataSource.CanLoad || nfeEntradaDomainDataSource.IsLoadingData) return;
 
-            // Sem fornecedor não há notas de entrada do produto a procurar.
-            if (string.IsNullOrEmpty(produtoCurrent.ProdutosBase.codigoFornecedor) || !produtoCurrent.ProdutosBase.idFornecedores.HasValue) return;
-
             // If the numeric value does not parse, TryParse sets nitens to 0 rather than keeping
             // 3, so LoadSize and PageSize become 0.
             int nitens = 3;
@@ -325,7 +322,7 @@ namespace SiComponentes.Controls.Produtos
             // Parameter order is fixed by the query: index 0 is the supplier code, index 1 the
             // supplier id.
             nfeEntradaDomainDataSource.QueryParameters[0].Value = produtoCurrent.ProdutosBase.codigoFornecedor;
-            nfeEntradaDomainDataSource.QueryParameters[1].Value = produtoCurrent.ProdutosBase.idFornecedores.Value;
+            nfeEntradaDomainDataSource.QueryParameters[1].Value = produtoCurrent.ProdutosBase.idFornecedores;
             nfeEntradaDomainDataSource.Load();
         }
 
