@@ -107,9 +107,9 @@ namespace CaldeVex.Views
                 }
             }
 
-            if (CupomCurrent.idClientes > 0 && CupomCurrent.PagamentosCupomFiscal.Any(DebitoPessoa) && parametrosCurrent != null && parametrosCurrent.verificaLimitePessoa)
+            if (CupomCurrent.idClientes > 0 && CupomCurrent.PagamentosCupomFiscal.Any(CreditoPessoa) && parametrosCurrent != null && parametrosCurrent.verificaLimitePessoa)
             {
-                decimal debitos = CupomCurrent.PagamentosCupomFiscal.Where(DebitoPessoa).Sum(x => x.valorPago);
+                decimal debitos = CupomCurrent.PagamentosCupomFiscal.Where(CreditoPessoa).Sum(x => x.valorPago);
                 decimal saldo = statusPessoaConta1.Saldo;
                 decimal limite = statusPessoaConta1.LimiteCredito;
                 // The needed limit is the negated balance after this sale's credit entries. For

@@ -21,7 +21,7 @@ namespace CaldeVex.Views
         }
 
         /// <summary>
-        /// Lançado na conta da pessoa (venda na conta cliente, que debita a conta): conta para o limite e o saldo.
+        /// Lançado na conta da pessoa (venda na conta cliente, que debita a conta).
         /// </summary>
         static bool DebitoPessoa(PagamentosCupomFiscal pagamento)
         {
