@@ -1222,6 +1222,19 @@ namespace ZenviRix.Services
         }
         
         /// <summary>
+        /// Gets an <see cref="EntityQuery{T}"/> that loads <see cref="OrdemServico"/> entities using the 'GetOrdemServicoById' query.
+        /// </summary>
+        /// <param name="id">Parameter used in the 'GetOrdemServicoById' query.</param>
+        /// <returns>An <see cref="EntityQuery{T}"/> that can be loaded to retrieve <see cref="OrdemServico"/> entities.</returns>
+        public EntityQuery<DraleRio.Models.OrdemServico> GetOrdemServicoByIdQuery(string id)
+        {
+            Dictionary<string, object> __parameters = new Dictionary<string, object>();
+            __parameters.Add("id", id);
+            this.ValidateMethod("GetOrdemServicoByIdQuery", __parameters);
+            return base.CreateQuery<DraleRio.Models.OrdemServico>("GetOrdemServicoById", __parameters, false, true);
+        }
+        
+        /// <summary>
         /// Gets an <see cref="EntityQuery{T}"/> that loads <see cref="OrdemServicoGenerica"/> entities using the 'GetOrdemServicoGenericaPorData' query.
         /// </summary>
         /// <param name="dataReferencia">Parameter used in the 'GetOrdemServicoGenericaPorData' query.</param>

@@ -64,7 +64,7 @@ namespace SiComponentes.Controls.OrdemDeServico
             set
             {
                 idOS = value;
-                Carregar(contexto.GetOrdemServicoQuery().Where(o => o.idOrdemServico == idOS));
+                Carregar(contexto.GetOrdemServicoByIdQuery(idOS.ToString()));
             }
         }
 
@@ -74,7 +74,8 @@ namespace SiComponentes.Controls.OrdemDeServico
             set
             {
                 iduOS = value;
-                Carregar(contexto.GetOrdemServicoQuery().Where(o => o.idu == iduOS));
+                // GetOrdemServicoById acha a ordem pelo id ou pelo idu.
+                Carregar(contexto.GetOrdemServicoByIdQuery(iduOS));
             }
         }
 
