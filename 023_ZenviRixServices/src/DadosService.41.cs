@@ -311,9 +311,16 @@ namespace ZenviRix.Services
             return lista;
         }
 
+        /// <summary>
+        /// A pessoa que o InsertAtuPessoaDado atualizaria para este telefone (pelo telefone, senão pelo celular), com
+        /// a taxa de entrega do bairro; sem telefone, nenhuma, como no InsertAtuPessoaDado.
+        /// </summary>
         public List<AtuPessoaDado> GetAtuPessoaDado(string valor)
         {
-            return null; 
+            Pessoa pessoa = null;
+            if (!string.IsNullOrEmpty(valor))
+                pessoa = this.ObjectContext.Pessoa.FirstOrDefault(it => it.telefone == valor) ?? this.ObjectContext.Pessoa.FirstOrDefault(it => it.celular == valor);
+            return pessoa == null ? new List<AtuPessoaDado>() : GetTelefoneExisteById(pessoa.idPessoa);
         }
 
         public void InsertAtuPessoaDado(AtuPessoaDado pessoa)
