@@ -169,9 +169,120 @@ namespace ZenviRix.Services
             return OrdemServicoLib.GetProdutosReservado(idCliente, ObjectContext);
         }
 
+        /// <summary>
+        /// Rascunho de NF-e (modelo 55, não salvo) de um documento: tipoDoc 0 é a entrada/saída de id documento, 1 o
+        /// cupom fiscal de COO documento (o mais recente). O destinatário é a pessoa do documento e o CFOP segue o UF
+        /// dele, como na tela (5102 no mesmo estado, 6102 em outro); sem pessoa, a tela pede os dois. Documento não
+        /// achado: lista vazia.
+        /// </summary>
         public List<NFE> GerarNFEFromES(int idEmpresa, int documento, int tipoDoc)
         {
-            return null;
+            List<NFE> lista = new List<NFE>();
+            Empresas empresa = ObjectContext.Empresas.Include("Pessoa").FirstOrDefault(it => it.idEmpresa == idEmpresa);
+            if (empresa == null)
+                throw new ValidationException("Empresa não localizada");
+
+            NFE nfe = new NFE
+            {
+                tipo = (int)SiLib.Helpers.TipoNota.Emissao,
+                exibeMultiTransf = false,
+                finalizada = true,
+                naoFinalizar = true,
+                modelo = "55",
+                idStatusNFE = SiLib.Helpers.IdStausNFe.Gerada,
+                serie = empresa.serieNFE,
+                codigoUF = empresa.Pessoa.codigoUF,
+                codigoMunicipio = empresa.Pessoa.codigoMunicipio,
+                idPessoaEmitente = empresa.idEmpresa,
+                versaoXML = empresa.versaoXMLNFe,
+                tipoAmbiente = empresa.tipoAmbienteNFe,
+                idTipoDocumentoNFE = (int)SiLib.Helpers.TipoDocumentoNotaFiscal.NotaFiscal,
+                idFinalidadeNotaNFE = (int)SiLib.Helpers.FinalidadeNotaFiscal.NFeNormal,
+                idTipoDANFE = (int)SiLib.Helpers.TipoDanfe.DANFEModelo1Retrato,
+                idFormaEmissaoNFE = (int)SiLib.Helpers.TipoImpressao.Normal,
+                codigoModalidadeFrete = (int)SiLib.Helpers.ModalidadeFrete.SemFrete,
+                idTipoPagamentoNFE = (int)SiLib.Helpers.TipoPagamento.Dinheiro,
+                dataEmissao = DateTime.Now,
+                dataHora = DateTime.Now
+            };
+
+            int? idDestinatario;
+            if (tipoDoc == 1)
+            {
+                CupomFiscalVenda cupom = ObjectContext.CupomFiscalVenda.Include("ItensCupomFiscal").Where(it => it.COO == documento)
+                    .OrderByDescending(it => it.dataInicioEmissao).FirstOrDefault();
+                if (cupom == null)
+                    return lista;
+                idDestinatario = cupom.idClientes;
+                nfe.observacao = "Gerado da venda de IDU:" + cupom.idu;
+                nfe.informacoesFisco = "Referente ao cupom fiscal " + cupom.COO;
+                foreach (ItensCupomFiscal i in cupom.ItensCupomFiscal.Where(it => it.idSituacoesItens == (int)SiLib.Helpers.SituacaoVenda.Ativo))
+                    nfe.ItensNFE.Add(NovoItemNFE(nfe.ItensNFE.Count + 1, empresa, i.idProdutos, i.codigoProduto, i.descricao, i.quantidade, i.valorUnitario, i.desconto, i.acrescimo));
+            }
+            else
+            {
+                EntradaSaida es = ObjectContext.EntradaSaida.Include("itensEntradaSaida").FirstOrDefault(it => it.idEntradaSaida == documento);
+                if (es == null)
+                    return lista;
+                idDestinatario = es.idEntidade;
+                if (!string.IsNullOrEmpty(es.idu))
+                    nfe.iduOperacao = "V" + es.idu;
+                nfe.observacao = "Gerado da entrada/saída de IDU:" + es.idu;
+                foreach (itensEntradaSaida i in es.itensEntradaSaida)
+                    nfe.ItensNFE.Add(NovoItemNFE(nfe.ItensNFE.Count + 1, empresa, i.idProdutos, i.codigoProduto, i.descricaoProduto, i.quantidade, i.valorUnitario, i.desconto, i.acrescimo));
+            }
+
+            Pessoa dest = idDestinatario == null ? null : ObjectContext.Pessoa.FirstOrDefault(it => it.idPessoa == idDestinatario.Value);
+            if (dest != null)
+            {
+                nfe.idPessoaDestinatario = dest.idPessoa;
+                foreach (ItensNFE item in nfe.ItensNFE)
+                    item.codigoCFOP = dest.codigoUF == empresa.Pessoa.codigoUF ? "5102" : "6102";
+            }
+            lista.Add(nfe);
+            return lista;
+        }
+
+        // Item do rascunho do GerarNFEFromES com os dados fiscais do produto (NCM, unidades, EAN de 13 dígitos, ICMS).
+        private ItensNFE NovoItemNFE(int numero, Empresas empresa, int idProdutos, string codigo, string descricao, decimal quantidade, decimal valorUnitario, decimal desconto, decimal acrescimo)
+        {
+            ItensNFE item = new ItensNFE
+            {
+                idItensNFE = numero,
+                item = numero,
+                abateEstoque = true,
+                finalizado = false,
+                comercialIgualTributado = true,
+                contabilizarTotal = true,
+                origemCadastro = 0,
+                codigoProduto = codigo,
+                descricaoProduto = descricao,
+                quantidadeComercial = quantidade,
+                quantidadeTributada = quantidade,
+                valorUnitarioComercial = valorUnitario,
+                valorUnitarioTributado = valorUnitario,
+                totalComercial = decimal.Round(quantidade * valorUnitario, 2),
+                totalTributado = decimal.Round(quantidade * valorUnitario, 2),
+                totalDesconto = desconto,
+                totalOutrasDespesas = acrescimo
+            };
+            Produtos prod = ProdutosLib.GetProdutosById(idProdutos, ObjectContext).FirstOrDefault();
+            if (prod == null)
+                return item;
+            item.idTipoProduto = prod.idTipoProduto;
+            item.codigoNCM = prod.ProdutosBase.codigoNCM ?? "";
+            item.unidadeComercial = prod.ProdutosBase.unidadeEstoque;
+            item.unidadeTributada = string.IsNullOrEmpty(prod.ProdutosBase.codigoUnidadeTributada) ? prod.ProdutosBase.unidadeEstoque : prod.ProdutosBase.codigoUnidadeTributada;
+            bool usaEAN = !empresa.naoUsaEANNFe;
+            item.codigoEANComercial = usaEAN && Util.ExtraiNumeros(prod.ProdutosBase.codigoEAN ?? "").Length == 13 ? prod.ProdutosBase.codigoEAN : "";
+            item.codigoEANTributada = usaEAN && Util.ExtraiNumeros(prod.ProdutosBase.codigoEANTributado ?? "").Length == 13 ? prod.ProdutosBase.codigoEANTributado : "";
+            if (prod.ProdutosICMS != null)
+            {
+                item.codigoRegimeTributarioProd = prod.ProdutosICMS.codigoRegimeTributarioProd;
+                item.idOrigemICMS = prod.ProdutosICMS.idOrigemICMS;
+                item.codigoSituacaoTributariaICMS = prod.ProdutosICMS.codigoSituacaoTributariaICMS;
+            }
+            return item;
         }
 
         public List<RelatVendaDado> GetRelatVendaDado(DateTime dataI, DateTime dataF, string parametro, string valor, int agrupar, string filtro, int apenasDescontos)
