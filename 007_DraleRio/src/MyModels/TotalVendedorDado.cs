@@ -15,6 +15,10 @@ namespace DraleRio.MyModels
         public int id { get; set; }
         public string nome { get; set; }
         public decimal totalVendido { get; set; }
+        /// <summary>
+        /// Quantas vendas do período entraram em totalVendido (as devoluções não contam).
+        /// </summary>
+        public decimal quantidade { get; set; }
         public decimal totalMes1 { get; set; }
         public decimal totalMes2 { get; set; }
         public decimal totalMes3 { get; set; }

@@ -182,6 +182,8 @@ namespace SiLib
                             else if (x == 7)
                                 venda.totalMes4AnoPas += item.valorTotalLiquido;
                         }
+                        if (x == 0)
+                            venda.quantidade++;
                     }
                     else
                     {
@@ -235,6 +237,8 @@ namespace SiLib
                             else if (x == 7)
                                 venda.totalMes4AnoPas += item.valorTotalLiquido;
                         }
+                        if (x == 0)
+                            venda.quantidade++;
                     }
                 }
 
@@ -487,6 +491,8 @@ namespace SiLib
                             else if (x == 7)
                                 venda.totalMes4AnoPas += item.valorTotalLiquido;
                         }
+                        if (x == 0)
+                            venda.quantidade++;
 
                     }
                     else
@@ -541,6 +547,8 @@ namespace SiLib
                             else if (x == 7)
                                 venda.totalMes4AnoPas += item.valorTotalLiquido;
                         }
+                        if (x == 0)
+                            venda.quantidade++;
 
                     }
                 }
@@ -796,6 +804,8 @@ namespace SiLib
                             else if (x == 7)
                                 venda.totalMes4AnoPas += item.valorTotalLiquido;
                         }
+                        if (x == 0)
+                            venda.quantidade++;
 
                     }
                     else
@@ -850,6 +860,8 @@ namespace SiLib
                             else if (x == 7)
                                 venda.totalMes4AnoPas += item.valorTotalLiquido;
                         }
+                        if (x == 0)
+                            venda.quantidade++;
 
                     }
                 }
@@ -1105,6 +1117,8 @@ namespace SiLib
                             else if (x == 7)
                                 venda.totalMes4AnoPas += item.valorTotalLiquido;
                         }
+                        if (x == 0)
+                            venda.quantidade++;
 
                     }
                     else
@@ -1159,6 +1173,8 @@ namespace SiLib
                             else if (x == 7)
                                 venda.totalMes4AnoPas += item.valorTotalLiquido;
                         }
+                        if (x == 0)
+                            venda.quantidade++;
 
                     }
                 }
@@ -1488,6 +1504,8 @@ namespace SiLib
                             else if (x == 7)
                                 venda.totalMes4AnoPas += item.valorTotalLiquido;
                         }
+                        if (x == 0)
+                            venda.quantidade++;
                     }
                     else
                     {
@@ -1541,6 +1559,8 @@ namespace SiLib
                             else if (x == 7)
                                 venda.totalMes4AnoPas += item.valorTotalLiquido;
                         }
+                        if (x == 0)
+                            venda.quantidade++;
                     }
                 }
 
