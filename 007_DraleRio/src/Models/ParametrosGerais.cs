@@ -1989,6 +1989,2547 @@ namespace DraleRio.Models {
             }
         }
         private string _webServiceWelreRen;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool academia {
+            get {
+                return _academia;
+            }
+            set {
+                ReportPropertyChanging("academia");
+                _academia = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("academia");
+            }
+        }
+        private bool _academia;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> aliquotaIPI {
+            get {
+                return _aliquotaIPI;
+            }
+            set {
+                ReportPropertyChanging("aliquotaIPI");
+                _aliquotaIPI = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("aliquotaIPI");
+            }
+        }
+        private Nullable<decimal> _aliquotaIPI;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> aliquotaNotaPadrao {
+            get {
+                return _aliquotaNotaPadrao;
+            }
+            set {
+                ReportPropertyChanging("aliquotaNotaPadrao");
+                _aliquotaNotaPadrao = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("aliquotaNotaPadrao");
+            }
+        }
+        private Nullable<decimal> _aliquotaNotaPadrao;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool alteraPrecoRelatVenda {
+            get {
+                return _alteraPrecoRelatVenda;
+            }
+            set {
+                ReportPropertyChanging("alteraPrecoRelatVenda");
+                _alteraPrecoRelatVenda = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("alteraPrecoRelatVenda");
+            }
+        }
+        private bool _alteraPrecoRelatVenda;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool associacaoPetro {
+            get {
+                return _associacaoPetro;
+            }
+            set {
+                ReportPropertyChanging("associacaoPetro");
+                _associacaoPetro = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("associacaoPetro");
+            }
+        }
+        private bool _associacaoPetro;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool autorizarDiretoNFEntradaSaida {
+            get {
+                return _autorizarDiretoNFEntradaSaida;
+            }
+            set {
+                ReportPropertyChanging("autorizarDiretoNFEntradaSaida");
+                _autorizarDiretoNFEntradaSaida = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("autorizarDiretoNFEntradaSaida");
+            }
+        }
+        private bool _autorizarDiretoNFEntradaSaida;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int buscaPessoaPadrao {
+            get {
+                return _buscaPessoaPadrao;
+            }
+            set {
+                ReportPropertyChanging("buscaPessoaPadrao");
+                _buscaPessoaPadrao = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("buscaPessoaPadrao");
+            }
+        }
+        private int _buscaPessoaPadrao;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool clienteNaoDevedor {
+            get {
+                return _clienteNaoDevedor;
+            }
+            set {
+                ReportPropertyChanging("clienteNaoDevedor");
+                _clienteNaoDevedor = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("clienteNaoDevedor");
+            }
+        }
+        private bool _clienteNaoDevedor;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool clienteRoupa {
+            get {
+                return _clienteRoupa;
+            }
+            set {
+                ReportPropertyChanging("clienteRoupa");
+                _clienteRoupa = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("clienteRoupa");
+            }
+        }
+        private bool _clienteRoupa;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool clienteWeb {
+            get {
+                return _clienteWeb;
+            }
+            set {
+                ReportPropertyChanging("clienteWeb");
+                _clienteWeb = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("clienteWeb");
+            }
+        }
+        private bool _clienteWeb;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string codigoUnidade {
+            get {
+                return _codigoUnidade;
+            }
+            set {
+                ReportPropertyChanging("codigoUnidade");
+                _codigoUnidade = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("codigoUnidade");
+            }
+        }
+        private string _codigoUnidade;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal comissaoParceiro {
+            get {
+                return _comissaoParceiro;
+            }
+            set {
+                ReportPropertyChanging("comissaoParceiro");
+                _comissaoParceiro = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("comissaoParceiro");
+            }
+        }
+        private decimal _comissaoParceiro;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool confirmarImprimeNota65 {
+            get {
+                return _confirmarImprimeNota65;
+            }
+            set {
+                ReportPropertyChanging("confirmarImprimeNota65");
+                _confirmarImprimeNota65 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("confirmarImprimeNota65");
+            }
+        }
+        private bool _confirmarImprimeNota65;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal creditoContaPessoaPadrao {
+            get {
+                return _creditoContaPessoaPadrao;
+            }
+            set {
+                ReportPropertyChanging("creditoContaPessoaPadrao");
+                _creditoContaPessoaPadrao = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("creditoContaPessoaPadrao");
+            }
+        }
+        private decimal _creditoContaPessoaPadrao;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> dataUltAtuProdutos {
+            get {
+                return _dataUltAtuProdutos;
+            }
+            set {
+                ReportPropertyChanging("dataUltAtuProdutos");
+                _dataUltAtuProdutos = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataUltAtuProdutos");
+            }
+        }
+        private Nullable<DateTime> _dataUltAtuProdutos;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> dataUltAtuUsuarios {
+            get {
+                return _dataUltAtuUsuarios;
+            }
+            set {
+                ReportPropertyChanging("dataUltAtuUsuarios");
+                _dataUltAtuUsuarios = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataUltAtuUsuarios");
+            }
+        }
+        private Nullable<DateTime> _dataUltAtuUsuarios;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> dataVerificacao {
+            get {
+                return _dataVerificacao;
+            }
+            set {
+                ReportPropertyChanging("dataVerificacao");
+                _dataVerificacao = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataVerificacao");
+            }
+        }
+        private Nullable<DateTime> _dataVerificacao;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> dataVerificaEstoqueMultiEmpresa {
+            get {
+                return _dataVerificaEstoqueMultiEmpresa;
+            }
+            set {
+                ReportPropertyChanging("dataVerificaEstoqueMultiEmpresa");
+                _dataVerificaEstoqueMultiEmpresa = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataVerificaEstoqueMultiEmpresa");
+            }
+        }
+        private Nullable<DateTime> _dataVerificaEstoqueMultiEmpresa;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool descontoItensDeeeeeeeeeeeeeeeeeeeevolucao {
+            get {
+                return _descontoItensDeeeeeeeeeeeeeeeeeeeevolucao;
+            }
+            set {
+                ReportPropertyChanging("descontoItensDeeeeeeeeeeeeeeeeeeeevolucao");
+                _descontoItensDeeeeeeeeeeeeeeeeeeeevolucao = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("descontoItensDeeeeeeeeeeeeeeeeeeeevolucao");
+            }
+        }
+        private bool _descontoItensDeeeeeeeeeeeeeeeeeeeevolucao;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string descricao {
+            get {
+                return _descricao;
+            }
+            set {
+                ReportPropertyChanging("descricao");
+                _descricao = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("descricao");
+            }
+        }
+        private string _descricao;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string descricaoOcorrenciaOS {
+            get {
+                return _descricaoOcorrenciaOS;
+            }
+            set {
+                ReportPropertyChanging("descricaoOcorrenciaOS");
+                _descricaoOcorrenciaOS = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("descricaoOcorrenciaOS");
+            }
+        }
+        private string _descricaoOcorrenciaOS;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string descricaoOcorrenciaOSGenerica {
+            get {
+                return _descricaoOcorrenciaOSGenerica;
+            }
+            set {
+                ReportPropertyChanging("descricaoOcorrenciaOSGenerica");
+                _descricaoOcorrenciaOSGenerica = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("descricaoOcorrenciaOSGenerica");
+            }
+        }
+        private string _descricaoOcorrenciaOSGenerica;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int diaVencimentoPadrao {
+            get {
+                return _diaVencimentoPadrao;
+            }
+            set {
+                ReportPropertyChanging("diaVencimentoPadrao");
+                _diaVencimentoPadrao = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("diaVencimentoPadrao");
+            }
+        }
+        private int _diaVencimentoPadrao;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public string documentoLicenca {
+            get {
+                return _documentoLicenca;
+            }
+            set {
+                ReportPropertyChanging("documentoLicenca");
+                _documentoLicenca = StructuralObject.SetValidValue(value, false);
+                ReportPropertyChanged("documentoLicenca");
+            }
+        }
+        private string _documentoLicenca;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string endConsultaCNPJ {
+            get {
+                return _endConsultaCNPJ;
+            }
+            set {
+                ReportPropertyChanging("endConsultaCNPJ");
+                _endConsultaCNPJ = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("endConsultaCNPJ");
+            }
+        }
+        private string _endConsultaCNPJ;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string enderecoNetCore {
+            get {
+                return _enderecoNetCore;
+            }
+            set {
+                ReportPropertyChanging("enderecoNetCore");
+                _enderecoNetCore = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("enderecoNetCore");
+            }
+        }
+        private string _enderecoNetCore;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string enderecoServidorCovid {
+            get {
+                return _enderecoServidorCovid;
+            }
+            set {
+                ReportPropertyChanging("enderecoServidorCovid");
+                _enderecoServidorCovid = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("enderecoServidorCovid");
+            }
+        }
+        private string _enderecoServidorCovid;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string endServCoreLocal {
+            get {
+                return _endServCoreLocal;
+            }
+            set {
+                ReportPropertyChanging("endServCoreLocal");
+                _endServCoreLocal = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("endServCoreLocal");
+            }
+        }
+        private string _endServCoreLocal;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string endServidorApp {
+            get {
+                return _endServidorApp;
+            }
+            set {
+                ReportPropertyChanging("endServidorApp");
+                _endServidorApp = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("endServidorApp");
+            }
+        }
+        private string _endServidorApp;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool exibirAjuda {
+            get {
+                return _exibirAjuda;
+            }
+            set {
+                ReportPropertyChanging("exibirAjuda");
+                _exibirAjuda = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("exibirAjuda");
+            }
+        }
+        private bool _exibirAjuda;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool exibirEndClienteNaBusca {
+            get {
+                return _exibirEndClienteNaBusca;
+            }
+            set {
+                ReportPropertyChanging("exibirEndClienteNaBusca");
+                _exibirEndClienteNaBusca = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("exibirEndClienteNaBusca");
+            }
+        }
+        private bool _exibirEndClienteNaBusca;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool exibirTotaisNoFechamento2 {
+            get {
+                return _exibirTotaisNoFechamento2;
+            }
+            set {
+                ReportPropertyChanging("exibirTotaisNoFechamento2");
+                _exibirTotaisNoFechamento2 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("exibirTotaisNoFechamento2");
+            }
+        }
+        private bool _exibirTotaisNoFechamento2;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool exibirTotNotasCX {
+            get {
+                return _exibirTotNotasCX;
+            }
+            set {
+                ReportPropertyChanging("exibirTotNotasCX");
+                _exibirTotNotasCX = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("exibirTotNotasCX");
+            }
+        }
+        private bool _exibirTotNotasCX;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool fecharPreVendaEntrega {
+            get {
+                return _fecharPreVendaEntrega;
+            }
+            set {
+                ReportPropertyChanging("fecharPreVendaEntrega");
+                _fecharPreVendaEntrega = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("fecharPreVendaEntrega");
+            }
+        }
+        private bool _fecharPreVendaEntrega;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool finalizarCarrinhoVenda {
+            get {
+                return _finalizarCarrinhoVenda;
+            }
+            set {
+                ReportPropertyChanging("finalizarCarrinhoVenda");
+                _finalizarCarrinhoVenda = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("finalizarCarrinhoVenda");
+            }
+        }
+        private bool _finalizarCarrinhoVenda;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int freteKmMax {
+            get {
+                return _freteKmMax;
+            }
+            set {
+                ReportPropertyChanging("freteKmMax");
+                _freteKmMax = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("freteKmMax");
+            }
+        }
+        private int _freteKmMax;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool gerarCredEntSaiForn {
+            get {
+                return _gerarCredEntSaiForn;
+            }
+            set {
+                ReportPropertyChanging("gerarCredEntSaiForn");
+                _gerarCredEntSaiForn = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("gerarCredEntSaiForn");
+            }
+        }
+        private bool _gerarCredEntSaiForn;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool habilitarMdfe {
+            get {
+                return _habilitarMdfe;
+            }
+            set {
+                ReportPropertyChanging("habilitarMdfe");
+                _habilitarMdfe = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("habilitarMdfe");
+            }
+        }
+        private bool _habilitarMdfe;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> idFinalidadeProdutos {
+            get {
+                return _idFinalidadeProdutos;
+            }
+            set {
+                ReportPropertyChanging("idFinalidadeProdutos");
+                _idFinalidadeProdutos = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("idFinalidadeProdutos");
+            }
+        }
+        private Nullable<int> _idFinalidadeProdutos;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> idNaturezaOpeDevolucao {
+            get {
+                return _idNaturezaOpeDevolucao;
+            }
+            set {
+                ReportPropertyChanging("idNaturezaOpeDevolucao");
+                _idNaturezaOpeDevolucao = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("idNaturezaOpeDevolucao");
+            }
+        }
+        private Nullable<int> _idNaturezaOpeDevolucao;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> idNaturezaOpeSAT {
+            get {
+                return _idNaturezaOpeSAT;
+            }
+            set {
+                ReportPropertyChanging("idNaturezaOpeSAT");
+                _idNaturezaOpeSAT = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("idNaturezaOpeSAT");
+            }
+        }
+        private Nullable<int> _idNaturezaOpeSAT;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> idNaturezaOpeVendaEmp {
+            get {
+                return _idNaturezaOpeVendaEmp;
+            }
+            set {
+                ReportPropertyChanging("idNaturezaOpeVendaEmp");
+                _idNaturezaOpeVendaEmp = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("idNaturezaOpeVendaEmp");
+            }
+        }
+        private Nullable<int> _idNaturezaOpeVendaEmp;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool impClienteNoComprovante {
+            get {
+                return _impClienteNoComprovante;
+            }
+            set {
+                ReportPropertyChanging("impClienteNoComprovante");
+                _impClienteNoComprovante = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("impClienteNoComprovante");
+            }
+        }
+        private bool _impClienteNoComprovante;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool imprimeDupNFEHTML {
+            get {
+                return _imprimeDupNFEHTML;
+            }
+            set {
+                ReportPropertyChanging("imprimeDupNFEHTML");
+                _imprimeDupNFEHTML = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("imprimeDupNFEHTML");
+            }
+        }
+        private bool _imprimeDupNFEHTML;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool imprimeDupRecebeHTML {
+            get {
+                return _imprimeDupRecebeHTML;
+            }
+            set {
+                ReportPropertyChanging("imprimeDupRecebeHTML");
+                _imprimeDupRecebeHTML = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("imprimeDupRecebeHTML");
+            }
+        }
+        private bool _imprimeDupRecebeHTML;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool imprimeViaInternaOS {
+            get {
+                return _imprimeViaInternaOS;
+            }
+            set {
+                ReportPropertyChanging("imprimeViaInternaOS");
+                _imprimeViaInternaOS = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("imprimeViaInternaOS");
+            }
+        }
+        private bool _imprimeViaInternaOS;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool imprimeViaInternaOSGenerica {
+            get {
+                return _imprimeViaInternaOSGenerica;
+            }
+            set {
+                ReportPropertyChanging("imprimeViaInternaOSGenerica");
+                _imprimeViaInternaOSGenerica = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("imprimeViaInternaOSGenerica");
+            }
+        }
+        private bool _imprimeViaInternaOSGenerica;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool imprimirCodFornRomaneio {
+            get {
+                return _imprimirCodFornRomaneio;
+            }
+            set {
+                ReportPropertyChanging("imprimirCodFornRomaneio");
+                _imprimirCodFornRomaneio = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("imprimirCodFornRomaneio");
+            }
+        }
+        private bool _imprimirCodFornRomaneio;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool imprimirEANRomaneio {
+            get {
+                return _imprimirEANRomaneio;
+            }
+            set {
+                ReportPropertyChanging("imprimirEANRomaneio");
+                _imprimirEANRomaneio = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("imprimirEANRomaneio");
+            }
+        }
+        private bool _imprimirEANRomaneio;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool imprimirPromissoria {
+            get {
+                return _imprimirPromissoria;
+            }
+            set {
+                ReportPropertyChanging("imprimirPromissoria");
+                _imprimirPromissoria = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("imprimirPromissoria");
+            }
+        }
+        private bool _imprimirPromissoria;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool imprimirRecibo {
+            get {
+                return _imprimirRecibo;
+            }
+            set {
+                ReportPropertyChanging("imprimirRecibo");
+                _imprimirRecibo = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("imprimirRecibo");
+            }
+        }
+        private bool _imprimirRecibo;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool informarSerialProdDepois {
+            get {
+                return _informarSerialProdDepois;
+            }
+            set {
+                ReportPropertyChanging("informarSerialProdDepois");
+                _informarSerialProdDepois = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("informarSerialProdDepois");
+            }
+        }
+        private bool _informarSerialProdDepois;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool integrarEstoqueSite {
+            get {
+                return _integrarEstoqueSite;
+            }
+            set {
+                ReportPropertyChanging("integrarEstoqueSite");
+                _integrarEstoqueSite = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("integrarEstoqueSite");
+            }
+        }
+        private bool _integrarEstoqueSite;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal jurosDuplicataRecebe {
+            get {
+                return _jurosDuplicataRecebe;
+            }
+            set {
+                ReportPropertyChanging("jurosDuplicataRecebe");
+                _jurosDuplicataRecebe = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("jurosDuplicataRecebe");
+            }
+        }
+        private decimal _jurosDuplicataRecebe;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal jurosDuplicataRecebeAntes {
+            get {
+                return _jurosDuplicataRecebeAntes;
+            }
+            set {
+                ReportPropertyChanging("jurosDuplicataRecebeAntes");
+                _jurosDuplicataRecebeAntes = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("jurosDuplicataRecebeAntes");
+            }
+        }
+        private decimal _jurosDuplicataRecebeAntes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool lancaDireto {
+            get {
+                return _lancaDireto;
+            }
+            set {
+                ReportPropertyChanging("lancaDireto");
+                _lancaDireto = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("lancaDireto");
+            }
+        }
+        private bool _lancaDireto;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool lancarCliDocPdv {
+            get {
+                return _lancarCliDocPdv;
+            }
+            set {
+                ReportPropertyChanging("lancarCliDocPdv");
+                _lancarCliDocPdv = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("lancarCliDocPdv");
+            }
+        }
+        private bool _lancarCliDocPdv;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string localizarServLocal {
+            get {
+                return _localizarServLocal;
+            }
+            set {
+                ReportPropertyChanging("localizarServLocal");
+                _localizarServLocal = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("localizarServLocal");
+            }
+        }
+        private string _localizarServLocal;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool mantemBuscaClienteDefinida {
+            get {
+                return _mantemBuscaClienteDefinida;
+            }
+            set {
+                ReportPropertyChanging("mantemBuscaClienteDefinida");
+                _mantemBuscaClienteDefinida = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("mantemBuscaClienteDefinida");
+            }
+        }
+        private bool _mantemBuscaClienteDefinida;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool mantemBuscaProdutoDefinida {
+            get {
+                return _mantemBuscaProdutoDefinida;
+            }
+            set {
+                ReportPropertyChanging("mantemBuscaProdutoDefinida");
+                _mantemBuscaProdutoDefinida = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("mantemBuscaProdutoDefinida");
+            }
+        }
+        private bool _mantemBuscaProdutoDefinida;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool manterLogado {
+            get {
+                return _manterLogado;
+            }
+            set {
+                ReportPropertyChanging("manterLogado");
+                _manterLogado = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("manterLogado");
+            }
+        }
+        private bool _manterLogado;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool marcaFinalizaEntradaSaidaManual {
+            get {
+                return _marcaFinalizaEntradaSaidaManual;
+            }
+            set {
+                ReportPropertyChanging("marcaFinalizaEntradaSaidaManual");
+                _marcaFinalizaEntradaSaidaManual = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("marcaFinalizaEntradaSaidaManual");
+            }
+        }
+        private bool _marcaFinalizaEntradaSaidaManual;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int margemArgox {
+            get {
+                return _margemArgox;
+            }
+            set {
+                ReportPropertyChanging("margemArgox");
+                _margemArgox = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("margemArgox");
+            }
+        }
+        private int _margemArgox;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int margemArgoxEt2 {
+            get {
+                return _margemArgoxEt2;
+            }
+            set {
+                ReportPropertyChanging("margemArgoxEt2");
+                _margemArgoxEt2 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("margemArgoxEt2");
+            }
+        }
+        private int _margemArgoxEt2;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int margemArgoxEt3 {
+            get {
+                return _margemArgoxEt3;
+            }
+            set {
+                ReportPropertyChanging("margemArgoxEt3");
+                _margemArgoxEt3 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("margemArgoxEt3");
+            }
+        }
+        private int _margemArgoxEt3;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal margemEsq30 {
+            get {
+                return _margemEsq30;
+            }
+            set {
+                ReportPropertyChanging("margemEsq30");
+                _margemEsq30 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("margemEsq30");
+            }
+        }
+        private decimal _margemEsq30;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal margemEsq80 {
+            get {
+                return _margemEsq80;
+            }
+            set {
+                ReportPropertyChanging("margemEsq80");
+                _margemEsq80 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("margemEsq80");
+            }
+        }
+        private decimal _margemEsq80;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal margemTopo30 {
+            get {
+                return _margemTopo30;
+            }
+            set {
+                ReportPropertyChanging("margemTopo30");
+                _margemTopo30 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("margemTopo30");
+            }
+        }
+        private decimal _margemTopo30;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal margemTopo80 {
+            get {
+                return _margemTopo80;
+            }
+            set {
+                ReportPropertyChanging("margemTopo80");
+                _margemTopo80 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("margemTopo80");
+            }
+        }
+        private decimal _margemTopo80;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int modeloEtiqueta {
+            get {
+                return _modeloEtiqueta;
+            }
+            set {
+                ReportPropertyChanging("modeloEtiqueta");
+                _modeloEtiqueta = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("modeloEtiqueta");
+            }
+        }
+        private int _modeloEtiqueta;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool naoExibirCustoEntradaSaida {
+            get {
+                return _naoExibirCustoEntradaSaida;
+            }
+            set {
+                ReportPropertyChanging("naoExibirCustoEntradaSaida");
+                _naoExibirCustoEntradaSaida = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("naoExibirCustoEntradaSaida");
+            }
+        }
+        private bool _naoExibirCustoEntradaSaida;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool naoExibirTotaisEntradaSaida {
+            get {
+                return _naoExibirTotaisEntradaSaida;
+            }
+            set {
+                ReportPropertyChanging("naoExibirTotaisEntradaSaida");
+                _naoExibirTotaisEntradaSaida = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("naoExibirTotaisEntradaSaida");
+            }
+        }
+        private bool _naoExibirTotaisEntradaSaida;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool naoIncluirItensSemNotaVenda {
+            get {
+                return _naoIncluirItensSemNotaVenda;
+            }
+            set {
+                ReportPropertyChanging("naoIncluirItensSemNotaVenda");
+                _naoIncluirItensSemNotaVenda = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("naoIncluirItensSemNotaVenda");
+            }
+        }
+        private bool _naoIncluirItensSemNotaVenda;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool naoPermitirPreVendaVendaModificada {
+            get {
+                return _naoPermitirPreVendaVendaModificada;
+            }
+            set {
+                ReportPropertyChanging("naoPermitirPreVendaVendaModificada");
+                _naoPermitirPreVendaVendaModificada = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("naoPermitirPreVendaVendaModificada");
+            }
+        }
+        private bool _naoPermitirPreVendaVendaModificada;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool naoVenderPessoaBloq {
+            get {
+                return _naoVenderPessoaBloq;
+            }
+            set {
+                ReportPropertyChanging("naoVenderPessoaBloq");
+                _naoVenderPessoaBloq = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("naoVenderPessoaBloq");
+            }
+        }
+        private bool _naoVenderPessoaBloq;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool naoVenderSemEstoque {
+            get {
+                return _naoVenderSemEstoque;
+            }
+            set {
+                ReportPropertyChanging("naoVenderSemEstoque");
+                _naoVenderSemEstoque = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("naoVenderSemEstoque");
+            }
+        }
+        private bool _naoVenderSemEstoque;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string ncmPadrao {
+            get {
+                return _ncmPadrao;
+            }
+            set {
+                ReportPropertyChanging("ncmPadrao");
+                _ncmPadrao = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("ncmPadrao");
+            }
+        }
+        private string _ncmPadrao;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool notaProgSefaz {
+            get {
+                return _notaProgSefaz;
+            }
+            set {
+                ReportPropertyChanging("notaProgSefaz");
+                _notaProgSefaz = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("notaProgSefaz");
+            }
+        }
+        private bool _notaProgSefaz;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int numNFESinc {
+            get {
+                return _numNFESinc;
+            }
+            set {
+                ReportPropertyChanging("numNFESinc");
+                _numNFESinc = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("numNFESinc");
+            }
+        }
+        private int _numNFESinc;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool obrigaMotivoEntradaSaida {
+            get {
+                return _obrigaMotivoEntradaSaida;
+            }
+            set {
+                ReportPropertyChanging("obrigaMotivoEntradaSaida");
+                _obrigaMotivoEntradaSaida = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("obrigaMotivoEntradaSaida");
+            }
+        }
+        private bool _obrigaMotivoEntradaSaida;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool osGenericaToCupom {
+            get {
+                return _osGenericaToCupom;
+            }
+            set {
+                ReportPropertyChanging("osGenericaToCupom");
+                _osGenericaToCupom = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("osGenericaToCupom");
+            }
+        }
+        private bool _osGenericaToCupom;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool osToCupom {
+            get {
+                return _osToCupom;
+            }
+            set {
+                ReportPropertyChanging("osToCupom");
+                _osToCupom = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("osToCupom");
+            }
+        }
+        private bool _osToCupom;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string pathCovid {
+            get {
+                return _pathCovid;
+            }
+            set {
+                ReportPropertyChanging("pathCovid");
+                _pathCovid = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("pathCovid");
+            }
+        }
+        private string _pathCovid;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool pedeMotivoProdOS {
+            get {
+                return _pedeMotivoProdOS;
+            }
+            set {
+                ReportPropertyChanging("pedeMotivoProdOS");
+                _pedeMotivoProdOS = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("pedeMotivoProdOS");
+            }
+        }
+        private bool _pedeMotivoProdOS;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool pedeMotivoProdOSGenerica {
+            get {
+                return _pedeMotivoProdOSGenerica;
+            }
+            set {
+                ReportPropertyChanging("pedeMotivoProdOSGenerica");
+                _pedeMotivoProdOSGenerica = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("pedeMotivoProdOSGenerica");
+            }
+        }
+        private bool _pedeMotivoProdOSGenerica;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool pedirClienteNaVenda {
+            get {
+                return _pedirClienteNaVenda;
+            }
+            set {
+                ReportPropertyChanging("pedirClienteNaVenda");
+                _pedirClienteNaVenda = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("pedirClienteNaVenda");
+            }
+        }
+        private bool _pedirClienteNaVenda;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool pedirDocPessoaCredVenda {
+            get {
+                return _pedirDocPessoaCredVenda;
+            }
+            set {
+                ReportPropertyChanging("pedirDocPessoaCredVenda");
+                _pedirDocPessoaCredVenda = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("pedirDocPessoaCredVenda");
+            }
+        }
+        private bool _pedirDocPessoaCredVenda;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool pedirMotivoaoRemoverItemVenda {
+            get {
+                return _pedirMotivoaoRemoverItemVenda;
+            }
+            set {
+                ReportPropertyChanging("pedirMotivoaoRemoverItemVenda");
+                _pedirMotivoaoRemoverItemVenda = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("pedirMotivoaoRemoverItemVenda");
+            }
+        }
+        private bool _pedirMotivoaoRemoverItemVenda;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool pedirMotivoRemoveItemPreVenda {
+            get {
+                return _pedirMotivoRemoveItemPreVenda;
+            }
+            set {
+                ReportPropertyChanging("pedirMotivoRemoveItemPreVenda");
+                _pedirMotivoRemoveItemPreVenda = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("pedirMotivoRemoveItemPreVenda");
+            }
+        }
+        private bool _pedirMotivoRemoveItemPreVenda;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool pedirTipoEntradaSaida {
+            get {
+                return _pedirTipoEntradaSaida;
+            }
+            set {
+                ReportPropertyChanging("pedirTipoEntradaSaida");
+                _pedirTipoEntradaSaida = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("pedirTipoEntradaSaida");
+            }
+        }
+        private bool _pedirTipoEntradaSaida;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal percentualNota55 {
+            get {
+                return _percentualNota55;
+            }
+            set {
+                ReportPropertyChanging("percentualNota55");
+                _percentualNota55 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("percentualNota55");
+            }
+        }
+        private decimal _percentualNota55;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal percentualNota65 {
+            get {
+                return _percentualNota65;
+            }
+            set {
+                ReportPropertyChanging("percentualNota65");
+                _percentualNota65 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("percentualNota65");
+            }
+        }
+        private decimal _percentualNota65;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal percentualNotaControle {
+            get {
+                return _percentualNotaControle;
+            }
+            set {
+                ReportPropertyChanging("percentualNotaControle");
+                _percentualNotaControle = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("percentualNotaControle");
+            }
+        }
+        private decimal _percentualNotaControle;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool permiteEntradaOS {
+            get {
+                return _permiteEntradaOS;
+            }
+            set {
+                ReportPropertyChanging("permiteEntradaOS");
+                _permiteEntradaOS = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("permiteEntradaOS");
+            }
+        }
+        private bool _permiteEntradaOS;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool permiteEntradaOSGenerica {
+            get {
+                return _permiteEntradaOSGenerica;
+            }
+            set {
+                ReportPropertyChanging("permiteEntradaOSGenerica");
+                _permiteEntradaOSGenerica = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("permiteEntradaOSGenerica");
+            }
+        }
+        private bool _permiteEntradaOSGenerica;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool permiteLancaAcreSangria {
+            get {
+                return _permiteLancaAcreSangria;
+            }
+            set {
+                ReportPropertyChanging("permiteLancaAcreSangria");
+                _permiteLancaAcreSangria = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("permiteLancaAcreSangria");
+            }
+        }
+        private bool _permiteLancaAcreSangria;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool petShop {
+            get {
+                return _petShop;
+            }
+            set {
+                ReportPropertyChanging("petShop");
+                _petShop = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("petShop");
+            }
+        }
+        private bool _petShop;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool podeRepetirCodForn {
+            get {
+                return _podeRepetirCodForn;
+            }
+            set {
+                ReportPropertyChanging("podeRepetirCodForn");
+                _podeRepetirCodForn = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("podeRepetirCodForn");
+            }
+        }
+        private bool _podeRepetirCodForn;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string prazosOS {
+            get {
+                return _prazosOS;
+            }
+            set {
+                ReportPropertyChanging("prazosOS");
+                _prazosOS = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("prazosOS");
+            }
+        }
+        private string _prazosOS;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string prazosOSGenerica {
+            get {
+                return _prazosOSGenerica;
+            }
+            set {
+                ReportPropertyChanging("prazosOSGenerica");
+                _prazosOSGenerica = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("prazosOSGenerica");
+            }
+        }
+        private string _prazosOSGenerica;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal precoFreteKm {
+            get {
+                return _precoFreteKm;
+            }
+            set {
+                ReportPropertyChanging("precoFreteKm");
+                _precoFreteKm = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("precoFreteKm");
+            }
+        }
+        private decimal _precoFreteKm;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal precoSemFrete {
+            get {
+                return _precoSemFrete;
+            }
+            set {
+                ReportPropertyChanging("precoSemFrete");
+                _precoSemFrete = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("precoSemFrete");
+            }
+        }
+        private decimal _precoSemFrete;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool prodAvistaCredDeb {
+            get {
+                return _prodAvistaCredDeb;
+            }
+            set {
+                ReportPropertyChanging("prodAvistaCredDeb");
+                _prodAvistaCredDeb = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("prodAvistaCredDeb");
+            }
+        }
+        private bool _prodAvistaCredDeb;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string regimeNotaPadrao {
+            get {
+                return _regimeNotaPadrao;
+            }
+            set {
+                ReportPropertyChanging("regimeNotaPadrao");
+                _regimeNotaPadrao = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("regimeNotaPadrao");
+            }
+        }
+        private string _regimeNotaPadrao;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string senhaWhatsApp {
+            get {
+                return _senhaWhatsApp;
+            }
+            set {
+                ReportPropertyChanging("senhaWhatsApp");
+                _senhaWhatsApp = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("senhaWhatsApp");
+            }
+        }
+        private string _senhaWhatsApp;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool seprarItensComSemNotaVenda {
+            get {
+                return _seprarItensComSemNotaVenda;
+            }
+            set {
+                ReportPropertyChanging("seprarItensComSemNotaVenda");
+                _seprarItensComSemNotaVenda = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("seprarItensComSemNotaVenda");
+            }
+        }
+        private bool _seprarItensComSemNotaVenda;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool servicoSeparadoPreVenda {
+            get {
+                return _servicoSeparadoPreVenda;
+            }
+            set {
+                ReportPropertyChanging("servicoSeparadoPreVenda");
+                _servicoSeparadoPreVenda = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("servicoSeparadoPreVenda");
+            }
+        }
+        private bool _servicoSeparadoPreVenda;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int tamCodNoBarrasBal {
+            get {
+                return _tamCodNoBarrasBal;
+            }
+            set {
+                ReportPropertyChanging("tamCodNoBarrasBal");
+                _tamCodNoBarrasBal = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("tamCodNoBarrasBal");
+            }
+        }
+        private int _tamCodNoBarrasBal;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool telaConfereFinalizar {
+            get {
+                return _telaConfereFinalizar;
+            }
+            set {
+                ReportPropertyChanging("telaConfereFinalizar");
+                _telaConfereFinalizar = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("telaConfereFinalizar");
+            }
+        }
+        private bool _telaConfereFinalizar;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string tokenApp {
+            get {
+                return _tokenApp;
+            }
+            set {
+                ReportPropertyChanging("tokenApp");
+                _tokenApp = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("tokenApp");
+            }
+        }
+        private string _tokenApp;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int toleranciaBlockPessoa {
+            get {
+                return _toleranciaBlockPessoa;
+            }
+            set {
+                ReportPropertyChanging("toleranciaBlockPessoa");
+                _toleranciaBlockPessoa = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("toleranciaBlockPessoa");
+            }
+        }
+        private int _toleranciaBlockPessoa;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> toleranciaLicencaLocal {
+            get {
+                return _toleranciaLicencaLocal;
+            }
+            set {
+                ReportPropertyChanging("toleranciaLicencaLocal");
+                _toleranciaLicencaLocal = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("toleranciaLicencaLocal");
+            }
+        }
+        private Nullable<int> _toleranciaLicencaLocal;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool usaBonusPessoa {
+            get {
+                return _usaBonusPessoa;
+            }
+            set {
+                ReportPropertyChanging("usaBonusPessoa");
+                _usaBonusPessoa = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("usaBonusPessoa");
+            }
+        }
+        private bool _usaBonusPessoa;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool usaFechamentoCaixa2 {
+            get {
+                return _usaFechamentoCaixa2;
+            }
+            set {
+                ReportPropertyChanging("usaFechamentoCaixa2");
+                _usaFechamentoCaixa2 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("usaFechamentoCaixa2");
+            }
+        }
+        private bool _usaFechamentoCaixa2;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool validaSimplesNFEManual {
+            get {
+                return _validaSimplesNFEManual;
+            }
+            set {
+                ReportPropertyChanging("validaSimplesNFEManual");
+                _validaSimplesNFEManual = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("validaSimplesNFEManual");
+            }
+        }
+        private bool _validaSimplesNFEManual;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool verificaEstoqueProduto {
+            get {
+                return _verificaEstoqueProduto;
+            }
+            set {
+                ReportPropertyChanging("verificaEstoqueProduto");
+                _verificaEstoqueProduto = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("verificaEstoqueProduto");
+            }
+        }
+        private bool _verificaEstoqueProduto;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool verificaLimitePessoa {
+            get {
+                return _verificaLimitePessoa;
+            }
+            set {
+                ReportPropertyChanging("verificaLimitePessoa");
+                _verificaLimitePessoa = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("verificaLimitePessoa");
+            }
+        }
+        private bool _verificaLimitePessoa;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool verificarLicenca {
+            get {
+                return _verificarLicenca;
+            }
+            set {
+                ReportPropertyChanging("verificarLicenca");
+                _verificarLicenca = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("verificarLicenca");
+            }
+        }
+        private bool _verificarLicenca;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool verificarLicencaLocal {
+            get {
+                return _verificarLicencaLocal;
+            }
+            set {
+                ReportPropertyChanging("verificarLicencaLocal");
+                _verificarLicencaLocal = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("verificarLicencaLocal");
+            }
+        }
+        private bool _verificarLicencaLocal;
+
+        #endregion
+
+        #region Navigation Properties
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_CategoriaPagamento", "CategoriaPagamento")]
+        public CategoriaPagamento CategoriaPagamento {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CategoriaPagamento>("DadosModel.FK_ParametrosGerais_CategoriaPagamento", "CategoriaPagamento").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CategoriaPagamento>("DadosModel.FK_ParametrosGerais_CategoriaPagamento", "CategoriaPagamento").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<CategoriaPagamento> CategoriaPagamentoReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CategoriaPagamento>("DadosModel.FK_ParametrosGerais_CategoriaPagamento", "CategoriaPagamento");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CategoriaPagamento>("DadosModel.FK_ParametrosGerais_CategoriaPagamento", "CategoriaPagamento", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_Categorias", "Categorias")]
+        public Categorias Categorias {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Categorias>("DadosModel.FK_ParametrosGerais_Categorias", "Categorias").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Categorias>("DadosModel.FK_ParametrosGerais_Categorias", "Categorias").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<Categorias> CategoriasReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Categorias>("DadosModel.FK_ParametrosGerais_Categorias", "Categorias");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Categorias>("DadosModel.FK_ParametrosGerais_Categorias", "Categorias", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_Departamentos", "Departamentos")]
+        public Departamentos Departamentos {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Departamentos>("DadosModel.FK_ParametrosGerais_Departamentos", "Departamentos").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Departamentos>("DadosModel.FK_ParametrosGerais_Departamentos", "Departamentos").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<Departamentos> DepartamentosReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Departamentos>("DadosModel.FK_ParametrosGerais_Departamentos", "Departamentos");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Departamentos>("DadosModel.FK_ParametrosGerais_Departamentos", "Departamentos", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_Empresas_ParametrosGerais", "Empresas")]
+        public EntityCollection<Empresas> Empresas {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Empresas>("DadosModel.FK_Empresas_ParametrosGerais", "Empresas");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Empresas>("DadosModel.FK_Empresas_ParametrosGerais", "Empresas", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_NaturezaOperacaoNFE", "NaturezaOperacaoNFE")]
+        public NaturezaOperacaoNFE NaturezaOperacaoNFE {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<NaturezaOperacaoNFE>("DadosModel.FK_ParametrosGerais_NaturezaOperacaoNFE", "NaturezaOperacaoNFE").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<NaturezaOperacaoNFE>("DadosModel.FK_ParametrosGerais_NaturezaOperacaoNFE", "NaturezaOperacaoNFE").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<NaturezaOperacaoNFE> NaturezaOperacaoNFEReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<NaturezaOperacaoNFE>("DadosModel.FK_ParametrosGerais_NaturezaOperacaoNFE", "NaturezaOperacaoNFE");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<NaturezaOperacaoNFE>("DadosModel.FK_ParametrosGerais_NaturezaOperacaoNFE", "NaturezaOperacaoNFE", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_NaturezaOperacaoNFE1", "NaturezaOperacaoNFE")]
+        public NaturezaOperacaoNFE NaturezaOperacaoNFE1 {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<NaturezaOperacaoNFE>("DadosModel.FK_ParametrosGerais_NaturezaOperacaoNFE1", "NaturezaOperacaoNFE").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<NaturezaOperacaoNFE>("DadosModel.FK_ParametrosGerais_NaturezaOperacaoNFE1", "NaturezaOperacaoNFE").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<NaturezaOperacaoNFE> NaturezaOperacaoNFE1Reference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<NaturezaOperacaoNFE>("DadosModel.FK_ParametrosGerais_NaturezaOperacaoNFE1", "NaturezaOperacaoNFE");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<NaturezaOperacaoNFE>("DadosModel.FK_ParametrosGerais_NaturezaOperacaoNFE1", "NaturezaOperacaoNFE", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_NaturezaOperacaoNFE2", "NaturezaOperacaoNFE")]
+        public NaturezaOperacaoNFE NaturezaOperacaoNFE2 {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<NaturezaOperacaoNFE>("DadosModel.FK_ParametrosGerais_NaturezaOperacaoNFE2", "NaturezaOperacaoNFE").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<NaturezaOperacaoNFE>("DadosModel.FK_ParametrosGerais_NaturezaOperacaoNFE2", "NaturezaOperacaoNFE").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<NaturezaOperacaoNFE> NaturezaOperacaoNFE2Reference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<NaturezaOperacaoNFE>("DadosModel.FK_ParametrosGerais_NaturezaOperacaoNFE2", "NaturezaOperacaoNFE");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<NaturezaOperacaoNFE>("DadosModel.FK_ParametrosGerais_NaturezaOperacaoNFE2", "NaturezaOperacaoNFE", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_ParametrizacaoPreco", "ParametrizacaoPreco")]
+        public ParametrizacaoPreco ParametrizacaoPreco {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ParametrizacaoPreco>("DadosModel.FK_ParametrosGerais_ParametrizacaoPreco", "ParametrizacaoPreco").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ParametrizacaoPreco>("DadosModel.FK_ParametrosGerais_ParametrizacaoPreco", "ParametrizacaoPreco").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<ParametrizacaoPreco> ParametrizacaoPrecoReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ParametrizacaoPreco>("DadosModel.FK_ParametrosGerais_ParametrizacaoPreco", "ParametrizacaoPreco");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ParametrizacaoPreco>("DadosModel.FK_ParametrosGerais_ParametrizacaoPreco", "ParametrizacaoPreco", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_UnidadeMedida", "UnidadeMedida")]
+        public UnidadeMedida UnidadeMedida {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UnidadeMedida>("DadosModel.FK_ParametrosGerais_UnidadeMedida", "UnidadeMedida").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UnidadeMedida>("DadosModel.FK_ParametrosGerais_UnidadeMedida", "UnidadeMedida").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<UnidadeMedida> UnidadeMedidaReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UnidadeMedida>("DadosModel.FK_ParametrosGerais_UnidadeMedida", "UnidadeMedida");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<UnidadeMedida>("DadosModel.FK_ParametrosGerais_UnidadeMedida", "UnidadeMedida", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_OrigemICMS", "OrigemICMS")]
+        public OrigemICMS OrigemICMS {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OrigemICMS>("DadosModel.FK_ParametrosGerais_OrigemICMS", "OrigemICMS").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OrigemICMS>("DadosModel.FK_ParametrosGerais_OrigemICMS", "OrigemICMS").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<OrigemICMS> OrigemICMSReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OrigemICMS>("DadosModel.FK_ParametrosGerais_OrigemICMS", "OrigemICMS");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<OrigemICMS>("DadosModel.FK_ParametrosGerais_OrigemICMS", "OrigemICMS", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_FinalidadeNotaNFE", "FinalidadeNotaNFE")]
+        public FinalidadeNotaNFE FinalidadeNotaNFE {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FinalidadeNotaNFE>("DadosModel.FK_ParametrosGerais_FinalidadeNotaNFE", "FinalidadeNotaNFE").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FinalidadeNotaNFE>("DadosModel.FK_ParametrosGerais_FinalidadeNotaNFE", "FinalidadeNotaNFE").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<FinalidadeNotaNFE> FinalidadeNotaNFEReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FinalidadeNotaNFE>("DadosModel.FK_ParametrosGerais_FinalidadeNotaNFE", "FinalidadeNotaNFE");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FinalidadeNotaNFE>("DadosModel.FK_ParametrosGerais_FinalidadeNotaNFE", "FinalidadeNotaNFE", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_SituacaoTributariaICMS", "SituacaoTributariaICMS")]
+        public SituacaoTributariaICMS SituacaoTributariaICMS {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SituacaoTributariaICMS>("DadosModel.FK_ParametrosGerais_SituacaoTributariaICMS", "SituacaoTributariaICMS").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SituacaoTributariaICMS>("DadosModel.FK_ParametrosGerais_SituacaoTributariaICMS", "SituacaoTributariaICMS").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<SituacaoTributariaICMS> SituacaoTributariaICMSReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SituacaoTributariaICMS>("DadosModel.FK_ParametrosGerais_SituacaoTributariaICMS", "SituacaoTributariaICMS");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SituacaoTributariaICMS>("DadosModel.FK_ParametrosGerais_SituacaoTributariaICMS", "SituacaoTributariaICMS", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_SituacaoTributariaECF", "SituacaoTributariaECF")]
+        public SituacaoTributariaECF SituacaoTributariaECF {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SituacaoTributariaECF>("DadosModel.FK_ParametrosGerais_SituacaoTributariaECF", "SituacaoTributariaECF").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SituacaoTributariaECF>("DadosModel.FK_ParametrosGerais_SituacaoTributariaECF", "SituacaoTributariaECF").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<SituacaoTributariaECF> SituacaoTributariaECFReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SituacaoTributariaECF>("DadosModel.FK_ParametrosGerais_SituacaoTributariaECF", "SituacaoTributariaECF");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SituacaoTributariaECF>("DadosModel.FK_ParametrosGerais_SituacaoTributariaECF", "SituacaoTributariaECF", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_ModalidadeBaseCalculoICMS", "ModalidadeBaseCalculoICMS")]
+        public ModalidadeBaseCalculoICMS ModalidadeBaseCalculoICMS {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ModalidadeBaseCalculoICMS>("DadosModel.FK_ParametrosGerais_ModalidadeBaseCalculoICMS", "ModalidadeBaseCalculoICMS").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ModalidadeBaseCalculoICMS>("DadosModel.FK_ParametrosGerais_ModalidadeBaseCalculoICMS", "ModalidadeBaseCalculoICMS").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<ModalidadeBaseCalculoICMS> ModalidadeBaseCalculoICMSReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ModalidadeBaseCalculoICMS>("DadosModel.FK_ParametrosGerais_ModalidadeBaseCalculoICMS", "ModalidadeBaseCalculoICMS");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ModalidadeBaseCalculoICMS>("DadosModel.FK_ParametrosGerais_ModalidadeBaseCalculoICMS", "ModalidadeBaseCalculoICMS", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_TipoProduto", "TipoProduto")]
+        public TipoProduto TipoProduto {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TipoProduto>("DadosModel.FK_ParametrosGerais_TipoProduto", "TipoProduto").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TipoProduto>("DadosModel.FK_ParametrosGerais_TipoProduto", "TipoProduto").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<TipoProduto> TipoProdutoReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TipoProduto>("DadosModel.FK_ParametrosGerais_TipoProduto", "TipoProduto");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TipoProduto>("DadosModel.FK_ParametrosGerais_TipoProduto", "TipoProduto", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_FinalidadeProdutos", "FinalidadeProdutos")]
+        public FinalidadeProdutos FinalidadeProdutos {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FinalidadeProdutos>("DadosModel.FK_ParametrosGerais_FinalidadeProdutos", "FinalidadeProdutos").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FinalidadeProdutos>("DadosModel.FK_ParametrosGerais_FinalidadeProdutos", "FinalidadeProdutos").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<FinalidadeProdutos> FinalidadeProdutosReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FinalidadeProdutos>("DadosModel.FK_ParametrosGerais_FinalidadeProdutos", "FinalidadeProdutos");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FinalidadeProdutos>("DadosModel.FK_ParametrosGerais_FinalidadeProdutos", "FinalidadeProdutos", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ParametrosGerais_RegimeTributarioProd", "RegimeTributarioProd")]
+        public RegimeTributarioProd RegimeTributarioProd {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RegimeTributarioProd>("DadosModel.FK_ParametrosGerais_RegimeTributarioProd", "RegimeTributarioProd").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RegimeTributarioProd>("DadosModel.FK_ParametrosGerais_RegimeTributarioProd", "RegimeTributarioProd").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<RegimeTributarioProd> RegimeTributarioProdReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RegimeTributarioProd>("DadosModel.FK_ParametrosGerais_RegimeTributarioProd", "RegimeTributarioProd");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<RegimeTributarioProd>("DadosModel.FK_ParametrosGerais_RegimeTributarioProd", "RegimeTributarioProd", value);
+                }
+            }
+        }
 
         #endregion
     }
