@@ -63,6 +63,7 @@ namespace DraleRio.LocalModels
         public bool materiaPrima { get; set; }
         public bool naoImprimirCupom { get; set; }
         public bool naoMudarPrecoProd { get; set; }
+        public string objetoSerializado { get; set; }
         public int? padraoComposicao { get; set; }
         public bool pedirComposicao { get; set; }
         public bool pedirValidade { get; set; }

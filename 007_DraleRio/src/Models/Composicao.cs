@@ -17,6 +17,8 @@ namespace DraleRio.Models
 		private string _descricao;
 		private int _padraoComposicao;
 		private string _codigo;
+		private bool _usarValor;
+		private decimal _valor;
 
 		/// <summary>
 		/// descricao is required. Passing null makes the setter throw ConstraintException, so the
@@ -84,6 +86,32 @@ namespace DraleRio.Models
 				ReportPropertyChanging("codigo");
 				_codigo = StructuralObject.SetValidValue(value, true);
 				ReportPropertyChanged("codigo");
+			}
+		}
+
+		[EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+		[DataMember]
+		public bool usarValor
+		{
+			get { return _usarValor; }
+			set
+			{
+				ReportPropertyChanging("usarValor");
+				_usarValor = StructuralObject.SetValidValue(value);
+				ReportPropertyChanged("usarValor");
+			}
+		}
+
+		[EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+		[DataMember]
+		public decimal valor
+		{
+			get { return _valor; }
+			set
+			{
+				ReportPropertyChanging("valor");
+				_valor = StructuralObject.SetValidValue(value);
+				ReportPropertyChanged("valor");
 			}
 		}
 	}

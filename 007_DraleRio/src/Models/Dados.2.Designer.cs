@@ -201,6 +201,69 @@ namespace DraleRio.Models
         private Nullable<int> _idDevices;
         partial void OnidDevicesChanging(global::System.Nullable<int> value);
         partial void OnidDevicesChanged();
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string descricao
+        {
+            get
+            {
+                return _descricao;
+            }
+            set
+            {
+                OndescricaoChanging(value);
+                ReportPropertyChanging("descricao");
+                _descricao = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("descricao");
+                OndescricaoChanged();
+            }
+        }
+        private string _descricao;
+        partial void OndescricaoChanging(string value);
+        partial void OndescricaoChanged();
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string idu
+        {
+            get
+            {
+                return _idu;
+            }
+            set
+            {
+                OniduChanging(value);
+                ReportPropertyChanging("idu");
+                _idu = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("idu");
+                OniduChanged();
+            }
+        }
+        private string _idu;
+        partial void OniduChanging(string value);
+        partial void OniduChanged();
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public bool lixo
+        {
+            get
+            {
+                return _lixo;
+            }
+            set
+            {
+                OnlixoChanging(value);
+                ReportPropertyChanging("lixo");
+                _lixo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("lixo");
+                OnlixoChanged();
+            }
+        }
+        private bool _lixo;
+        partial void OnlixoChanging(bool value);
+        partial void OnlixoChanged();
 
         #endregion
 

@@ -792,6 +792,24 @@ using System.Xml.Serialization;
             }
         }
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_Cte_UnidadeMedida", "Cte")]
+        public EntityCollection<Cte> Cte {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Cte>("DadosModel.FK_Cte_UnidadeMedida", "Cte");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Cte>("DadosModel.FK_Cte_UnidadeMedida", "Cte", value);
+                }
+            }
+        }
+
         #endregion
 
         #region Metadata

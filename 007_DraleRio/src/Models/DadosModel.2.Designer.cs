@@ -364,6 +364,34 @@ namespace DraleRio.Models {
                 }
             }
         }
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_Cte_CFOP", "Cte")]
+        public EntityCollection<Cte> Cte {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Cte>("DadosModel.FK_Cte_CFOP", "Cte");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Cte>("DadosModel.FK_Cte_CFOP", "Cte", value);
+                }
+            }
+        }
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_NaturezaOperacaoNFE_CFOP2", "NaturezaOperacaoNFE")]
+        public EntityCollection<NaturezaOperacaoNFE> NaturezaOperacaoNFE2 {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<NaturezaOperacaoNFE>("DadosModel.FK_NaturezaOperacaoNFE_CFOP2", "NaturezaOperacaoNFE");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<NaturezaOperacaoNFE>("DadosModel.FK_NaturezaOperacaoNFE_CFOP2", "NaturezaOperacaoNFE", value);
+                }
+            }
+        }
         #endregion
     }
     #endregion

@@ -131,6 +131,27 @@ namespace DraleRio.Models
         private string _iduImg;
         partial void OniduImgChanging(string value);
         partial void OniduImgChanged();
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public byte[] imagem
+        {
+            get
+            {
+                return _imagem;
+            }
+            set
+            {
+                OnimagemChanging(value);
+                ReportPropertyChanging("imagem");
+                _imagem = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("imagem");
+                OnimagemChanged();
+            }
+        }
+        private byte[] _imagem;
+        partial void OnimagemChanging(byte[] value);
+        partial void OnimagemChanged();
 
         #endregion
 

@@ -722,6 +722,42 @@ namespace DraleRio.Models {
         private string _pathFisico;
         partial void OnpathFisicoChanging(string value);
         partial void OnpathFisicoChanged();
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string pathMinS3 {
+            get {
+                return _pathMinS3;
+            }
+            set {
+                OnpathMinS3Changing(value);
+                ReportPropertyChanging("pathMinS3");
+                _pathMinS3 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("pathMinS3");
+                OnpathMinS3Changed();
+            }
+        }
+        private string _pathMinS3;
+        partial void OnpathMinS3Changing(string value);
+        partial void OnpathMinS3Changed();
+    
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public string pathS3 {
+            get {
+                return _pathS3;
+            }
+            set {
+                OnpathS3Changing(value);
+                ReportPropertyChanging("pathS3");
+                _pathS3 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("pathS3");
+                OnpathS3Changed();
+            }
+        }
+        private string _pathS3;
+        partial void OnpathS3Changing(string value);
+        partial void OnpathS3Changed();
         #endregion
         #region Navigation Properties
         

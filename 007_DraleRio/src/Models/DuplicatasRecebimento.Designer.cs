@@ -722,6 +722,26 @@ namespace DraleRio.Models
             }
         }
         private global::System.Nullable<int> _idDevices;
+   
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal totalRef
+        {
+            get
+            {
+                return _totalRef;
+            }
+            set
+            {
+                this.ReportPropertyChanging("totalRef");
+                _totalRef = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this.ReportPropertyChanged("totalRef");
+            }
+        }
+        private decimal _totalRef;
 
         #endregion
 

@@ -2492,6 +2492,126 @@ namespace DraleRio.Models
         private global::System.Boolean _atuProdMesa;
         partial void OnatuProdMesaChanging(global::System.Boolean value);
         partial void OnatuProdMesaChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String comentarioOS
+        {
+            get
+            {
+                return _comentarioOS;
+            }
+            set
+            {
+                OncomentarioOSChanging(value);
+                ReportPropertyChanging("comentarioOS");
+                _comentarioOS = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("comentarioOS");
+                OncomentarioOSChanged();
+            }
+        }
+        private global::System.String _comentarioOS;
+        partial void OncomentarioOSChanging(global::System.String value);
+        partial void OncomentarioOSChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String comentarioOSGenerica
+        {
+            get
+            {
+                return _comentarioOSGenerica;
+            }
+            set
+            {
+                OncomentarioOSGenericaChanging(value);
+                ReportPropertyChanging("comentarioOSGenerica");
+                _comentarioOSGenerica = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("comentarioOSGenerica");
+                OncomentarioOSGenericaChanged();
+            }
+        }
+        private global::System.String _comentarioOSGenerica;
+        partial void OncomentarioOSGenericaChanging(global::System.String value);
+        partial void OncomentarioOSGenericaChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String instrucoesBoleto
+        {
+            get
+            {
+                return _instrucoesBoleto;
+            }
+            set
+            {
+                OninstrucoesBoletoChanging(value);
+                ReportPropertyChanging("instrucoesBoleto");
+                _instrucoesBoleto = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("instrucoesBoleto");
+                OninstrucoesBoletoChanged();
+            }
+        }
+        private global::System.String _instrucoesBoleto;
+        partial void OninstrucoesBoletoChanging(global::System.String value);
+        partial void OninstrucoesBoletoChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> valorEntregaPadrao
+        {
+            get
+            {
+                return _valorEntregaPadrao;
+            }
+            set
+            {
+                OnvalorEntregaPadraoChanging(value);
+                ReportPropertyChanging("valorEntregaPadrao");
+                _valorEntregaPadrao = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("valorEntregaPadrao");
+                OnvalorEntregaPadraoChanged();
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _valorEntregaPadrao;
+        partial void OnvalorEntregaPadraoChanging(global::System.Nullable<global::System.Decimal> value);
+        partial void OnvalorEntregaPadraoChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> valorTiraEntrega
+        {
+            get
+            {
+                return _valorTiraEntrega;
+            }
+            set
+            {
+                OnvalorTiraEntregaChanging(value);
+                ReportPropertyChanging("valorTiraEntrega");
+                _valorTiraEntrega = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("valorTiraEntrega");
+                OnvalorTiraEntregaChanged();
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _valorTiraEntrega;
+        partial void OnvalorTiraEntregaChanging(global::System.Nullable<global::System.Decimal> value);
+        partial void OnvalorTiraEntregaChanged();
 
         #endregion
 

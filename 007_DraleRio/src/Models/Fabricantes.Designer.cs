@@ -155,6 +155,30 @@ namespace DraleRio.Models
         private global::System.String _iduImg;
         partial void OniduImgChanging(global::System.String value);
         partial void OniduImgChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Byte[] imagem
+        {
+            get
+            {
+                return _imagem;
+            }
+            set
+            {
+                OnimagemChanging(value);
+                ReportPropertyChanging("imagem");
+                _imagem = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("imagem");
+                OnimagemChanged();
+            }
+        }
+        private global::System.Byte[] _imagem;
+        partial void OnimagemChanging(global::System.Byte[] value);
+        partial void OnimagemChanged();
 
         #endregion
         #region Navigation Properties

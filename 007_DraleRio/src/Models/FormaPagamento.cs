@@ -921,6 +921,23 @@ namespace DraleRio.Models {
             }
         }
         private bool _apenasCalcularOutraOS;
+        
+        /// <summary>
+        /// There are no comments for Property descontoMaximo in the schema.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public Nullable<decimal> descontoMaximo {
+            get {
+                return this._descontoMaximo;
+            }
+            set {
+                this.ReportPropertyChanging("descontoMaximo");
+                this._descontoMaximo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this.ReportPropertyChanged("descontoMaximo");
+            }
+        }
+        private Nullable<decimal> _descontoMaximo;
 
         /// <summary>
         /// XmlIgnore and SoapIgnore keep the related entity out of XML and SOAP serialization.
@@ -1292,6 +1309,21 @@ namespace DraleRio.Models {
             set {
                 if ((value != null)) {
                     ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<OrdemServicoGenerica>("DadosModel.FK_OrdemServicoGenerica_FormaPagamento", "OrdemServicoGenerica", value);
+                }
+            }
+        }
+
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_PreVendas_FormaPagamento1", "PreVendas")]
+        public global::System.Data.Objects.DataClasses.EntityCollection<PreVendas> PreVendas1 {
+            get {
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<PreVendas>("DadosModel.FK_PreVendas_FormaPagamento1", "PreVendas");
+            }
+            set {
+                if ((value != null)) {
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<PreVendas>("DadosModel.FK_PreVendas_FormaPagamento1", "PreVendas", value);
                 }
             }
         }

@@ -118,6 +118,30 @@ namespace DraleRio.Models
         private global::System.String _codigoFormaPagamentoSAT;
         partial void OncodigoFormaPagamentoSATChanging(global::System.String value);
         partial void OncodigoFormaPagamentoSATChanged();
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public global::System.Boolean aPrazo
+        {
+            get
+            {
+                return _aPrazo;
+            }
+            set
+            {
+                OnaPrazoChanging(value);
+                ReportPropertyChanging("aPrazo");
+                _aPrazo = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("aPrazo");
+                OnaPrazoChanged();
+            }
+        }
+        private global::System.Boolean _aPrazo;
+        partial void OnaPrazoChanging(global::System.Boolean value);
+        partial void OnaPrazoChanged();
 
         #endregion
 

@@ -223,6 +223,40 @@ namespace DraleRio.Models
             }
         }
         private global::System.Boolean _tratado;
+    
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int32> id1
+        {
+            get
+            {
+                return _id1;
+            }
+            set
+            {
+                ReportPropertyChanging("id1");
+                _id1 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("id1");
+            }
+        }
+        private global::System.Nullable<global::System.Int32> _id1;
+    
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int32> id2
+        {
+            get
+            {
+                return _id2;
+            }
+            set
+            {
+                ReportPropertyChanging("id2");
+                _id2 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("id2");
+            }
+        }
+        private global::System.Nullable<global::System.Int32> _id2;
         #endregion
 
         #region Navigation Properties

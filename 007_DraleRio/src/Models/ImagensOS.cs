@@ -209,6 +209,176 @@ namespace DraleRio.Models
             }
         }
         private string _pathFisico;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> idAnalista
+        {
+            get
+            {
+                return _idAnalista;
+            }
+            set
+            {
+                ReportPropertyChanging("idAnalista");
+                _idAnalista = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("idAnalista");
+            }
+        }
+        private Nullable<int> _idAnalista;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string idu
+        {
+            get
+            {
+                return _idu;
+            }
+            set
+            {
+                ReportPropertyChanging("idu");
+                _idu = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("idu");
+            }
+        }
+        private string _idu;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string iduSolucao
+        {
+            get
+            {
+                return _iduSolucao;
+            }
+            set
+            {
+                ReportPropertyChanging("iduSolucao");
+                _iduSolucao = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("iduSolucao");
+            }
+        }
+        private string _iduSolucao;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool invisivel
+        {
+            get
+            {
+                return _invisivel;
+            }
+            set
+            {
+                ReportPropertyChanging("invisivel");
+                _invisivel = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("invisivel");
+            }
+        }
+        private bool _invisivel;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool lixo
+        {
+            get
+            {
+                return _lixo;
+            }
+            set
+            {
+                ReportPropertyChanging("lixo");
+                _lixo = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("lixo");
+            }
+        }
+        private bool _lixo;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string nomePasta
+        {
+            get
+            {
+                return _nomePasta;
+            }
+            set
+            {
+                ReportPropertyChanging("nomePasta");
+                _nomePasta = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("nomePasta");
+            }
+        }
+        private string _nomePasta;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool padrao
+        {
+            get
+            {
+                return _padrao;
+            }
+            set
+            {
+                ReportPropertyChanging("padrao");
+                _padrao = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("padrao");
+            }
+        }
+        private bool _padrao;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int64> tamanho
+        {
+            get
+            {
+                return _tamanho;
+            }
+            set
+            {
+                ReportPropertyChanging("tamanho");
+                _tamanho = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("tamanho");
+            }
+        }
+        private Nullable<global::System.Int64> _tamanho;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int64> tamanhoMinhatura
+        {
+            get
+            {
+                return _tamanhoMinhatura;
+            }
+            set
+            {
+                ReportPropertyChanging("tamanhoMinhatura");
+                _tamanhoMinhatura = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("tamanhoMinhatura");
+            }
+        }
+        private Nullable<global::System.Int64> _tamanhoMinhatura;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string titulo
+        {
+            get
+            {
+                return _titulo;
+            }
+            set
+            {
+                ReportPropertyChanging("titulo");
+                _titulo = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("titulo");
+            }
+        }
+        private string _titulo;
 
         #endregion
     
@@ -294,6 +464,38 @@ namespace DraleRio.Models
                 if ((value != null))
                 {
                     ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<OrdemServicoGenerica>("DadosModel.FK_ImagensOS_OrdemServicoGenerica", "OrdemServicoGenerica", value);
+                }
+            }
+        }
+    
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ImagensOS_Pessoa", "Pessoa")]
+        public Pessoa Pessoa
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Pessoa>("DadosModel.FK_ImagensOS_Pessoa", "Pessoa").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Pessoa>("DadosModel.FK_ImagensOS_Pessoa", "Pessoa").Value = value;
+            }
+        }
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<Pessoa> PessoaReference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Pessoa>("DadosModel.FK_ImagensOS_Pessoa", "Pessoa");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Pessoa>("DadosModel.FK_ImagensOS_Pessoa", "Pessoa", value);
                 }
             }
         }

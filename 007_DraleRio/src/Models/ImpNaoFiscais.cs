@@ -881,6 +881,42 @@ namespace DraleRio.Models
         partial void OnimprimirQRCodeVendaChanging(global::System.Boolean value);
         partial void OnimprimirQRCodeVendaChanged();
 
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        [DataMember()]
+        public global::System.Boolean imprimirCBPreVenda
+        {
+            get { return _imprimirCBPreVenda; }
+            set
+            {
+                OnimprimirCBPreVendaChanging(value);
+                ReportPropertyChanging("imprimirCBPreVenda");
+                _imprimirCBPreVenda = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("imprimirCBPreVenda");
+                OnimprimirCBPreVendaChanged();
+            }
+        }
+        private global::System.Boolean _imprimirCBPreVenda;
+        partial void OnimprimirCBPreVendaChanging(global::System.Boolean value);
+        partial void OnimprimirCBPreVendaChanged();
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        [DataMember()]
+        public global::System.Boolean imprimirCBVenda
+        {
+            get { return _imprimirCBVenda; }
+            set
+            {
+                OnimprimirCBVendaChanging(value);
+                ReportPropertyChanging("imprimirCBVenda");
+                _imprimirCBVenda = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("imprimirCBVenda");
+                OnimprimirCBVendaChanged();
+            }
+        }
+        private global::System.Boolean _imprimirCBVenda;
+        partial void OnimprimirCBVendaChanging(global::System.Boolean value);
+        partial void OnimprimirCBVendaChanged();
+
         #endregion
     
     }

@@ -92,6 +92,10 @@ namespace DraleRio.Models
         private Nullable<bool> _naoContabilizarNoAcrescimo;
         private Nullable<decimal> _precoCad;
         private Nullable<int> _idDevices;
+        private string _NFImpressao;
+        private string _promoInfo;
+        private Nullable<decimal> _promoQuant;
+        private Nullable<decimal> _promoValor;
 
         public ItensCupomFiscal()
         {
@@ -1062,6 +1066,58 @@ namespace DraleRio.Models
                 ReportPropertyChanging("idDevices");
                 _idDevices = StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("idDevices");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public string NFImpressao
+        {
+            get { return _NFImpressao; }
+            set
+            {
+                ReportPropertyChanging("NFImpressao");
+                _NFImpressao = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("NFImpressao");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public string promoInfo
+        {
+            get { return _promoInfo; }
+            set
+            {
+                ReportPropertyChanging("promoInfo");
+                _promoInfo = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("promoInfo");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public Nullable<decimal> promoQuant
+        {
+            get { return _promoQuant; }
+            set
+            {
+                ReportPropertyChanging("promoQuant");
+                _promoQuant = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("promoQuant");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public Nullable<decimal> promoValor
+        {
+            get { return _promoValor; }
+            set
+            {
+                ReportPropertyChanging("promoValor");
+                _promoValor = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("promoValor");
             }
         }
 

@@ -229,6 +229,264 @@ namespace DraleRio.Models
         partial void OnpessoaChanging(string value);
         partial void OnpessoaChanged();
         #endregion
+        
+        #region grupo1
+        private string _grupo1;
+
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public string grupo1
+        {
+            get
+            {
+                return _grupo1;
+            }
+            set
+            {
+                Ongrupo1Changing(value);
+                ReportPropertyChanging("grupo1");
+                _grupo1 = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("grupo1");
+                Ongrupo1Changed();
+            }
+        }
+        partial void Ongrupo1Changing(string value);
+        partial void Ongrupo1Changed();
+        #endregion
+        
+        #region grupo2
+        private string _grupo2;
+
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public string grupo2
+        {
+            get
+            {
+                return _grupo2;
+            }
+            set
+            {
+                Ongrupo2Changing(value);
+                ReportPropertyChanging("grupo2");
+                _grupo2 = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("grupo2");
+                Ongrupo2Changed();
+            }
+        }
+        partial void Ongrupo2Changing(string value);
+        partial void Ongrupo2Changed();
+        #endregion
+        
+        #region grupo3
+        private string _grupo3;
+
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public string grupo3
+        {
+            get
+            {
+                return _grupo3;
+            }
+            set
+            {
+                Ongrupo3Changing(value);
+                ReportPropertyChanging("grupo3");
+                _grupo3 = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("grupo3");
+                Ongrupo3Changed();
+            }
+        }
+        partial void Ongrupo3Changing(string value);
+        partial void Ongrupo3Changed();
+        #endregion
+        
+        #region idu
+        private string _idu;
+
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public string idu
+        {
+            get
+            {
+                return _idu;
+            }
+            set
+            {
+                OniduChanging(value);
+                ReportPropertyChanging("idu");
+                _idu = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("idu");
+                OniduChanged();
+            }
+        }
+        partial void OniduChanging(string value);
+        partial void OniduChanged();
+        #endregion
+        
+        #region invisivel
+        private bool _invisivel;
+
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public bool invisivel
+        {
+            get
+            {
+                return _invisivel;
+            }
+            set
+            {
+                OninvisivelChanging(value);
+                ReportPropertyChanging("invisivel");
+                _invisivel = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("invisivel");
+                OninvisivelChanged();
+            }
+        }
+        partial void OninvisivelChanging(bool value);
+        partial void OninvisivelChanged();
+        #endregion
+        
+        #region lixo
+        private bool _lixo;
+
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public bool lixo
+        {
+            get
+            {
+                return _lixo;
+            }
+            set
+            {
+                OnlixoChanging(value);
+                ReportPropertyChanging("lixo");
+                _lixo = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("lixo");
+                OnlixoChanged();
+            }
+        }
+        partial void OnlixoChanging(bool value);
+        partial void OnlixoChanged();
+        #endregion
+        
+        #region padrao
+        private bool _padrao;
+
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public bool padrao
+        {
+            get
+            {
+                return _padrao;
+            }
+            set
+            {
+                OnpadraoChanging(value);
+                ReportPropertyChanging("padrao");
+                _padrao = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("padrao");
+                OnpadraoChanged();
+            }
+        }
+        partial void OnpadraoChanging(bool value);
+        partial void OnpadraoChanged();
+        #endregion
+        
+        #region padrao2
+        private bool _padrao2;
+
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public bool padrao2
+        {
+            get
+            {
+                return _padrao2;
+            }
+            set
+            {
+                Onpadrao2Changing(value);
+                ReportPropertyChanging("padrao2");
+                _padrao2 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("padrao2");
+                Onpadrao2Changed();
+            }
+        }
+        partial void Onpadrao2Changing(bool value);
+        partial void Onpadrao2Changed();
+        #endregion
+        
+        #region qrcode
+        private string _qrcode;
+
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public string qrcode
+        {
+            get
+            {
+                return _qrcode;
+            }
+            set
+            {
+                OnqrcodeChanging(value);
+                ReportPropertyChanging("qrcode");
+                _qrcode = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("qrcode");
+                OnqrcodeChanged();
+            }
+        }
+        partial void OnqrcodeChanging(string value);
+        partial void OnqrcodeChanged();
+        #endregion
+        
+        #region tamanho
+        private Nullable<global::System.Int64> _tamanho;
+
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public Nullable<global::System.Int64> tamanho
+        {
+            get { return _tamanho; }
+            set 
+            {
+                OntamanhoChanging(value);
+                ReportPropertyChanging("tamanho");
+                _tamanho = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("tamanho");
+                OntamanhoChanged();
+            }
+        }
+        partial void OntamanhoChanging(Nullable<global::System.Int64> value);
+        partial void OntamanhoChanged();
+        #endregion
+        
+        #region tamanhoMinhatura
+        private Nullable<global::System.Int64> _tamanhoMinhatura;
+
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public Nullable<global::System.Int64> tamanhoMinhatura
+        {
+            get { return _tamanhoMinhatura; }
+            set 
+            {
+                OntamanhoMinhaturaChanging(value);
+                ReportPropertyChanging("tamanhoMinhatura");
+                _tamanhoMinhatura = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("tamanhoMinhatura");
+                OntamanhoMinhaturaChanged();
+            }
+        }
+        partial void OntamanhoMinhaturaChanging(Nullable<global::System.Int64> value);
+        partial void OntamanhoMinhaturaChanged();
+        #endregion
 
         /// <summary>
         /// Buddy class attached through MetadataType. Its members are matched to the entity by

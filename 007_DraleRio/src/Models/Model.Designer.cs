@@ -338,6 +338,7 @@ namespace DraleRio.Models
         private decimal _descontoMinimo;
         private decimal _descontoMedio;
         private decimal _descontoMaximo;
+        private string _condicoesParcelamento;
 
         public static CategoriaPagamento CreateCategoriaPagamento(int idCategoriasPagamento, string descricao, bool usaParcelaMinima, byte maxParcelamento, decimal valorParcelaMinima, decimal descontoMinimo, decimal descontoMedio, decimal descontoMaximo)
         {
@@ -460,6 +461,19 @@ namespace DraleRio.Models
             }
         }
 
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public string condicoesParcelamento
+        {
+            get { return _condicoesParcelamento; }
+            set
+            {
+                ReportPropertyChanging("condicoesParcelamento");
+                _condicoesParcelamento = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("condicoesParcelamento");
+            }
+        }
+
         [XmlIgnore]
         [SoapIgnore]
         [DataMember]
@@ -566,6 +580,7 @@ namespace DraleRio.Models
         private string _corFonte;
         private string _corFundo;
         private string _iduImg;
+        private byte[] _imagem;
 
         public static Categorias CreateCategorias(int idCategorias, string descricao, string corFonte, string corFundo)
         {
@@ -642,6 +657,19 @@ namespace DraleRio.Models
                 ReportPropertyChanging("iduImg");
                 _iduImg = StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("iduImg");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public byte[] imagem
+        {
+            get { return _imagem; }
+            set
+            {
+                ReportPropertyChanging("imagem");
+                _imagem = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("imagem");
             }
         }
 

@@ -912,6 +912,26 @@ namespace DraleRio.Models
             }
         }
         private global::System.String _iduImg;
+        
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public global::System.Byte[] imagem
+        {
+            get
+            {
+                return _imagem;
+            }
+            set
+            {
+                ReportPropertyChanging("imagem");
+                _imagem = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("imagem");
+            }
+        }
+        private global::System.Byte[] _imagem;
         #endregion
 
         #region Navigation Properties

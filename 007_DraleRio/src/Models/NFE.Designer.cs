@@ -2719,6 +2719,166 @@ namespace DraleRio.Models
         }
         private global::System.Nullable<global::System.Int32> _idDevices;
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Boolean> aPrazo
+        {
+            get
+            {
+                return _aPrazo;
+            }
+            set
+            {
+                ReportPropertyChanging("aPrazo");
+                _aPrazo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("aPrazo");
+            }
+        }
+        private global::System.Nullable<global::System.Boolean> _aPrazo;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String audit1
+        {
+            get
+            {
+                return _audit1;
+            }
+            set
+            {
+                ReportPropertyChanging("audit1");
+                _audit1 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("audit1");
+            }
+        }
+        private global::System.String _audit1;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String audit2
+        {
+            get
+            {
+                return _audit2;
+            }
+            set
+            {
+                ReportPropertyChanging("audit2");
+                _audit2 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("audit2");
+            }
+        }
+        private global::System.String _audit2;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Boolean> comPag
+        {
+            get
+            {
+                return _comPag;
+            }
+            set
+            {
+                ReportPropertyChanging("comPag");
+                _comPag = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("comPag");
+            }
+        }
+        private global::System.Nullable<global::System.Boolean> _comPag;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> pICMSEfet
+        {
+            get
+            {
+                return _pICMSEfet;
+            }
+            set
+            {
+                ReportPropertyChanging("pICMSEfet");
+                _pICMSEfet = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("pICMSEfet");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _pICMSEfet;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> pRedBCEfet
+        {
+            get
+            {
+                return _pRedBCEfet;
+            }
+            set
+            {
+                ReportPropertyChanging("pRedBCEfet");
+                _pRedBCEfet = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("pRedBCEfet");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _pRedBCEfet;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> vBCEfet
+        {
+            get
+            {
+                return _vBCEfet;
+            }
+            set
+            {
+                ReportPropertyChanging("vBCEfet");
+                _vBCEfet = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("vBCEfet");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _vBCEfet;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> vICMSEfet
+        {
+            get
+            {
+                return _vICMSEfet;
+            }
+            set
+            {
+                ReportPropertyChanging("vICMSEfet");
+                _vICMSEfet = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("vICMSEfet");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _vICMSEfet;
+
         #endregion
 
         #region Navigation Properties

@@ -1192,6 +1192,44 @@ namespace DraleRio.Models
             }
         }
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_NaturezaOperacaoNFE_CFOP2", "CFOP")]
+        public CFOP CFOP2
+        {
+            get
+            {
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CFOP>("DadosModel.FK_NaturezaOperacaoNFE_CFOP2", "CFOP").Value;
+            }
+            set
+            {
+                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CFOP>("DadosModel.FK_NaturezaOperacaoNFE_CFOP2", "CFOP").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Data.Objects.DataClasses.EntityReference<CFOP> CFOP2Reference
+        {
+            get
+            {
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CFOP>("DadosModel.FK_NaturezaOperacaoNFE_CFOP2", "CFOP");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CFOP>("DadosModel.FK_NaturezaOperacaoNFE_CFOP2", "CFOP", value);
+                }
+            }
+        }
+
         #endregion
 
         #region Metadata

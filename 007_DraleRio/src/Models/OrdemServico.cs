@@ -1771,6 +1771,726 @@ namespace DraleRio.Models
         }
         private Nullable<global::System.DateTime> _dataNovaOS;
     
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataExec1
+        {
+            get
+            {
+                return _dataExec1;
+            }
+            set
+            {
+                ReportPropertyChanging("dataExec1");
+                _dataExec1 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataExec1");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataExec1;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataExec10
+        {
+            get
+            {
+                return _dataExec10;
+            }
+            set
+            {
+                ReportPropertyChanging("dataExec10");
+                _dataExec10 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataExec10");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataExec10;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataExec2
+        {
+            get
+            {
+                return _dataExec2;
+            }
+            set
+            {
+                ReportPropertyChanging("dataExec2");
+                _dataExec2 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataExec2");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataExec2;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataExec3
+        {
+            get
+            {
+                return _dataExec3;
+            }
+            set
+            {
+                ReportPropertyChanging("dataExec3");
+                _dataExec3 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataExec3");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataExec3;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataExec4
+        {
+            get
+            {
+                return _dataExec4;
+            }
+            set
+            {
+                ReportPropertyChanging("dataExec4");
+                _dataExec4 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataExec4");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataExec4;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataExec5
+        {
+            get
+            {
+                return _dataExec5;
+            }
+            set
+            {
+                ReportPropertyChanging("dataExec5");
+                _dataExec5 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataExec5");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataExec5;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataExec6
+        {
+            get
+            {
+                return _dataExec6;
+            }
+            set
+            {
+                ReportPropertyChanging("dataExec6");
+                _dataExec6 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataExec6");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataExec6;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataExec7
+        {
+            get
+            {
+                return _dataExec7;
+            }
+            set
+            {
+                ReportPropertyChanging("dataExec7");
+                _dataExec7 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataExec7");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataExec7;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataExec8
+        {
+            get
+            {
+                return _dataExec8;
+            }
+            set
+            {
+                ReportPropertyChanging("dataExec8");
+                _dataExec8 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataExec8");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataExec8;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataExec9
+        {
+            get
+            {
+                return _dataExec9;
+            }
+            set
+            {
+                ReportPropertyChanging("dataExec9");
+                _dataExec9 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataExec9");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataExec9;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataRef10
+        {
+            get
+            {
+                return _dataRef10;
+            }
+            set
+            {
+                ReportPropertyChanging("dataRef10");
+                _dataRef10 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataRef10");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataRef10;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataRef6
+        {
+            get
+            {
+                return _dataRef6;
+            }
+            set
+            {
+                ReportPropertyChanging("dataRef6");
+                _dataRef6 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataRef6");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataRef6;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataRef7
+        {
+            get
+            {
+                return _dataRef7;
+            }
+            set
+            {
+                ReportPropertyChanging("dataRef7");
+                _dataRef7 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataRef7");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataRef7;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataRef8
+        {
+            get
+            {
+                return _dataRef8;
+            }
+            set
+            {
+                ReportPropertyChanging("dataRef8");
+                _dataRef8 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataRef8");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataRef8;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataRef9
+        {
+            get
+            {
+                return _dataRef9;
+            }
+            set
+            {
+                ReportPropertyChanging("dataRef9");
+                _dataRef9 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataRef9");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataRef9;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> dataValidadeContrato
+        {
+            get
+            {
+                return _dataValidadeContrato;
+            }
+            set
+            {
+                ReportPropertyChanging("dataValidadeContrato");
+                _dataValidadeContrato = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("dataValidadeContrato");
+            }
+        }
+        private Nullable<global::System.DateTime> _dataValidadeContrato;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string descricaoPontuacao
+        {
+            get
+            {
+                return _descricaoPontuacao;
+            }
+            set
+            {
+                ReportPropertyChanging("descricaoPontuacao");
+                _descricaoPontuacao = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("descricaoPontuacao");
+            }
+        }
+        private string _descricaoPontuacao;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool lixo
+        {
+            get
+            {
+                return _lixo;
+            }
+            set
+            {
+                ReportPropertyChanging("lixo");
+                _lixo = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("lixo");
+            }
+        }
+        private bool _lixo;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> pontuacao
+        {
+            get
+            {
+                return _pontuacao;
+            }
+            set
+            {
+                ReportPropertyChanging("pontuacao");
+                _pontuacao = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("pontuacao");
+            }
+        }
+        private Nullable<int> _pontuacao;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> prazoRef10
+        {
+            get
+            {
+                return _prazoRef10;
+            }
+            set
+            {
+                ReportPropertyChanging("prazoRef10");
+                _prazoRef10 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("prazoRef10");
+            }
+        }
+        private Nullable<int> _prazoRef10;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> prazoRef6
+        {
+            get
+            {
+                return _prazoRef6;
+            }
+            set
+            {
+                ReportPropertyChanging("prazoRef6");
+                _prazoRef6 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("prazoRef6");
+            }
+        }
+        private Nullable<int> _prazoRef6;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> prazoRef7
+        {
+            get
+            {
+                return _prazoRef7;
+            }
+            set
+            {
+                ReportPropertyChanging("prazoRef7");
+                _prazoRef7 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("prazoRef7");
+            }
+        }
+        private Nullable<int> _prazoRef7;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> prazoRef8
+        {
+            get
+            {
+                return _prazoRef8;
+            }
+            set
+            {
+                ReportPropertyChanging("prazoRef8");
+                _prazoRef8 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("prazoRef8");
+            }
+        }
+        private Nullable<int> _prazoRef8;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> prazoRef9
+        {
+            get
+            {
+                return _prazoRef9;
+            }
+            set
+            {
+                ReportPropertyChanging("prazoRef9");
+                _prazoRef9 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("prazoRef9");
+            }
+        }
+        private Nullable<int> _prazoRef9;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> reunioes
+        {
+            get
+            {
+                return _reunioes;
+            }
+            set
+            {
+                ReportPropertyChanging("reunioes");
+                _reunioes = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("reunioes");
+            }
+        }
+        private Nullable<int> _reunioes;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool status1
+        {
+            get
+            {
+                return _status1;
+            }
+            set
+            {
+                ReportPropertyChanging("status1");
+                _status1 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("status1");
+            }
+        }
+        private bool _status1;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool status10
+        {
+            get
+            {
+                return _status10;
+            }
+            set
+            {
+                ReportPropertyChanging("status10");
+                _status10 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("status10");
+            }
+        }
+        private bool _status10;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool status2
+        {
+            get
+            {
+                return _status2;
+            }
+            set
+            {
+                ReportPropertyChanging("status2");
+                _status2 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("status2");
+            }
+        }
+        private bool _status2;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool status3
+        {
+            get
+            {
+                return _status3;
+            }
+            set
+            {
+                ReportPropertyChanging("status3");
+                _status3 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("status3");
+            }
+        }
+        private bool _status3;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool status4
+        {
+            get
+            {
+                return _status4;
+            }
+            set
+            {
+                ReportPropertyChanging("status4");
+                _status4 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("status4");
+            }
+        }
+        private bool _status4;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool status5
+        {
+            get
+            {
+                return _status5;
+            }
+            set
+            {
+                ReportPropertyChanging("status5");
+                _status5 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("status5");
+            }
+        }
+        private bool _status5;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool status6
+        {
+            get
+            {
+                return _status6;
+            }
+            set
+            {
+                ReportPropertyChanging("status6");
+                _status6 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("status6");
+            }
+        }
+        private bool _status6;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool status7
+        {
+            get
+            {
+                return _status7;
+            }
+            set
+            {
+                ReportPropertyChanging("status7");
+                _status7 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("status7");
+            }
+        }
+        private bool _status7;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool status8
+        {
+            get
+            {
+                return _status8;
+            }
+            set
+            {
+                ReportPropertyChanging("status8");
+                _status8 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("status8");
+            }
+        }
+        private bool _status8;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool status9
+        {
+            get
+            {
+                return _status9;
+            }
+            set
+            {
+                ReportPropertyChanging("status9");
+                _status9 = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("status9");
+            }
+        }
+        private bool _status9;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> visitasExtras
+        {
+            get
+            {
+                return _visitasExtras;
+            }
+            set
+            {
+                ReportPropertyChanging("visitasExtras");
+                _visitasExtras = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("visitasExtras");
+            }
+        }
+        private Nullable<int> _visitasExtras;
+    
     	#region Navigation Properties
     
         /// <summary>
@@ -2723,6 +3443,28 @@ namespace DraleRio.Models
                 if ((value != null))
                 {
                     ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Devices>("DadosModel.FK_OrdemServico_Devices", "Devices", value);
+                }
+            }
+        }
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnore()]
+        [SoapIgnore()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_PessoasOrdemServico_OrdemServico", "PessoasOrdemServico")]
+        public EntityCollection<PessoasOrdemServico> PessoasOrdemServico
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PessoasOrdemServico>("DadosModel.FK_PessoasOrdemServico_OrdemServico", "PessoasOrdemServico");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PessoasOrdemServico>("DadosModel.FK_PessoasOrdemServico_OrdemServico", "PessoasOrdemServico", value);
                 }
             }
         }

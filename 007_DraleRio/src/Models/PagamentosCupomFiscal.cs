@@ -54,6 +54,12 @@ namespace DraleRio.Models {
         private Nullable<int> _viasImpressao;
         private bool _debCreditoPessoa;
         private bool _apenasCalcularOutraOS;
+        private Nullable<decimal> _descontoMaximo;
+        private bool _maqCielo;
+        private bool _maqOutra;
+        private bool _maqRede;
+        private bool _maqStone;
+        private bool _maqSumup;
 
         /// <summary>
         /// Fills only the properties whose columns cannot be null. Every nullable property, such as
@@ -500,6 +506,78 @@ namespace DraleRio.Models {
                 ReportPropertyChanged("apenasCalcularOutraOS");
             }
         }
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public Nullable<decimal> descontoMaximo {
+            get {
+                return _descontoMaximo;
+            }
+            set {
+                ReportPropertyChanging("descontoMaximo");
+                _descontoMaximo = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("descontoMaximo");
+            }
+        }
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public bool maqCielo {
+            get {
+                return _maqCielo;
+            }
+            set {
+                ReportPropertyChanging("maqCielo");
+                _maqCielo = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("maqCielo");
+            }
+        }
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public bool maqOutra {
+            get {
+                return _maqOutra;
+            }
+            set {
+                ReportPropertyChanging("maqOutra");
+                _maqOutra = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("maqOutra");
+            }
+        }
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public bool maqRede {
+            get {
+                return _maqRede;
+            }
+            set {
+                ReportPropertyChanging("maqRede");
+                _maqRede = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("maqRede");
+            }
+        }
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public bool maqStone {
+            get {
+                return _maqStone;
+            }
+            set {
+                ReportPropertyChanging("maqStone");
+                _maqStone = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("maqStone");
+            }
+        }
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public bool maqSumup {
+            get {
+                return _maqSumup;
+            }
+            set {
+                ReportPropertyChanging("maqSumup");
+                _maqSumup = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("maqSumup");
+            }
+        }
 
         /// <summary>
         /// ConfigTef has no Include entry in the metadata class, so RIA Services does not send it
@@ -685,6 +763,21 @@ namespace DraleRio.Models {
             set {
                 if ((value != null)) {
                     ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PagamentosAdm>("DadosModel.FK_PagamentosAdm_PagamentosCupomFiscal", "PagamentosAdm", value);
+                }
+            }
+        }
+
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [DataMember()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_PagamentosCartaoToken_PagamentosCupomFiscal", "PagamentosCartaoToken")]
+        public EntityCollection<PagamentosCartaoToken> PagamentosCartaoToken {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PagamentosCartaoToken>("DadosModel.FK_PagamentosCartaoToken_PagamentosCupomFiscal", "PagamentosCartaoToken");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PagamentosCartaoToken>("DadosModel.FK_PagamentosCartaoToken_PagamentosCupomFiscal", "PagamentosCartaoToken", value);
                 }
             }
         }

@@ -1569,6 +1569,142 @@ namespace DraleRio.Models {
             }
         }
         private Nullable<global::System.DateTime> _dataUltCompra;
+        
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean adm {
+            get {
+                return _adm;
+            }
+            set {
+                ReportPropertyChanging("adm");
+                _adm = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("adm");
+            }
+        }
+        private global::System.Boolean _adm;
+        
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean app {
+            get {
+                return _app;
+            }
+            set {
+                ReportPropertyChanging("app");
+                _app = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("app");
+            }
+        }
+        private global::System.Boolean _app;
+        
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean enviarSMS {
+            get {
+                return _enviarSMS;
+            }
+            set {
+                ReportPropertyChanging("enviarSMS");
+                _enviarSMS = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("enviarSMS");
+            }
+        }
+        private global::System.Boolean _enviarSMS;
+        
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String hashEnd {
+            get {
+                return _hashEnd;
+            }
+            set {
+                ReportPropertyChanging("hashEnd");
+                _hashEnd = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("hashEnd");
+            }
+        }
+        private global::System.String _hashEnd;
+        
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Decimal> latitudeEnd {
+            get {
+                return _latitudeEnd;
+            }
+            set {
+                ReportPropertyChanging("latitudeEnd");
+                _latitudeEnd = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("latitudeEnd");
+            }
+        }
+        private Nullable<global::System.Decimal> _latitudeEnd;
+        
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Decimal> longitudeEnd {
+            get {
+                return _longitudeEnd;
+            }
+            set {
+                ReportPropertyChanging("longitudeEnd");
+                _longitudeEnd = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("longitudeEnd");
+            }
+        }
+        private Nullable<global::System.Decimal> _longitudeEnd;
+        
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean naoExibirNasBuscas {
+            get {
+                return _naoExibirNasBuscas;
+            }
+            set {
+                ReportPropertyChanging("naoExibirNasBuscas");
+                _naoExibirNasBuscas = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("naoExibirNasBuscas");
+            }
+        }
+        private global::System.Boolean _naoExibirNasBuscas;
+        
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean querReceberSMS {
+            get {
+                return _querReceberSMS;
+            }
+            set {
+                ReportPropertyChanging("querReceberSMS");
+                _querReceberSMS = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("querReceberSMS");
+            }
+        }
+        private global::System.Boolean _querReceberSMS;
         #endregion
         #region Navigation Properties
         
@@ -3570,6 +3706,240 @@ namespace DraleRio.Models {
             set {
                 if ((value != null)) {
                     ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CreditosPessoa>("DadosModel.FK_CreditosPessoa_Pessoa", "CreditosPessoa", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_Cte_Pessoa", "Cte")]
+        public EntityCollection<Cte> Cte {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Cte>("DadosModel.FK_Cte_Pessoa", "Cte");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Cte>("DadosModel.FK_Cte_Pessoa", "Cte", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_Cte_Pessoa1", "Cte")]
+        public EntityCollection<Cte> Cte1 {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Cte>("DadosModel.FK_Cte_Pessoa1", "Cte");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Cte>("DadosModel.FK_Cte_Pessoa1", "Cte", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_Cte_Pessoa2", "Cte")]
+        public EntityCollection<Cte> Cte2 {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Cte>("DadosModel.FK_Cte_Pessoa2", "Cte");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Cte>("DadosModel.FK_Cte_Pessoa2", "Cte", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_Cte_Pessoa3", "Cte")]
+        public EntityCollection<Cte> Cte3 {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Cte>("DadosModel.FK_Cte_Pessoa3", "Cte");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Cte>("DadosModel.FK_Cte_Pessoa3", "Cte", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_ImagensOS_Pessoa", "ImagensOS")]
+        public EntityCollection<ImagensOS> ImagensOS {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ImagensOS>("DadosModel.FK_ImagensOS_Pessoa", "ImagensOS");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ImagensOS>("DadosModel.FK_ImagensOS_Pessoa", "ImagensOS", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_LogAtividades_Pessoa1", "LogAtividades")]
+        public EntityCollection<LogAtividades> LogAtividades1 {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LogAtividades>("DadosModel.FK_LogAtividades_Pessoa1", "LogAtividades");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LogAtividades>("DadosModel.FK_LogAtividades_Pessoa1", "LogAtividades", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_LogAtividades_Pessoa2", "LogAtividades")]
+        public EntityCollection<LogAtividades> LogAtividades2 {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LogAtividades>("DadosModel.FK_LogAtividades_Pessoa2", "LogAtividades");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LogAtividades>("DadosModel.FK_LogAtividades_Pessoa2", "LogAtividades", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_PagamentosCartaoToken_Pessoa", "PagamentosCartaoToken")]
+        public EntityCollection<PagamentosCartaoToken> PagamentosCartaoToken {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PagamentosCartaoToken>("DadosModel.FK_PagamentosCartaoToken_Pessoa", "PagamentosCartaoToken");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PagamentosCartaoToken>("DadosModel.FK_PagamentosCartaoToken_Pessoa", "PagamentosCartaoToken", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_PedidosApp_Pessoa", "PedidosApp")]
+        public EntityCollection<PedidosApp> PedidosApp {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PedidosApp>("DadosModel.FK_PedidosApp_Pessoa", "PedidosApp");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PedidosApp>("DadosModel.FK_PedidosApp_Pessoa", "PedidosApp", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_PessoaCartaoTokens_Pessoa", "PessoaCartaoTokens")]
+        public EntityCollection<PessoaCartaoTokens> PessoaCartaoTokens {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PessoaCartaoTokens>("DadosModel.FK_PessoaCartaoTokens_Pessoa", "PessoaCartaoTokens");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PessoaCartaoTokens>("DadosModel.FK_PessoaCartaoTokens_Pessoa", "PessoaCartaoTokens", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_PessoaDispositivos_Pessoa", "PessoaDispositivos")]
+        public EntityCollection<PessoaDispositivos> PessoaDispositivos {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PessoaDispositivos>("DadosModel.FK_PessoaDispositivos_Pessoa", "PessoaDispositivos");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PessoaDispositivos>("DadosModel.FK_PessoaDispositivos_Pessoa", "PessoaDispositivos", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_PessoaHistMudanca_Pessoa", "PessoaHistMudanca")]
+        public EntityCollection<PessoaHistMudanca> PessoaHistMudanca {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PessoaHistMudanca>("DadosModel.FK_PessoaHistMudanca_Pessoa", "PessoaHistMudanca");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PessoaHistMudanca>("DadosModel.FK_PessoaHistMudanca_Pessoa", "PessoaHistMudanca", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_PessoasOrdemServico_Pessoa", "PessoasOrdemServico")]
+        public EntityCollection<PessoasOrdemServico> PessoasOrdemServico {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PessoasOrdemServico>("DadosModel.FK_PessoasOrdemServico_Pessoa", "PessoasOrdemServico");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PessoasOrdemServico>("DadosModel.FK_PessoasOrdemServico_Pessoa", "PessoasOrdemServico", value);
                 }
             }
         }

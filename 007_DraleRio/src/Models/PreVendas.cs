@@ -1170,6 +1170,116 @@ namespace DraleRio.Models
         partial void OnviagemChanging(global::System.Boolean value);
         partial void OnviagemChanged();
     
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Boolean> bloqueado
+        {
+            get
+            {
+                return _bloqueado;
+            }
+            set
+            {
+                OnbloqueadoChanging(value);
+                ReportPropertyChanging("bloqueado");
+                _bloqueado = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("bloqueado");
+                OnbloqueadoChanged();
+            }
+        }
+        private Nullable<global::System.Boolean> _bloqueado;
+        partial void OnbloqueadoChanging(Nullable<global::System.Boolean> value);
+        partial void OnbloqueadoChanged();
+    
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String info2
+        {
+            get
+            {
+                return _info2;
+            }
+            set
+            {
+                Oninfo2Changing(value);
+                ReportPropertyChanging("info2");
+                _info2 = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("info2");
+                Oninfo2Changed();
+            }
+        }
+        private global::System.String _info2;
+        partial void Oninfo2Changing(global::System.String value);
+        partial void Oninfo2Changed();
+    
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String info3
+        {
+            get
+            {
+                return _info3;
+            }
+            set
+            {
+                Oninfo3Changing(value);
+                ReportPropertyChanging("info3");
+                _info3 = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("info3");
+                Oninfo3Changed();
+            }
+        }
+        private global::System.String _info3;
+        partial void Oninfo3Changing(global::System.String value);
+        partial void Oninfo3Changed();
+    
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String info4
+        {
+            get
+            {
+                return _info4;
+            }
+            set
+            {
+                Oninfo4Changing(value);
+                ReportPropertyChanging("info4");
+                _info4 = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("info4");
+                Oninfo4Changed();
+            }
+        }
+        private global::System.String _info4;
+        partial void Oninfo4Changing(global::System.String value);
+        partial void Oninfo4Changed();
+    
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean usaPromo
+        {
+            get
+            {
+                return _usaPromo;
+            }
+            set
+            {
+                OnusaPromoChanging(value);
+                ReportPropertyChanging("usaPromo");
+                _usaPromo = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("usaPromo");
+                OnusaPromoChanged();
+            }
+        }
+        private global::System.Boolean _usaPromo;
+        partial void OnusaPromoChanging(global::System.Boolean value);
+        partial void OnusaPromoChanged();
+    
         #endregion
 
         #region Navigation Properties
@@ -1622,6 +1732,58 @@ namespace DraleRio.Models
                 if ((value != null))
                 {
                     ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Devices>("DadosModel.FK_PreVendas_Devices", "Devices", value);
+                }
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        [SoapIgnore()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_PreVendas_FormaPagamento1", "FormaPagamento")]
+        public FormaPagamento FormaPagamento1
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FormaPagamento>("DadosModel.FK_PreVendas_FormaPagamento1", "FormaPagamento").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FormaPagamento>("DadosModel.FK_PreVendas_FormaPagamento1", "FormaPagamento").Value = value;
+            }
+        }
+        
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<FormaPagamento> FormaPagamento1Reference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FormaPagamento>("DadosModel.FK_PreVendas_FormaPagamento1", "FormaPagamento");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FormaPagamento>("DadosModel.FK_PreVendas_FormaPagamento1", "FormaPagamento", value);
+                }
+            }
+        }
+        
+        [XmlIgnoreAttribute()]
+        [SoapIgnore()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_PagamentosCartaoToken_PreVendas", "PagamentosCartaoToken")]
+        public EntityCollection<PagamentosCartaoToken> PagamentosCartaoToken
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PagamentosCartaoToken>("DadosModel.FK_PagamentosCartaoToken_PreVendas", "PagamentosCartaoToken");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PagamentosCartaoToken>("DadosModel.FK_PagamentosCartaoToken_PreVendas", "PagamentosCartaoToken", value);
                 }
             }
         }

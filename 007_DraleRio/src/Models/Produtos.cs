@@ -137,6 +137,20 @@ namespace DraleRio.Models
         private DateTime? _dataUltVenda;
         private DateTime? _dataUltCompra;
         private string _diasUsaProd;
+        private int _compoeTotal;
+        private int _emiteNfeCupom;
+        private bool _balancaUnitaria;
+        private string _codigosBarras;
+        private string _descricaoApp;
+        private decimal _estoqueMultiEmpresaRef;
+        private bool _fracionado;
+        private int? _idGarantiasProd;
+        private decimal? _precoAntesPromo;
+        private DateTime? _promoDataLimite;
+        private string _promoInfo;
+        private decimal? _promoQuant;
+        private decimal? _promoValor;
+        private bool _usaPromo;
 
         /// <summary>
         /// This factory takes every column whose CLR type is not nullable. The nullable ones,
@@ -1723,6 +1737,188 @@ namespace DraleRio.Models
             }
         }
 
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        [DataMember]
+        public int compoeTotal
+        {
+            get { return _compoeTotal; }
+            set
+            {
+                ReportPropertyChanging("compoeTotal");
+                _compoeTotal = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("compoeTotal");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        [DataMember]
+        public int emiteNfeCupom
+        {
+            get { return _emiteNfeCupom; }
+            set
+            {
+                ReportPropertyChanging("emiteNfeCupom");
+                _emiteNfeCupom = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("emiteNfeCupom");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        [DataMember]
+        public bool balancaUnitaria
+        {
+            get { return _balancaUnitaria; }
+            set
+            {
+                ReportPropertyChanging("balancaUnitaria");
+                _balancaUnitaria = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("balancaUnitaria");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public string codigosBarras
+        {
+            get { return _codigosBarras; }
+            set
+            {
+                ReportPropertyChanging("codigosBarras");
+                _codigosBarras = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("codigosBarras");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public string descricaoApp
+        {
+            get { return _descricaoApp; }
+            set
+            {
+                ReportPropertyChanging("descricaoApp");
+                _descricaoApp = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("descricaoApp");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        [DataMember]
+        public decimal estoqueMultiEmpresaRef
+        {
+            get { return _estoqueMultiEmpresaRef; }
+            set
+            {
+                ReportPropertyChanging("estoqueMultiEmpresaRef");
+                _estoqueMultiEmpresaRef = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("estoqueMultiEmpresaRef");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        [DataMember]
+        public bool fracionado
+        {
+            get { return _fracionado; }
+            set
+            {
+                ReportPropertyChanging("fracionado");
+                _fracionado = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("fracionado");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public int? idGarantiasProd
+        {
+            get { return _idGarantiasProd; }
+            set
+            {
+                ReportPropertyChanging("idGarantiasProd");
+                _idGarantiasProd = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("idGarantiasProd");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public decimal? precoAntesPromo
+        {
+            get { return _precoAntesPromo; }
+            set
+            {
+                ReportPropertyChanging("precoAntesPromo");
+                _precoAntesPromo = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("precoAntesPromo");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public DateTime? promoDataLimite
+        {
+            get { return _promoDataLimite; }
+            set
+            {
+                ReportPropertyChanging("promoDataLimite");
+                _promoDataLimite = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("promoDataLimite");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public string promoInfo
+        {
+            get { return _promoInfo; }
+            set
+            {
+                ReportPropertyChanging("promoInfo");
+                _promoInfo = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("promoInfo");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public decimal? promoQuant
+        {
+            get { return _promoQuant; }
+            set
+            {
+                ReportPropertyChanging("promoQuant");
+                _promoQuant = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("promoQuant");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        [DataMember]
+        public decimal? promoValor
+        {
+            get { return _promoValor; }
+            set
+            {
+                ReportPropertyChanging("promoValor");
+                _promoValor = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("promoValor");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        [DataMember]
+        public bool usaPromo
+        {
+            get { return _usaPromo; }
+            set
+            {
+                ReportPropertyChanging("usaPromo");
+                _usaPromo = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("usaPromo");
+            }
+        }
+
         /// <summary>
         /// XmlIgnore and SoapIgnore keep navigation properties out of XML and SOAP serialization,
         /// while DataMember keeps them in DataContract serialization. Because the class is marked
@@ -2872,6 +3068,50 @@ namespace DraleRio.Models
             {
                 if (value != null)
                     Relacoes.InitializeRelatedReference<Devices>("DadosModel.FK_Produtos_Devices", "Devices", value);
+            }
+        }
+
+        [XmlIgnore]
+        [SoapIgnore]
+        [DataMember]
+        [EdmRelationshipNavigationProperty("DadosModel", "FK_Produtos_GarantiasProd", "GarantiasProd")]
+        public GarantiasProd GarantiasProd
+        {
+            get { return GarantiasProdReference.Value; }
+            set { GarantiasProdReference.Value = value; }
+        }
+
+        [Browsable(false)]
+        [DataMember]
+        public EntityReference<GarantiasProd> GarantiasProdReference
+        {
+            get { return Relacoes.GetRelatedReference<GarantiasProd>("DadosModel.FK_Produtos_GarantiasProd", "GarantiasProd"); }
+            set
+            {
+                if (value != null)
+                    Relacoes.InitializeRelatedReference<GarantiasProd>("DadosModel.FK_Produtos_GarantiasProd", "GarantiasProd", value);
+            }
+        }
+
+        [XmlIgnore]
+        [SoapIgnore]
+        [DataMember]
+        [EdmRelationshipNavigationProperty("DadosModel", "FK_Produtos_Menu", "Menu")]
+        public Menu Menu
+        {
+            get { return MenuReference.Value; }
+            set { MenuReference.Value = value; }
+        }
+
+        [Browsable(false)]
+        [DataMember]
+        public EntityReference<Menu> MenuReference
+        {
+            get { return Relacoes.GetRelatedReference<Menu>("DadosModel.FK_Produtos_Menu", "Menu"); }
+            set
+            {
+                if (value != null)
+                    Relacoes.InitializeRelatedReference<Menu>("DadosModel.FK_Produtos_Menu", "Menu", value);
             }
         }
 

@@ -231,6 +231,30 @@ namespace DraleRio.Models
         private global::System.String _pathFisico;
         partial void OnpathFisicoChanging(global::System.String value);
         partial void OnpathFisicoChanged();
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String idu
+        {
+            get
+            {
+                return _idu;
+            }
+            set
+            {
+                OniduChanging(value);
+                ReportPropertyChanging("idu");
+                _idu = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("idu");
+                OniduChanged();
+            }
+        }
+        private global::System.String _idu;
+        partial void OniduChanging(global::System.String value);
+        partial void OniduChanged();
 
         #endregion
 

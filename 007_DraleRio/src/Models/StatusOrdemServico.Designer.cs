@@ -247,6 +247,40 @@ namespace DraleRio.Models
             }
         }
         private global::System.Boolean _cancelaOS;
+        
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean etapaContrato
+        {
+            get
+            {
+                return _etapaContrato;
+            }
+            set
+            {
+                ReportPropertyChanging("etapaContrato");
+                _etapaContrato = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("etapaContrato");
+            }
+        }
+        private global::System.Boolean _etapaContrato;
+        
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int32> posicaoData
+        {
+            get
+            {
+                return _posicaoData;
+            }
+            set
+            {
+                ReportPropertyChanging("posicaoData");
+                _posicaoData = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("posicaoData");
+            }
+        }
+        private Nullable<global::System.Int32> _posicaoData;
         #endregion
 
         #region Navigation Properties

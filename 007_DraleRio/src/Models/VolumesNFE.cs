@@ -153,6 +153,58 @@ namespace DraleRio.Models {
             }
         }
         private Nullable<int> _quantidade;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int idNFE {
+            get {
+                return _idNFE;
+            }
+            set {
+                ReportPropertyChanging("idNFE");
+                _idNFE = StructuralObject.SetValidValue(value);
+                ReportPropertyChanged("idNFE");
+            }
+        }
+        private int _idNFE;
+
+        #endregion
+
+        #region Navigation Properties
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DadosModel", "FK_VolumesNFE_NFE", "NFE")]
+        public NFE NFE {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<NFE>("DadosModel.FK_VolumesNFE_NFE", "NFE").Value;
+            }
+            set {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<NFE>("DadosModel.FK_VolumesNFE_NFE", "NFE").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<NFE> NFEReference {
+            get {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<NFE>("DadosModel.FK_VolumesNFE_NFE", "NFE");
+            }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<NFE>("DadosModel.FK_VolumesNFE_NFE", "NFE", value);
+                }
+            }
+        }
 
         #endregion
     }

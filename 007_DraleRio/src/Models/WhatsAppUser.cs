@@ -414,6 +414,23 @@ namespace DraleRio.Models
             }
         }
         private global::System.Boolean _removerOS;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String nomeEmpSMS
+        {
+            get
+            {
+                return _nomeEmpSMS;
+            }
+            set
+            {
+                ReportPropertyChanging("nomeEmpSMS");
+                _nomeEmpSMS = StructuralObject.SetValidValue(value, true);
+                ReportPropertyChanged("nomeEmpSMS");
+            }
+        }
+        private global::System.String _nomeEmpSMS;
         #endregion
     }
 }

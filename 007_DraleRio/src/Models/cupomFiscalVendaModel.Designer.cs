@@ -1462,6 +1462,26 @@ namespace DraleRio.Models
             }
         }
         private Nullable<global::System.Decimal> _saldoCred;
+    
+        /// <summary>
+        /// No Metadata documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean usaPromo
+        {
+            get
+            {
+                return this._usaPromo;
+            }
+            set
+            {
+                this.ReportPropertyChanging("usaPromo");
+                this._usaPromo = StructuralObject.SetValidValue(value);
+                this.ReportPropertyChanged("usaPromo");
+            }
+        }
+        private global::System.Boolean _usaPromo;
 
         #endregion
 

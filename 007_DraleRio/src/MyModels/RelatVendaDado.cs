@@ -55,6 +55,7 @@ namespace DraleRio.MyModels
         public string Parceiro { get; set; }
         public string Operador { get; set; }
         public string Cliente { get; set; }
+        public string EndPessoa { get; set; }
         public decimal TotalVendas { get; set; }
         public decimal TotalQuantidade { get; set; }
         public decimal TotalMedia { get; set; }

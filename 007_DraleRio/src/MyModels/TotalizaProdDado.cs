@@ -17,6 +17,7 @@ namespace DraleRio.MyModels
         public decimal QuantTotal { get; set; }
         public decimal CustoTotal { get; set; }
         public decimal ValorTotal { get; set; }
+        public decimal AtacadoTotal { get; set; }
         public decimal ComprasTotal { get; set; }
         public decimal VendasTotal { get; set; }
         public decimal DevolucoesTotal { get; set; }
@@ -27,5 +28,6 @@ namespace DraleRio.MyModels
         public decimal QuantTotalNegativa { get; set; }
         public decimal CustoTotalNegativo { get; set; }
         public decimal ValorTotalNegativo { get; set; }
+        public decimal AtacadoTotalNegativo { get; set; }
     }
 }

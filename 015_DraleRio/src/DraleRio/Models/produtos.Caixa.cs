@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 
-// Membros do 'Produtos' que o caixa (013 PDVPage) lê e o modelo do servidor não envia: ficam nos seus valores padrão
-// (o item compõe o total e sai no cupom).
+// Membros do 'Produtos' que o caixa (013 PDVPage) lê; nos valores padrão o item compõe o total e sai no cupom.
 
 namespace DraleRio.Models
 {
