@@ -14,9 +14,6 @@ namespace Servidor.Tests
     /// </summary>
     public class ProxiesClienteTests
     {
-        // O servidor ainda não preenche a quantidade do TotalVendedorDado: o membro vem junto com o cálculo.
-        static readonly string[] pendentes = { "DraleRio.MyModels.TotalVendedorDado.quantidade" };
-
         [Fact]
         public void CadaMembroDosProxiesDoClienteExisteNoTipoDoServidor()
         {
@@ -50,10 +47,7 @@ namespace Servidor.Tests
                     PropertyInfo s = tipo.GetProperty(p.Name, BindingFlags.Public | BindingFlags.Instance);
                     string nome = proxy.FullName + "." + p.Name;
                     if (s == null || Tipo(s.PropertyType) != Tipo(p.PropertyType))
-                    {
-                        if (!pendentes.Contains(nome))
-                            faltam.Add(nome + " : " + Tipo(p.PropertyType) + (s == null ? "" : " (servidor: " + Tipo(s.PropertyType) + ")"));
-                    }
+                        faltam.Add(nome + " : " + Tipo(p.PropertyType) + (s == null ? "" : " (servidor: " + Tipo(s.PropertyType) + ")"));
                 }
             }
             Assert.True(membros > 1000);
