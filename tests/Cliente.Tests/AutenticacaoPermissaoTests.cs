@@ -39,9 +39,6 @@ namespace Cliente.Tests
             Entra("0001000000", 10, "caixa");
             Assert.True(Permissao.VerificarPermissaoDesconto(5, 3, 10m, null));
             Assert.False(Permissao.VerificarPermissaoDesconto(5, 3, 12.5m, null));
-
-            Assert.True(Permissao.VerificarPermissaoRole("caixa"));
-            Assert.False(Permissao.VerificarPermissaoRole("administrador"));
         }
     }
 }

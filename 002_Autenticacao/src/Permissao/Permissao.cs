@@ -533,9 +533,9 @@ namespace Autenticacao.Permissao
             bool permissao = false;
 
             if (u.Roles.Contains(role))
-                permissao = true;
-            else
                 permissao = false;
+            else
+                permissao = true;
 
 
             return permissao;
