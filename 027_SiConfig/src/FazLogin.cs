@@ -94,12 +94,12 @@ namespace SiConfig
 
         #endregion
 
-        public void UsuarioAutenticado()
+        public void UsuarioAutenticado(Usuario usuarioLocalLogado = null)
         {
             //ESTE CODIGO DEVERIA ESTAR NO SERVIDOR:
             //Caso usuario nao tenha permissao de pelo menos algum módulo, nao loga
             //Seta os módulos permitidos
-            usuarioLocal = new Usuario()
+            usuarioLocal = usuarioLocalLogado ?? new Usuario()
             {
                 Nome = WebContext.Current.User.Name,
                 Roles = WebContext.Current.User.Roles,
@@ -173,7 +173,7 @@ namespace SiConfig
                         }
                         else
                         {
-                            UsuarioAutenticado();
+                            UsuarioAutenticado(usuarioLocal);
                         }
                     }
                     else
