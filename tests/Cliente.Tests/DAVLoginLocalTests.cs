@@ -2,12 +2,21 @@ using System;
 using System.Collections.ObjectModel;
 using System.IO.IsolatedStorage;
 using System.Linq;
+using System.Reflection;
+using System.ServiceModel;
+using System.ServiceModel.DomainServices.Client;
 using System.Threading;
 using System.Windows;
+using System.Windows.Controls;
 using Autenticacao.Login;
+using DraleRio.Models;
 using DraleRio.MyModels;
 using FentaNia.Dicionarios;
+using FentaNia.Enumerators;
+using SiComponentes.Controls.DAV;
+using SiComponentes.Views.Dav;
 using SilverlightHost;
+using ZenviRix.Services;
 using Xunit;
 
 namespace Cliente.Tests
@@ -54,6 +63,40 @@ namespace Cliente.Tests
 
             EsperaAte(() => menu.IsEnabled);
             Assert.Equal("ADMIN", DicionariosCurrent.GetUsuarioCurrent().Nome);
+        }
+
+        private static T Campo<T>(object tela, string nome)
+        {
+            return (T)tela.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(tela);
+        }
+
+        /// <summary>
+        /// Põe a aba na árvore (Loaded da lista) e espera a busca dos DAVs terminar. O passo XAML ainda não dá ao
+        /// DomainDataSource a consulta que o XAML declara: dada aqui.
+        /// </summary>
+        private static DomainDataSource AbreLista(DAVPage tela, out LoadedDataEventArgs busca)
+        {
+            MesclarDAVControl lista = Campo<MesclarDAVControl>(tela, "mesclarDAVControl1");
+            DomainDataSource davs = Campo<DomainDataSource>(lista, "davDomainDataSource");
+            davs.QueryName = "GetDAVQuery";
+            LoadedDataEventArgs carregada = null;
+            davs.LoadedData += (s, e) => carregada = e;
+            SemDespachante(() => lista.DisparaLoaded());
+            EsperaAte(() => carregada != null);
+            busca = carregada;
+            return davs;
+        }
+
+        [Fact]
+        public void Aba_de_DAVs_abre_e_busca_os_DAVs_pelo_contexto()
+        {
+            var tela = new DAVPage(TipoTela.Busca);
+            LoadedDataEventArgs busca;
+            DomainDataSource davs = AbreLista(tela, out busca);
+
+            Assert.IsType<DadosContext>(davs.DomainContext);
+            Assert.Contains("GetDAV", busca.Error.Message);
+            Assert.True(busca.IsErrorHandled);
         }
     }
 }

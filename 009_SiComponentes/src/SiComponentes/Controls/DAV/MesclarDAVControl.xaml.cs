@@ -581,14 +581,15 @@ namespace SiComponentes.Controls.DAV
 
 		private void UserControl_Loaded_1(object sender, RoutedEventArgs e)
 		{
+			Inicializar();
 			pessoasCadastradas.GetTodasPessoas();
 			Buscar();
 		}
 
 		bool Inicializado = false;
 		/// <summary>
-		/// This runs only once. It must run before the control loads, because the Loaded handler
-		/// uses pessoasCadastradas and Buscar needs the DomainContext, and both are set here.
+		/// Roda uma só vez: no Loaded, quando quem hospeda o controle não a chamou antes, porque o
+		/// Loaded usa pessoasCadastradas e o Buscar precisa do DomainContext, e ambos são postos aqui.
 		/// </summary>
 		public void Inicializar()
 		{
