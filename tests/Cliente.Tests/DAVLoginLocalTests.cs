@@ -98,5 +98,46 @@ namespace Cliente.Tests
             Assert.Contains("GetDAV", busca.Error.Message);
             Assert.True(busca.IsErrorHandled);
         }
+
+        [Fact]
+        public void DAV_novo_com_dois_itens_chega_a_gravacao()
+        {
+            DicionariosCurrent.SetUsuarioCurrent(new Usuario { Nome = "VENDEDOR", tempoExpiraSenha = 10 });
+            var tela = new DAVPage(TipoTela.Cadastro);
+            LoadedDataEventArgs busca;
+            DomainDataSource davs = AbreLista(tela, out busca);
+            var quantidade = Campo<TextBox>(tela, "textBoxQuantidade");
+            var produtos = Campo<SiComponentes.Controls.Produtos.BuscaProdutosAutoCompleteControl>(tela, "buscaProdutos");
+
+            Campo<SiComponentes.Controls.Pessoa.BuscaPessoaAutoCompleteControl>(tela, "buscaPessoa").Current = new Pessoa { idPessoa = 7, nome = "JOSÉ DA SILVA" };
+            produtos.Current = new Produtos { idProdutos = 1, valorVenda = 10m, ProdutosBase = new ProdutosBase { codigo = "10", descricao = "CAFÉ 500G", unidadeEstoque = "UN", iat = "A", ippt = "T" } };
+            quantidade.Text = "2";
+            Campo<Button>(tela, "buttonIncluir").DisparaClick();
+            produtos.Current = new Produtos { idProdutos = 2, valorVenda = 5.5m, ProdutosBase = new ProdutosBase { codigo = "20", descricao = "AÇÚCAR 1KG", unidadeEstoque = "UN", iat = "A", ippt = "T" } };
+            Campo<Button>(tela, "buttonIncluir").DisparaClick();
+
+            // Desconto de 2,00 no primeiro item (dentro dos 10% do usuário).
+            var itens = Campo<DataGrid>(tela, "dataGridItens");
+            itens.SelectedItem = itens.ItemsSource.Cast<ItensDAV>().First();
+            Campo<Button>(tela, "buttonAlterarItem").DisparaClick();
+            var janela = ChildWindow.Abertas.OfType<AtualizarItemDavWindow>().Single(it => it.Itens == itens.SelectedItem);
+            janela.Itens.desconto = 2m;
+            Campo<Button>(janela, "OKButton").DisparaClick();
+            Assert.Equal("Subtotal: " + 25.5m.ToString("c2") + "   Total: " + 23.5m.ToString("c2"), Campo<TextBlock>(tela, "textBlockTotais").Text);
+
+            SubmittedChangesEventArgs gravacao = null;
+            davs.SubmittedChanges += (s, e) => gravacao = e;
+            SemDespachante(() => Campo<Button>(tela, "buttonSalvar").DisparaClick());
+            EsperaAte(() => gravacao != null);
+
+            DraleRio.Models.DAV dav = ((DadosContext)davs.DomainContext).DAVs.Single();
+            Assert.Equal(7, dav.idClientes);
+            Assert.Equal(new[] { 18m, 5.5m }, dav.ItensDAV.Select(it => it.valorTotalLiquido));
+            Assert.IsType<EndpointNotFoundException>(gravacao.Error.InnerException);
+            Assert.True(gravacao.IsErrorHandled);
+
+            Campo<Button>(tela, "buttonImprimir").DisparaClick();
+            Assert.Same(dav, Assert.IsType<PreViewPrintDAVControl>(Campo<ContentControl>(tela, "contentVisualizacao").Content).DavCurrent);
+        }
     }
 }
