@@ -73,6 +73,17 @@ namespace SilverlightHost
             }
         }
 
+        /// <summary>Os itens do menu com os seus textos, cada nível mais recuado.</summary>
+        private static void ImprimeItens(ItemsControl menu, string recuo, TextWriter saida)
+        {
+            foreach (MenuControl.MenuItem item in menu.Items.OfType<MenuControl.MenuItem>())
+            {
+                string texto = item.MenuText ?? Convert.ToString(item.Header);
+                saida.WriteLine(recuo + texto + (string.IsNullOrEmpty(item.Name) ? "" : " (" + item.Name + ")"));
+                ImprimeItens(item, recuo + "  ", saida);
+            }
+        }
+
         public static void Imprime(Application app, TextWriter saida)
         {
             FrameworkElement raiz = app.RootVisual as FrameworkElement;
@@ -93,12 +104,7 @@ namespace SilverlightHost
             foreach (MenuControl.MenuBar barra in nomeados.OfType<MenuControl.MenuBar>())
             {
                 saida.WriteLine("  " + barra.Name + ": " + (barra.IsEnabled ? "habilitado" : "desabilitado") + ", " + (barra.Visibility == Visibility.Visible ? "visível" : "oculto"));
-            }
-            foreach (MenuControl.MenuItem item in nomeados.OfType<MenuControl.MenuItem>())
-            {
-                // O passo XAML não põe os textos: o item aparece pelo nome (e pelo texto, quando o código o pôs).
-                string texto = item.MenuText ?? Convert.ToString(item.Header);
-                saida.WriteLine("    " + item.Name + (string.IsNullOrEmpty(texto) ? "" : ": " + texto));
+                ImprimeItens(barra, "    ", saida);
             }
 
             saida.WriteLine("Abas:");

@@ -29,18 +29,6 @@ namespace Cliente.Tests
             throw new MissingFieldException(alvo.GetType().Name, nome);
         }
 
-        // O passo XAML não monta o DomainContext do DomainDataSource das notas de entrada: dado aqui como o XAML o declara.
-        private static ProdutoInfoControl NovaTela()
-        {
-            var tela = new ProdutoInfoControl();
-            var notas = Campo<DomainDataSource>(tela, "nfeEntradaDomainDataSource");
-            notas.DomainContext = new DadosContext();
-            notas.QueryName = "GetItensNFEByProdutoQuery";
-            notas.QueryParameters.Add(new Parameter { ParameterName = "codigoProdForn" });
-            notas.QueryParameters.Add(new Parameter { ParameterName = "idFornecedor" });
-            return tela;
-        }
-
         private static Produtos ProdutoComICMS(string cst)
         {
             return new Produtos
@@ -61,7 +49,7 @@ namespace Cliente.Tests
         [Fact]
         public void Icms_00_so_deixa_a_aliquota_propria_e_limpa_reducao_e_st()
         {
-            var tela = NovaTela();
+            var tela = new ProdutoInfoControl();
             Produtos produto = ProdutoComICMS("00");
 
             tela.ProdutoCurrent = produto;
@@ -80,7 +68,7 @@ namespace Cliente.Tests
         [Fact]
         public void Icms_10_abre_a_substituicao_e_guarda_aliquota_e_margem_st()
         {
-            var tela = NovaTela();
+            var tela = new ProdutoInfoControl();
             Produtos produto = ProdutoComICMS("10");
 
             tela.ProdutoCurrent = produto;

@@ -4,6 +4,7 @@
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using System.Windows.Media;
+using System.Windows.Markup;
 
 namespace System.Windows.Controls
 {
@@ -38,11 +39,13 @@ namespace System.Windows.Controls
         }
     }
 
+    [ContentProperty("Content")]
     public class ContentControl : Control
     {
         public object Content { get; set; }
     }
 
+    [ContentProperty("Content")]
     public class UserControl : Control
     {
         public UIElement Content { get; set; }
@@ -170,6 +173,7 @@ namespace System.Windows.Controls
         public FontWeight FontWeight { get; set; }
     }
 
+    [ContentProperty("Children")]
     public class Panel : FrameworkElement
     {
         public Panel()
@@ -200,6 +204,7 @@ namespace System.Windows.Controls
         Horizontal = 1
     }
 
+    [ContentProperty("Child")]
     public class Border : FrameworkElement
     {
         public UIElement Child { get; set; }

@@ -12,14 +12,32 @@ namespace System.Windows.Controls
 {
     public class Parameter
     {
+        private object valor;
+        private Func<object> ligacao;
+
         public string ParameterName { get; set; }
 
-        public object Value { get; set; }
+        /// <summary>O valor dado, ou, com {Binding ElementName=...} no XAML, o do elemento no momento da leitura; dar um
+        /// valor desfaz a ligação.</summary>
+        public object Value
+        {
+            get { return ligacao != null ? ligacao() : valor; }
+            set
+            {
+                valor = value;
+                ligacao = null;
+            }
+        }
+
+        internal void Liga(Func<object> leitura)
+        {
+            ligacao = leitura;
+        }
     }
 
     /// <summary>
-    /// Os parâmetros da consulta. As telas os declaram no XAML (que o passo XAML não monta) e os
-    /// leem pela posição; uma posição ainda não declarada passa a existir, sem nome, ao ser lida.
+    /// Os parâmetros da consulta, declarados no XAML; as telas os leem pela posição, e uma posição ainda não
+    /// declarada passa a existir, sem nome, ao ser lida.
     /// </summary>
     public class ParameterCollection : Collection<Parameter>
     {

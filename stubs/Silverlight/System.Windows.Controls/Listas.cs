@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Markup;
 
 namespace System.Windows.Controls
 {
@@ -19,6 +20,7 @@ namespace System.Windows.Controls
     {
     }
 
+    [ContentProperty("Items")]
     public class ItemsControl : Control
     {
         public ItemsControl()
@@ -145,6 +147,7 @@ namespace System.Windows.Controls
         public object BusyContent { get; set; }
     }
 
+    [ContentProperty("Columns")]
     public class DataGrid : Control
     {
         public DataGrid()
