@@ -450,6 +450,17 @@ namespace ZenviRix.Services
         }
         
         /// <summary>
+        /// Gets the <see cref="EntitySet{T}"/> of <see cref="PessoaPerfil"/> entities that have been loaded into this <see cref="DomainContext"/>.
+        /// </summary>
+        public EntitySet<DraleRio.Models.PessoaPerfil> PessoaPerfils
+        {
+            get
+            {
+                return this.EntityContainer.GetEntitySet<DraleRio.Models.PessoaPerfil>();
+            }
+        }
+        
+        /// <summary>
         /// Gets the <see cref="EntitySet{T}"/> of <see cref="Permissoes"/> entities that have been loaded into this <see cref="DomainContext"/>.
         /// </summary>
         public EntitySet<DraleRio.Models.Permissoes> Permissoes
@@ -1350,6 +1361,19 @@ namespace ZenviRix.Services
         }
         
         /// <summary>
+        /// Gets an <see cref="EntityQuery{T}"/> that loads <see cref="Pessoa"/> entities using the 'GetPessoaByAniverssario' query.
+        /// </summary>
+        /// <param name="tipoPessoa">Parameter used in the 'GetPessoaByAniverssario' query.</param>
+        /// <returns>An <see cref="EntityQuery{T}"/> that can be loaded to retrieve <see cref="Pessoa"/> entities.</returns>
+        public EntityQuery<DraleRio.Models.Pessoa> GetPessoaByAniverssarioQuery(int tipoPessoa)
+        {
+            Dictionary<string, object> __parameters = new Dictionary<string, object>();
+            __parameters.Add("tipoPessoa", tipoPessoa);
+            this.ValidateMethod("GetPessoaByAniverssarioQuery", __parameters);
+            return base.CreateQuery<DraleRio.Models.Pessoa>("GetPessoaByAniverssario", __parameters, false, true);
+        }
+        
+        /// <summary>
         /// Gets an <see cref="EntityQuery{T}"/> that loads <see cref="Pessoa"/> entities using the 'GetPessoaById' query.
         /// </summary>
         /// <param name="id">Parameter used in the 'GetPessoaById' query.</param>
@@ -1386,6 +1410,16 @@ namespace ZenviRix.Services
             __parameters.Add("id", id);
             this.ValidateMethod("GetPessoaImagensByIdPadraoQuery", __parameters);
             return base.CreateQuery<DraleRio.Models.PessoaImagens>("GetPessoaImagensByIdPadrao", __parameters, false, true);
+        }
+        
+        /// <summary>
+        /// Gets an <see cref="EntityQuery{T}"/> that loads <see cref="PessoaPerfil"/> entities using the 'GetPessoaPerfil' query.
+        /// </summary>
+        /// <returns>An <see cref="EntityQuery{T}"/> that can be loaded to retrieve <see cref="PessoaPerfil"/> entities.</returns>
+        public EntityQuery<DraleRio.Models.PessoaPerfil> GetPessoaPerfilQuery()
+        {
+            this.ValidateMethod("GetPessoaPerfilQuery", null);
+            return base.CreateQuery<DraleRio.Models.PessoaPerfil>("GetPessoaPerfil", null, false, true);
         }
         
         /// <summary>
@@ -1480,6 +1514,21 @@ namespace ZenviRix.Services
             __parameters.Add("idPreVendas", idPreVendas);
             this.ValidateMethod("GetPreVendasByIdQuery", __parameters);
             return base.CreateQuery<DraleRio.Models.PreVendas>("GetPreVendasById", __parameters, false, true);
+        }
+        
+        /// <summary>
+        /// Gets an <see cref="EntityQuery{T}"/> that loads <see cref="PreVendas"/> entities using the 'GetPreVendasByNomeReferenciaUlt' query.
+        /// </summary>
+        /// <param name="nomeReferencia">Parameter used in the 'GetPreVendasByNomeReferenciaUlt' query.</param>
+        /// <param name="idPreVendas">Parameter used in the 'GetPreVendasByNomeReferenciaUlt' query.</param>
+        /// <returns>An <see cref="EntityQuery{T}"/> that can be loaded to retrieve <see cref="PreVendas"/> entities.</returns>
+        public EntityQuery<DraleRio.Models.PreVendas> GetPreVendasByNomeReferenciaUltQuery(string nomeReferencia, long idPreVendas)
+        {
+            Dictionary<string, object> __parameters = new Dictionary<string, object>();
+            __parameters.Add("nomeReferencia", nomeReferencia);
+            __parameters.Add("idPreVendas", idPreVendas);
+            this.ValidateMethod("GetPreVendasByNomeReferenciaUltQuery", __parameters);
+            return base.CreateQuery<DraleRio.Models.PreVendas>("GetPreVendasByNomeReferenciaUlt", __parameters, false, true);
         }
         
         /// <summary>

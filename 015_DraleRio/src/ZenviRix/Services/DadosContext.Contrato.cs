@@ -166,6 +166,7 @@ namespace ZenviRix.Services
                 this.CreateEntitySet<DraleRio.Models.PessoaFisica>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.PessoaImagens>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.PessoaJuridica>(EntitySetOperations.All);
+                this.CreateEntitySet<DraleRio.Models.PessoaPerfil>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.PessoaProdutos>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.PessoasOrdemServicoGenerica>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.Planos>(EntitySetOperations.All);
@@ -3071,6 +3072,13 @@ namespace ZenviRix.Services
             
             QueryResult<DraleRio.Models.Permissoes> EndGetPermissoes(IAsyncResult result);
             
+            [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetPessoaByAniverssario", ReplyAction = "http://tempuri.org/DadosService/GetPessoaByAniverssarioResponse")]
+            [WebGet()]
+            [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/DadosService/GetPessoaByAniverssarioDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
+            IAsyncResult BeginGetPessoaByAniverssario(int tipoPessoa, AsyncCallback callback, object asyncState);
+            
+            QueryResult<DraleRio.Models.Pessoa> EndGetPessoaByAniverssario(IAsyncResult result);
+            
             [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetPessoaById", ReplyAction = "http://tempuri.org/DadosService/GetPessoaByIdResponse")]
             [WebGet()]
             [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/DadosService/GetPessoaByIdDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
@@ -3091,6 +3099,13 @@ namespace ZenviRix.Services
             IAsyncResult BeginGetPessoaImagensByIdPadrao(int id, AsyncCallback callback, object asyncState);
             
             QueryResult<DraleRio.Models.PessoaImagens> EndGetPessoaImagensByIdPadrao(IAsyncResult result);
+            
+            [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetPessoaPerfil", ReplyAction = "http://tempuri.org/DadosService/GetPessoaPerfilResponse")]
+            [WebGet()]
+            [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/DadosService/GetPessoaPerfilDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
+            IAsyncResult BeginGetPessoaPerfil(AsyncCallback callback, object asyncState);
+            
+            QueryResult<DraleRio.Models.PessoaPerfil> EndGetPessoaPerfil(IAsyncResult result);
             
             [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetPessoaProdutosByIdPessoa", ReplyAction = "http://tempuri.org/DadosService/GetPessoaProdutosByIdPessoaResponse")]
             [WebGet()]
@@ -3147,6 +3162,13 @@ namespace ZenviRix.Services
             IAsyncResult BeginGetPreVendasById(long idPreVendas, AsyncCallback callback, object asyncState);
             
             QueryResult<DraleRio.Models.PreVendas> EndGetPreVendasById(IAsyncResult result);
+            
+            [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetPreVendasByNomeReferenciaUlt", ReplyAction = "http://tempuri.org/DadosService/GetPreVendasByNomeReferenciaUltResponse")]
+            [WebGet()]
+            [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/DadosService/GetPreVendasByNomeReferenciaUltDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
+            IAsyncResult BeginGetPreVendasByNomeReferenciaUlt(string nomeReferencia, long idPreVendas, AsyncCallback callback, object asyncState);
+            
+            QueryResult<DraleRio.Models.PreVendas> EndGetPreVendasByNomeReferenciaUlt(IAsyncResult result);
             
             [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetPreVendasByReferenciaECF", ReplyAction = "http://tempuri.org/DadosService/GetPreVendasByReferenciaECFResponse")]
             [WebGet()]
