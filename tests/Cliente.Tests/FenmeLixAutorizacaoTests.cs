@@ -63,8 +63,8 @@ namespace Cliente.Tests
 
         /// <summary>
         /// A pessoa que a busca de pessoas da tela mostra como escolhida (os elementos nomeados da view são internos). Só
-        /// o valor da busca: o painel de informações da pessoa, que a escolha também atualiza, carrega a foto por um
-        /// DomainDataSource que o passo XAML não liga ao contexto.
+        /// o valor da busca, sem o que a escolha faz na nota (NFeMediator.SelecionaEmitente e SelecionaDestinatario): a nota
+        /// do teste já vem montada, com a chave.
         /// </summary>
         static void Escolhe(NFeControl tela, string busca, Pessoa pessoa)
         {
