@@ -156,6 +156,8 @@ namespace System.Windows.Controls
         public string Password { get; set; }
     }
 
+    // O conteúdo do TextBlock no Silverlight são os Inlines; aqui, o texto corrido que o XAML põe entre as marcas.
+    [ContentProperty("Text")]
     public class TextBlock : FrameworkElement
     {
         private string texto = "";
