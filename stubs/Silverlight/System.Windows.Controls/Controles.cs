@@ -4,6 +4,7 @@
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using System.Windows.Media;
+using System.Windows.Markup;
 
 namespace System.Windows.Controls
 {
@@ -38,11 +39,13 @@ namespace System.Windows.Controls
         }
     }
 
+    [ContentProperty("Content")]
     public class ContentControl : Control
     {
         public object Content { get; set; }
     }
 
+    [ContentProperty("Content")]
     public class UserControl : Control
     {
         public UIElement Content { get; set; }
@@ -153,6 +156,8 @@ namespace System.Windows.Controls
         public string Password { get; set; }
     }
 
+    // O conteúdo do TextBlock no Silverlight são os Inlines; aqui, o texto corrido que o XAML põe entre as marcas.
+    [ContentProperty("Text")]
     public class TextBlock : FrameworkElement
     {
         private string texto = "";
@@ -170,6 +175,7 @@ namespace System.Windows.Controls
         public FontWeight FontWeight { get; set; }
     }
 
+    [ContentProperty("Children")]
     public class Panel : FrameworkElement
     {
         public Panel()
@@ -200,6 +206,7 @@ namespace System.Windows.Controls
         Horizontal = 1
     }
 
+    [ContentProperty("Child")]
     public class Border : FrameworkElement
     {
         public UIElement Child { get; set; }
