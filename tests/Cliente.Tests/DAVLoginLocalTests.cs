@@ -71,14 +71,12 @@ namespace Cliente.Tests
         }
 
         /// <summary>
-        /// Põe a aba na árvore (Loaded da lista) e espera a busca dos DAVs terminar. O passo XAML ainda não dá ao
-        /// DomainDataSource a consulta que o XAML declara: dada aqui.
+        /// Põe a aba na árvore (Loaded da lista) e espera a busca dos DAVs terminar.
         /// </summary>
         private static DomainDataSource AbreLista(DAVPage tela, out LoadedDataEventArgs busca)
         {
             MesclarDAVControl lista = Campo<MesclarDAVControl>(tela, "mesclarDAVControl1");
             DomainDataSource davs = Campo<DomainDataSource>(lista, "davDomainDataSource");
-            davs.QueryName = "GetDAVQuery";
             LoadedDataEventArgs carregada = null;
             davs.LoadedData += (s, e) => carregada = e;
             SemDespachante(() => lista.DisparaLoaded());
