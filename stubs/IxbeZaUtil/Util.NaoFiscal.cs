@@ -1,7 +1,8 @@
 // Parte do substituto de "SellaLor.IxbeZa.Util": impressora não fiscal (comprovantes, cozinha, Diebold)
 // que o SiComponentes (ImpressoraNaoFiscal) usa: não há impressora; o texto mandado a uma porta é acrescentado ao
 // arquivo NaoFiscal-<porta>.txt (Cozinha-<porta>.txt na cozinha) da pasta Dispositivos da pasta temporária, seguido
-// das linhas [QRCODE] e [BARRAS] quando vêm.
+// das linhas [QRCODE] e [BARRAS] quando vêm. A impressora matricial (padrão do Windows) recebe em Matricial.txt; o
+// acionamento da gaveta da impressora é a linha [GAVETA] no arquivo da porta.
 using System;
 using System.IO;
 
@@ -53,6 +54,23 @@ namespace SellaLor.IxbeZa
         public int ImprimirTextoDiebold(string texto, int modelo, string porta, int milisegundos)
         {
             return Grava(ArquivoNaoFiscal(porta), texto, null, null);
+        }
+
+        /// <summary>Impressão na impressora matricial padrão.</summary>
+        public void ImprimirTextoMatricial(string texto)
+        {
+            Grava(Path.Combine(Pasta, "Matricial.txt"), texto, null, null);
+        }
+
+        /// <summary>Abre a gaveta ligada à impressora não fiscal da porta.</summary>
+        public void AbrirGaveta(int modelo, string porta)
+        {
+            Grava(ArquivoNaoFiscal(porta), "[GAVETA]", null, null);
+        }
+
+        public void AbrirGaveta(int modelo, string porta, bool avisarErro)
+        {
+            AbrirGaveta(modelo, porta);
         }
 
         private static string Pasta

@@ -1,9 +1,11 @@
 // Parte do substituto de "SellaLor.IxbeZa.Util": a compactação de texto com que o cliente guarda os XML das notas
 // (ArquivosXML.arquivoXML). O formato é o mesmo do servidor (016 UtilZip.CompactarTexto/DescompactarTexto): os 4 bytes
-// do tamanho do texto em UTF-8, seguidos do GZip, tudo em base64.
+// do tamanho do texto em UTF-8, seguidos do GZip, tudo em base64. GetUnzip lê o texto de um arquivo compactado (ZIP:
+// o primeiro arquivo dele; ou GZip).
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Text;
 
 namespace SellaLor.IxbeZa
@@ -45,6 +47,21 @@ namespace SellaLor.IxbeZa
                 }
             }
             return Encoding.UTF8.GetString(buffer);
+        }
+
+        public string GetUnzip(byte[] dados)
+        {
+            using (var ms = new MemoryStream(dados))
+            {
+                if (dados.Length > 1 && dados[0] == 'P' && dados[1] == 'K')
+                {
+                    using (var zip = new ZipArchive(ms, ZipArchiveMode.Read))
+                    using (var leitor = new StreamReader(zip.Entries.First().Open(), Encoding.UTF8))
+                        return leitor.ReadToEnd();
+                }
+                using (var leitor = new StreamReader(new GZipStream(ms, CompressionMode.Decompress), Encoding.UTF8))
+                    return leitor.ReadToEnd();
+            }
         }
     }
 }
