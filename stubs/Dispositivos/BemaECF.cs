@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 namespace SellaLor.IxbeZa
 {
     [ProgId("SellaLor.IxbeZa.BemaECF")]
-    public class BemaECF
+    public partial class BemaECF
     {
         public int Bematech_FI_VerificaImpressoraLigada() { return ImpressoraFiscal.Ok; }
 

@@ -1,6 +1,7 @@
 // Substituto do componente COM "SellaLor.IxbeZa.SignBemaECF" (assinatura de arquivos do PAF-ECF e leitura de
 // arquivos): lê arquivos, calcula o MD5 de um arquivo e acrescenta ao arquivo a linha EAD. Não há assinatura digital
-// com as chaves do software: a linha EAD leva o MD5 do conteúdo, e validateFile confere essa linha. Não gera chaves.
+// com as chaves do software: a linha EAD leva o MD5 do conteúdo, e validateFile confere essa linha. genkkey gera um
+// novo par de chaves RSA de 1024 bits (módulo e expoente privado em hexadecimal), que nada aqui confere.
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -20,6 +21,18 @@ namespace SellaLor.IxbeZa
             {
                 return string.Concat(md5.ComputeHash(conteudo).Select(b => b.ToString("X2")));
             }
+        }
+
+        /// <summary>Novo par de chaves: a pública é o módulo, a privada o expoente privado, 256 dígitos hexadecimais cada.</summary>
+        public int genkkey(ref string chavePublica, ref string chavePrivada)
+        {
+            using (var rsa = new RSACryptoServiceProvider(1024))
+            {
+                RSAParameters chaves = rsa.ExportParameters(true);
+                chavePublica = string.Concat(chaves.Modulus.Select(b => b.ToString("X2")));
+                chavePrivada = string.Concat(chaves.D.Select(b => b.ToString("X2")));
+            }
+            return 1;
         }
 
         public int setLibType(int tipo)
