@@ -1545,6 +1545,25 @@ namespace ZenviRix.Services
         }
         
         /// <summary>
+        /// Gets an <see cref="EntityQuery{T}"/> that loads <see cref="ItensPreVenda"/> entities using the 'GetPreVendasByQuadro' query.
+        /// </summary>
+        /// <param name="idVendedor">Parameter used in the 'GetPreVendasByQuadro' query.</param>
+        /// <param name="valor">Parameter used in the 'GetPreVendasByQuadro' query.</param>
+        /// <param name="tipo">Parameter used in the 'GetPreVendasByQuadro' query.</param>
+        /// <param name="status">Parameter used in the 'GetPreVendasByQuadro' query.</param>
+        /// <returns>An <see cref="EntityQuery{T}"/> that can be loaded to retrieve <see cref="ItensPreVenda"/> entities.</returns>
+        public EntityQuery<DraleRio.Models.ItensPreVenda> GetPreVendasByQuadroQuery(int idVendedor, string valor, int tipo, int status)
+        {
+            Dictionary<string, object> __parameters = new Dictionary<string, object>();
+            __parameters.Add("idVendedor", idVendedor);
+            __parameters.Add("valor", valor);
+            __parameters.Add("tipo", tipo);
+            __parameters.Add("status", status);
+            this.ValidateMethod("GetPreVendasByQuadroQuery", __parameters);
+            return base.CreateQuery<DraleRio.Models.ItensPreVenda>("GetPreVendasByQuadro", __parameters, false, true);
+        }
+        
+        /// <summary>
         /// Gets an <see cref="EntityQuery{T}"/> that loads <see cref="PreVendas"/> entities using the 'GetPreVendasByReferenciaECF' query.
         /// </summary>
         /// <param name="referencia">Parameter used in the 'GetPreVendasByReferenciaECF' query.</param>

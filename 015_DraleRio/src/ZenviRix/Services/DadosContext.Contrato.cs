@@ -3170,6 +3170,13 @@ namespace ZenviRix.Services
             
             QueryResult<DraleRio.Models.PreVendas> EndGetPreVendasByNomeReferenciaUlt(IAsyncResult result);
             
+            [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetPreVendasByQuadro", ReplyAction = "http://tempuri.org/DadosService/GetPreVendasByQuadroResponse")]
+            [WebGet()]
+            [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/DadosService/GetPreVendasByQuadroDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
+            IAsyncResult BeginGetPreVendasByQuadro(int idVendedor, string valor, int tipo, int status, AsyncCallback callback, object asyncState);
+            
+            QueryResult<DraleRio.Models.ItensPreVenda> EndGetPreVendasByQuadro(IAsyncResult result);
+            
             [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetPreVendasByReferenciaECF", ReplyAction = "http://tempuri.org/DadosService/GetPreVendasByReferenciaECFResponse")]
             [WebGet()]
             [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/DadosService/GetPreVendasByReferenciaECFDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
