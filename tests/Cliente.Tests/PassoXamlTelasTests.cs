@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Reflection;
+using System.ServiceModel.DomainServices.Client;
+using System.Threading;
+using System.Windows;
+using System.Windows.Controls;
+using DraleRio.MyModels;
+using FentaNia.Dicionarios;
+using Xunit;
+
+namespace Cliente.Tests
+{
+    /// <summary>
+    /// As telas cujas views apontam os DomainDataSource para o contexto, a consulta e os parâmetros que existem: cada
+    /// carga chega ao contexto e a falha do servidor fora do ar vai para o tratamento da própria tela.
+    /// </summary>
+    public class PassoXamlTelasTests : FentaNiaTestes
+    {
+        /// <summary>As respostas do servidor esperam na fila até o teste as entregar, na linha do teste.</summary>
+        private sealed class Fila : SynchronizationContext
+        {
+            private readonly ConcurrentQueue<Action> respostas = new ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                respostas.Enqueue(() => d(state));
+            }
+
+            public void EntregaAte(Func<bool> pronto)
+            {
+                DateTime limite = DateTime.Now.AddSeconds(30);
+                while (!pronto() && DateTime.Now < limite)
+                {
+                    Action resposta;
+                    if (respostas.TryDequeue(out resposta)) resposta();
+                    else Thread.Sleep(10);
+                }
+            }
+        }
+
+        [Fact]
+        public void Telas_completadas_carregam_pela_consulta_da_view_e_tratam_o_servidor_fora_do_ar()
+        {
+            DicionariosCurrent.SetUsuarioCurrent(new Usuario { Nome = "ADMIN", Roles = new[] { "Administrador" } });
+            Type[] telas =
+            {
+                typeof(SiComponentes.Controls.Pagamentos.TipoCartaoControl),
+                typeof(SiComponentes.Controls.Pagamentos.TipoMovimentoControl),
+                typeof(SiComponentes.Controls.Pagamentos.TransacaoControl),
+                typeof(SiComponentes.Controls.Club.Af.DependentesAfinsControl),
+                typeof(SiComponentes.Controls.Club.Af.DetaAfinsControl),
+                typeof(SiComponentes.Controls.Club.Assoc.DependentesAssociadosControl),
+                typeof(SiComponentes.Controls.Club.SociB.DependentesSocioBControl),
+                typeof(SiComponentes.Controls.Club.SociB.DetaSocioBControl),
+                typeof(SiComponentes.Controls.MultiEmpresas.ComparaEstoquesMultiControl),
+                typeof(SiComponentes.Controls.MultiEmpresas.VisuMultiTransfControl),
+                typeof(SiComponentes.Controls.Relatorios.RelatMaloteMovimentoControl),
+                typeof(SiComponentes.Controls.Relatorios.ResumoCartoesControl),
+                typeof(SiComponentes.Controls.Relatorios.ResumoMalote),
+                typeof(SiComponentes.Controls.Relatorios.ResumosRapidos),
+                typeof(SiComponentes.Controls.Animais.AnimaisImagensControl),
+                typeof(SiComponentes.Controls.Devolucoes.RelatDevolucoesControl),
+                typeof(SiComponentes.Controls.EntradaSaida.RelatEntradaSaidaControl),
+                typeof(SiComponentes.Controls.OrdemDeServicoGenerica.OrdemServicoGenericaControl),
+                typeof(SiComponentes.Controls.Parametrizacao.ParametrizacaoControl),
+                typeof(SiComponentes.Controls.Pessoa.RelatPessoasInfoControl),
+                typeof(SiComponentes.Controls.Produtos.AlterarPrecoProdWindow),
+                typeof(SiComponentes.Controls.Produtos.HistoricoProdutosControl),
+                typeof(SiComponentes.Controls.Produtos.ProdutosSeriaisControl),
+                typeof(SiComponentes.Controls.ProdutosNovaGeracao.ProdutosFornecedoresCadastradosControl),
+                typeof(SiComponentes.Views.PreVenda.PreVendaQuadro),
+                typeof(FenmeLix.Produtos.CustoVendaProdutosControl),
+            };
+            var fila = new Fila();
+            SynchronizationContext anterior = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(fila);
+            try
+            {
+                foreach (Type tipo in telas)
+                {
+                    object tela = Activator.CreateInstance(tipo);
+                    // A fonte de CEP da OS genérica não é carregada por nada na tela.
+                    foreach (FieldInfo campo in tipo.GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(c => c.FieldType == typeof(DomainDataSource) && c.Name != "cepDomainDataSource"))
+                    {
+                        var fonte = (DomainDataSource)campo.GetValue(tela);
+                        LoadedDataEventArgs carga = null;
+                        fonte.LoadedData += (s, e) => carga = e;
+
+                        fonte.Load();
+                        fila.EntregaAte(() => carga != null);
+
+                        string nome = tipo.Name + "." + campo.Name;
+                        Assert.True(carga != null, nome);
+                        Assert.True(carga.Error is DomainOperationException && carga.IsErrorHandled, nome);
+                    }
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(anterior);
+            }
+        }
+    }
+}
