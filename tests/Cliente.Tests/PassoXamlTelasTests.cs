@@ -72,6 +72,9 @@ namespace Cliente.Tests
                 typeof(SiComponentes.Controls.ProdutosNovaGeracao.ProdutosFornecedoresCadastradosControl),
                 typeof(SiComponentes.Views.PreVenda.PreVendaQuadro),
                 typeof(FenmeLix.Produtos.CustoVendaProdutosControl),
+                typeof(SiComponentes.Controls.FeedBack.DicasControl),
+                typeof(SiComponentes.Controls.FeedBack.ErrosControl),
+                typeof(SiComponentes.Controls.FeedBack.MensagemHomeControl),
             };
             var fila = new Fila();
             SynchronizationContext anterior = SynchronizationContext.Current;
