@@ -75,6 +75,8 @@ namespace Cliente.Tests
                 typeof(SiComponentes.Controls.FeedBack.DicasControl),
                 typeof(SiComponentes.Controls.FeedBack.ErrosControl),
                 typeof(SiComponentes.Controls.FeedBack.MensagemHomeControl),
+                typeof(SiComponentes.Controls.Pagamentos.ConfigTefControl),
+                typeof(SiComponentes.Controls.Parametrizacao.PermissoesControl),
             };
             var fila = new Fila();
             SynchronizationContext anterior = SynchronizationContext.Current;
