@@ -75,8 +75,21 @@ namespace Cliente.Tests
                 typeof(SiComponentes.Controls.FeedBack.DicasControl),
                 typeof(SiComponentes.Controls.FeedBack.ErrosControl),
                 typeof(SiComponentes.Controls.FeedBack.MensagemHomeControl),
+                typeof(SiComponentes.Controls.Malotes.MaloteCupomWindow),
+                typeof(SiComponentes.Controls.Motoristas.MotoristasControl),
+                typeof(SiComponentes.Controls.Outros.EmailContasControl),
                 typeof(SiComponentes.Controls.Pagamentos.ConfigTefControl),
+                typeof(SiComponentes.Controls.Pagamentos.FormaPagamentoControl),
                 typeof(SiComponentes.Controls.Parametrizacao.PermissoesControl),
+                typeof(SiComponentes.Controls.Parametrizacao.CFOPControl),
+                typeof(SiComponentes.Controls.Parametrizacao.ExibeUFControl),
+                typeof(SiComponentes.Controls.Parametrizacao.SituacaoControl),
+                typeof(SiComponentes.Controls.Parametrizacao.SituacaoItensControl),
+                typeof(SiComponentes.Controls.Parametrizacao.StatusDuplicataControl),
+                typeof(SiComponentes.Controls.Parametrizacao.TipoDuplicataControl),
+                typeof(SiComponentes.Controls.Pessoa.EstadoCivilControl),
+                typeof(SiComponentes.Controls.Produtos.MenuControl),
+                typeof(SiComponentes.Controls.Veiculos.VeiculosControl),
             };
             var fila = new Fila();
             SynchronizationContext anterior = SynchronizationContext.Current;
