@@ -90,6 +90,8 @@ namespace Cliente.Tests
                 typeof(SiComponentes.Controls.Pessoa.EstadoCivilControl),
                 typeof(SiComponentes.Controls.Produtos.MenuControl),
                 typeof(SiComponentes.Controls.Veiculos.VeiculosControl),
+                typeof(SiConfig.Controls.ECFsCadastradasControl),
+                typeof(SiConfig.Controls.NomeiaDAVECFControl),
             };
             var fila = new Fila();
             SynchronizationContext anterior = SynchronizationContext.Current;
