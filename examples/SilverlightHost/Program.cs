@@ -1,27 +1,39 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
-using System.Windows;
 
 namespace SilverlightHost
 {
     /// <summary>
-    /// Inicia uma das aplicações Silverlight como o hospedeiro fora do navegador faz e imprime a página principal.
-    /// Uso: SilverlightHost.exe CaldeVex|SiAdm|SiConfig|SiNFe
+    /// Inicia uma das aplicações Silverlight como o hospedeiro fora do navegador faz, imprime a página principal e
+    /// faz, na ordem, as ações do usuário dadas depois do nome, imprimindo o que cada uma abriu.
+    /// Uso: SilverlightHost.exe CaldeVex|SiAdm|SiConfig|SiNFe [login USUÁRIO SENHA] [menu NOME-OU-TEXTO]
+    ///      [clicar NOME] [digitar NOME TEXTO] [tecla NOME TECLA] [fechar] ...
     /// </summary>
     internal static class Program
     {
         private static int Main(string[] args)
         {
-            if (args.Length != 1 || !Hospedeiro.Aplicacoes.Contains(args[0]))
+            var acoes = new List<string[]>();
+            bool valido = args.Length >= 1 && Hospedeiro.Aplicacoes.Contains(args[0]);
+            for (int i = 1; valido && i < args.Length; )
             {
-                Console.WriteLine("Uso: SilverlightHost.exe " + string.Join("|", Hospedeiro.Aplicacoes));
+                int quantos;
+                valido = Hospedeiro.Acoes.TryGetValue(args[i], out quantos) && i + quantos < args.Length;
+                if (valido)
+                {
+                    acoes.Add(args.Skip(i).Take(quantos + 1).ToArray());
+                    i += quantos + 1;
+                }
+            }
+            if (!valido)
+            {
+                Console.WriteLine("Uso: SilverlightHost.exe " + string.Join("|", Hospedeiro.Aplicacoes)
+                    + " [login USUÁRIO SENHA] [menu NOME-OU-TEXTO] [clicar NOME] [digitar NOME TEXTO] [tecla NOME TECLA] [fechar] ...");
                 return 2;
             }
 
-            Application app = Hospedeiro.Inicia(args[0]);
-            Hospedeiro.Imprime(app, Console.Out);
-            app.DisparaExit();
-            return 0;
+            return Hospedeiro.Roda(args[0], acoes, Console.Out) ? 0 : 1;
         }
     }
 }

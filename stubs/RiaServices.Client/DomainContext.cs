@@ -214,8 +214,9 @@ namespace System.ServiceModel.DomainServices.Client
         }
 
         /// <summary>
-        /// Roda a conclusão no contexto de sincronização de quem iniciou a operação, ou aqui mesmo; em ambos os casos pelo
-        /// Dispatcher, como na linha única da interface do Silverlight: uma conclusão de cada vez, nunca junto de outra.
+        /// Roda a conclusão no contexto de sincronização de quem iniciou a operação (a linha da interface), ou aqui mesmo;
+        /// em ambos os casos pelo Dispatcher, como na linha única da interface do Silverlight: uma conclusão de cada vez,
+        /// nunca junto de outra. Uma exceção que escapa da conclusão vai para Application.UnhandledException.
         /// </summary>
         private static void Despacha(SynchronizationContext contexto, Action acao)
         {
@@ -231,9 +232,11 @@ namespace System.ServiceModel.DomainServices.Client
             }
             catch (Exception ex) when (!(ex is ThreadAbortException))
             {
-                // Sem despachante não há a quem entregar a exceção não tratada: ela é relatada no console.
                 // (A interrupção das threads quando o processo termina não é uma exceção da aplicação.)
-                Console.Error.WriteLine("Exceção não tratada: " + ex.Message);
+                if (!System.Windows.Application.Current.DisparaUnhandledException(ex))
+                {
+                    Console.Error.WriteLine("Exceção não tratada: " + ex.Message);
+                }
             }
         }
 

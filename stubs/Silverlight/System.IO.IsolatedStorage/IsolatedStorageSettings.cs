@@ -1,7 +1,8 @@
 // Substituto do System.IO.IsolatedStorage.IsolatedStorageSettings do Silverlight 5: um dicionário de configurações da
 // aplicação guardado por Save num arquivo da pasta do usuário (SISTEMA_ARMAZENAMENTO_LOCAL, ou
 // <dados locais do usuário>/Sistema/IsolatedStorageSettings.xml); cada valor é gravado com o seu tipo pelo
-// DataContractSerializer e lido de volta na primeira consulta.
+// DataContractSerializer e lido de volta na primeira consulta. Quando a aplicação sai, as configurações abertas são
+// gravadas.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -97,6 +98,14 @@ namespace System.IO.IsolatedStorage
             }
             Directory.CreateDirectory(Path.GetDirectoryName(this.arquivo));
             new XDocument(raiz).Save(this.arquivo);
+        }
+
+        internal static void GravaAoSair()
+        {
+            if (aplicacao != null)
+            {
+                aplicacao.Save();
+            }
         }
 
         public object this[string key]

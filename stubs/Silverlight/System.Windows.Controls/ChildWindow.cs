@@ -1,5 +1,6 @@
-// Substituto de System.Windows.Controls.ChildWindow do SDK do Silverlight 5: Show marca a janela como aberta; ela só
-// fecha quando o código chama Close ou define DialogResult, e então dispara Closing (que pode cancelar) e Closed.
+// Substituto de System.Windows.Controls.ChildWindow do SDK do Silverlight 5: Show marca a janela como aberta e a põe
+// na árvore (Loaded nos filhos nomeados e nela), depois que o código que a mostrou termina; ela só fecha quando o
+// código chama Close ou define DialogResult, e então dispara Closing (que pode cancelar) e Closed.
 // Abertas lista as janelas abertas (as que o Silverlight mostra sobre o visual raiz).
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -35,7 +36,7 @@ namespace System.Windows.Controls
         public void Show()
         {
             if (!abertas.Contains(this)) abertas.Add(this);
-            DisparaLoaded();
+            Dispatcher.BeginInvoke(PoeNaArvore);
         }
 
         public void Close()

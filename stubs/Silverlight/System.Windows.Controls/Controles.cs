@@ -28,10 +28,6 @@ namespace System.Windows.Controls
 
         public FontWeight FontWeight { get; set; }
 
-        public event KeyEventHandler KeyDown;
-
-        public event KeyEventHandler KeyUp;
-
         public bool Focus()
         {
             FocusManager.Focado = this;

@@ -1,6 +1,7 @@
 // Substituto dos controles de lista e abas do Silverlight 5 e do SDK/Toolkit (ItemsControl, ComboBox, ListBox,
 // TabControl, DataGrid, DataPager, Label, BusyIndicator): guardam itens, fonte e seleção e disparam
-// SelectionChanged quando a seleção muda.
+// SelectionChanged quando a seleção muda. Uma aba acrescentada a um TabControl que está na árvore põe o seu conteúdo
+// na árvore (Loaded), depois que o código que a abriu termina, como no Silverlight.
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -18,6 +19,18 @@ namespace System.Windows.Controls
 
     public class ItemCollection : Collection<object>
     {
+        private readonly ItemsControl dono;
+
+        internal ItemCollection(ItemsControl dono)
+        {
+            this.dono = dono;
+        }
+
+        protected override void InsertItem(int index, object item)
+        {
+            base.InsertItem(index, item);
+            dono.ItemAcrescentado(item);
+        }
     }
 
     [ContentProperty("Items")]
@@ -25,7 +38,11 @@ namespace System.Windows.Controls
     {
         public ItemsControl()
         {
-            Items = new ItemCollection();
+            Items = new ItemCollection(this);
+        }
+
+        internal virtual void ItemAcrescentado(object item)
+        {
         }
 
         public ItemCollection Items { get; private set; }
@@ -125,6 +142,25 @@ namespace System.Windows.Controls
 
     public class TabControl : Selector
     {
+        internal override void ItemAcrescentado(object item)
+        {
+            FrameworkElement conteudo = Conteudo(item);
+            if (NaArvore && conteudo != null)
+            {
+                Dispatcher.BeginInvoke(conteudo.PoeNaArvore);
+            }
+        }
+
+        internal override IEnumerable<FrameworkElement> Filhos()
+        {
+            return base.Filhos().Concat(Items.Select(Conteudo).Where(it => it != null));
+        }
+
+        private static FrameworkElement Conteudo(object item)
+        {
+            TabItem aba = item as TabItem;
+            return (aba != null ? aba.Content : item) as FrameworkElement;
+        }
     }
 
     public class TabItem : ContentControl

@@ -47,7 +47,14 @@ namespace System.Windows.Input
 
     public class KeyEventArgs : RoutedEventArgs
     {
+        internal KeyEventArgs(Key key)
+        {
+            Key = key;
+        }
+
         public Key Key { get; private set; }
+
+        public bool Handled { get; set; }
     }
 
     public delegate void KeyEventHandler(object sender, KeyEventArgs e);

@@ -1,6 +1,7 @@
 // Substituto de System.Windows.Application, Deployment, ResourceDictionary e vizinhos do Silverlight 5: a aplicação
 // guarda os recursos num dicionário, a janela principal e a origem (Host.Source); um hospedeiro dispara Startup,
-// Exit e UnhandledException. Sem aplicação criada, Current devolve uma aplicação simples.
+// Exit e UnhandledException. Ao sair, as configurações do armazenamento isolado são gravadas, como o Silverlight faz.
+// Sem aplicação criada, Current devolve uma aplicação simples.
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Threading;
@@ -172,6 +173,7 @@ namespace System.Windows
         public void DisparaExit()
         {
             if (Exit != null) Exit(this, EventArgs.Empty);
+            System.IO.IsolatedStorage.IsolatedStorageSettings.GravaAoSair();
         }
 
         /// <summary>Entrega uma exceção não tratada aos assinantes; devolve se algum a tratou.</summary>

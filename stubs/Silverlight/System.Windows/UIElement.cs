@@ -1,5 +1,9 @@
 // Substituto da árvore de elementos do Silverlight 5 (DependencyObject, UIElement, FrameworkElement) e dos seus
-// eventos roteados: as propriedades guardam os valores, Loaded pode ser disparado, nada é desenhado.
+// eventos roteados: as propriedades guardam os valores, nada é desenhado. Um elemento que entra na árvore recebe
+// Loaded (os filhos nomeados antes do pai); as teclas sobem do elemento aos pais até alguém marcar Handled.
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Input;
 using System.Windows.Threading;
 
 namespace System.Windows
@@ -45,6 +49,25 @@ namespace System.Windows
 
         public event System.Windows.Input.MouseButtonEventHandler MouseRightButtonUp;
 
+        public event KeyEventHandler KeyDown;
+
+        public event KeyEventHandler KeyUp;
+
+        /// <summary>Uma tecla apertada e solta neste elemento: KeyDown e depois KeyUp sobem aos pais.</summary>
+        public void DisparaTecla(Key tecla)
+        {
+            var e = new KeyEventArgs(tecla);
+            for (UIElement el = this; el != null && !e.Handled; el = (el as FrameworkElement)?.Parent as UIElement)
+            {
+                if (el.KeyDown != null) el.KeyDown(el, e);
+            }
+            e = new KeyEventArgs(tecla);
+            for (UIElement el = this; el != null && !e.Handled; el = (el as FrameworkElement)?.Parent as UIElement)
+            {
+                if (el.KeyUp != null) el.KeyUp(el, e);
+            }
+        }
+
         /// <summary>Não há layout a refazer: nada é desenhado.</summary>
         public void UpdateLayout()
         {
@@ -87,15 +110,73 @@ namespace System.Windows
 
         public event SizeChangedEventHandler SizeChanged;
 
+        /// <summary>Se o elemento já entrou na árvore (recebeu Loaded por PoeNaArvore).</summary>
+        internal bool NaArvore { get; private set; }
+
         /// <summary>Dispara Loaded, como o Silverlight faz quando o elemento entra na árvore visual.</summary>
         public void DisparaLoaded()
         {
             if (Loaded != null) Loaded(this, new RoutedEventArgs());
         }
 
+        /// <summary>
+        /// O elemento entra na árvore: Loaded nos filhos nomeados e no conteúdo das abas (filhos antes do pai), depois
+        /// nele. A exceção de um manipulador vai para Application.UnhandledException; sem quem a trate, segue.
+        /// </summary>
+        public void PoeNaArvore()
+        {
+            PoeNaArvore(this, new HashSet<object>());
+        }
+
+        private static void PoeNaArvore(FrameworkElement elemento, HashSet<object> vistos)
+        {
+            if (!vistos.Add(elemento))
+            {
+                return;
+            }
+            foreach (FrameworkElement filho in elemento.Filhos())
+            {
+                PoeNaArvore(filho, vistos);
+            }
+            elemento.NaArvore = true;
+            try
+            {
+                elemento.DisparaLoaded();
+            }
+            catch (Exception ex)
+            {
+                if (!Application.Current.DisparaUnhandledException(ex))
+                {
+                    throw;
+                }
+            }
+        }
+
+        /// <summary>Os filhos que entram na árvore com o elemento.</summary>
+        internal virtual IEnumerable<FrameworkElement> Filhos()
+        {
+            return ElementosNomeados(this);
+        }
+
+        /// <summary>Os elementos nomeados do XAML do elemento (os campos das suas classes que guardam um elemento de mesmo nome).</summary>
+        public static IEnumerable<FrameworkElement> ElementosNomeados(FrameworkElement elemento)
+        {
+            for (Type t = elemento.GetType(); t != null && t.Assembly != typeof(FrameworkElement).Assembly; t = t.BaseType)
+            {
+                foreach (FieldInfo campo in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    FrameworkElement filho = campo.GetValue(elemento) as FrameworkElement;
+                    if (filho != null && filho != elemento && filho.Name == campo.Name)
+                    {
+                        yield return filho;
+                    }
+                }
+            }
+        }
+
         public object FindName(string name)
         {
-            var campo = GetType().GetField(name, Reflection.BindingFlags.Instance | Reflection.BindingFlags.NonPublic | Reflection.BindingFlags.Public);
+            var campo = GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             return campo != null ? campo.GetValue(this) : null;
         }
     }
