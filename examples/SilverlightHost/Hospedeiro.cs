@@ -37,6 +37,9 @@ namespace SilverlightHost
 
             Application app = (Application)Activator.CreateInstance(tipo);
             app.IsRunningOutOfBrowser = true;
+            // A janela fora do navegador, no tamanho padrão do Silverlight.
+            app.MainWindow.Width = 800;
+            app.MainWindow.Height = 600;
             app.DisparaStartup(new StartupEventArgs());
 
             FrameworkElement raiz = app.RootVisual as FrameworkElement;
@@ -60,12 +63,27 @@ namespace SilverlightHost
             var linha = new Thread(() => interfaceUsuario.Executa(() =>
             {
                 iniciou.Set();
-                app = Inicia(nome);
+                try
+                {
+                    app = Inicia(nome);
+                }
+                catch (Exception ex)
+                {
+                    // Como o tempo de execução, que não mostra a aplicação cujo início falhou.
+                    saida.WriteLine("A aplicação não iniciou: " + ex);
+                    return;
+                }
                 Imprime(app, saida);
             }));
             linha.Start();
             iniciou.Wait();
             interfaceUsuario.EsperaOcioso(Quieto);
+            if (app == null)
+            {
+                interfaceUsuario.Encerra();
+                linha.Join();
+                return false;
+            }
 
             bool ok = true;
             foreach (string[] acao in acoes)
@@ -113,6 +131,7 @@ namespace SilverlightHost
                     MenuControl.MenuItem item = ElementosNomeados(raiz).OfType<MenuControl.MenuBar>()
                         .SelectMany(it => ItensDoMenu(it).Select(i => new { barra = it, item = i }))
                         .Where(it => it.item.Name == acao[1] || it.item.MenuText == acao[1] || Convert.ToString(it.item.Header) == acao[1])
+                        .OrderBy(it => it.item.Items.Count > 0)
                         .Select(it => it.barra.IsEnabled && it.barra.Visibility == Visibility.Visible ? it.item : null)
                         .FirstOrDefault();
                     if (item == null)

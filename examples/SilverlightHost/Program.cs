@@ -14,6 +14,7 @@ namespace SilverlightHost
     {
         private static int Main(string[] args)
         {
+            Console.OutputEncoding = new System.Text.UTF8Encoding(false);
             var acoes = new List<string[]>();
             bool valido = args.Length >= 1 && Hospedeiro.Aplicacoes.Contains(args[0]);
             for (int i = 1; valido && i < args.Length; )

@@ -1,8 +1,8 @@
 // Substituto do System.IO.IsolatedStorage.IsolatedStorageSettings do Silverlight 5: um dicionário de configurações da
 // aplicação guardado por Save num arquivo da pasta do usuário (SISTEMA_ARMAZENAMENTO_LOCAL, ou
 // <dados locais do usuário>/Sistema/IsolatedStorageSettings.xml); cada valor é gravado com o seu tipo pelo
-// DataContractSerializer e lido de volta na primeira consulta. Quando a aplicação sai, as configurações abertas são
-// gravadas.
+// DataContractSerializer (um valor nulo, sem tipo) e lido de volta na primeira consulta. Quando a aplicação sai,
+// as configurações abertas são gravadas.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -56,6 +56,11 @@ namespace System.IO.IsolatedStorage
             {
                 foreach (XElement item in XDocument.Load(this.arquivo).Root.Elements("item"))
                 {
+                    if (item.Attribute("tipo") == null)
+                    {
+                        this.valores[(string)item.Attribute("chave")] = null;
+                        continue;
+                    }
                     Type tipo = Type.GetType((string)item.Attribute("tipo"), false);
                     XElement conteudo = item.Elements().FirstOrDefault();
                     if (tipo == null || conteudo == null)
@@ -86,6 +91,7 @@ namespace System.IO.IsolatedStorage
             {
                 if (par.Value == null)
                 {
+                    raiz.Add(new XElement("item", new XAttribute("chave", par.Key)));
                     continue;
                 }
                 Type tipo = par.Value.GetType();

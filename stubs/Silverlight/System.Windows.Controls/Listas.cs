@@ -1,7 +1,8 @@
 // Substituto dos controles de lista e abas do Silverlight 5 e do SDK/Toolkit (ItemsControl, ComboBox, ListBox,
 // TabControl, DataGrid, DataPager, Label, BusyIndicator): guardam itens, fonte e seleção e disparam
 // SelectionChanged quando a seleção muda. Uma aba acrescentada a um TabControl que está na árvore põe o seu conteúdo
-// na árvore (Loaded), depois que o código que a abriu termina, como no Silverlight.
+// na árvore (Loaded), e de novo quando ela passa a ser a aba escolhida (o conteúdo vai para o lugar do conteúdo do
+// TabControl), depois que o código que a abriu termina, como no Silverlight.
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -71,11 +72,16 @@ namespace System.Windows.Controls
             {
                 if (Equals(selecionado, value)) return;
                 selecionado = value;
+                SelecaoMudou();
                 if (SelectionChanged != null)
                 {
                     SelectionChanged(this, new SelectionChangedEventArgs());
                 }
             }
+        }
+
+        internal virtual void SelecaoMudou()
+        {
         }
 
         public int SelectedIndex
@@ -143,6 +149,17 @@ namespace System.Windows.Controls
     public class TabControl : Selector
     {
         internal override void ItemAcrescentado(object item)
+        {
+            PoeConteudoNaArvore(item);
+        }
+
+        /// <summary>O conteúdo da aba escolhida vai para o lugar do conteúdo do TabControl: entra de novo na árvore.</summary>
+        internal override void SelecaoMudou()
+        {
+            PoeConteudoNaArvore(SelectedItem);
+        }
+
+        private void PoeConteudoNaArvore(object item)
         {
             FrameworkElement conteudo = Conteudo(item);
             if (NaArvore && conteudo != null)

@@ -1,6 +1,7 @@
 // Substituto da árvore de elementos do Silverlight 5 (DependencyObject, UIElement, FrameworkElement) e dos seus
-// eventos roteados: as propriedades guardam os valores, nada é desenhado. Um elemento que entra na árvore recebe
-// Loaded (os filhos nomeados antes do pai); as teclas sobem do elemento aos pais até alguém marcar Handled.
+// eventos roteados: as propriedades guardam os valores, nada é desenhado (o tamanho de um elemento sem tamanho dado
+// é o do pai). Um elemento que entra na árvore recebe Loaded (os filhos nomeados antes do pai); as teclas sobem do
+// elemento aos pais até alguém marcar Handled.
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Input;
@@ -95,9 +96,27 @@ namespace System.Windows
 
         public double Height { get; set; }
 
-        public double ActualWidth { get { return double.IsNaN(Width) ? 0 : Width; } }
+        /// <summary>
+        /// Sem layout, o tamanho é o dado; sem ele, o elemento se estica no pai, e o que está na árvore sem pai (a
+        /// página, o conteúdo de uma aba ou de uma janela) ocupa a janela da aplicação.
+        /// </summary>
+        public double ActualWidth
+        {
+            get
+            {
+                FrameworkElement pai = Parent as FrameworkElement;
+                return !double.IsNaN(Width) ? Width : pai != null ? pai.ActualWidth : NaArvore ? Application.Current.MainWindow.Width : 0;
+            }
+        }
 
-        public double ActualHeight { get { return double.IsNaN(Height) ? 0 : Height; } }
+        public double ActualHeight
+        {
+            get
+            {
+                FrameworkElement pai = Parent as FrameworkElement;
+                return !double.IsNaN(Height) ? Height : pai != null ? pai.ActualHeight : NaArvore ? Application.Current.MainWindow.Height : 0;
+            }
+        }
 
         public Thickness Margin { get; set; }
 
