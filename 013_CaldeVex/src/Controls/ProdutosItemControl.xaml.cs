@@ -209,6 +209,7 @@ namespace CaldeVex.Controls
                 quantidade = quantidade,
                 descricao = p.ProdutosBase.descricao,
                 idProdutos = p.idProdutos,
+                Produtos = p,
                 codigoUnidade = p.ProdutosBase.unidadeEstoque,
                 codigoProduto = p.ProdutosBase.codigo,
                 IAT = p.ProdutosBase.iat,

@@ -610,6 +610,7 @@ namespace CaldeVex.Views
                             // register stack and a non-fiscal print finishes the sale.
                             InicializaPontoVendaPilha();
                             break;
+                        case TipoMensagem.MensagemChecarCaptura:
                         case TipoMensagem.ImpressaoNaoFiscal:
                             ConcluiVendaPilha();
                             break;

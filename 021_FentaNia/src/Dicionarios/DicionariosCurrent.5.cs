@@ -430,12 +430,12 @@ namespace FentaNia.Dicionarios
                 return pontoVenda;
             }
             // LE ARQUIVOS LOCAIS COM O PONTO DE VENDA
-            using (StreamReader arquivo = File.OpenText(diretorioLocal + arquivoLocal))
+            using (StreamReader arquivo = File.OpenText(diretorioLocal + arquivoLocal.Name))
             {
                 pontoVenda =
                     (PontoVenda)Util4.Deserializar(arquivo.ReadToEnd(), typeof(PontoVenda));
             }
-            using (StreamReader arquivo = File.OpenText(diretorioLocal + arquivoLocalECF))
+            using (StreamReader arquivo = File.OpenText(diretorioLocal + arquivoLocalECF.Name))
             {
                 // Unlike GetPontoVendaCurrent, a null ECF here is not rejected, so callers can
                 // receive a terminal whose ECF is null.
@@ -528,12 +528,12 @@ namespace FentaNia.Dicionarios
                         return pontoVenda;
                     }
                     // LE ARQUIVOS LOCAIS COM O PONTO DE VENDA
-                    using (StreamReader arquivo = File.OpenText(diretorioLocal + arquivoLocal))
+                    using (StreamReader arquivo = File.OpenText(diretorioLocal + arquivoLocal.Name))
                     {
                         pontoVenda =
                             (PontoVenda)Util4.Deserializar(arquivo.ReadToEnd(), typeof(PontoVenda));
                     }
-                    using (StreamReader arquivo = File.OpenText(diretorioLocal + arquivoLocalECF))
+                    using (StreamReader arquivo = File.OpenText(diretorioLocal + arquivoLocalECF.Name))
                     {
                         pontoVenda.ECF =
                             (ECF)Util4.Deserializar(arquivo.ReadToEnd(), typeof(ECF));

@@ -183,7 +183,7 @@ namespace FentaNia.Dicionarios
                 {
                     return retorno;
                 }
-                using (StreamReader sr = File.OpenText(caminho + info))
+                using (StreamReader sr = File.OpenText(caminho + info.Name))
                 {
                     retorno = (ECF)Util4.Deserializar(sr.ReadToEnd(), typeof(ECF));
                 }
