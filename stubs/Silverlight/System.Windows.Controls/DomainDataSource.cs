@@ -185,10 +185,22 @@ namespace System.Windows.Controls
     {
         private readonly ObservableCollection<object> dados = new ObservableCollection<object>();
 
+        private object cargaAtual;
+        private bool autoCarregado;
+
         public DomainDataSource()
         {
             QueryParameters = new ParameterCollection();
             DataView = new DomainDataSourceView(this, dados);
+            // AutoLoad: carrega quando entra na árvore pela primeira vez.
+            Loaded += (s, e) =>
+            {
+                if (AutoLoad && !autoCarregado)
+                {
+                    autoCarregado = true;
+                    Load();
+                }
+            };
         }
 
         public DomainDataSourceView DataView { get; private set; }
@@ -215,9 +227,11 @@ namespace System.Windows.Controls
         /// <summary>Intervalo de recarga automática (zero = sem recarga); sem relógio aqui, só é guardado.</summary>
         public TimeSpan RefreshInterval { get; set; }
 
-        /// <summary>As cargas terminam dentro de Load; não há carga pendente a cancelar.</summary>
+        /// <summary>Cancela a carga pendente: a sua conclusão é ignorada.</summary>
         public void CancelLoad()
         {
+            cargaAtual = null;
+            IsBusy = false;
         }
 
         public int PageSize { get; set; }
@@ -262,7 +276,9 @@ namespace System.Windows.Controls
             MethodInfo load = DomainContext.GetType().GetMethods()
                 .First(m => m.Name == "Load" && m.IsGenericMethodDefinition && m.GetParameters().Length == 2 && m.GetParameters()[1].ParameterType == typeof(bool))
                 .MakeGenericMethod(query.GetType().GetGenericArguments());
+            // Uma nova carga cancela a pendente, como no Silverlight.
             object operacao = load.Invoke(DomainContext, new[] { query, (object)false });
+            cargaAtual = operacao;
             IsBusy = true;
             EventInfo concluida = operacao.GetType().GetEvent("Completed");
             concluida.AddEventHandler(operacao, new EventHandler((s, e) => Concluida(operacao)));
@@ -270,6 +286,11 @@ namespace System.Windows.Controls
 
         private void Concluida(object operacao)
         {
+            if (operacao != cargaAtual)
+            {
+                return;
+            }
+            cargaAtual = null;
             IsBusy = false;
             Type tipo = operacao.GetType();
             Exception erro = (Exception)tipo.GetProperty("Error").GetValue(operacao, null);
