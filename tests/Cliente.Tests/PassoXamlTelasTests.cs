@@ -108,7 +108,9 @@ namespace Cliente.Tests
                         LoadedDataEventArgs carga = null;
                         fonte.LoadedData += (s, e) => carga = e;
 
-                        fonte.Load();
+                        // Com AutoLoad, a carga vem de a fonte entrar na árvore.
+                        if (fonte.AutoLoad) fonte.DisparaLoaded();
+                        else fonte.Load();
                         fila.EntregaAte(() => carga != null);
 
                         string nome = tipo.Name + "." + campo.Name;
