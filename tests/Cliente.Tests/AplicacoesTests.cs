@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Diagnostics;
 using System.IO;
 using System.IO.IsolatedStorage;
 using System.Linq;
@@ -15,7 +16,8 @@ namespace Cliente.Tests
     /// <summary>
     /// As quatro aplicações Silverlight iniciadas como o exemplo SilverlightHost faz (App, Startup, visual raiz na
     /// árvore): a página principal está lá com o seu controle de login e, sem servidor para o login, os menus e as
-    /// abas continuam fechados; com o usuário na lista local, o login pelo hospedeiro entra só com a senha certa.
+    /// abas continuam fechados; com o usuário na lista local, o login pelo hospedeiro entra só com a senha certa; com o
+    /// armazenamento local do exemplo, o caixa fecha uma venda na ECF.
     /// </summary>
     public class AplicacoesTests : FentaNiaTestes
     {
@@ -72,6 +74,50 @@ namespace Cliente.Tests
             Assert.DoesNotContain("menus: habilitados", errada);
 
             Assert.Contains("menus: habilitados", Roda("CaldeVex", "login", "admin", "1234"));
+        }
+
+        [Fact]
+        public void Caixa_sem_servidor_vende_dois_produtos_do_catalogo_local_na_ECF_como_no_README()
+        {
+            string raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(raiz, "Sistema.sln"))) raiz = Path.GetDirectoryName(raiz);
+            string caixa = Path.Combine(Path.GetTempPath(), "Cliente.Tests.Caixa");
+            if (Directory.Exists(caixa)) Directory.Delete(caixa, true);
+            string origem = Path.Combine(raiz, "examples", "SilverlightHost", "ArmazenamentoLocal");
+            foreach (string arquivo in Directory.GetFiles(origem, "*", SearchOption.AllDirectories))
+            {
+                string destino = caixa + arquivo.Substring(origem.Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(destino));
+                File.Copy(arquivo, destino);
+            }
+            string temporaria = Directory.CreateDirectory(Path.Combine(caixa, "tmp")).FullName;
+
+            var inicio = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SilverlightHost.exe") + "\" CaldeVex login ADMIN 1234 "
+                + "menu \"Ponto de Venda (PDV)\" digitar ProdutoAutoComplete 10 tecla ProdutoAutoComplete Enter tecla textBoxQuantidade Enter "
+                + "tecla textBoxValorUnitario Enter digitar ProdutoAutoComplete 20 tecla ProdutoAutoComplete Enter digitar textBoxQuantidade 2 "
+                + "tecla textBoxQuantidade Enter tecla textBoxValorUnitario Enter clicar hyperlinkButtonEfetuaPagamento "
+                + "digitar FormaPagamentoAutoCompleteBox DINHEIRO tecla FormaPagamentoAutoCompleteBox Enter tecla textBoxValor Enter")
+            {
+                WorkingDirectory = caixa,
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            inicio.EnvironmentVariables["SISTEMA_ARMAZENAMENTO_LOCAL"] = caixa;
+            inicio.EnvironmentVariables["TMPDIR"] = temporaria;
+            inicio.EnvironmentVariables["LANG"] = "pt_BR.UTF-8";
+            using (Process hospedeiro = Process.Start(inicio))
+            {
+                string saida = hospedeiro.StandardOutput.ReadToEnd();
+                hospedeiro.WaitForExit();
+                Assert.True(hospedeiro.ExitCode == 0, saida);
+            }
+
+            string cupom = File.ReadAllText(Path.Combine(temporaria, "Dispositivos", "ECF.txt"));
+            Assert.Contains("CAFÉ TORRADO 500G", cupom);
+            Assert.Contains("AÇÚCAR CRISTAL 1KG", cupom);
+            Assert.Contains("TOTAL R$ 22.08", cupom);
+            Assert.Contains("FIM CUPOM", cupom);
+            Assert.NotEmpty(Directory.GetFiles(Path.Combine(caixa, "Vendas1", "Vendas"), "v*.xml"));
         }
     }
 }
