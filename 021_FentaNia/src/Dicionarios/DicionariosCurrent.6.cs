@@ -163,14 +163,12 @@ namespace FentaNia.Dicionarios
                     // because the backup is only read after an exception.
                     if (fi != null && fi1 != null && fi2 != null && fi3 != null && fiDial != null )
                     {
-                        // sPath + fi concatenates the FileInfo's string form (its original path
-                        // text, here the bare file name from enumeration) onto the folder, so the
-                        // name must not be rebuilt from FullName or the path would be doubled.
-                        using (StreamReader arq = File.OpenText(sPath + fi))
+                        // O nome do arquivo (Name) vai junto da pasta; o FullName repetiria o caminho.
+                        using (StreamReader arq = File.OpenText(sPath + fi.Name))
                         {
                             CF = (CupomFiscalVenda)GartaLix.Helpers.Util4.Deserializar(arq.ReadToEnd(), typeof(CupomFiscalVenda));
                         }
-                        using (StreamReader arq1 = File.OpenText(sPath + fi1))
+                        using (StreamReader arq1 = File.OpenText(sPath + fi1.Name))
                         {
                              List<ItensCupomFiscal> li = (List<ItensCupomFiscal>)GartaLix.Helpers.Util4.Deserializar(arq1.ReadToEnd(), typeof(List<ItensCupomFiscal>));
                              foreach (ItensCupomFiscal ics in li)
@@ -183,7 +181,7 @@ namespace FentaNia.Dicionarios
                         // loads without serials.
                         if( File.Exists(sPath + fiIS) )
                         {
-                            using( StreamReader arqIS = File.OpenText(sPath + fiIS) )
+                            using( StreamReader arqIS = File.OpenText(sPath + fiIS.Name) )
                             {
                                 List<ItensCupomFiscalSeriais> lIS = (List<ItensCupomFiscalSeriais>)GartaLix.Helpers.Util4.Deserializar(arqIS.ReadToEnd(),typeof(List<ItensCupomFiscalSeriais>));
                                 foreach( ItensCupomFiscalSeriais item in lIS )
@@ -199,7 +197,7 @@ namespace FentaNia.Dicionarios
                                 }
                             }
                         }
-                        using (StreamReader arq2 = File.OpenText(sPath + fi2))
+                        using (StreamReader arq2 = File.OpenText(sPath + fi2.Name))
                         {
                              List<PagamentosCupomFiscal> lp = (List<PagamentosCupomFiscal>)GartaLix.Helpers.Util4.Deserializar(arq2.ReadToEnd(), typeof(List<PagamentosCupomFiscal>));
                              foreach (PagamentosCupomFiscal pcf in lp)
@@ -207,7 +205,7 @@ namespace FentaNia.Dicionarios
                                  CF.PagamentosCupomFiscal.Add(pcf);
                              }
                         }
-                        using (StreamReader arq3 = File.OpenText(sPath + fi3))
+                        using (StreamReader arq3 = File.OpenText(sPath + fi3.Name))
                         {
                             List<SITEF> lsitef = (List<SITEF>)GartaLix.Helpers.Util4.Deserializar(arq3.ReadToEnd(), typeof(List<SITEF>));
                             int i = 0;
@@ -221,7 +219,7 @@ namespace FentaNia.Dicionarios
                                 i++;
                             }
                         }
-                        using (StreamReader arq4 = File.OpenText(sPath + fiDial))
+                        using (StreamReader arq4 = File.OpenText(sPath + fiDial.Name))
                         {
                             List<TEFDial> lTefDial = (List<TEFDial>)GartaLix.Helpers.Util4.Deserializar(arq4.ReadToEnd(), typeof(List<TEFDial>));
                             int i = 0;
@@ -262,11 +260,11 @@ namespace FentaNia.Dicionarios
 
                         if (fi != null && fi1 != null && fi2 != null && fi3 != null && fiDial != null )
                         {
-                            using (StreamReader arq = File.OpenText(sPathBackup + fi))
+                            using (StreamReader arq = File.OpenText(sPathBackup + fi.Name))
                             {
                                 CF = (CupomFiscalVenda)GartaLix.Helpers.Util4.Deserializar(arq.ReadToEnd(), typeof(CupomFiscalVenda));
                             }
-                            using (StreamReader arq1 = File.OpenText(sPathBackup + fi1))
+                            using (StreamReader arq1 = File.OpenText(sPathBackup + fi1.Name))
                             {
                                 List<ItensCupomFiscal> li = (List<ItensCupomFiscal>)GartaLix.Helpers.Util4.Deserializar(arq1.ReadToEnd(), typeof(List<ItensCupomFiscal>));
                                 foreach (ItensCupomFiscal ics in li)
@@ -276,7 +274,7 @@ namespace FentaNia.Dicionarios
                             }
                             if (File.Exists(sPathBackup + fiIS))
                             {
-                                using (StreamReader arqIS = File.OpenText(sPathBackup + fiIS))
+                                using (StreamReader arqIS = File.OpenText(sPathBackup + fiIS.Name))
                                 {
                                     List<ItensCupomFiscalSeriais> lIS = (List<ItensCupomFiscalSeriais>)GartaLix.Helpers.Util4.Deserializar(arqIS.ReadToEnd(), typeof(List<ItensCupomFiscalSeriais>));
                                     foreach (ItensCupomFiscalSeriais item in lIS)
@@ -289,7 +287,7 @@ namespace FentaNia.Dicionarios
                                     }
                                 }
                             }
-                            using (StreamReader arq2 = File.OpenText(sPathBackup + fi2))
+                            using (StreamReader arq2 = File.OpenText(sPathBackup + fi2.Name))
                             {
                                 List<PagamentosCupomFiscal> lp = (List<PagamentosCupomFiscal>)GartaLix.Helpers.Util4.Deserializar(arq2.ReadToEnd(), typeof(List<PagamentosCupomFiscal>));
                                 foreach (PagamentosCupomFiscal pcf in lp)
@@ -297,7 +295,7 @@ namespace FentaNia.Dicionarios
                                     CF.PagamentosCupomFiscal.Add(pcf);
                                 }
                             }
-                            using (StreamReader arq3 = File.OpenText(sPathBackup + fi3))
+                            using (StreamReader arq3 = File.OpenText(sPathBackup + fi3.Name))
                             {
                                 List<SITEF> lsitef = (List<SITEF>)GartaLix.Helpers.Util4.Deserializar(arq3.ReadToEnd(), typeof(List<SITEF>));
                                 int i = 0;
@@ -307,7 +305,7 @@ namespace FentaNia.Dicionarios
                                     i++;
                                 }
                             }
-                            using (StreamReader arq4 = File.OpenText(sPathBackup + fiDial))
+                            using (StreamReader arq4 = File.OpenText(sPathBackup + fiDial.Name))
                             {
                                 List<TEFDial> lTefDial = (List<TEFDial>)GartaLix.Helpers.Util4.Deserializar(arq4.ReadToEnd(), typeof(List<TEFDial>));
                                 int i = 0;

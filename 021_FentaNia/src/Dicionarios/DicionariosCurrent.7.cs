@@ -100,11 +100,11 @@ namespace FentaNia.Dicionarios
                     // no serial-numbered items.
                     if ((cfvxml != null && cfvixml != null && cfvpxml != null && cfvsitefxml != null && cfvtefxml != null))
                     {
-                        using (StreamReader arq = File.OpenText(pathVendasTemp + cfvxml))
+                        using (StreamReader arq = File.OpenText(pathVendasTemp + cfvxml.Name))
                         {
                             vendaCurrent = (CupomFiscalVenda)Util4.Deserializar(arq.ReadToEnd(), typeof(CupomFiscalVenda));
                         }
-                        using (StreamReader arq = File.OpenText(pathVendasTemp + cfvixml))
+                        using (StreamReader arq = File.OpenText(pathVendasTemp + cfvixml.Name))
                         {
                             List<ItensCupomFiscal> itexml = (List<ItensCupomFiscal>)Util4.Deserializar(arq.ReadToEnd(), typeof(List<ItensCupomFiscal>));
                             foreach (var item in itexml)
@@ -116,7 +116,7 @@ namespace FentaNia.Dicionarios
                         // the folder itself, so File.Exists is false and the step is skipped.
                         if (File.Exists(pathVendasTemp + cfvsxml))
                         {
-                            using (StreamReader arq = File.OpenText(pathVendasTemp + cfvsxml))
+                            using (StreamReader arq = File.OpenText(pathVendasTemp + cfvsxml.Name))
                             {
                                 List<ItensCupomFiscalSeriais> itenserxml = (List<ItensCupomFiscalSeriais>)Util4.Deserializar(arq.ReadToEnd(), typeof(List<ItensCupomFiscalSeriais>));
                                 foreach (var item in itenserxml)
@@ -133,7 +133,7 @@ namespace FentaNia.Dicionarios
                                 }
                             }
                         }
-                        using (StreamReader arq = File.OpenText(pathVendasTemp + cfvpxml))
+                        using (StreamReader arq = File.OpenText(pathVendasTemp + cfvpxml.Name))
                         {
                             var pagxml = (List<PagamentosCupomFiscal>)Util4.Deserializar(arq.ReadToEnd(), typeof(List<PagamentosCupomFiscal>));
                             foreach (var item in pagxml)
@@ -141,7 +141,7 @@ namespace FentaNia.Dicionarios
                                 vendaCurrent.PagamentosCupomFiscal.Add(item);
                             }
                         }
-                        using (StreamReader arq = File.OpenText(pathVendasTemp + cfvsitefxml))
+                        using (StreamReader arq = File.OpenText(pathVendasTemp + cfvsitefxml.Name))
                         {
                             List<SITEF> tefxml = (List<SITEF>)Util4.Deserializar(arq.ReadToEnd(), typeof(List<SITEF>));
                             int count0 = 0;
@@ -155,7 +155,7 @@ namespace FentaNia.Dicionarios
                                 count0++;
                             }
                         }
-                        using (StreamReader arq = File.OpenText(pathVendasTemp + cfvtefxml))
+                        using (StreamReader arq = File.OpenText(pathVendasTemp + cfvtefxml.Name))
                         {
                             List<TEFDial> tefdialxml = (List<TEFDial>)Util4.Deserializar(arq.ReadToEnd(), typeof(List<TEFDial>));
                             int count0 = 0;
@@ -193,11 +193,11 @@ namespace FentaNia.Dicionarios
 
                         if ((cfvxml1 != null && cfvixml1 != null && cfvpxml1 != null && cfvsitefxml1 != null && cfvtefxml1 != null))
                         {
-                            using (StreamReader arq = File.OpenText(pathVendasTempBackup + cfvxml1))
+                            using (StreamReader arq = File.OpenText(pathVendasTempBackup + cfvxml1.Name))
                             {
                                 vendaCurrent = (CupomFiscalVenda)Util4.Deserializar(arq.ReadToEnd(), typeof(CupomFiscalVenda));
                             }
-                            using (StreamReader arq = File.OpenText(pathVendasTempBackup + cfvixml1))
+                            using (StreamReader arq = File.OpenText(pathVendasTempBackup + cfvixml1.Name))
                             {
                                 List<ItensCupomFiscal> itexml = (List<ItensCupomFiscal>)Util4.Deserializar(arq.ReadToEnd(), typeof(List<ItensCupomFiscal>));
                                 foreach (var item in itexml)
@@ -207,7 +207,7 @@ namespace FentaNia.Dicionarios
                             }
                             if (File.Exists(pathVendasTempBackup + cfvsxml1))
                             {
-                                using (StreamReader arq = File.OpenText(pathVendasTempBackup + cfvsxml1))
+                                using (StreamReader arq = File.OpenText(pathVendasTempBackup + cfvsxml1.Name))
                                 {
                                     List<ItensCupomFiscalSeriais> itenserxml = (List<ItensCupomFiscalSeriais>)Util4.Deserializar(arq.ReadToEnd(), typeof(List<ItensCupomFiscalSeriais>));
                                     foreach (var item in itenserxml)
@@ -220,7 +220,7 @@ namespace FentaNia.Dicionarios
                                     }
                                 }
                             }
-                            using (StreamReader arq = File.OpenText(pathVendasTempBackup + cfvpxml1))
+                            using (StreamReader arq = File.OpenText(pathVendasTempBackup + cfvpxml1.Name))
                             {
                                 var pagxml = (List<PagamentosCupomFiscal>)Util4.Deserializar(arq.ReadToEnd(), typeof(List<PagamentosCupomFiscal>));
                                 foreach (var item in pagxml)
@@ -228,7 +228,7 @@ namespace FentaNia.Dicionarios
                                     vendaCurrent.PagamentosCupomFiscal.Add(item);
                                 }
                             }
-                            using (StreamReader arq4 = File.OpenText(pathVendasTempBackup + cfvsitefxml1))
+                            using (StreamReader arq4 = File.OpenText(pathVendasTempBackup + cfvsitefxml1.Name))
                             {
                                 var tefxml = (List<SITEF>)Util4.Deserializar(arq4.ReadToEnd(), typeof(List<SITEF>));
                                 int count0 = 0;
@@ -238,7 +238,7 @@ namespace FentaNia.Dicionarios
                                     count0++;
                                 }
                             }
-                            using (StreamReader arq4 = File.OpenText(pathVendasTempBackup + cfvtefxml1))
+                            using (StreamReader arq4 = File.OpenText(pathVendasTempBackup + cfvtefxml1.Name))
                             {
                                 List<TEFDial> tefdialxml = (List<TEFDial>)Util4.Deserializar(arq4.ReadToEnd(), typeof(List<TEFDial>));
                                 int count0 = 0;
