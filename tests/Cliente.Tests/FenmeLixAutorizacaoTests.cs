@@ -27,7 +27,7 @@ namespace Cliente.Tests
             // Os municípios já baixados (o cache que a tela consulta antes de pedir ao servidor).
             System.Windows.Application.Current.Resources.Add("listaMunicipios",
                 new System.Collections.ObjectModel.ObservableCollection<Municipios> { Emitente().Municipios, Destinatario().Municipios });
-            var empresa = new Empresas { idEmpresa = 10, tipoAmbienteNFe = 2, versaoXMLNFe = "4.00", certificadoDigital = Certificado };
+            var empresa = new Empresas { idEmpresa = 10, serieNFE = 1, tipoAmbienteNFe = 2, versaoXMLNFe = "4.00", certificadoDigital = Certificado };
             empresa.Pessoa = Emitente();
             DicionariosCurrent.SetEmpresaCurrent(empresa);
             NFE nota = NotaComDoisItens();
@@ -36,8 +36,9 @@ namespace Cliente.Tests
             var tela = new NFeControl(nota, NFeMediator.ModoNFe.Modificar);
             // A tela dentro de outra: depois de autorizar, o DANFE vai direto para a impressão (sem a aba de prévia).
             tela.NaoAbrirTelaDANFE = true;
-            // Emitente e destinatário escolhidos nas buscas da tela, como o usuário faz.
-            Escolhe(tela, "buscaPessoaAutoCompleteControl1", Emitente());
+            // Emitente (a pessoa da empresa, com o seu cadastro de empresa) e destinatário escolhidos nas buscas da tela,
+            // como o usuário faz.
+            Escolhe(tela, "buscaPessoaAutoCompleteControl1", empresa.Pessoa);
             Escolhe(tela, "buscaPessoaAutoCompleteControl2", Destinatario());
 
             tela.NfeMediator.Autorizar();
@@ -62,15 +63,14 @@ namespace Cliente.Tests
         }
 
         /// <summary>
-        /// A pessoa que a busca de pessoas da tela mostra como escolhida (os elementos nomeados da view são internos). Só
-        /// o valor da busca, sem o que a escolha faz na nota (NFeMediator.SelecionaEmitente e SelecionaDestinatario): a nota
-        /// do teste já vem montada, com a chave.
+        /// A pessoa escolhida na busca de pessoas da tela (os elementos nomeados da view são internos), como a escolha na
+        /// lista faz: Current avisa a tela, que aplica a pessoa à nota (NFeMediator.SelecionaEmitente e SelecionaDestinatario).
         /// </summary>
         static void Escolhe(NFeControl tela, string busca, Pessoa pessoa)
         {
-            const System.Reflection.BindingFlags internos = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            object controle = typeof(NFeControl).GetField(busca, internos).GetValue(tela);
-            typeof(SiComponentes.Controls.Pessoa.BuscaPessoaAutoCompleteControl).GetField("current", internos).SetValue(controle, pessoa);
+            var controle = (SiComponentes.Controls.Pessoa.BuscaPessoaAutoCompleteControl)typeof(NFeControl)
+                .GetField(busca, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
+            controle.Current = pessoa;
         }
     }
 }
