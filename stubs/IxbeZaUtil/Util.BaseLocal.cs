@@ -3,6 +3,7 @@
 // de produtos, pessoas e objetos fica na pasta BaseLocal da pasta corrente do componente, a que MudaDirCurrent
 // escolhe (a pasta do ponto de venda); as vendas, as notas e o balanço ficam na pasta que o programa passa.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
@@ -48,6 +49,30 @@ namespace SellaLor.IxbeZa
         {
             JToken valor = linha[campo];
             return valor != null && valor.Type == JTokenType.Boolean && (bool)valor;
+        }
+
+        /// <summary>Grava uma linha (lista = false) ou a lista na tabela; a que já existe com a mesma chave é substituída. Devolve o erro ou "".</summary>
+        private static string InsereNaTabela(string tabela, string chave, string json, bool lista)
+        {
+            try
+            {
+                lock (travaBase)
+                {
+                    JArray novas = lista ? JArray.Parse(json) : new JArray(JObject.Parse(json));
+                    JArray linhas = LeTabela(PastaBaseLocal, tabela);
+                    var ids = new HashSet<long>(novas.Select(n => Numero(n, chave)));
+                    foreach (JToken l in linhas.Where(l => ids.Contains(Numero(l, chave))).ToList())
+                        l.Remove();
+                    foreach (JToken n in novas)
+                        linhas.Add(n);
+                    GravaTabela(PastaBaseLocal, tabela, linhas);
+                }
+                return "";
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
         }
 
         /// <summary>Próximo número livre do campo (o maior mais um), como a chave autoincremento do SQLite.</summary>

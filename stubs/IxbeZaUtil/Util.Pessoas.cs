@@ -19,25 +19,7 @@ namespace SellaLor.IxbeZa
         /// <summary>Grava uma pessoa (lista = false) ou a lista; a que já existe com o mesmo id é substituída. Devolve o erro ou "".</summary>
         public string InsertPessoa(string json, bool lista)
         {
-            try
-            {
-                lock (travaBase)
-                {
-                    JArray novas = lista ? JArray.Parse(json) : new JArray(JObject.Parse(json));
-                    JArray linhas = Pessoas();
-                    var ids = new HashSet<long>(novas.Select(n => Numero(n, "idPessoa")));
-                    foreach (JToken l in linhas.Where(l => ids.Contains(Numero(l, "idPessoa"))).ToList())
-                        l.Remove();
-                    foreach (JToken n in novas)
-                        linhas.Add(n);
-                    GravaTabela(PastaBaseLocal, "Pessoas", linhas);
-                }
-                return "";
-            }
-            catch (Exception ex)
-            {
-                return ex.Message;
-            }
+            return InsereNaTabela("Pessoas", "idPessoa", json, lista);
         }
 
         public string GetPessoaById(int id)

@@ -39,25 +39,7 @@ namespace SellaLor.IxbeZa
         /// <summary>Grava um produto (lista = false) ou a lista de produtos; o que já existe com o mesmo id é substituído. Devolve o erro ou "".</summary>
         public string InsertProduto(string json, bool lista)
         {
-            try
-            {
-                lock (travaBase)
-                {
-                    JArray novos = lista ? JArray.Parse(json) : new JArray(JObject.Parse(json));
-                    JArray linhas = Produtos();
-                    var ids = new HashSet<long>(novos.Select(n => Numero(n, "idProdutos")));
-                    foreach (JToken l in linhas.Where(l => ids.Contains(Numero(l, "idProdutos"))).ToList())
-                        l.Remove();
-                    foreach (JToken n in novos)
-                        linhas.Add(n);
-                    GravaTabela(PastaBaseLocal, "Produtos", linhas);
-                }
-                return "";
-            }
-            catch (Exception ex)
-            {
-                return ex.Message;
-            }
+            return InsereNaTabela("Produtos", "idProdutos", json, lista);
         }
 
         public void RemoveProduto(int id)
