@@ -19,6 +19,7 @@ namespace ZenviRix.Services
             {
                 this.CreateEntitySet<DraleRio.Models.AcessoCuponsAju>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.Animais>(EntitySetOperations.All);
+                this.CreateEntitySet<DraleRio.Models.ArquivoContasPagar>(EntitySetOperations.Add);
                 this.CreateEntitySet<DraleRio.Models.ArquivosNFE>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.ArquivosXML>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.AuditoriaExterna>(EntitySetOperations.All);
@@ -42,7 +43,8 @@ namespace ZenviRix.Services
                 this.CreateEntitySet<DraleRio.Models.ComposicaoProdutos>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.ConfigTef>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.Contador>(EntitySetOperations.All);
-                this.CreateEntitySet<DraleRio.Models.ContasPagar>(EntitySetOperations.None);
+                this.CreateEntitySet<DraleRio.Models.Contas>(EntitySetOperations.Add | EntitySetOperations.Edit);
+                this.CreateEntitySet<DraleRio.Models.ContasPagar>(EntitySetOperations.Add | EntitySetOperations.Edit);
                 this.CreateEntitySet<DraleRio.Models.Cores>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.CreditosPessoa>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.Cte>(EntitySetOperations.All);
@@ -72,12 +74,13 @@ namespace ZenviRix.Services
                 this.CreateEntitySet<DraleRio.Models.EspecieDocumentoCedentes>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.EspecificaGruposProd>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.EspecificaProdutos>(EntitySetOperations.All);
-                this.CreateEntitySet<DraleRio.Models.EspecificacaoContas>(EntitySetOperations.None);
+                this.CreateEntitySet<DraleRio.Models.EspecificacaoContas>(EntitySetOperations.Add);
                 this.CreateEntitySet<DraleRio.Models.EstadoCivil>(EntitySetOperations.None);
                 this.CreateEntitySet<DraleRio.Models.EventosAnimais>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.ExigibilidadeISSQN>(EntitySetOperations.None);
                 this.CreateEntitySet<DraleRio.Models.Fabricantes>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.FeedBack>(EntitySetOperations.None);
+                this.CreateEntitySet<DraleRio.Models.Feriados>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.FinalidadeNotaNFE>(EntitySetOperations.None);
                 this.CreateEntitySet<DraleRio.Models.FormaEmissaoNFE>(EntitySetOperations.None);
                 this.CreateEntitySet<DraleRio.Models.FormaPagamento>(EntitySetOperations.All);
@@ -87,6 +90,7 @@ namespace ZenviRix.Services
                 this.CreateEntitySet<DraleRio.Models.Funcionarios>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.GarantiasProd>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.GradeProdutos>(EntitySetOperations.All);
+                this.CreateEntitySet<DraleRio.Models.GrupoContas>(EntitySetOperations.Add);
                 this.CreateEntitySet<DraleRio.Models.GrupoFormaPagamento>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.GruposPessoa>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.HistoricoSinc>(EntitySetOperations.All);
@@ -94,6 +98,7 @@ namespace ZenviRix.Services
                 this.CreateEntitySet<DraleRio.Models.ImagensAnimais>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.ImagensOS>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.ImpNaoFiscais>(EntitySetOperations.All);
+                this.CreateEntitySet<DraleRio.Models.InfoSoftware>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.Instituicao>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.InsumosPessoa>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.ItensBalancos>(EntitySetOperations.All);
@@ -143,7 +148,7 @@ namespace ZenviRix.Services
                 this.CreateEntitySet<DraleRio.Models.NFEInutilizadas>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.NaturezaOperacaoNFE>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.NaturezaOperacaoRPS>(EntitySetOperations.All);
-                this.CreateEntitySet<DraleRio.Models.NomeContas>(EntitySetOperations.None);
+                this.CreateEntitySet<DraleRio.Models.NomeContas>(EntitySetOperations.Add);
                 this.CreateEntitySet<DraleRio.Models.ObjetosProd>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.ObjetosRemovidos>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.OrdemServico>(EntitySetOperations.All);
@@ -194,6 +199,7 @@ namespace ZenviRix.Services
                 this.CreateEntitySet<DraleRio.Models.Publicidade>(EntitySetOperations.None);
                 this.CreateEntitySet<DraleRio.Models.RPS>(EntitySetOperations.All);
                 this.CreateEntitySet<DraleRio.Models.Racas>(EntitySetOperations.All);
+                this.CreateEntitySet<DraleRio.Models.Recorrencia>(EntitySetOperations.None);
                 this.CreateEntitySet<DraleRio.Models.RegimeEspecialTributacao>(EntitySetOperations.None);
                 this.CreateEntitySet<DraleRio.Models.RegimeTributario>(EntitySetOperations.None);
                 this.CreateEntitySet<DraleRio.Models.RegimeTributarioProd>(EntitySetOperations.None);
@@ -304,7 +310,7 @@ namespace ZenviRix.Services
         /// The service interface for the 'DadosService' DomainService.
         /// </summary>
         [ServiceContractAttribute()]
-        public interface IDadosServiceContract
+        public partial interface IDadosServiceContract
         {
             
             [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GerarNFEFromES", ReplyAction = "http://tempuri.org/DadosService/GerarNFEFromESResponse")]
