@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel.DomainServices.Server;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
 using Xunit;
 using ZenviRix.Services;
 
@@ -12,7 +14,8 @@ namespace Servidor.Tests
     /// <summary>
     /// O cliente e o servidor não se referenciam: os contextos RIA do cliente (XContext do AcessoDados, lido do que o
     /// build deixou em 015_DraleRio/bin) devem chamar só operações que o serviço de mesmo nome (XService) tem, com os
-    /// mesmos parâmetros, achadas como o host as acha (DomainServiceDescription).
+    /// mesmos parâmetros, achadas como o host as acha (DomainServiceDescription); e as views construídas só nomeiam
+    /// consultas que o contexto do DomainDataSource tem.
     /// </summary>
     public class ContratoClienteServidorTests
     {
@@ -24,15 +27,22 @@ namespace Servidor.Tests
             "DadosContext.IniciarImportacaoProdutosNEW()", "DadosContext.IniciarImportacaoProdutosSimplesNascional()"
         };
 
-        private static string CaminhoAcessoDados()
+        // bin/<configuração>/net48 do projeto de teste.
+        private static readonly DirectoryInfo saida = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+
+        // A pasta do Sistema.sln.
+        private static DirectoryInfo Raiz()
         {
-            // bin/<configuração>/net48 do projeto de teste; a raiz é a pasta do Sistema.sln.
-            DirectoryInfo saida = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
             DirectoryInfo raiz = saida;
             while (raiz != null && !File.Exists(Path.Combine(raiz.FullName, "Sistema.sln")))
                 raiz = raiz.Parent;
             Assert.NotNull(raiz);
-            return Path.Combine(raiz.FullName, "015_DraleRio", "bin", saida.Parent.Name, saida.Name, "AcessoDados.dll");
+            return raiz;
+        }
+
+        private static string CaminhoAcessoDados()
+        {
+            return Path.Combine(Raiz().FullName, "015_DraleRio", "bin", saida.Parent.Name, saida.Name, "AcessoDados.dll");
         }
 
         // Nome da operação e parâmetros de cada consulta (XQuery -> X) e invocação do contexto.
@@ -78,6 +88,69 @@ namespace Servidor.Tests
             }
 
             Assert.Equal(semServidor.OrderBy(x => x, StringComparer.Ordinal), faltam.Distinct().OrderBy(x => x, StringComparer.Ordinal));
+        }
+
+        // As views que o passo XAML construiu: cada .xaml cujo código ele escreveu em obj/<configuração>/net48/xaml de
+        // um projeto, sob o caminho relativo ao projeto com os outros caracteres trocados por "_" (Directory.Build.targets).
+        private static IEnumerable<string> ViewsConstruidas(DirectoryInfo raiz)
+        {
+            string[] views = Directory.GetFiles(raiz.FullName, "*.xaml", SearchOption.AllDirectories)
+                .Where(v => !Regex.IsMatch(v, @"[\\/](obj|bin|\.git)[\\/]")).ToArray();
+            foreach (string projeto in Directory.GetFiles(raiz.FullName, "*.csproj", SearchOption.AllDirectories))
+            {
+                string pasta = Path.GetDirectoryName(projeto);
+                string gerados = Path.Combine(pasta, "obj", saida.Parent.Name, saida.Name, "xaml");
+                if (!Directory.Exists(gerados)) continue;
+                foreach (string view in views)
+                {
+                    string relativo = Uri.UnescapeDataString(new Uri(pasta + Path.DirectorySeparatorChar).MakeRelativeUri(new Uri(view)).ToString());
+                    string nome = Regex.Replace(relativo, @"[^A-Za-z0-9_.]", "_").TrimStart('_', '.');
+                    if (File.Exists(Path.Combine(gerados, nome + ".g.cs"))) yield return view;
+                }
+            }
+        }
+
+        [Fact]
+        public void Toda_consulta_nomeada_numa_view_construida_existe_no_contexto_do_DomainDataSource()
+        {
+            string caminho = CaminhoAcessoDados();
+            Assert.True(File.Exists(caminho), "Construa a solução antes: falta " + caminho);
+            Assembly cliente = Assembly.LoadFrom(caminho);
+            Type[] contextos = cliente.GetTypes().Where(t => t.BaseType != null && t.BaseType.Name == "DomainContext").ToArray();
+            DirectoryInfo raiz = Raiz();
+
+            List<string> views = ViewsConstruidas(raiz).Distinct().ToList();
+            Assert.Contains(views, v => v.EndsWith("EmailContasControl.xaml", StringComparison.Ordinal));
+            List<string> faltam = new List<string>();
+            foreach (string view in views)
+            {
+                foreach (XElement fonte in XDocument.Load(view).Descendants().Where(e => e.Name.LocalName == "DomainDataSource" && e.Attribute("QueryName") != null))
+                {
+                    string consulta = (string)fonte.Attribute("QueryName");
+                    // O contexto da view (o namespace do xmlns, sem o assembly, como no passo XAML); sem ele, o código
+                    // põe um contexto: a consulta tem de existir em algum.
+                    XElement contexto = fonte.Elements().Where(e => e.Name.LocalName == "DomainDataSource.DomainContext").SelectMany(e => e.Elements()).FirstOrDefault();
+                    Type[] candidatos = contextos;
+                    string nomeContexto = "?";
+                    if (contexto != null)
+                    {
+                        string ns = Regex.Replace(contexto.Name.NamespaceName, "^(clr-namespace:|using:)|;.*$", "");
+                        nomeContexto = ns + "." + contexto.Name.LocalName;
+                        candidatos = contextos.Where(t => t.FullName == nomeContexto).ToArray();
+                    }
+                    // Os parâmetros declarados vão pelo nome; sem nenhum declarado, o código pode dá-los.
+                    string[] parametros = fonte.Elements().Where(e => e.Name.LocalName == "DomainDataSource.QueryParameters")
+                        .SelectMany(e => e.Elements()).Select(p => (string)p.Attribute("ParameterName")).ToArray();
+                    bool existe = candidatos.SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Instance))
+                        .Any(m => m.Name == consulta && m.ReturnType.Name == "EntityQuery`1"
+                            && (parametros.Length == 0 || m.GetParameters().Select(p => p.Name).OrderBy(p => p, StringComparer.Ordinal)
+                                .SequenceEqual(parametros.OrderBy(p => p, StringComparer.Ordinal))));
+                    if (!existe)
+                        faltam.Add(view.Substring(raiz.FullName.Length + 1) + ": " + nomeContexto + "." + consulta + "(" + string.Join(", ", parametros) + ")");
+                }
+            }
+
+            Assert.True(faltam.Count == 0, "Consultas que não existem no contexto:\n" + string.Join("\n", faltam.Distinct()));
         }
     }
 }
