@@ -78,7 +78,7 @@ namespace Cliente.Tests
                 Assert.Equal(aprovada.NSU, autorizada.NSU);
                 Assert.Equal(GerenciadorPadrao.Rede, autorizada.instituicao);
                 string comprovante = ManipulaCupom.ObterCupons().Single();
-                Assert.Contains("AUT " + aprovada.Autorizacao, comprovante);
+                Assert.Contains("AUT " + aprovada.Autorizacao + Environment.NewLine, comprovante);
 
                 Assert.True(ComandosTEFDial.ConfirmaTodas(true));
 

@@ -472,7 +472,8 @@ namespace JalveDor.TEFDial
             for (int x = 1; x <= maxLinhasCupom; x++)
             {
                 string s = BuscaLinhaString(s001, "029-" + x.ToString().PadLeft(3, '0'));
-                cupomTef += s.Replace("\"", "").Replace("\n", Environment.NewLine);
+                // Cada linha do comprovante termina com a quebra de linha do sistema (sem o CR do arquivo).
+                cupomTef += s.Replace("\"", "").TrimEnd('\r') + Environment.NewLine;
             }
 
             ManipulaCupom.SalvaCupom(cupomTef);
