@@ -66,6 +66,12 @@ namespace JalveDor.SiTef
         private void SiTefWindow_Closed(object sender, EventArgs e)
         {
             temporizador.Stop();
+            // A transação acabou: a guarda de continuação do SiTefControl (recurso "Continue"), que o fim da transação
+            // não libera, é liberada para a próxima transação.
+            if (Application.Current.Resources.Contains("Continue"))
+            {
+                Application.Current.Resources.Remove("Continue");
+            }
         }
 
         private void Exibe(UIElement controle)

@@ -605,6 +605,7 @@ namespace CaldeVex.Views
 
                     switch (mensagemControl1.Tipo)
                     {
+                        case TipoMensagem.AvisosAltercaoVersao:
                         case TipoMensagem.ImpressaoFiscal:
                             // The message type decides the next stage. A fiscal print restarts the
                             // register stack and a non-fiscal print finishes the sale.
