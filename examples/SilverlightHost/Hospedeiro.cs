@@ -15,7 +15,7 @@ namespace SilverlightHost
     /// A parte do hospedeiro do Silverlight para uma aplicação instalada fora do navegador: carrega o assembly da
     /// aplicação, cria o seu App, dispara Startup e põe o visual raiz na árvore (Loaded nos elementos nomeados, depois
     /// na raiz). Roda a aplicação na linha única da interface (o Dispatcher do substituto) e repassa a ela o que o
-    /// usuário faz: login, menu, clique, digitação, tecla e fechar a janela.
+    /// usuário faz: login, menu, clique, digitação, tecla, fechar a janela e esperar.
     /// </summary>
     public static class Hospedeiro
     {
@@ -24,7 +24,7 @@ namespace SilverlightHost
         /// <summary>As ações do usuário e quantos argumentos cada uma leva.</summary>
         public static readonly Dictionary<string, int> Acoes = new Dictionary<string, int>
         {
-            { "login", 2 }, { "menu", 1 }, { "clicar", 1 }, { "digitar", 2 }, { "tecla", 2 }, { "fechar", 0 }
+            { "login", 2 }, { "menu", 1 }, { "clicar", 1 }, { "digitar", 2 }, { "tecla", 2 }, { "fechar", 0 }, { "esperar", 1 }
         };
 
         /// <summary>Quanto tempo a interface fica sem trabalho para a ação contar como terminada.</summary>
@@ -90,11 +90,21 @@ namespace SilverlightHost
             {
                 saida.WriteLine("> " + string.Join(" ", acao));
                 Estado antes = null;
+                // esperar: o usuário espera; uma mensagem que fica uns segundos na tela (timer) não ocupa a interface.
+                int segundos = 0;
+                bool esperar = acao[0] == "esperar";
+                if (esperar && !int.TryParse(acao[1], out segundos))
+                {
+                    saida.WriteLine("  segundos inválidos: " + acao[1]);
+                    ok = false;
+                    break;
+                }
                 interfaceUsuario.BeginInvoke(() =>
                 {
                     antes = new Estado(app);
-                    ok = Executa(app, acao, saida);
+                    ok = esperar || Executa(app, acao, saida);
                 });
+                Thread.Sleep(TimeSpan.FromSeconds(segundos));
                 interfaceUsuario.EsperaOcioso(Quieto);
                 interfaceUsuario.BeginInvoke(() => new Estado(app).ImprimeMudancas(antes, saida));
                 interfaceUsuario.EsperaOcioso(TimeSpan.Zero);

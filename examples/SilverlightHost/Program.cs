@@ -8,7 +8,7 @@ namespace SilverlightHost
     /// Inicia uma das aplicações Silverlight como o hospedeiro fora do navegador faz, imprime a página principal e
     /// faz, na ordem, as ações do usuário dadas depois do nome, imprimindo o que cada uma abriu.
     /// Uso: SilverlightHost.exe CaldeVex|SiAdm|SiConfig|SiNFe [login USUÁRIO SENHA] [menu NOME-OU-TEXTO]
-    ///      [clicar NOME] [digitar NOME TEXTO] [tecla NOME TECLA] [fechar] ...
+    ///      [clicar NOME] [digitar NOME TEXTO] [tecla NOME TECLA] [fechar] [esperar SEGUNDOS] ...
     /// </summary>
     internal static class Program
     {
@@ -30,7 +30,7 @@ namespace SilverlightHost
             if (!valido)
             {
                 Console.WriteLine("Uso: SilverlightHost.exe " + string.Join("|", Hospedeiro.Aplicacoes)
-                    + " [login USUÁRIO SENHA] [menu NOME-OU-TEXTO] [clicar NOME] [digitar NOME TEXTO] [tecla NOME TECLA] [fechar] ...");
+                    + " [login USUÁRIO SENHA] [menu NOME-OU-TEXTO] [clicar NOME] [digitar NOME TEXTO] [tecla NOME TECLA] [fechar] [esperar SEGUNDOS] ...");
                 return 2;
             }
 
