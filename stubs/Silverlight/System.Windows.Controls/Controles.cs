@@ -149,7 +149,19 @@ namespace System.Windows.Controls
 
     public class PasswordBox : Control
     {
-        public string Password { get; set; }
+        private string senha = "";
+
+        public string Password
+        {
+            get { return senha; }
+            set
+            {
+                senha = value ?? "";
+                if (PasswordChanged != null) PasswordChanged(this, new RoutedEventArgs());
+            }
+        }
+
+        public event RoutedEventHandler PasswordChanged;
     }
 
     // O conteúdo do TextBlock no Silverlight são os Inlines; aqui, o texto corrido que o XAML põe entre as marcas.
@@ -227,7 +239,21 @@ namespace System.Windows.Controls
 
     public class DatePicker : Control
     {
-        public DateTime? SelectedDate { get; set; }
+        private DateTime? data;
+
+        /// <summary>A data escolhida; mudá-la dispara SelectedDateChanged.</summary>
+        public DateTime? SelectedDate
+        {
+            get { return data; }
+            set
+            {
+                if (data == value) return;
+                data = value;
+                if (SelectedDateChanged != null) SelectedDateChanged(this, new SelectionChangedEventArgs());
+            }
+        }
+
+        public event EventHandler<SelectionChangedEventArgs> SelectedDateChanged;
 
         /// <summary>A data escolhida como texto (dd/MM/yyyy); um texto que não é data limpa a escolha.</summary>
         public string Text

@@ -221,7 +221,19 @@ namespace System.Windows.Controls
 
         public IEnumerable ItemsSource { get; set; }
 
-        public object SelectedItem { get; set; }
+        private object selecionado;
+
+        /// <summary>O item selecionado; mudá-lo dispara SelectionChanged.</summary>
+        public object SelectedItem
+        {
+            get { return selecionado; }
+            set
+            {
+                if (Equals(selecionado, value)) return;
+                selecionado = value;
+                if (SelectionChanged != null) SelectionChanged(this, new SelectionChangedEventArgs());
+            }
+        }
 
         public int SelectedIndex { get; set; }
 

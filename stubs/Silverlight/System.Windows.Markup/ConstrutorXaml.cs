@@ -1,7 +1,7 @@
 // Substituto de System.Windows.Markup do Silverlight 5: ContentPropertyAttribute (a propriedade que recebe os filhos de
 // um elemento no XAML) e ConstrutorXaml, o que o leitor de XAML faz em tempo de execução para o código que o passo
 // XAML (Directory.Build.targets) gera: põe um valor de atributo numa propriedade pelo nome, com as conversões do XAML
-// (texto, bool, números, enums), põe um filho na propriedade de conteúdo do pai e liga um valor a outro elemento.
+// (texto, bool, números, enums), põe um filho na propriedade de conteúdo do pai e liga uma propriedade ao seu dado.
 // Uma propriedade que o substituto não tem, ou de outro tipo, é deixada de lado.
 using System.Collections;
 using System.Collections.Generic;
@@ -85,20 +85,19 @@ namespace System.Windows.Markup
         }
 
         /// <summary>
-        /// {Binding ElementName=fonte, Path=caminho}: o Value de um Parameter lê a fonte a cada carga do DomainDataSource;
-        /// as outras propriedades recebem o valor de agora (a Data de um DomainDataSource é sempre a mesma vista).
+        /// {Binding caminho, Mode=..., StringFormat=..., ElementName=fonte} na propriedade do alvo: lê do DataContext do
+        /// alvo (fonte null) ou do elemento nomeado e segue as mudanças (System.Windows.Data.Ligacao); o Value de um
+        /// Parameter lê a fonte a cada carga do DomainDataSource.
         /// </summary>
-        public static void Liga(object alvo, string propriedade, object fonte, string caminho)
+        public static void Liga(object alvo, string propriedade, object fonte, string caminho, string modo, string formato)
         {
             Parameter parametro = alvo as Parameter;
             if (parametro != null && propriedade == "Value")
             {
-                parametro.Liga(() => Le(fonte, caminho));
+                if (fonte != null) parametro.Liga(() => Le(fonte, caminho));
                 return;
             }
-            PropertyInfo p = Propriedade(alvo, propriedade);
-            object valor = Le(fonte, caminho);
-            if (p != null && p.CanWrite && (valor == null || p.PropertyType.IsInstanceOfType(valor))) p.SetValue(alvo, valor, null);
+            System.Windows.Data.Ligacao.Cria(alvo, propriedade, fonte, caminho, modo, formato);
         }
 
         private static object Le(object fonte, string caminho)

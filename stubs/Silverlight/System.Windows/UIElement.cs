@@ -1,7 +1,8 @@
 // Substituto da árvore de elementos do Silverlight 5 (DependencyObject, UIElement, FrameworkElement) e dos seus
 // eventos roteados: as propriedades guardam os valores, nada é desenhado (o tamanho de um elemento sem tamanho dado
 // é o do pai). Um elemento que entra na árvore recebe Loaded (os filhos nomeados antes do pai); as teclas sobem do
-// elemento aos pais até alguém marcar Handled.
+// elemento aos pais até alguém marcar Handled. O DataContext é herdado do pai quando o elemento não tem um seu; dar
+// um DataContext (ou mudar de pai) avisa os bindings do elemento e dos filhos que o herdam.
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Input;
@@ -83,14 +84,58 @@ namespace System.Windows
             Height = double.NaN;
         }
 
+        private DependencyObject pai;
+        private object contexto;
+        private bool contextoProprio;
+        private readonly List<FrameworkElement> filhosDoContexto = new List<FrameworkElement>();
+
         public string Name { get; set; }
 
-        /// <summary>O elemento que contém este (o código que monta a árvore define).</summary>
-        public DependencyObject Parent { get; set; }
+        /// <summary>O elemento que contém este (o código que monta a árvore define); o DataContext herdado vem dele.</summary>
+        public DependencyObject Parent
+        {
+            get { return pai; }
+            set
+            {
+                if (pai == value) return;
+                (pai as FrameworkElement)?.filhosDoContexto.Remove(this);
+                pai = value;
+                (pai as FrameworkElement)?.filhosDoContexto.Add(this);
+                HerdadoMudou();
+            }
+        }
 
         public object Tag { get; set; }
 
-        public object DataContext { get; set; }
+        /// <summary>O dado a que os bindings do elemento se ligam: o dado a ele, senão o do pai.</summary>
+        public object DataContext
+        {
+            get { return contextoProprio ? contexto : (pai as FrameworkElement)?.DataContext; }
+            set
+            {
+                contexto = value;
+                contextoProprio = true;
+                ContextoMudou();
+            }
+        }
+
+        /// <summary>O DataContext do elemento mudou (dado a ele ou herdado).</summary>
+        internal event EventHandler MudouContexto;
+
+        /// <summary>O DataContext do pai mudou (o que um binding no próprio DataContext lê).</summary>
+        internal event EventHandler MudouContextoDoPai;
+
+        private void HerdadoMudou()
+        {
+            MudouContextoDoPai?.Invoke(this, EventArgs.Empty);
+            if (!contextoProprio) ContextoMudou();
+        }
+
+        private void ContextoMudou()
+        {
+            MudouContexto?.Invoke(this, EventArgs.Empty);
+            foreach (FrameworkElement filho in filhosDoContexto.ToArray()) filho.HerdadoMudou();
+        }
 
         public double Width { get; set; }
 
