@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
@@ -123,6 +124,50 @@ namespace Cliente.Tests
 
             grade.SelectedItem = null;
             Assert.Equal("", serie.Text);
+        }
+
+        [Fact]
+        public void Caixa_vende_com_desconto_pelo_hospedeiro_como_no_README()
+        {
+            string raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(raiz, "Sistema.sln"))) raiz = Path.GetDirectoryName(raiz);
+            string caixa = Path.Combine(Path.GetTempPath(), "Cliente.Tests.CaixaDesconto");
+            if (Directory.Exists(caixa)) Directory.Delete(caixa, true);
+            string origem = Path.Combine(raiz, "examples", "SilverlightHost", "ArmazenamentoLocal");
+            foreach (string arquivo in Directory.GetFiles(origem, "*", SearchOption.AllDirectories))
+            {
+                string destino = caixa + arquivo.Substring(origem.Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(destino));
+                File.Copy(arquivo, destino);
+            }
+            string temporaria = Directory.CreateDirectory(Path.Combine(caixa, "tmp")).FullName;
+
+            var inicio = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SilverlightHost.exe") + "\" CaldeVex login ADMIN 1234 "
+                + "menu \"Ponto de Venda (PDV)\" digitar ProdutoAutoComplete 10 tecla ProdutoAutoComplete Enter tecla textBoxQuantidade Enter "
+                + "tecla textBoxValorUnitario Enter digitar ProdutoAutoComplete 20 tecla ProdutoAutoComplete Enter digitar textBoxQuantidade 2 "
+                + "tecla textBoxQuantidade Enter tecla textBoxValorUnitario Enter digitar descontoTextBox 2,08 tecla descontoTextBox Enter "
+                + "clicar hyperlinkButtonEfetuaPagamento digitar FormaPagamentoAutoCompleteBox DINHEIRO tecla FormaPagamentoAutoCompleteBox Enter "
+                + "tecla textBoxValor Enter")
+            {
+                WorkingDirectory = caixa,
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            inicio.EnvironmentVariables["SISTEMA_ARMAZENAMENTO_LOCAL"] = caixa;
+            inicio.EnvironmentVariables["TMPDIR"] = temporaria;
+            inicio.EnvironmentVariables["LANG"] = "pt_BR.UTF-8";
+            using (Process hospedeiro = Process.Start(inicio))
+            {
+                string saida = hospedeiro.StandardOutput.ReadToEnd();
+                hospedeiro.WaitForExit();
+                Assert.True(hospedeiro.ExitCode == 0, saida);
+            }
+
+            string cupom = File.ReadAllText(Path.Combine(temporaria, "Dispositivos", "ECF.txt"));
+            Assert.Contains("SUBTOTAL 22.08", cupom);
+            Assert.Contains("DESCONTO -2.08", cupom);
+            Assert.Contains("TOTAL R$ 20.00", cupom);
+            Assert.Contains("Dinheiro  20.00", cupom);
         }
     }
 }
