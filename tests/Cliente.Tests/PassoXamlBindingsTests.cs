@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.ServiceModel.DomainServices.Client;
+using System.Threading;
+using System.Windows.Controls;
+using CaldeVex.Controls.Malote;
+using DraleRio.Models;
+using FentaNia.Dicionarios;
+using SiConfig.Controls;
+using Xunit;
+
+namespace Cliente.Tests
+{
+    /// <summary>
+    /// Os bindings que o passo XAML monta das views: o DataContext dado a um elemento chega aos campos de dentro, o
+    /// texto digitado volta à entidade convertido na cultura do programa (e o que não converte não chega), e o
+    /// DataContext ligado à seleção de uma grade segue a seleção.
+    /// </summary>
+    public class PassoXamlBindingsTests : FentaNiaTestes, IDisposable
+    {
+        private readonly CultureInfo culturaAnterior = CultureInfo.CurrentCulture;
+
+        public PassoXamlBindingsTests()
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
+        }
+
+        public void Dispose()
+        {
+            CultureInfo.CurrentCulture = culturaAnterior;
+        }
+
+        private static T Campo<T>(object tela, string nome) where T : class
+        {
+            return (T)tela.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
+        }
+
+        /// <summary>As respostas do servidor esperam na fila até o teste as entregar, na linha do teste.</summary>
+        private sealed class Fila : SynchronizationContext
+        {
+            private readonly ConcurrentQueue<Action> respostas = new ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                respostas.Enqueue(() => d(state));
+            }
+
+            public void EntregaAte(Func<bool> pronto)
+            {
+                DateTime limite = DateTime.Now.AddSeconds(30);
+                while (!pronto() && DateTime.Now < limite)
+                {
+                    Action resposta;
+                    if (respostas.TryDequeue(out resposta)) resposta();
+                    else Thread.Sleep(10);
+                }
+            }
+        }
+
+        [Fact]
+        public void Sangrias_pedem_os_movimentos_da_ECF_do_caixa_e_o_valor_digitado_vai_ao_movimento()
+        {
+            string pasta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Cliente.Tests", "Sangrias")).FullName;
+            var ecf = new ECF { idECF = 7 };
+            DicionariosCurrent.SetPontoVendaCurrent(new PontoVenda { idPontoVenda = 1, pathApp = pasta, ECF = ecf });
+            DicionariosCurrent.SetImpressoraCurrent(ecf);
+            var fila = new Fila();
+            SynchronizationContext anterior = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(fila);
+            try
+            {
+                var tela = new SangriaSuprimentosControl();
+                var movimentos = Campo<DomainDataSource>(tela, "maloteMovimentosDomainDataSource");
+                LoadedDataEventArgs carga = null;
+                movimentos.LoadedData += (s, e) => carga = e;
+
+                // O idECF do movimento novo (DataContext da grade) chega à caixa oculta de dentro, e dela ao parâmetro.
+                movimentos.DisparaLoaded();
+                fila.EntregaAte(() => carga != null);
+                Assert.Equal("7", movimentos.QueryParameters[0].Value);
+                Assert.True(carga.Error is DomainOperationException && carga.IsErrorHandled);
+
+                var movimento = Assert.IsType<MaloteMovimentos>(Campo<Grid>(tela, "maloteMovimentosGrid").DataContext);
+                var valor = Campo<TextBox>(tela, "valorTextBox");
+                valor.Text = "12,50";
+                Assert.Equal(12.50m, movimento.valor);
+                valor.Text = "doze";
+                Assert.Equal(12.50m, movimento.valor);
+
+                // Um movimento novo na grade: os campos de dentro passam a mostrar o dele.
+                Campo<Grid>(tela, "maloteMovimentosGrid").DataContext = new MaloteMovimentos { idECF = 9, valor = 3m };
+                Assert.Equal("9", Campo<TextBox>(tela, "idECFTextBox").Text);
+                Assert.Equal("3", valor.Text);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(anterior);
+            }
+        }
+
+        [Fact]
+        public void ECF_escolhida_na_grade_vai_aos_campos_e_o_texto_digitado_volta_a_ela()
+        {
+            var tela = new ECFsCadastradasControl();
+            var grade = Campo<DataGrid>(tela, "eCFDataGrid");
+            var id = Campo<TextBox>(tela, "idECFTextBox");
+            var serie = Campo<TextBox>(tela, "numeroFabricacaoTextBox");
+            var ecf = new ECF { idECF = 3, numeroFabricacao = "BE0001" };
+
+            grade.SelectedItem = ecf;
+            Assert.Equal("3", id.Text);
+            Assert.Equal("BE0001", serie.Text);
+
+            serie.Text = "BE0002";
+            id.Text = "x";
+            Assert.Equal("BE0002", ecf.numeroFabricacao);
+            Assert.Equal(3, ecf.idECF);
+            ecf.idECF = 4;
+            Assert.Equal("4", id.Text);
+
+            grade.SelectedItem = null;
+            Assert.Equal("", serie.Text);
+        }
+
+        [Fact]
+        public void Caixa_vende_com_desconto_pelo_hospedeiro_como_no_README()
+        {
+            string raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(raiz, "Sistema.sln"))) raiz = Path.GetDirectoryName(raiz);
+            string caixa = Path.Combine(Path.GetTempPath(), "Cliente.Tests.CaixaDesconto");
+            if (Directory.Exists(caixa)) Directory.Delete(caixa, true);
+            string origem = Path.Combine(raiz, "examples", "SilverlightHost", "ArmazenamentoLocal");
+            foreach (string arquivo in Directory.GetFiles(origem, "*", SearchOption.AllDirectories))
+            {
+                string destino = caixa + arquivo.Substring(origem.Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(destino));
+                File.Copy(arquivo, destino);
+            }
+            string temporaria = Directory.CreateDirectory(Path.Combine(caixa, "tmp")).FullName;
+
+            var inicio = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SilverlightHost.exe") + "\" CaldeVex login ADMIN 1234 "
+                + "menu \"Ponto de Venda (PDV)\" digitar ProdutoAutoComplete 10 tecla ProdutoAutoComplete Enter tecla textBoxQuantidade Enter "
+                + "tecla textBoxValorUnitario Enter digitar ProdutoAutoComplete 20 tecla ProdutoAutoComplete Enter digitar textBoxQuantidade 2 "
+                + "tecla textBoxQuantidade Enter tecla textBoxValorUnitario Enter digitar descontoTextBox 2,08 tecla descontoTextBox Enter "
+                + "clicar hyperlinkButtonEfetuaPagamento digitar FormaPagamentoAutoCompleteBox DINHEIRO tecla FormaPagamentoAutoCompleteBox Enter "
+                + "tecla textBoxValor Enter")
+            {
+                WorkingDirectory = caixa,
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            inicio.EnvironmentVariables["SISTEMA_ARMAZENAMENTO_LOCAL"] = caixa;
+            inicio.EnvironmentVariables["TMPDIR"] = temporaria;
+            inicio.EnvironmentVariables["LANG"] = "pt_BR.UTF-8";
+            using (Process hospedeiro = Process.Start(inicio))
+            {
+                string saida = hospedeiro.StandardOutput.ReadToEnd();
+                hospedeiro.WaitForExit();
+                Assert.True(hospedeiro.ExitCode == 0, saida);
+            }
+
+            string cupom = File.ReadAllText(Path.Combine(temporaria, "Dispositivos", "ECF.txt"));
+            Assert.Contains("SUBTOTAL 22.08", cupom);
+            Assert.Contains("DESCONTO -2.08", cupom);
+            Assert.Contains("TOTAL R$ 20.00", cupom);
+            Assert.Contains("Dinheiro  20.00", cupom);
+        }
+    }
+}
