@@ -10,6 +10,7 @@ using System.Windows.Controls;
 using CaldeVex.Controls.Malote;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
+using SiComponentes.Controls.Pagamentos;
 using SiConfig.Controls;
 using Xunit;
 
@@ -17,8 +18,8 @@ namespace Cliente.Tests
 {
     /// <summary>
     /// Os bindings que o passo XAML monta das views: o DataContext dado a um elemento chega aos campos de dentro, o
-    /// texto digitado volta à entidade convertido na cultura do programa (e o que não converte não chega), e o
-    /// DataContext ligado à seleção de uma grade segue a seleção.
+    /// texto digitado volta à entidade convertido na cultura do programa (e o que não converte não chega), e os campos
+    /// ligados à seleção de uma grade, ou à vista da fonte que ela mostra, seguem a seleção.
     /// </summary>
     public class PassoXamlBindingsTests : FentaNiaTestes, IDisposable
     {
@@ -103,8 +104,9 @@ namespace Cliente.Tests
         }
 
         [Fact]
-        public void ECF_escolhida_na_grade_vai_aos_campos_e_o_texto_digitado_volta_a_ela()
+        public void Linha_escolhida_na_grade_vai_aos_campos_e_o_texto_digitado_volta_a_ela()
         {
+            // ECFs: os campos ligados ao SelectedItem da grade (ElementName).
             var tela = new ECFsCadastradasControl();
             var grade = Campo<DataGrid>(tela, "eCFDataGrid");
             var id = Campo<TextBox>(tela, "idECFTextBox");
@@ -124,6 +126,15 @@ namespace Cliente.Tests
 
             grade.SelectedItem = null;
             Assert.Equal("", serie.Text);
+
+            // Categorias de pagamento: os campos ligados à vista do DomainDataSource mostram o item atual, o escolhido.
+            var categorias = new CategoriaPagamentoControl();
+            var nova = new CategoriaPagamento { descricao = "CARTÕES" };
+            Campo<DomainDataSource>(categorias, "categoriaPagamentoDomainDataSource").DataView.Add(nova);
+            Campo<DataGrid>(categorias, "categoriaPagamentoDataGrid").SelectedItem = nova;
+            Assert.Equal("CARTÕES", Campo<TextBox>(categorias, "descricaoTextBox").Text);
+            Campo<TextBox>(categorias, "descontoMaximoTextBox").Text = "7,5";
+            Assert.Equal(7.5m, nova.descontoMaximo);
         }
 
         [Fact]

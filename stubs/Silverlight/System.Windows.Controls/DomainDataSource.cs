@@ -105,12 +105,14 @@ namespace System.Windows.Controls
         }
     }
 
-    /// <summary>A vista das entidades carregadas (DomainDataSource.DataView): item corrente, contagem, e Add/Remove que
-    /// passam para a EntitySet do contexto, como no Silverlight.</summary>
-    public class DomainDataSourceView : IEnumerable
+    /// <summary>A vista das entidades carregadas (DomainDataSource.DataView): item corrente (avisado por PropertyChanged,
+    /// que os bindings da tela seguem), contagem, e Add/Remove que passam para a EntitySet do contexto, como no
+    /// Silverlight.</summary>
+    public class DomainDataSourceView : IEnumerable, System.ComponentModel.INotifyPropertyChanged
     {
         private readonly DomainDataSource fonte;
         private readonly ObservableCollection<object> itens;
+        private object atual;
 
         internal DomainDataSourceView(DomainDataSource fonte, ObservableCollection<object> itens)
         {
@@ -118,7 +120,18 @@ namespace System.Windows.Controls
             this.itens = itens;
         }
 
-        public object CurrentItem { get; private set; }
+        public object CurrentItem
+        {
+            get { return atual; }
+            private set
+            {
+                if (Equals(atual, value)) return;
+                atual = value;
+                if (PropertyChanged != null) PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs("CurrentItem"));
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         public int CurrentPosition { get { return CurrentItem == null ? -1 : itens.IndexOf(CurrentItem); } }
 

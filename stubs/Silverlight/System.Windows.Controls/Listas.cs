@@ -223,7 +223,8 @@ namespace System.Windows.Controls
 
         private object selecionado;
 
-        /// <summary>O item selecionado; mudá-lo dispara SelectionChanged.</summary>
+        /// <summary>O item selecionado; mudá-lo torna-o o item atual da vista de um DomainDataSource que a grade mostra e
+        /// dispara SelectionChanged.</summary>
         public object SelectedItem
         {
             get { return selecionado; }
@@ -231,6 +232,7 @@ namespace System.Windows.Controls
             {
                 if (Equals(selecionado, value)) return;
                 selecionado = value;
+                (ItemsSource as DomainDataSourceView)?.MoveCurrentTo(value);
                 if (SelectionChanged != null) SelectionChanged(this, new SelectionChangedEventArgs());
             }
         }

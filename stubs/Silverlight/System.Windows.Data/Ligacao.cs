@@ -1,11 +1,12 @@
 // Substituto do motor de bindings do Silverlight 5 ({Binding} nos atributos do XAML), só no que as views usam: o
-// binding lê o caminho a partir do DataContext do elemento (ou do elemento nomeado por ElementName), converte o valor
-// ao tipo da propriedade (texto com o StringFormat e a cultura do programa) e o relê quando a fonte avisa
-// (PropertyChanged, a mudança do elemento nomeado, o DataContext dado ao elemento ou a um pai). Um caminho que não
-// se resolve dá à propriedade o valor que ela tinha sem o binding. Com Mode=TwoWay, a mudança do elemento (o texto de
-// um TextBox a cada mudança, já que não há foco, a marca, a data, a seleção) é escrita de volta na fonte, convertida
-// ao tipo dela; um valor que não converte, ou que o setter recusa, deixa a fonte como estava, como um erro de
-// validação do binding. Um valor dado pelo código a uma propriedade ligada só de ida substitui o binding.
+// binding lê o caminho a partir do DataContext do elemento (ou do elemento nomeado por ElementName; numa vista, do
+// item atual dela), converte o valor ao tipo da propriedade (texto com o StringFormat e a cultura do programa) e o
+// relê quando a fonte avisa (PropertyChanged, a mudança do elemento nomeado, o DataContext dado ao elemento ou a um
+// pai). Um caminho que não se resolve dá à propriedade o valor que ela tinha sem o binding. Com Mode=TwoWay, a
+// mudança do elemento (o texto de um TextBox a cada mudança, já que não há foco, a marca, a data, a seleção) é escrita
+// de volta na fonte, convertida ao tipo dela; um valor que não converte, ou que o setter recusa, deixa a fonte como
+// estava, como um erro de validação do binding. Um valor dado pelo código a uma propriedade ligada só de ida
+// substitui o binding.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
