@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Reflection;
+using System.Windows.Markup;
 
 namespace System.Windows.Data
 {
@@ -57,7 +58,7 @@ namespace System.Windows.Data
         /// <summary>Liga a propriedade do alvo ao caminho, a partir do elemento dado ou, sem ele, do DataContext do alvo.</summary>
         internal static void Cria(object alvo, string nome, object elemento, string caminho, string modo, string formato)
         {
-            PropertyInfo p = Propriedade(alvo, nome);
+            PropertyInfo p = ConstrutorXaml.Propriedade(alvo, nome);
             FrameworkElement noContexto = alvo as FrameworkElement;
             if (p == null || !p.CanWrite || p.GetSetMethod() == null || (elemento == null && noContexto == null)) return;
             var ligacao = new Ligacao(alvo, p, elemento, caminho, modo == "TwoWay", formato);
@@ -125,13 +126,13 @@ namespace System.Windows.Data
         {
             achou = false;
             if (objeto == null) return null;
-            PropertyInfo p = Propriedade(objeto, nome);
+            PropertyInfo p = ConstrutorXaml.Propriedade(objeto, nome);
             if (p == null && (objeto is ICollectionView || objeto is System.Windows.Controls.DomainDataSourceView))
             {
                 Observa(objeto, "CurrentItem", Atualiza);
-                objeto = Propriedade(objeto, "CurrentItem").GetValue(objeto, null);
+                objeto = ConstrutorXaml.Propriedade(objeto, "CurrentItem").GetValue(objeto, null);
                 if (objeto == null) return null;
-                p = Propriedade(objeto, nome);
+                p = ConstrutorXaml.Propriedade(objeto, nome);
             }
             if (p == null || p.GetGetMethod() == null) return null;
             Observa(objeto, nome, Atualiza);
@@ -254,17 +255,6 @@ namespace System.Windows.Data
             {
                 return false;
             }
-        }
-
-        // A propriedade pública de instância de nome dado, a do tipo mais derivado.
-        private static PropertyInfo Propriedade(object objeto, string nome)
-        {
-            for (Type t = objeto.GetType(); t != null; t = t.BaseType)
-            {
-                PropertyInfo p = t.GetProperty(nome, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (p != null && p.GetIndexParameters().Length == 0) return p;
-            }
-            return null;
         }
 
         /// <summary>O alvo de um evento de mudança de qualquer tipo (os argumentos são todos EventArgs).</summary>

@@ -112,7 +112,7 @@ namespace System.Windows.Markup
         }
 
         // A propriedade pública de instância de nome dado, a do tipo mais derivado (null = a de conteúdo).
-        private static PropertyInfo Propriedade(object alvo, string nome)
+        internal static PropertyInfo Propriedade(object alvo, string nome)
         {
             if (nome == null)
             {
