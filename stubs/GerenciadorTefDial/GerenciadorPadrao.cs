@@ -120,7 +120,6 @@ namespace GerenciadorTefDial
             string tipo = Campo(pedido, "000-000");
             string id = Campo(pedido, "001-000");
             Recebidas.Enqueue(tipo);
-            Grava("intpos.sts", new[] { "000-000 = " + tipo, "001-000 = " + id });
 
             string registro;
             List<string> resposta = null;
@@ -146,6 +145,8 @@ namespace GerenciadorTefDial
                         break;
                 }
             }
+            // O caixa lê o intpos.001 assim que vê o intpos.sts: a resposta já pronta vai logo depois dele.
+            Grava("intpos.sts", new[] { "000-000 = " + tipo, "001-000 = " + id });
             if (resposta != null)
                 Grava("intpos.001", resposta);
             if (Registro != null)

@@ -9,6 +9,10 @@ using System.Xml.Linq;
 using Xunit;
 using ZenviRix.Services;
 
+// Este teste carrega do bin os assemblies do cliente e das views; o Mono pode travar se outro teste carrega assemblies
+// ao mesmo tempo: os testes do servidor rodam um de cada vez.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Servidor.Tests
 {
     /// <summary>
