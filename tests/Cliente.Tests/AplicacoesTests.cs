@@ -17,7 +17,7 @@ namespace Cliente.Tests
     /// As quatro aplicações Silverlight iniciadas como o exemplo SilverlightHost faz (App, Startup, visual raiz na
     /// árvore): a página principal está lá com o seu controle de login e, sem servidor para o login, os menus e as
     /// abas continuam fechados; com o usuário na lista local, o login pelo hospedeiro entra só com a senha certa; com o
-    /// armazenamento local do exemplo, o caixa fecha uma venda na ECF.
+    /// armazenamento local do exemplo, o caixa fecha uma venda com desconto na ECF.
     /// </summary>
     public class AplicacoesTests : FentaNiaTestes
     {
@@ -76,12 +76,16 @@ namespace Cliente.Tests
             Assert.Contains("menus: habilitados", Roda("CaldeVex", "login", "admin", "1234"));
         }
 
-        [Fact]
-        public void Caixa_sem_servidor_vende_dois_produtos_do_catalogo_local_na_ECF_como_no_README()
+        /// <summary>
+        /// Roda o hospedeiro com as ações, como os comandos do README: numa cópia nova do armazenamento local do exemplo
+        /// (a pasta do caixa, devolvida), na cultura pt-BR, com a ECF substituta gravando em caixa/tmp. O caixa que
+        /// pergunta de novo para sempre (um SiTef sem configuração) não faz o teste esperar além do razoável.
+        /// </summary>
+        internal static string RodaNoCaixaDoExemplo(string nomeCaixa, string aplicacaoEAcoes)
         {
             string raiz = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(raiz, "Sistema.sln"))) raiz = Path.GetDirectoryName(raiz);
-            string caixa = Path.Combine(Path.GetTempPath(), "Cliente.Tests.Caixa");
+            string caixa = Path.Combine(Path.GetTempPath(), nomeCaixa);
             if (Directory.Exists(caixa)) Directory.Delete(caixa, true);
             string origem = Path.Combine(raiz, "examples", "SilverlightHost", "ArmazenamentoLocal");
             foreach (string arquivo in Directory.GetFiles(origem, "*", SearchOption.AllDirectories))
@@ -92,11 +96,7 @@ namespace Cliente.Tests
             }
             string temporaria = Directory.CreateDirectory(Path.Combine(caixa, "tmp")).FullName;
 
-            var inicio = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SilverlightHost.exe") + "\" CaldeVex login ADMIN 1234 "
-                + "menu \"Ponto de Venda (PDV)\" digitar ProdutoAutoComplete 10 tecla ProdutoAutoComplete Enter tecla textBoxQuantidade Enter "
-                + "tecla textBoxValorUnitario Enter digitar ProdutoAutoComplete 20 tecla ProdutoAutoComplete Enter digitar textBoxQuantidade 2 "
-                + "tecla textBoxQuantidade Enter tecla textBoxValorUnitario Enter clicar hyperlinkButtonEfetuaPagamento "
-                + "digitar FormaPagamentoAutoCompleteBox DINHEIRO tecla FormaPagamentoAutoCompleteBox Enter tecla textBoxValor Enter")
+            var inicio = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SilverlightHost.exe") + "\" " + aplicacaoEAcoes)
             {
                 WorkingDirectory = caixa,
                 UseShellExecute = false,
@@ -107,15 +107,35 @@ namespace Cliente.Tests
             inicio.EnvironmentVariables["LANG"] = "pt_BR.UTF-8";
             using (Process hospedeiro = Process.Start(inicio))
             {
-                string saida = hospedeiro.StandardOutput.ReadToEnd();
-                hospedeiro.WaitForExit();
-                Assert.True(hospedeiro.ExitCode == 0, saida);
+                var saida = hospedeiro.StandardOutput.ReadToEndAsync();
+                if (!hospedeiro.WaitForExit(120000))
+                {
+                    hospedeiro.Kill();
+                    Assert.Fail("o hospedeiro não terminou");
+                }
+                Assert.True(hospedeiro.ExitCode == 0, saida.Result);
             }
+            return caixa;
+        }
 
-            string cupom = File.ReadAllText(Path.Combine(temporaria, "Dispositivos", "ECF.txt"));
+        [Fact]
+        public void Caixa_sem_servidor_vende_dois_produtos_do_catalogo_local_com_desconto_na_ECF_como_no_README()
+        {
+            // O desconto digitado chega à venda pelo binding da caixa de desconto.
+            string caixa = RodaNoCaixaDoExemplo("Cliente.Tests.Caixa", "CaldeVex login ADMIN 1234 "
+                + "menu \"Ponto de Venda (PDV)\" digitar ProdutoAutoComplete 10 tecla ProdutoAutoComplete Enter tecla textBoxQuantidade Enter "
+                + "tecla textBoxValorUnitario Enter digitar ProdutoAutoComplete 20 tecla ProdutoAutoComplete Enter digitar textBoxQuantidade 2 "
+                + "tecla textBoxQuantidade Enter tecla textBoxValorUnitario Enter digitar descontoTextBox 2,08 tecla descontoTextBox Enter "
+                + "clicar hyperlinkButtonEfetuaPagamento digitar FormaPagamentoAutoCompleteBox DINHEIRO tecla FormaPagamentoAutoCompleteBox Enter "
+                + "tecla textBoxValor Enter");
+
+            string cupom = File.ReadAllText(Path.Combine(caixa, "tmp", "Dispositivos", "ECF.txt"));
             Assert.Contains("CAFÉ TORRADO 500G", cupom);
             Assert.Contains("AÇÚCAR CRISTAL 1KG", cupom);
-            Assert.Contains("TOTAL R$ 22.08", cupom);
+            Assert.Contains("SUBTOTAL 22.08", cupom);
+            Assert.Contains("DESCONTO -2.08", cupom);
+            Assert.Contains("TOTAL R$ 20.00", cupom);
+            Assert.Contains("Dinheiro  20.00", cupom);
             Assert.Contains("FIM CUPOM", cupom);
             Assert.NotEmpty(Directory.GetFiles(Path.Combine(caixa, "Vendas1", "Vendas"), "v*.xml"));
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using Xunit;
 
@@ -15,46 +14,14 @@ namespace Cliente.Tests
         [Fact]
         public void Caixa_vende_dois_produtos_com_cartao_pelo_SiTef_e_imprime_o_comprovante_depois_do_cupom()
         {
-            string raiz = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(raiz, "Sistema.sln"))) raiz = Path.GetDirectoryName(raiz);
-            string caixa = Path.Combine(Path.GetTempPath(), "Cliente.Tests.CaixaCartao");
-            if (Directory.Exists(caixa)) Directory.Delete(caixa, true);
-            string origem = Path.Combine(raiz, "examples", "SilverlightHost", "ArmazenamentoLocal");
-            foreach (string arquivo in Directory.GetFiles(origem, "*", SearchOption.AllDirectories))
-            {
-                string destino = caixa + arquivo.Substring(origem.Length);
-                Directory.CreateDirectory(Path.GetDirectoryName(destino));
-                File.Copy(arquivo, destino);
-            }
-            string temporaria = Directory.CreateDirectory(Path.Combine(caixa, "tmp")).FullName;
-
-            var inicio = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SilverlightHost.exe") + "\" CaldeVex login ADMIN 1234 "
+            string caixa = AplicacoesTests.RodaNoCaixaDoExemplo("Cliente.Tests.CaixaCartao", "CaldeVex login ADMIN 1234 "
                 + "menu \"Ponto de Venda (PDV)\" digitar ProdutoAutoComplete 10 tecla ProdutoAutoComplete Enter tecla textBoxQuantidade Enter "
                 + "tecla textBoxValorUnitario Enter digitar ProdutoAutoComplete 20 tecla ProdutoAutoComplete Enter digitar textBoxQuantidade 2 "
                 + "tecla textBoxQuantidade Enter tecla textBoxValorUnitario Enter tecla textBoxValorUnitario F3 clicar hyperlinkButtonEfetuaPagamento "
                 + "digitar FormaPagamentoAutoCompleteBox SITEF tecla FormaPagamentoAutoCompleteBox Enter tecla textBoxValor Enter "
-                + "menu \"SiTef Função 110\"")
-            {
-                WorkingDirectory = caixa,
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            };
-            inicio.EnvironmentVariables["SISTEMA_ARMAZENAMENTO_LOCAL"] = caixa;
-            inicio.EnvironmentVariables["TMPDIR"] = temporaria;
-            inicio.EnvironmentVariables["LANG"] = "pt_BR.UTF-8";
-            using (Process hospedeiro = Process.Start(inicio))
-            {
-                // Sem o SiTef configurado, o caixa pergunta de novo para sempre: o teste não espera além do razoável.
-                var saida = hospedeiro.StandardOutput.ReadToEndAsync();
-                if (!hospedeiro.WaitForExit(120000))
-                {
-                    hospedeiro.Kill();
-                    Assert.Fail("o hospedeiro não terminou");
-                }
-                Assert.True(hospedeiro.ExitCode == 0, saida.Result);
-            }
+                + "menu \"SiTef Função 110\"");
 
-            string ecf = File.ReadAllText(Path.Combine(temporaria, "Dispositivos", "ECF.txt"));
+            string ecf = File.ReadAllText(Path.Combine(caixa, "tmp", "Dispositivos", "ECF.txt"));
             int fimCupom = ecf.IndexOf("FIM CUPOM COO:000001");
             int vinculado = ecf.IndexOf("COMPROVANTE CRÉDITO OU DÉBITO  COO:000002");
             int administrativo = ecf.IndexOf("COMPROVANTE TEF ADMINISTRATIVO");

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Concurrent;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
@@ -40,28 +38,6 @@ namespace Cliente.Tests
             return (T)tela.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
         }
 
-        /// <summary>As respostas do servidor esperam na fila até o teste as entregar, na linha do teste.</summary>
-        private sealed class Fila : SynchronizationContext
-        {
-            private readonly ConcurrentQueue<Action> respostas = new ConcurrentQueue<Action>();
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                respostas.Enqueue(() => d(state));
-            }
-
-            public void EntregaAte(Func<bool> pronto)
-            {
-                DateTime limite = DateTime.Now.AddSeconds(30);
-                while (!pronto() && DateTime.Now < limite)
-                {
-                    Action resposta;
-                    if (respostas.TryDequeue(out resposta)) resposta();
-                    else Thread.Sleep(10);
-                }
-            }
-        }
-
         [Fact]
         public void Sangrias_pedem_os_movimentos_da_ECF_do_caixa_e_o_valor_digitado_vai_ao_movimento()
         {
@@ -69,7 +45,7 @@ namespace Cliente.Tests
             var ecf = new ECF { idECF = 7 };
             DicionariosCurrent.SetPontoVendaCurrent(new PontoVenda { idPontoVenda = 1, pathApp = pasta, ECF = ecf });
             DicionariosCurrent.SetImpressoraCurrent(ecf);
-            var fila = new Fila();
+            var fila = new PassoXamlTelasTests.Fila();
             SynchronizationContext anterior = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(fila);
             try
@@ -135,50 +111,6 @@ namespace Cliente.Tests
             Assert.Equal("CARTÕES", Campo<TextBox>(categorias, "descricaoTextBox").Text);
             Campo<TextBox>(categorias, "descontoMaximoTextBox").Text = "7,5";
             Assert.Equal(7.5m, nova.descontoMaximo);
-        }
-
-        [Fact]
-        public void Caixa_vende_com_desconto_pelo_hospedeiro_como_no_README()
-        {
-            string raiz = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(raiz, "Sistema.sln"))) raiz = Path.GetDirectoryName(raiz);
-            string caixa = Path.Combine(Path.GetTempPath(), "Cliente.Tests.CaixaDesconto");
-            if (Directory.Exists(caixa)) Directory.Delete(caixa, true);
-            string origem = Path.Combine(raiz, "examples", "SilverlightHost", "ArmazenamentoLocal");
-            foreach (string arquivo in Directory.GetFiles(origem, "*", SearchOption.AllDirectories))
-            {
-                string destino = caixa + arquivo.Substring(origem.Length);
-                Directory.CreateDirectory(Path.GetDirectoryName(destino));
-                File.Copy(arquivo, destino);
-            }
-            string temporaria = Directory.CreateDirectory(Path.Combine(caixa, "tmp")).FullName;
-
-            var inicio = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SilverlightHost.exe") + "\" CaldeVex login ADMIN 1234 "
-                + "menu \"Ponto de Venda (PDV)\" digitar ProdutoAutoComplete 10 tecla ProdutoAutoComplete Enter tecla textBoxQuantidade Enter "
-                + "tecla textBoxValorUnitario Enter digitar ProdutoAutoComplete 20 tecla ProdutoAutoComplete Enter digitar textBoxQuantidade 2 "
-                + "tecla textBoxQuantidade Enter tecla textBoxValorUnitario Enter digitar descontoTextBox 2,08 tecla descontoTextBox Enter "
-                + "clicar hyperlinkButtonEfetuaPagamento digitar FormaPagamentoAutoCompleteBox DINHEIRO tecla FormaPagamentoAutoCompleteBox Enter "
-                + "tecla textBoxValor Enter")
-            {
-                WorkingDirectory = caixa,
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            };
-            inicio.EnvironmentVariables["SISTEMA_ARMAZENAMENTO_LOCAL"] = caixa;
-            inicio.EnvironmentVariables["TMPDIR"] = temporaria;
-            inicio.EnvironmentVariables["LANG"] = "pt_BR.UTF-8";
-            using (Process hospedeiro = Process.Start(inicio))
-            {
-                string saida = hospedeiro.StandardOutput.ReadToEnd();
-                hospedeiro.WaitForExit();
-                Assert.True(hospedeiro.ExitCode == 0, saida);
-            }
-
-            string cupom = File.ReadAllText(Path.Combine(temporaria, "Dispositivos", "ECF.txt"));
-            Assert.Contains("SUBTOTAL 22.08", cupom);
-            Assert.Contains("DESCONTO -2.08", cupom);
-            Assert.Contains("TOTAL R$ 20.00", cupom);
-            Assert.Contains("Dinheiro  20.00", cupom);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Cliente.Tests
     public class PassoXamlTelasTests : FentaNiaTestes
     {
         /// <summary>As respostas do servidor esperam na fila até o teste as entregar, na linha do teste.</summary>
-        private sealed class Fila : SynchronizationContext
+        internal sealed class Fila : SynchronizationContext
         {
             private readonly ConcurrentQueue<Action> respostas = new ConcurrentQueue<Action>();
 
