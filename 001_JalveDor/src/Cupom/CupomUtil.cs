@@ -162,8 +162,12 @@ namespace JalveDor.Cupom
             }
 
 
-            // cupomCurrent is read here without the null check used above, so a null sale fails at
-            // this point.
+            // With no current sale there is nothing more to show, so the view stops here.
+            if (cupomCurrent == null)
+            {
+                return;
+            }
+
             if (cupomCurrent.idDevolucoes != null)
             {
                 ItemCupom itemCupom = new ItemCupom();
