@@ -6,6 +6,7 @@ using DraleRio.Models;
 using FentaNia.Criptografia;
 using FentaNia.Dicionarios;
 using JalveDor.Cupom;
+using JalveDor.DAV;
 using JalveDor.ECF;
 using Xunit;
 
@@ -181,6 +182,25 @@ namespace Cliente.Tests
             Assert.Contains("CANCELAMENTO ITEM 001", impresso);
             Assert.Contains("ACUCAR 1KG", impresso);
             Assert.True(ComandosImpressoraFiscal.CancelaCupom());
+        }
+
+        [Fact]
+        public void DAV_SemTipoSaiNaECF()
+        {
+            AutorizaECFConectada();
+            var empresa = new Empresas { Pessoa = new Pessoa { nome = "LOJA CENTRAL LTDA" } };
+            empresa.Pessoa.PessoaJuridica = new PessoaJuridica { cnpj = 11222333000181 };
+            DicionariosCurrent.SetEmpresaCurrent(empresa);
+            // Gravado sem escolher o tipo, como a tela de DAV permite.
+            var dav = new DraleRio.Models.DAV { idDAV = 15, idSituacoesItens = 1, valorTotalLiquido = 25m };
+            dav.ItensDAV.Add(new ItensDAV { descricao = "CAFE TORRADO 500G", valorUnitario = 12.5m, quantidade = 2m, valorTotalLiquido = 25m, idSituacoesItens = 1 });
+            long papel = InicioPapel();
+
+            Assert.True(DAVUtil.ImprimeDAVnaECF(dav, null));
+
+            string impresso = Impresso(papel);
+            Assert.Contains("CAFE TORRADO 500G", impresso);
+            Assert.Contains("FIM DAV COO:", impresso);
         }
     }
 }

@@ -89,10 +89,9 @@ namespace JalveDor.DAV
                                 str4 = pes.PessoaFisica.cpf.ToString();
                     };
                     // The id test is part of the predicate, so a DAV with no type matches nothing
-                    // and tipoDAV is null. The FirstOrDefault result is then dereferenced for its
-                    // Descricao.
+                    // and tipoDAV is null. In that case an empty description is sent.
                     ListaDado tipoDAV = DicionariosMem.GetTipoDAV().FirstOrDefault(it => (it.Id == _dav.idTipoDAV.GetValueOrDefault()) && _dav.idTipoDAV.HasValue);
-                    if (ComandosImpressoraFiscal.AbreDAV(tipoRelatorio.Id.ToString("00"), tipoDAV.Descricao, dav.idDAV.ToString(), str2, str1, str3, str4))
+                    if (ComandosImpressoraFiscal.AbreDAV(tipoRelatorio.Id.ToString("00"), tipoDAV != null ? tipoDAV.Descricao : "", dav.idDAV.ToString(), str2, str1, str3, str4))
                     {
                         foreach (ItensDAV itensDav2 in dav.ItensDAV)
                         {
@@ -354,13 +353,14 @@ namespace JalveDor.DAV
             // Items with status 0 were already cancelled on the server, but they were still sold
             // in the loop above, so each one is cancelled again here by its item number. Their
             // numbers must match the order in which the printer registered the items. A failure
-            // here returns false while the receipt is still open on the printer.
+            // here cancels the receipt on the printer and returns false.
             var itensCancelados = dav.ItensDAV.Where(i => i.idSituacoesItens == 0); //zero é status dos itens q forçados do servidor q ja foram cancelados
             foreach (var ic in itensCancelados)
             {
                 if (!ComandosImpressoraFiscal.CancelaItemGenerico(ic.numeroItem.ToString()))
                 {
                     DicionariosCurrent.RemoveConcluindoMesa();
+                    ComandosImpressoraFiscal.CancelaCupom();
                     return false;
                 }
             };
