@@ -235,6 +235,7 @@ namespace JalveDor.ECF
                 else if (ecf.idMarcaECFPadrao == 100) //WEBSERVICE
                 {
                     FentaNia.Helpers.Util.AbrirGaveta(avisarErro);
+                    return true;
                 }
 
                 if (retorno == 1 || retorno == 10)
