@@ -56,9 +56,9 @@ namespace JalveDor.ECF
                 dtSwBasePtr = "                ";
                 MFAdicionalVarPtr = "                     ";
                 dynamic objDarumaECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
-                ret = objDarumaECF.rRetornarInformacao_ECF_Daruma("85", ref dtSwBase);
+                ret = objDarumaECF.rRetornarInformacao_ECF_Daruma("85", ref dtUsuarioPtr);
 
-                ret = objDarumaECF.rRetornarInformacao_ECF_Daruma("94", ref dtSwBase);
+                ret = objDarumaECF.rRetornarInformacao_ECF_Daruma("94", ref dtSwBasePtr);
 
                 ret = objDarumaECF.rRetornarInformacao_ECF_Daruma("78", ref MFAdicionalVarPtr);
             }
