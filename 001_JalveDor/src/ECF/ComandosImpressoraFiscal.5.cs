@@ -22,6 +22,10 @@ namespace JalveDor.ECF
         public static void FechaCupomERelatorios()
         {
             DraleRio.Models.ECF ecf = DicionariosCurrent.GetImpressoraCurrent();
+            if (ecf == null)
+            {
+                return;
+            }
 
             if (ecf.idMarcaECF == 100)
             {
@@ -80,6 +84,10 @@ namespace JalveDor.ECF
         public static void FechaRelatorios()
         {
             DraleRio.Models.ECF ecf = DicionariosCurrent.GetImpressoraCurrent();
+            if (ecf == null)
+            {
+                return;
+            }
 
             if (ecf.idMarcaECF == 100)
             {
