@@ -201,23 +201,28 @@ namespace JalveDor.ECF
                     ecf.idMarcaECF = ecf.idMarcaECFPadrao;
                     DicionariosCurrent.SetImpressoraCurrent(ecf);
                 }
-                if (ecf.idMarcaECF == 1)
+                try
                 {
-                    dynamic ecfBematech = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
-                    retorno = ecfBematech.Bematech_ReducaoZPendente();
+                    if (ecf.idMarcaECF == 1)
+                    {
+                        dynamic ecfBematech = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
+                        retorno = ecfBematech.Bematech_ReducaoZPendente();
 
+                    }
+                    else if (ecf.idMarcaECF == 3)
+                    {
+                        dynamic ecfElgin = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
+                        retorno = ecfElgin.Elgin_ReducaoZPendente();
+                    }
                 }
-                else if (ecf.idMarcaECF == 3)
+                finally
                 {
-                    dynamic ecfElgin = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
-                    retorno = ecfElgin.Elgin_ReducaoZPendente();
-                }
-
-                if (empresa != null && empresa.usaECF && atualizarMarcaECFPadrao)
-                {
-                    atualizarMarcaECFPadrao = false;
-                    ecf.idMarcaECF = 100;
-                    DicionariosCurrent.SetImpressoraCurrent(ecf);
+                    if (empresa != null && empresa.usaECF && atualizarMarcaECFPadrao)
+                    {
+                        atualizarMarcaECFPadrao = false;
+                        ecf.idMarcaECF = 100;
+                        DicionariosCurrent.SetImpressoraCurrent(ecf);
+                    }
                 }
             }
             catch
