@@ -54,8 +54,8 @@ namespace JalveDor.ECF
             }
             catch
             {
-                // Any exception, including failure to create the COM object, is reported as 1.
-                return 1;
+                // Any exception, including failure to create the COM object, is reported as -1.
+                return -1;
             }
 
         }
