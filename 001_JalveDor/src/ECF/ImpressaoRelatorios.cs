@@ -69,9 +69,9 @@ namespace JalveDor.ECF
                 return false;
 
             // A 0 on the final close starts the whole print again, and the result of that reprint
-            // is ignored, so true is still returned.
+            // is returned.
             if (retornoFechamentoFinal == 0)
-                ImprimirGerencialSiTef(listaCupons);
+                return ImprimirGerencialSiTef(listaCupons);
             return true;
         }
 
@@ -247,7 +247,7 @@ namespace JalveDor.ECF
                 return false; //erro de comunicacao
             
             if (retornoFechamentoFinal == 0)
-                ImprimirGerencialTefDial(listaCupons);
+                return ImprimirGerencialTefDial(listaCupons);
 
             return true;
         }
