@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -8,6 +9,7 @@ using FentaNia.Dicionarios;
 using JalveDor.Cupom;
 using JalveDor.DAV;
 using JalveDor.ECF;
+using JalveDor.Prevenda;
 using Xunit;
 
 namespace Cliente.Tests
@@ -201,6 +203,44 @@ namespace Cliente.Tests
             string impresso = Impresso(papel);
             Assert.Contains("CAFE TORRADO 500G", impresso);
             Assert.Contains("FIM DAV COO:", impresso);
+        }
+
+        private static ItensPreVenda ItemPreVenda(int numero, string descricao, decimal valor, bool marcar, int situacao)
+        {
+            return new ItensPreVenda
+            {
+                numeroItem = numero,
+                codigoProduto = numero.ToString(),
+                descricao = descricao,
+                aliquota = 18m,
+                aliquotaSTR = "00",
+                valorUnitario = valor,
+                quantidade = 1m,
+                valorTotalLiquido = valor,
+                idSituacoesItens = situacao,
+                marcar = marcar
+            };
+        }
+
+        [Fact]
+        public void PreVenda_ConverteOsItensMarcadosECancelaNaECFOItemCanceladoPelaOrdemDoCupom()
+        {
+            AutorizaECFConectada();
+            DicionariosCurrent.SetCupomFiscalVendaCurrent(new CupomFiscalVenda());
+            var preVenda = new PreVendas { idPreVendas = 3, idSituacoesItens = 1 };
+            // O primeiro item fica para outra venda; dos marcados, o primeiro já foi cancelado na pré-venda.
+            preVenda.ItensPreVenda.Add(ItemPreVenda(1, "CAFE TORRADO 500G", 12.5m, false, 1));
+            preVenda.ItensPreVenda.Add(ItemPreVenda(2, "ACUCAR 1KG", 4.9m, true, 0));
+            preVenda.ItensPreVenda.Add(ItemPreVenda(3, "LEITE 1L", 6.3m, true, 1));
+            long papel = InicioPapel();
+
+            PrevendaUtil.ConvertToCupomSelecionados(preVenda, null, new List<int> { 2, 3 });
+
+            string impresso = Impresso(papel);
+            Assert.DoesNotContain("CAFE TORRADO 500G", impresso);
+            Assert.Contains("CANCELAMENTO ITEM 001  -4.90", impresso);
+            Assert.DoesNotContain("CANCELAMENTO ITEM 002", impresso);
+            Assert.True(ComandosImpressoraFiscal.CancelaCupom());
         }
     }
 }

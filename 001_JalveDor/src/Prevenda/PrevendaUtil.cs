@@ -392,8 +392,8 @@ namespace JalveDor.Prevenda
 
 				// Only marked items with situation 0 are cancelled. Unmarked items were never
 				// sent, so cancelling them by number would hit the wrong line.
-				foreach (var itePV in preVendas.ItensPreVenda.Where(f => f.idSituacoesItens == 0 && f.marcar == true))
-					JalveDor.ECF.ComandosImpressoraFiscal.CancelaItemGenerico(itePV.numeroItem.ToString(CultureInfo.InvariantCulture));
+				foreach (var itePV in preVendas.ItensPreVenda.Where(f => f.marcar == true).Select((f, i) => new { f, pos = i + 1 }).Where(x => x.f.idSituacoesItens == 0))
+					JalveDor.ECF.ComandosImpressoraFiscal.CancelaItemGenerico(itePV.pos.ToString(CultureInfo.InvariantCulture));
 
 				var cooCurrent = -1;
 				JalveDor.ECF.ComandosImpressoraFiscal.ObtemNumeroCupomFiscal(ref cooCurrent);
