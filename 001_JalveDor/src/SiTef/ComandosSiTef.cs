@@ -175,7 +175,7 @@ namespace JalveDor.SiTef
         {
             var telaSitef = (SiTefWindow)sender;
             // A null or false DialogResult means the transaction was not completed, so nothing is
-            // printed or confirmed. DesativarECF is not called on this path either.
+            // printed or confirmed. DesativarECF is still called on this path.
             if (telaSitef.DialogResult.HasValue && telaSitef.DialogResult.Value)
             {
                 if (telaSitef.MensagemCrt != null)
@@ -186,6 +186,10 @@ namespace JalveDor.SiTef
                 {
                     RespostaTransacaoGerencial(sender);
                 }
+            }
+            else
+            {
+                DesativarECF();
             }
         }
         private static void RespostaTransacaoGerencial(object sender)
@@ -256,9 +260,9 @@ namespace JalveDor.SiTef
 
             do
             {
-                // The amount is formatted with "n2", which is culture-dependent. For example, 12.5
+                // The amount is formatted with "F2", which is culture-dependent. For example, 12.5
                 // becomes "12,50" under pt-BR and "12.50" under en-US.
-                i = SiTef.IniciaFuncaoSiTefInterativo(funcao, valor.ToString("n2"), cupomFiscal.ToString(), data1, data2, operador, parametrosAdicionais);
+                i = SiTef.IniciaFuncaoSiTefInterativo(funcao, valor.ToString("F2"), cupomFiscal.ToString(), data1, data2, operador, parametrosAdicionais);
                 // Only 10000 counts as success. Any other code, including 0, is treated as a
                 // failure and offered for retry.
                 if (i != 10000)
