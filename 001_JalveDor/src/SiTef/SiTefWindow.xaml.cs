@@ -66,8 +66,8 @@ namespace JalveDor.SiTef
         private void SiTefWindow_Closed(object sender, EventArgs e)
         {
             temporizador.Stop();
-            // A transação acabou: a guarda de continuação do SiTefControl (recurso "Continue"), que o fim da transação
-            // não libera, é liberada para a próxima transação.
+            // A janela fechou: a guarda de continuação do SiTefControl (recurso "Continue"), que um passo à espera do
+            // operador ainda segura, é liberada para a próxima transação.
             if (Application.Current.Resources.Contains("Continue"))
             {
                 Application.Current.Resources.Remove("Continue");

@@ -207,10 +207,12 @@ namespace JalveDor.SiTef
                     FentaNia.Dicionarios.Dicionarios.SalvaSiTefTemp(sitefCurrent);
                     System.Threading.Thread.Sleep(2000);    //Dah um tempo pra outras coisas rodarem em paralelo
                 }
+                RemoveContinue();
                 OnPropertyChanged("sucesso");
             }
             else if (retorno != 10000 && retorno != 0) // 10000 = Requere Continue
             {
+                RemoveContinue();
                 OnPropertyChanged("limpaTela");
 
                 // Codes with no description text only raise "erro". Others show the code and its
