@@ -397,6 +397,13 @@ namespace JalveDor.TEFDial
                     }
                 }
             }
+            else if (mensagemControl1.Atual == 18)
+            {
+                MessageBox.Show("Gerenciador Padrão Tef Dial não está Ativo","Aviso",MessageBoxButton.OK);
+                mensagemControl1.Mensagem = "";
+                EscondeControle();
+                OnPropertyChanged("erroGerencial");
+            }
             else if (mensagemControl1.Atual == 24)
             {
                 if (!string.IsNullOrEmpty(mensagemOperador))
@@ -453,7 +460,7 @@ namespace JalveDor.TEFDial
             else if (mensagemControl1.Atual == 40)
             {
                 ComandosTEFDial.VerificaGP(configTef);
-                // Cleanup and the outcome notification happen only when CancelaTodasNCN succeeds.
+                // Cleanup happens only when CancelaTodasNCN succeeds; a failure is reported as erroGerencial.
                 if (ComandosTEFDial.CancelaTodasNCN())
                 {
                     ManipulaCupom.RemoverCupons();
@@ -461,6 +468,13 @@ namespace JalveDor.TEFDial
                     EscondeControle();
                     mensagemControl1.Mensagem = "";
                     OnPropertyChanged("sucessoCancelamentoGerencial");
+                }
+                else
+                {
+                    MessageBox.Show("Não foi possível desfazer a transação Tef Discado", "Aviso", MessageBoxButton.OK);
+                    mensagemControl1.Mensagem = "";
+                    EscondeControle();
+                    OnPropertyChanged("erroGerencial");
                 }
             }
         }
