@@ -33,6 +33,14 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void VerificarPermissao_PosicaoAlemDasPermissoesGravadasDoUsuarioERecusada()
+        {
+            // Um usuário gravado antes de o PDV ter a posição 12: as suas permissões vão só até a posição 9.
+            Entra("1111111111", 0);
+            Assert.False(Permissao.VerificarPermissao(5, 12));
+        }
+
+        [Fact]
         public void DescontoEPapel_SeguemOLimiteEOsPapeisDoUsuario()
         {
             // Posição 3 do PDV: APLICAR DESCONTO NO ITEM/PRODUTO, até o limite do usuário.

@@ -23,32 +23,32 @@ namespace Autenticacao.Permissao
             switch (modulo)
             {
                 case 1:
-                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloGenerico != null && (it.ModuloGenerico.Length <= posicao || it.ModuloGenerico[posicao] == '1')) select it)
+                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloGenerico != null && (it.ModuloGenerico.Length > posicao && it.ModuloGenerico[posicao] == '1')) select it)
                     {
                         dic.Add(u.Nome, u.senhaHash);
                     }
 
                     break;
                 case 2:
-                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiADM != null && (it.ModuloSiADM.Length <= posicao || it.ModuloSiADM[posicao] == '1')) select it)                    
+                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiADM != null && (it.ModuloSiADM.Length > posicao && it.ModuloSiADM[posicao] == '1')) select it)                    
                     {
                         dic.Add(u.Nome, u.senhaHash);
                     }
                     break;
                 case 3:
-                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiApoio != null && (it.ModuloSiApoio.Length <= posicao || it.ModuloSiApoio[posicao] == '1')) select it)
+                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiApoio != null && (it.ModuloSiApoio.Length > posicao && it.ModuloSiApoio[posicao] == '1')) select it)
                     {
                         dic.Add(u.Nome, u.senhaHash);
                     }
                     break;
                 case 4:
-                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiNFe != null && (it.ModuloSiNFe.Length <= posicao || it.ModuloSiNFe[posicao] == '1')) select it)
+                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiNFe != null && (it.ModuloSiNFe.Length > posicao && it.ModuloSiNFe[posicao] == '1')) select it)
                     {
                         dic.Add(u.Nome, u.senhaHash);
                     }
                     break;
                 case 5:
-                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiPDV != null && (it.ModuloSiPDV.Length <= posicao || it.ModuloSiPDV[posicao] == '1')) select it)
+                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiPDV != null && (it.ModuloSiPDV.Length > posicao && it.ModuloSiPDV[posicao] == '1')) select it)
                     {
                         dic.Add(u.Nome, u.senhaHash);
                     }
@@ -73,32 +73,32 @@ namespace Autenticacao.Permissao
             switch (modulo)
             {
                 case 1:
-                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloGenerico != null && (it.ModuloGenerico.Length <= posicao || it.ModuloGenerico[posicao] == '1')) select it)
+                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloGenerico != null && (it.ModuloGenerico.Length > posicao && it.ModuloGenerico[posicao] == '1')) select it)
                     {
                         if (u.tempoExpiraSenha >= percentualDesconto) dic.Add(u.Nome, u.senhaHash);
                     }
 
                     break;
                 case 2:
-                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiADM != null && (it.ModuloSiADM.Length <= posicao || it.ModuloSiADM[posicao] == '1')) select it)
+                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiADM != null && (it.ModuloSiADM.Length > posicao && it.ModuloSiADM[posicao] == '1')) select it)
                     {
                         if (u.tempoExpiraSenha >= percentualDesconto) dic.Add(u.Nome, u.senhaHash);
                     }
                     break;
                 case 3:
-                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiApoio != null && (it.ModuloSiApoio.Length <= posicao || it.ModuloSiApoio[posicao] == '1')) select it)
+                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiApoio != null && (it.ModuloSiApoio.Length > posicao && it.ModuloSiApoio[posicao] == '1')) select it)
                     {
                         if (u.tempoExpiraSenha >= percentualDesconto) dic.Add(u.Nome, u.senhaHash);
                     }
                     break;
                 case 4:
-                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiNFe != null && (it.ModuloSiNFe.Length <= posicao || it.ModuloSiNFe[posicao] == '1')) select it)
+                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiNFe != null && (it.ModuloSiNFe.Length > posicao && it.ModuloSiNFe[posicao] == '1')) select it)
                     {
                         if (u.tempoExpiraSenha >= percentualDesconto) dic.Add(u.Nome, u.senhaHash);
                     }
                     break;
                 case 5:
-                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiPDV != null && (it.ModuloSiPDV.Length <= posicao || it.ModuloSiPDV[posicao] == '1')) select it)
+                    foreach (DraleRio.MyModels.Usuario u in from it in usuarios.ListaTodosUsuario where (it.ModuloSiPDV != null && (it.ModuloSiPDV.Length > posicao && it.ModuloSiPDV[posicao] == '1')) select it)
                     {
                         if (u.tempoExpiraSenha >= percentualDesconto) dic.Add(u.Nome, u.senhaHash);
                     }
@@ -119,32 +119,32 @@ namespace Autenticacao.Permissao
             switch (modulo)
             {
                 case 1:
-                    if (string.IsNullOrEmpty(u.ModuloGenerico) || u.ModuloGenerico[posicao] == '0')
+                    if (string.IsNullOrEmpty(u.ModuloGenerico) || u.ModuloGenerico.Length <= posicao || u.ModuloGenerico[posicao] == '0')
                         permissao = false;
                     else
                         permissao = true;
 
                     break;
                 case 2:
-                    if (string.IsNullOrEmpty(u.ModuloSiADM) || u.ModuloSiADM[posicao] == '0')
+                    if (string.IsNullOrEmpty(u.ModuloSiADM) || u.ModuloSiADM.Length <= posicao || u.ModuloSiADM[posicao] == '0')
                         permissao = false;
                     else
                         permissao = true;
                     break;
                 case 3:
-                    if (string.IsNullOrEmpty(u.ModuloSiApoio) || u.ModuloSiApoio[posicao] == '0')
+                    if (string.IsNullOrEmpty(u.ModuloSiApoio) || u.ModuloSiApoio.Length <= posicao || u.ModuloSiApoio[posicao] == '0')
                         permissao = false;
                     else
                         permissao = true;
                     break;
                 case 4:
-                    if (string.IsNullOrEmpty(u.ModuloSiNFe) || u.ModuloSiNFe[posicao] == '0')
+                    if (string.IsNullOrEmpty(u.ModuloSiNFe) || u.ModuloSiNFe.Length <= posicao || u.ModuloSiNFe[posicao] == '0')
                         permissao = false;
                     else
                         permissao = true;
                     break;
                 case 5:
-                    if (string.IsNullOrEmpty(u.ModuloSiPDV) || u.ModuloSiPDV[posicao] == '0')
+                    if (string.IsNullOrEmpty(u.ModuloSiPDV) || u.ModuloSiPDV.Length <= posicao || u.ModuloSiPDV[posicao] == '0')
                         permissao = false;
                     else
                         permissao = true;
@@ -196,32 +196,32 @@ namespace Autenticacao.Permissao
             switch (modulo)
             {
                 case 1:
-                    if (string.IsNullOrEmpty(u.ModuloGenerico) || u.ModuloGenerico[posicao] == '0')
+                    if (string.IsNullOrEmpty(u.ModuloGenerico) || u.ModuloGenerico.Length <= posicao || u.ModuloGenerico[posicao] == '0')
                         permissao = false;
                     else
                         permissao = true;
 
                     break;
                 case 2:
-                    if (string.IsNullOrEmpty(u.ModuloSiADM) || u.ModuloSiADM[posicao] == '0')
+                    if (string.IsNullOrEmpty(u.ModuloSiADM) || u.ModuloSiADM.Length <= posicao || u.ModuloSiADM[posicao] == '0')
                         permissao = false;
                     else
                         permissao = true;
                     break;
                 case 3:
-                    if (string.IsNullOrEmpty(u.ModuloSiApoio) || u.ModuloSiApoio[posicao] == '0')
+                    if (string.IsNullOrEmpty(u.ModuloSiApoio) || u.ModuloSiApoio.Length <= posicao || u.ModuloSiApoio[posicao] == '0')
                         permissao = false;
                     else
                         permissao = true;
                     break;
                 case 4:
-                    if (string.IsNullOrEmpty(u.ModuloSiNFe) || u.ModuloSiNFe[posicao] == '0')
+                    if (string.IsNullOrEmpty(u.ModuloSiNFe) || u.ModuloSiNFe.Length <= posicao || u.ModuloSiNFe[posicao] == '0')
                         permissao = false;
                     else
                         permissao = true;
                     break;
                 case 5:
-                    if (string.IsNullOrEmpty(u.ModuloSiPDV) || u.ModuloSiPDV[posicao] == '0')
+                    if (string.IsNullOrEmpty(u.ModuloSiPDV) || u.ModuloSiPDV.Length <= posicao || u.ModuloSiPDV[posicao] == '0')
                         permissao = false;
                     else
                         permissao = true;
@@ -286,32 +286,32 @@ namespace Autenticacao.Permissao
             switch (modulo)
             {
                 case 1:
-                    if (string.IsNullOrEmpty(u.ModuloGenerico) || u.ModuloGenerico[posicao] == '0' || u.tempoExpiraSenha < parcentualDesconto)
+                    if (string.IsNullOrEmpty(u.ModuloGenerico) || u.ModuloGenerico.Length <= posicao || u.ModuloGenerico[posicao] == '0' || u.tempoExpiraSenha < parcentualDesconto)
                         permissao = false;
                     else
                         permissao = true;
 
                     break;
                 case 2:
-                    if (string.IsNullOrEmpty(u.ModuloSiADM) || u.ModuloSiADM[posicao] == '0' || u.tempoExpiraSenha < parcentualDesconto)
+                    if (string.IsNullOrEmpty(u.ModuloSiADM) || u.ModuloSiADM.Length <= posicao || u.ModuloSiADM[posicao] == '0' || u.tempoExpiraSenha < parcentualDesconto)
                         permissao = false;
                     else
                         permissao = true;
                     break;
                 case 3:
-                    if (string.IsNullOrEmpty(u.ModuloSiApoio) || u.ModuloSiApoio[posicao] == '0' || u.tempoExpiraSenha < parcentualDesconto)
+                    if (string.IsNullOrEmpty(u.ModuloSiApoio) || u.ModuloSiApoio.Length <= posicao || u.ModuloSiApoio[posicao] == '0' || u.tempoExpiraSenha < parcentualDesconto)
                         permissao = false;
                     else
                         permissao = true;
                     break;
                 case 4:
-                    if (string.IsNullOrEmpty(u.ModuloSiNFe) || u.ModuloSiNFe[posicao] == '0' || u.tempoExpiraSenha < parcentualDesconto)
+                    if (string.IsNullOrEmpty(u.ModuloSiNFe) || u.ModuloSiNFe.Length <= posicao || u.ModuloSiNFe[posicao] == '0' || u.tempoExpiraSenha < parcentualDesconto)
                         permissao = false;
                     else
                         permissao = true;
                     break;
                 case 5:
-                    if (string.IsNullOrEmpty(u.ModuloSiPDV) || u.ModuloSiPDV[posicao] == '0' || u.tempoExpiraSenha < parcentualDesconto)
+                    if (string.IsNullOrEmpty(u.ModuloSiPDV) || u.ModuloSiPDV.Length <= posicao || u.ModuloSiPDV[posicao] == '0' || u.tempoExpiraSenha < parcentualDesconto)
                         permissao = false;
                     else
                         permissao = true;
@@ -533,9 +533,9 @@ namespace Autenticacao.Permissao
             bool permissao = false;
 
             if (u.Roles.Contains(role))
-                permissao = false;
-            else
                 permissao = true;
+            else
+                permissao = false;
 
 
             return permissao;
