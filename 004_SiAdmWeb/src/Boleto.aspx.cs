@@ -79,7 +79,7 @@ namespace SiAdm.Web
                         BoletoBancario1.MostrarComprovanteEntrega = true;
 
                         //Verifica se tem email para enviar o boleto
-                        if (Request.QueryString["email"] != null)
+                        if (Request.QueryString["email"] != null && Request.IsAuthenticated)
                         {
                             string email = Request.QueryString["email"].ToString();
                             string assunto = "BOLETO";
@@ -127,7 +127,7 @@ namespace SiAdm.Web
                                 
                             }
                         }
-                        if (Request.QueryString["email"] != null)
+                        if (Request.QueryString["email"] != null && Request.IsAuthenticated)
                         {
                             string email = Request.QueryString["email"].ToString();
                             string assunto = "BOLETO";
