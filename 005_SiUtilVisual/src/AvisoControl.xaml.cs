@@ -80,7 +80,7 @@ namespace SiUtilVisual {
             TipoMensagem = TipoMensagen.Aviso;
 
             // The overloads without an exception hide the details link. The exception overload
-            // leaves it as it was.
+            // shows it.
             hyperlinkButton2.Visibility = System.Windows.Visibility.Collapsed;
             ExibirCaixa();
         }
@@ -107,6 +107,7 @@ namespace SiUtilVisual {
 
             detalhesAvisoControl = telaDetalhes;
 
+            hyperlinkButton2.Visibility = System.Windows.Visibility.Visible;
             ExibirCaixa();
         }
 
