@@ -48,7 +48,7 @@ namespace SiUtilVisual
             {
                 // Types outside the three listed ones, such as Exclamacao, fall here and take this
                 // URI.
-                uri = new Uri("//SiUtilVisual;component/Imagens/Info2.png", System.UriKind.Relative); 
+                uri = new Uri("/SiUtilVisual;component/Imagens/Info2.png", System.UriKind.Relative); 
             }
 
             // The image is loaded from an embedded resource of this assembly, so the PNG files
