@@ -51,9 +51,11 @@ namespace SiUtilVisual {
             this.tituloControl1.Titulo = tituloerro;
             this.Title = tituloerro;
 
-            // Throws when imagemIcone is null, so a caller must pass a non-null URI.
-            ImageSource imagem = new BitmapImage(imagemIcone);
-            this.tituloControl1.Imagem = imagem;
+            // A null imagemIcone leaves the title without an icon.
+            if (imagemIcone != null) {
+                ImageSource imagem = new BitmapImage(imagemIcone);
+                this.tituloControl1.Imagem = imagem;
+            }
 
             // Retry is offered only when the caller says the failed action can be repeated.
             if (tentaNovamente) {
