@@ -44,8 +44,8 @@ namespace LantaRel.Controls.Core
                     Current.PropertyChanged += Current_PropertyChanged;
 
                     // Support entries are shown newest first. This is a query over Current.OS
-                    // rather than the collection itself, so it is only re-evaluated when Current
-                    // is set again.
+                    // rather than the collection itself, so it is re-evaluated when Current
+                    // is set again or a support entry is added or removed.
                     listViewSuporte.ItemsSource =
                         from it in Current.OS
                         orderby it.DataOS descending
@@ -55,12 +55,12 @@ namespace LantaRel.Controls.Core
         }
 
         /// <summary>
-        /// Every property change on the selected record marks it as modified in the service.
+        /// Every property change on a record marks that record as modified in the service.
         /// Nothing is written until Salvar runs.
         /// </summary>
         private void Current_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            servico.Modificar(Current);
+            servico.Modificar((AcessoRemoto)sender);
         }
 
         public static readonly DependencyProperty ListaProperty =
@@ -380,6 +380,10 @@ namespace LantaRel.Controls.Core
             // The entry is added to the in-memory OS list for display, registered with the data
             // context so it will be inserted, and marked as modified, then saved straight away.
             Current.OS.Add(itemOS);
+            listViewSuporte.ItemsSource =
+                from o in Current.OS
+                orderby o.DataOS descending
+                select o;
             servico.container.AddToOS(itemOS);
             servico.Alterado();
             await Salvar();
@@ -443,6 +447,10 @@ namespace LantaRel.Controls.Core
             servico.container.DeleteObject(it);
             servico.Alterado();
             Current.OS.Remove(it);
+            listViewSuporte.ItemsSource =
+                from o in Current.OS
+                orderby o.DataOS descending
+                select o;
         }
 
 
