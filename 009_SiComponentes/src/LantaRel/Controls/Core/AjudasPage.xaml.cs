@@ -39,9 +39,9 @@ namespace LantaRel.Controls.Core
 
         private void Current_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // Any property change on the article in edit marks it as modified in the service,
+            // Any property change on an article marks that article as modified in the service,
             // which is what Salvar and Desfazer later act on.
-            servico.Modificar(Current);
+            servico.Modificar((Ajudas)sender);
         }
         public static readonly DependencyProperty CurrentProperty =
             DependencyProperty.Register("Current", typeof(Ajudas), typeof(AjudasPage), new PropertyMetadata(null));
@@ -232,9 +232,14 @@ namespace LantaRel.Controls.Core
 
         private async void btnSalvar_Click(object sender, RoutedEventArgs e)
         {
-            // Current must not be null here; saving with no article selected fails on this first
-            // check. Zero in either id means no module or no screen chosen.
-            if (Current.IdModulos == 0)
+            // With no article selected the user is asked to select or create one. Zero in either
+            // id means no module or no screen chosen.
+            if (Current == null)
+            {
+                MessageDialog dialog = new MessageDialog("SELECIONE OU CRIE UMA AJUDA NOVA", "aviso");
+                await dialog.ShowAsync();
+            }
+            else if (Current.IdModulos == 0)
             {
                 MessageDialog dialog = new MessageDialog("INFORME UM MÓDULO", "aviso");
                 await dialog.ShowAsync();
@@ -317,8 +322,15 @@ namespace LantaRel.Controls.Core
                 // The screen is saved right away with its own service, so it exists even if the
                 // article is never saved; the article only receives the id that comes back from
                 // the save.
-                await serv.Salvar();
-                Current.IdTelas = tela.IdTelas;
+                try
+                {
+                    await serv.Salvar();
+                    Current.IdTelas = tela.IdTelas;
+                }
+                catch (Exception erro)
+                {
+                    UtilErros.TratarErroSubmit(erro);
+                }
             }
 
         }
