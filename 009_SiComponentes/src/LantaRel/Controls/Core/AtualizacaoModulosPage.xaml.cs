@@ -35,9 +35,9 @@ namespace LantaRel.Controls.Core
 
         private void Current_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            // Any edit to a field of the current entry is reported to the service as a
+            // Any edit to a field of an entry is reported to the service as a
             // modification of that entry.
-            servico.Modificar(Current);
+            servico.Modificar((AtualizacaoModulos)sender);
         }
 
         public static readonly DependencyProperty ListaProperty =
