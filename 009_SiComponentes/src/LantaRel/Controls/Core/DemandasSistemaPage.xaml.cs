@@ -51,7 +51,7 @@ namespace LantaRel.Controls.Core
         /// </summary>
         private void Current_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            servico.Modificar(Current);
+            servico.Modificar((DemandasSistema)sender);
         }
 
         DemandasSistemaService servico;
