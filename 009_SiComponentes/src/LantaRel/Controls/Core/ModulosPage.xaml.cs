@@ -18,8 +18,8 @@ namespace LantaRel.Controls.Core
             {
                 SetValue(CurrentProperty, value);
                 // Only the incoming value gets the handler; the previous Current keeps its
-                // subscription, so edits to it still reach servico.Modificar with whatever Current
-                // is then. Removing before adding keeps one handler when the same object is
+                // subscription, so edits to it still reach servico.Modificar for that same
+                // object. Removing before adding keeps one handler when the same object is
                 // assigned twice.
                 if (Current != null) //  add evento PropertyChanged
                 {
@@ -30,8 +30,8 @@ namespace LantaRel.Controls.Core
         }
         void Current_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs e)
         {
-            // Every property edit reports Current, not sender, to the service as modified.
-            servico.Modificar(Current);
+            // Every property edit reports the object that raised it to the service as modified.
+            servico.Modificar((DadosLib.VelbeVo.ApoioModels.Modulos)sender);
         }
 
         async void Servico_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs e)
