@@ -34,7 +34,7 @@ namespace LantaRel.Controls.Core
         }
         private void Current_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            servico.Modificar(Current);
+            servico.Modificar((Suporte)sender);
         }
 
         public IncrementalLoadingCollection<SuporteService, Suporte> Lista
