@@ -31,8 +31,7 @@ namespace LantaRel.Controls.Core
                 {
                     // Unsubscribing first keeps the handler attached once when the same item is
                     // selected again. The previously current item keeps its subscription, so its
-                    // later edits still call Modificar with whatever item is current at that
-                    // moment.
+                    // later edits still call Modificar with that item.
                     Current.PropertyChanged -= Current_PropertyChanged;
                     Current.PropertyChanged += Current_PropertyChanged;
                 }
@@ -43,7 +42,7 @@ namespace LantaRel.Controls.Core
         {
             // Any property change on the selected record marks it as modified in the service,
             // which is what makes unsaved edits show on the page.
-            servico.Modificar(Current);
+            servico.Modificar((Telas)sender);
         }
 
         public static readonly DependencyProperty CurrentProperty = DependencyProperty.Register("Current", typeof(Telas), typeof(TelasPage), new PropertyMetadata(null));
