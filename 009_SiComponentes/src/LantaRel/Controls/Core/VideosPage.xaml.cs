@@ -43,7 +43,7 @@ namespace LantaRel.Controls.Core
         /// </summary>
         private void Current_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            servico.Modificar(Current);
+            servico.Modificar((DadosLib.VelbeVo.NormeVan.Videos)sender);
         }
 
         public IncrementalLoadingCollection<VideosService, DadosLib.VelbeVo.NormeVan.Videos> Lista
@@ -246,12 +246,13 @@ namespace LantaRel.Controls.Core
                 }
                 else if (comboBoxTipo.SelectedIndex == 2)
                 {
-                    // Index 2 (Link) wraps a full URL in the same way, using its own closing text.
+                    // Index 2 (Link) wraps a full URL in the same way, using the same closing text;
+                    // a link saved with the older closing without ">" is unwrapped as well.
                     // Index 0 (Html) leaves the text unchanged.
                     string valor = Current.Html.Replace(@"<iframe width=""300"" height=""250"" frameborder=""0"" allowfullscreen src=""", "")
-                       .Replace("\"</ iframe > ", "");
+                       .Replace("\" > </ iframe > ", "").Replace("\"</ iframe > ", "");
 
-                    Current.Html = @"<iframe width=""300"" height=""250"" frameborder=""0"" allowfullscreen src=""" + valor + "\"</ iframe > ";
+                    Current.Html = @"<iframe width=""300"" height=""250"" frameborder=""0"" allowfullscreen src=""" + valor + "\" > </ iframe > ";
                 }
 
                 // The text box is set directly, in addition to the binding, so it shows the new
