@@ -79,7 +79,8 @@ namespace SiComponentes.Controls.Entrada
             // below, so matching ignores case. The first match in list order is selected.
             txtBusca.Text = txtBusca.Text.ToLower();
             List<PreVisualizaEtiquetasNFe.TesteImp> lstTesteImp = (dataGrid.ItemsSource as List<PreVisualizaEtiquetasNFe.TesteImp>);
-            PreVisualizaEtiquetasNFe.TesteImp tte = lstTesteImp.FirstOrDefault(it => it.texto1.ToLower().Contains(txtBusca.Text) || it.texto2.ToLower().Contains(txtBusca.Text) || it.texto3.ToLower().Contains(txtBusca.Text));
+            if (lstTesteImp == null) return;
+            PreVisualizaEtiquetasNFe.TesteImp tte = lstTesteImp.FirstOrDefault(it => (it.texto1 ?? "").ToLower().Contains(txtBusca.Text) || (it.texto2 ?? "").ToLower().Contains(txtBusca.Text) || (it.texto3 ?? "").ToLower().Contains(txtBusca.Text));
             dataGrid.SelectedItem = tte;
             dataGrid.ScrollIntoView(tte, dataGrid.Columns[0]);
         }
