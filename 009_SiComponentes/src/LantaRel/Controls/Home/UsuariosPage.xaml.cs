@@ -43,9 +43,9 @@ namespace LantaRel.Controls.Home
 
         private void Current_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            // Every property change of the selected item goes to the service, whichever property
-            // changed and whatever sender raised it.
-            servico.Modificar(Current);
+            // Every property change of a subscribed item goes to the service, whichever property
+            // changed, for the item that raised it.
+            servico.Modificar((Usuarios)sender);
         }
 
         public static readonly DependencyProperty ListaProperty =
