@@ -87,8 +87,8 @@ namespace Word
 
     /// <summary>
     /// Procura no intervalo (para a frente ou, com Forward false, a última ocorrência), diferenciando maiúsculas com
-    /// MatchCase e só palavras inteiras com MatchWholeWord; com ReplaceWith troca a ocorrência achada (Replace 2: todas,
-    /// 0: nenhuma). O intervalo passa a ser o texto achado. Argumentos Missing valem o padrão do Word.
+    /// MatchCase e só palavras inteiras com MatchWholeWord; com ReplaceWith troca a ocorrência achada (Replace 1: a achada,
+    /// 2: todas, 0: nenhuma). O intervalo passa a ser o texto achado. Argumentos Missing valem o padrão do Word.
     /// </summary>
     public class Find
     {
@@ -110,7 +110,7 @@ namespace Word
         {
             string procura = Valor(FindText, "");
             string troca = ReplaceWith == null || ReplaceWith == Missing.Value ? null : ReplaceWith.ToString();
-            int substituir = Valor(Replace, troca == null ? 0 : 1);
+            int substituir = Valor(Replace, 0);
             StringComparison comparacao = Valor(MatchCase, false) ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
             bool inteira = Valor(MatchWholeWord, false);
             bool frente = Valor(Forward, true);

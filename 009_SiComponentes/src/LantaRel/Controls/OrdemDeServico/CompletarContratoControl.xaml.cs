@@ -50,17 +50,19 @@ namespace SiComponentes.Controls.OrdemDeServico
                 // because the closing bracket sits in a different place.
                 object matchCase = true;
                 object matchWholeWord = false;
+                // WdReplace.wdReplaceAll: replace every occurrence found in the range.
+                object replaceAll = 2;
                 // Each pass takes a fresh Range of the whole document, so it searches from the
                 // start again, whatever earlier passes did.
                 var fim3 = documento.Range();
-                fim3.Find.Execute2007(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim3.Find.Execute2007(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
                 substituir = "[n_os]";
                 novaPalavra = txtID.Text;
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim4 = documento.Range();
-                fim4.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim4.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
 
                 substituir = "[nome_cliente]";
@@ -68,21 +70,21 @@ namespace SiComponentes.Controls.OrdemDeServico
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim = documento.Range();
-                fim.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
                 substituir = "[nome_projeto]";
                 novaPalavra = txtProjeto.Text;
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim5 = documento.Range();
-                fim5.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim5.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
                 substituir = "[endereço_cliente]";
                 novaPalavra = txtEndCli.Text;
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim6 = documento.Range();
-                fim6.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim6.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
                 // The template uses a separate, numbered placeholder for each repeated value, so
                 // each repeat needs its own pass with the same text box.
@@ -91,7 +93,7 @@ namespace SiComponentes.Controls.OrdemDeServico
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim7 = documento.Range();
-                fim7.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim7.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
 
                 substituir = "[nome_cliente2]";
@@ -99,7 +101,7 @@ namespace SiComponentes.Controls.OrdemDeServico
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim8 = documento.Range();
-                fim8.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim8.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
 
                 substituir = "[end_cliente2]";
@@ -107,14 +109,14 @@ namespace SiComponentes.Controls.OrdemDeServico
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim9 = documento.Range();
-                fim9.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim9.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
                 substituir = "[doc_cliente]";
                 novaPalavra = txtDoc.Text;
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim10 = documento.Range();
-                fim10.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim10.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
 
                 substituir = "[nome_end_projeto]";
@@ -122,21 +124,21 @@ namespace SiComponentes.Controls.OrdemDeServico
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim11 = documento.Range();
-                fim11.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim11.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
                 substituir = "[prazo_conceito]";
                 novaPalavra = txtPrazoConceito.Text;
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim12 = documento.Range();
-                fim12.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim12.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
                 substituir = "[prazo_basico]";
                 novaPalavra = txtPrazoBasico.Text;
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim13 = documento.Range();
-                fim13.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim13.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
                 
 
                 substituir = "[prazo_executivo]";
@@ -144,7 +146,7 @@ namespace SiComponentes.Controls.OrdemDeServico
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim14 = documento.Range();
-                fim14.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim14.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
 
                 substituir = "[prazo_contrato_meses]";
@@ -152,14 +154,14 @@ namespace SiComponentes.Controls.OrdemDeServico
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim15 = documento.Range();
-                fim15.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim15.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
                 substituir = "[valor_projeto_ext]";
                 novaPalavra = txtValorProjeto.Text;
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim16 = documento.Range();
-                fim16.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim16.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
 
                 // Word's Find cannot take a replacement text longer than 255 characters, so a long
@@ -177,7 +179,7 @@ namespace SiComponentes.Controls.OrdemDeServico
                     findText = substituir;
                     replaceWith = novaPalavra;
                     var fim17 = documento.Range();
-                    fim17.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                    fim17.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
                     // The remainder goes in as a single replacement, with no further splitting.
                     string txt = txtFormaPag.Text.Substring(180);
@@ -186,7 +188,7 @@ namespace SiComponentes.Controls.OrdemDeServico
                     findText = substituir;
                     replaceWith = novaPalavra;
                     var fim18 = documento.Range();
-                    fim18.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                    fim18.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
                 }
                 else
@@ -196,7 +198,7 @@ namespace SiComponentes.Controls.OrdemDeServico
                     findText = substituir;
                     replaceWith = novaPalavra;
                     var fim17 = documento.Range();
-                    fim17.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                    fim17.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
                 }
 
                 substituir = "[numero_visitas]";
@@ -204,21 +206,21 @@ namespace SiComponentes.Controls.OrdemDeServico
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim19 = documento.Range();
-                fim19.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim19.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
                 substituir = "[nome_cliente3]";
                 novaPalavra = txtCliente.Text;
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim20 = documento.Range();
-                fim20.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim20.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
                 substituir = "[doc_cliente_2]";
                 novaPalavra = txtDoc.Text;
                 findText = substituir;
                 replaceWith = novaPalavra;
                 var fim21 = documento.Range();
-                fim21.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref m, ref m, ref m, ref m, ref m);
+                fim21.Find.Execute(ref findText, ref m, ref matchCase, ref m, ref m, ref m, ref matchWholeWord, ref m, ref m, ref replaceWith, ref replaceAll, ref m, ref m, ref m, ref m);
 
 
                 // Word is shown only after every replacement has run, so the user never sees a
