@@ -1,4 +1,5 @@
 namespace SiComponentes.Controls.Parametrizacao {
+    using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
 
@@ -16,9 +17,9 @@ namespace SiComponentes.Controls.Parametrizacao {
 
         private void hyperlinkButtonNovo_Click(object sender, RoutedEventArgs e) {
             DraleRio.Models.StatusDuplicata s = new DraleRio.Models.StatusDuplicata();
-            // The id is the current view count plus one, e.g. 4 loaded rows give id 5. The count
-            // covers only loaded rows and the byte cast wraps past 255, so ids can repeat.
-            s.idStatusDuplicata = (byte)(statusDuplicataDomainDataSource.DataView.Count + 1);
+            // The id is the highest loaded id plus one, e.g. loaded ids 1, 2 and 7 give id 8. Only
+            // loaded rows are checked and the byte cast wraps past 255, so ids can repeat.
+            s.idStatusDuplicata = (byte)(statusDuplicataDomainDataSource.DataView.Cast<DraleRio.Models.StatusDuplicata>().Select(x => (int)x.idStatusDuplicata).DefaultIfEmpty(0).Max() + 1);
             // Colour names are stored as text; new rows start as black text on a white background.
             s.corFundo = "White";
             s.codFonte = "Black";
