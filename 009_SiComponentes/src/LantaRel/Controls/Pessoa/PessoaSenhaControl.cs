@@ -34,6 +34,8 @@ namespace SiComponentes.Controls.Pessoa
 
         private void button_Click(object sender, RoutedEventArgs e)
         {
+            if (buscaPessoa.Current == null)
+                return;
             DadosContext contexto = new DadosContext();
             // Needs a selected person. Sends the values currently in the bound entity, and uses a
             // fresh context each time so nothing else is pending.
