@@ -158,8 +158,12 @@ namespace SiComponentes.Controls.Produtos
 
             WebClient client = new WebClient();
 
+            Uri uri;
+            if (!Uri.TryCreate(urlPrefix + path, UriKind.Absolute, out uri))
+                return;
+
             client.OpenReadCompleted += ReadCompletedNormal;
-            client.OpenReadAsync(new Uri(urlPrefix +  path));
+            client.OpenReadAsync(uri);
         }
 
         void ReadCompletedNormal(object sender, OpenReadCompletedEventArgs e)

@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows;
+using System.Windows.Controls;
+using DraleRio.Models;
+using SiComponentes.Controls.Produtos;
+using SiComponentes.Controls.Vendas;
+using SiComponentes.Views.PreVenda;
+using Xunit;
+
+namespace Cliente.Tests
+{
+    /// <summary>
+    /// Telas Silverlight escritas em src/LantaRel (namespace SiComponentes): a visualização de impressão da venda, as
+    /// categorias de produtos e a ordem dos códigos da pré-venda ágil.
+    /// </summary>
+    public class SiComponentesLantaRelTests : FentaNiaTestes
+    {
+        private static T Campo<T>(object tela, string nome)
+        {
+            return (T)tela.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
+        }
+
+        private static CupomFiscalVenda Venda(int itens)
+        {
+            var venda = new CupomFiscalVenda { idCupomFiscalVenda = itens };
+            for (int i = 1; i <= itens; i++)
+            {
+                venda.ItensCupomFiscal.Add(new ItensCupomFiscal { numeroItem = i, idSituacoesItens = 1, codigoProduto = i.ToString(), descricao = "ITEM " + i, quantidade = 1, valorUnitario = 1m, valorTotalLiquido = 1m });
+            }
+            return venda;
+        }
+
+        [Fact]
+        public void Categoria_com_imagem_guardada_sem_bucket_configurado_e_selecionada_sem_erro()
+        {
+            var tela = new CategoriasControl();
+            var categoria = new Categorias { descricao = "BEBIDAS", pathS3 = "categorias/1.png" };
+
+            Campo<DataGrid>(tela, "categoriasDataGrid").SelectedItem = categoria;
+
+            Assert.Null(Campo<Image>(tela, "image").Source);
+        }
+    }
+}
