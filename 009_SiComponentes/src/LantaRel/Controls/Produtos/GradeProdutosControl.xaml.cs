@@ -562,7 +562,8 @@ namespace SiComponentes.Controls.Produtos
             {
                 // Enter moves to the next row and back to the barcode box, so the user can enter
                 // barcode and then stock row after row from the keyboard.
-                gridPrinc.SelectedIndex++;
+                if (gridPrinc.SelectedIndex < listaProdutos.Count - 1)
+                    gridPrinc.SelectedIndex++;
                 gridPrinc.ScrollIntoView(gridPrinc.SelectedItem, gridPrinc.Columns[3]);
                 txtBarras.Focus();
             }
