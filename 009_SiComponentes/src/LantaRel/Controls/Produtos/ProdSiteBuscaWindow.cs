@@ -53,6 +53,7 @@ namespace SiComponentes.Controls.Produtos
         /// </summary>
         private void AtualizarDicServer()
         {
+            dicionariosCarregados = 0;
             fabCad = new FabricantesCadastrados(false);
             marcasCad = new MarcasCadastradas(false);
             modCad = new ModelosCadastrados(false);
@@ -82,8 +83,8 @@ namespace SiComponentes.Controls.Produtos
             {
                 dicionariosCarregados++;
 
-                // The counter is never reset, so once four "Pronto" notifications have arrived,
-                // every later one rebinds all four lists.
+                // The counter is reset when a new load starts, so the four lists are rebound only
+                // once four "Pronto" notifications of that load have arrived.
                 if (dicionariosCarregados >= 4)
                 {
                     // Replacing ItemsSource drops the current selection, so the indices are saved
