@@ -64,7 +64,7 @@ namespace SiComponentes.Controls.Vendas.Impressao
             this.textBlockTitulo.Text = "Demonstrativo de Venda";
 
             // A non-empty company tituloDemo replaces the default title.
-            if (!string.IsNullOrEmpty(empresaCurrent.tituloDemo))
+            if (empresaCurrent != null && !string.IsNullOrEmpty(empresaCurrent.tituloDemo))
                 this.textBlockTitulo.Text = empresaCurrent.tituloDemo;
 
         }
@@ -84,7 +84,7 @@ namespace SiComponentes.Controls.Vendas.Impressao
             stackPanelItens.Children.Clear();
             // When SQLite is in use, the products of this page are loaded once by distinct id
             // before the per-item lookups below.
-            if (prodCad.UsandoSQLite())
+            if (prodCad != null && prodCad.UsandoSQLite())
             {
                 var listaTemp = (from it in listaItens
                                  select it.idProdutos).Distinct().ToList();
