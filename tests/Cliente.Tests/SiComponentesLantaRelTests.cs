@@ -34,6 +34,23 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void Visualizacao_da_venda_volta_a_primeira_pagina_quando_outra_venda_tem_menos_paginas()
+        {
+            Application.Current.Resources.Add("empresaCurrent", new Empresas { idEmpresa = 1, tituloOS1 = "MERCADO MODELO", Pessoa = new Pessoa { idPessoa = 1, nome = "MERCADO MODELO LTDA" } });
+            var tela = new PreViewPrintVendaControl();
+            tela.VendaCurrent = Venda(300);
+            Campo<Button>(tela, "button4").DisparaClick();
+            Assert.NotEqual("1", Campo<TextBox>(tela, "textBoxPagAtual").Text);
+
+            tela.VendaCurrent = Venda(1);
+
+            StackPanel pagina = Campo<StackPanel>(tela, "stackPanel1");
+            Assert.Equal("1", Campo<TextBox>(tela, "textBoxPagAtual").Text);
+            Assert.Single(pagina.Children);
+            Assert.Equal(new[] { "1" }, ((SiComponentes.Controls.Vendas.Impressao.PaginaControl)pagina.Children[0]).ListaItens.Select(it => it.codigoProduto));
+        }
+
+        [Fact]
         public void Categoria_com_imagem_guardada_sem_bucket_configurado_e_selecionada_sem_erro()
         {
             var tela = new CategoriasControl();

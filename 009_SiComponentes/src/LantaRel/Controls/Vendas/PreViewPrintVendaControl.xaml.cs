@@ -100,11 +100,11 @@ namespace SiComponentes.Controls.Vendas
             int queItem = 0;
 
             // Both page heights derive from the printer height. With 1050, the first page has 1050
-            // - 340 = 710 for items and each follow-on page has 1050 + 100 = 1150.
+            // - 340 = 710 for items and each follow-on page has the full 1050.
             double alturaPagina = alturaPrinter - 340 - 0 - 0;
 
             double alturaPaginaMenos = alturaPrinter - 340 - 0 - 0;
-            double alturaPaginaMais = alturaPrinter + 100;
+            double alturaPaginaMais = alturaPrinter;
 
             listaPaginas = new List<UserControl>();
 
@@ -140,7 +140,7 @@ namespace SiComponentes.Controls.Vendas
                     // Assigning the item first makes AlturaMaxima reflect this item's measured
                     // height.
                     itensVendaControl1.ItemCurrent = itensVenda[x];
-                    if (alturaAtual + itensVendaControl1.AlturaMaxima <= alturaPagina)
+                    if (alturaAtual + itensVendaControl1.AlturaMaxima <= alturaPagina || (alturaAtual == 0 && quePagina > 0))
                     {
                         alturaAtual += itensVendaControl1.AlturaMaxima;
                         if (temp is PaginaSimplesControl)
@@ -202,8 +202,9 @@ namespace SiComponentes.Controls.Vendas
             TotalPages = listaPaginas.Count();
 
             stackPanel1.Children.Clear();
-            // The preview shows the page at PageAtualMostra, while the page box is always set to
+            // The preview returns to the first page, matching the page box set to
             // 1.
+            PageAtualMostra = 0;
             stackPanel1.Children.Add(listaPaginas[PageAtualMostra]);
             textBoxPagAtual.Text = "1";
             textBoxTotalPag.Text = TotalPages.ToString();
