@@ -155,7 +155,7 @@ namespace SiComponentes.Controls.Vendas
         {
             CupomFiscalVenda proCur = cupomFiscalVendaDataGrid.SelectedItem as CupomFiscalVenda;
             // A sale whose items are not yet loaded is fetched again by id. The callback then
-            // reselects, and the second pass takes the else branch once items exist. A sale that
+            // takes the grid's selected sale as current without fetching again. A sale that
             // really has no items is fetched again on every selection.
             if (proCur != null && proCur.ItensCupomFiscal.Count() == 0)
             {
@@ -191,10 +191,12 @@ namespace SiComponentes.Controls.Vendas
             else
             {
                 // Only the first returned entity matters; it is loaded into the same context, so
-                // reselecting picks up its items through the grid's selected item.
+                // the grid's selected item now carries its items.
                 foreach (CupomFiscalVenda item in lo.Entities)
                 {
-                    SelecionaVenda();
+                    CupomFiscalVenda venda = cupomFiscalVendaDataGrid.SelectedItem as CupomFiscalVenda;
+                    IdCupomFiscalVenda = venda == null ? 0 : venda.idCupomFiscalVenda;
+                    cupomFiscalVenda = venda;
 
                     return;
                 }
@@ -283,15 +285,15 @@ namespace SiComponentes.Controls.Vendas
                 // exactly one receipt; PadLeft gives six digits, e.g. COO 42 becomes "000042".
                 if (ComandosImpressoraFiscal.EspelhoMFD(path + "\\EspelhoMFD.txt", coo.PadLeft(6, '0'), coo.PadLeft(6, '0'), "C", "1", DicionariosMem.GetChavePublicaSoft(), DicionariosMem.GetChavePrivadaSoft()))
                 {
-                    if (pdv.ECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
+                    if (pdv.ECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
                     {
                         #region SignBema
                         string saida = "";
 
-                        // This branch signs the file at a path with a forward slash and
-                        // "Espelho_MFD.txt", which is not the "\EspelhoMFD.txt" path written by
-                        // EspelhoMFD above; a return value other than 1 only shows a message and
-                        // the file is still opened.
+                        // Daruma writes its mirror, unsigned, to "Espelho_MFD.txt" in the
+                        // application folder, so this branch signs that file, as the fiscal menu
+                        // does; a return value other than 1 only shows a message and the file is
+                        // still opened.
                         if (JalveDor.ECF.ComandosSignBema.generateEAD(pdv.pathApp + "/Espelho_MFD.txt", DicionariosMem.GetChavePublicaSoft(), DicionariosMem.GetChavePrivadaSoft(), ref saida, 1) != 1)
                         {
                             MessageBox.Show("Impossível assianr arquivo\n\n" + pdv.pathApp + "/Espelho_MFD.txt");
@@ -477,9 +479,8 @@ namespace SiComponentes.Controls.Vendas
 
             CupomFiscalVenda venAtu = cupomFiscalVendaDataGrid.SelectedItem as CupomFiscalVenda;
 
-            // An empty key or "0" means no linked invoice. A null key is not caught here, but
-            // GetNfe returns quietly for it, and the button then stays disabled.
-            if (venAtu.chaveNFe == "" || venAtu.chaveNFe == "0")
+            // A null or empty key or "0" means no linked invoice.
+            if (String.IsNullOrEmpty(venAtu.chaveNFe) || venAtu.chaveNFe == "0")
             {
                 MessageBox.Show("VENDA NÃO TEM NOTA VINCULADA");
                 return;
