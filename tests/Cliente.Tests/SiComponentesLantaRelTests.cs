@@ -60,5 +60,15 @@ namespace Cliente.Tests
 
             Assert.Null(Campo<Image>(tela, "image").Source);
         }
+
+        [Fact]
+        public void Codigos_da_pre_venda_com_numero_saem_em_ordem_numerica_entre_codigos_sem_numero()
+        {
+            var codigos = new List<string> { "30", "CX", "4", "B12", "AVULSO", "1" };
+
+            List<string> ordem = codigos.OrderBy(c => c, new CodigoProdComparer()).ToList();
+
+            Assert.Equal(new[] { "1", "4", "B12", "30" }, ordem.Where(c => c.Any(char.IsDigit)));
+        }
     }
 }

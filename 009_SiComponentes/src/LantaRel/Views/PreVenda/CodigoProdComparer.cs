@@ -15,10 +15,9 @@ namespace SiComponentes.Views.PreVenda
 
             String v1 = Util.ExtraiNumeros(p1);
             String v2 = Util.ExtraiNumeros(p2);
-            // A code with no digits compares equal to every other code, so the ordering is not
-            // transitive and a sort may place such codes anywhere.
+            // Codes with no digits come before numbered codes and compare equal among themselves.
             if (String.IsNullOrEmpty(v1) || String.IsNullOrEmpty(v2))
-                return 0;
+                return String.IsNullOrEmpty(v1) ? (String.IsNullOrEmpty(v2) ? 0 : -1) : 1;
 
             // Comparing as numbers puts "A9" before "B10", since 9 is less than 10.
             return (decimal.Compare(decimal.Parse(v1), decimal.Parse(v2)));
