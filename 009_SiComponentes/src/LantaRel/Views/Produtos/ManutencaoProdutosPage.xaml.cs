@@ -218,7 +218,7 @@ namespace SiComponentes.Views.Produtos
 
             var webClient = new WebClient();
             webClient.OpenReadCompleted += ReadCompletedMin;
-            webClient.OpenReadAsync(new Uri(defaultS3Url + path));
+            webClient.OpenReadAsync(new Uri(defaultS3Url + path), ProdutoCurrent);
         }
 
         /// <summary>
@@ -231,6 +231,7 @@ namespace SiComponentes.Views.Produtos
             {
                 var webClient = (WebClient)sender;
                 webClient.OpenReadCompleted -= ReadCompletedMin;
+                if (e.UserState != ProdutoCurrent) return;
                 var streamResult = e.Result;
                 var bi = new BitmapImage();
                 bi.SetSource(streamResult);
