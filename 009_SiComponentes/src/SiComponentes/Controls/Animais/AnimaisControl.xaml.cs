@@ -236,6 +236,10 @@ namespace SiComponentes.Controls.Animais
         /// </summary>
         private void btnNovo_Click(object sender, RoutedEventArgs e)
         {
+            if (this.PessoaCurrent == null)
+            {
+                return;
+            }
             DraleRio.Models.Animais animais = new DraleRio.Models.Animais();
             animais.nome = "Novo animal";
             this.PessoaCurrent.Animais.Add(animais);
