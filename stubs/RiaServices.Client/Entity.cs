@@ -1,6 +1,6 @@
 // Substituto de Entity, EntityState e EntityKey do cliente WCF RIA Services (System.ServiceModel.DomainServices.Client):
 // acompanha as mudanças de cada entidade (valores originais, estado), valida as propriedades pelas anotações de dados
-// e avisa quem escuta (PropertyChanged).
+// e avisa quem escuta (PropertyChanged); como IRevertibleChangeTracking, aceita ou desfaz as mudanças dela.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -21,7 +21,7 @@ namespace System.ServiceModel.DomainServices.Client
     }
 
     [DataContract]
-    public abstract class Entity : INotifyPropertyChanged
+    public abstract class Entity : INotifyPropertyChanged, IRevertibleChangeTracking
     {
         private EntityState estado;
         private EntitySet entitySet;
@@ -262,6 +262,37 @@ namespace System.ServiceModel.DomainServices.Client
             {
                 this.errosValidacao.Clear();
                 this.AvisaErros();
+            }
+        }
+
+        bool IChangeTracking.IsChanged
+        {
+            get { return this.HasChanges; }
+        }
+
+        /// <summary>Aceita as mudanças da entidade, como o envio bem-sucedido.</summary>
+        void IChangeTracking.AcceptChanges()
+        {
+            if (this.entitySet != null)
+            {
+                this.entitySet.AceitaEntidade(this);
+            }
+            else
+            {
+                this.AceitaMudancas();
+            }
+        }
+
+        /// <summary>Desfaz as mudanças da entidade, como o RejectChanges do contexto faz com cada uma.</summary>
+        void IRevertibleChangeTracking.RejectChanges()
+        {
+            if (this.entitySet != null)
+            {
+                this.entitySet.DesfazEntidade(this);
+            }
+            else
+            {
+                this.DesfazValores();
             }
         }
 

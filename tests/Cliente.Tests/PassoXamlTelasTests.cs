@@ -134,5 +134,36 @@ namespace Cliente.Tests
                 SynchronizationContext.SetSynchronizationContext(anterior);
             }
         }
+
+        [Fact]
+        public void DependenteAfimEditadoNaJanelaECancelado_VoltaAoQueFoiCarregado()
+        {
+            var fila = new Fila();
+            SynchronizationContext anterior = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(fila);
+            try
+            {
+                var tela = new SiComponentes.Controls.Club.Af.DependentesAfinsControl();
+                Func<string, object> campo = nome => typeof(SiComponentes.Controls.Club.Af.DependentesAfinsControl)
+                    .GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
+                var contexto = (ZenviRix.Services.ClubContext)((DomainDataSource)campo("riaDominio")).DomainContext;
+                var dependente = new TallaTro.ClubModels.DependentesAfins { id = 7, nome = "ANA", img = "foto-7" };
+                contexto.DependentesAfins.Attach(dependente);
+
+                ((DataGrid)campo("dataGrid")).SelectedItem = dependente;
+                ((Button)campo("btnChange")).DisparaClick();
+                var janela = ChildWindow.Abertas.OfType<SiComponentes.Controls.Club.Af.DadosDependAfinsWindow>().Last();
+                janela.current.nome = "MARIA";
+                ((Button)typeof(SiComponentes.Controls.Club.Af.DadosDependAfinsWindow)
+                    .GetField("CancelButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(janela)).DisparaClick();
+
+                Assert.Equal("ANA", dependente.nome);
+                Assert.False(contexto.HasChanges);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(anterior);
+            }
+        }
     }
 }

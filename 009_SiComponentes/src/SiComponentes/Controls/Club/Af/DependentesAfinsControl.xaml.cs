@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
@@ -94,6 +95,10 @@ namespace SiComponentes.Controls.Club.Af
                 // submit.
                 if (!riaDominio.IsSubmittingChanges)
                     riaDominio.SubmitChanges();
+            }
+            else if (Tela.current != null && Tela.current.id > 0)
+            {
+                ((IRevertibleChangeTracking)Tela.current).RejectChanges();
             }
         }
 
