@@ -13,6 +13,7 @@ using DraleRio.MyModels;
 using System.Collections.Generic;
 using System.Windows.Media.Animation;
 using System.IO;
+using System.ComponentModel;
 namespace SiComponentes.Controls.Club.Assoc {
     public partial class DependentesAssociadosControl : UserControl {
 
@@ -99,6 +100,10 @@ namespace SiComponentes.Controls.Club.Assoc {
                     riaDominio.SubmitChanges();
                 }
 
+            }
+            else if (tela.current.id > 0)
+            {
+                ((IRevertibleChangeTracking)tela.current).RejectChanges();
             }
         }
 
