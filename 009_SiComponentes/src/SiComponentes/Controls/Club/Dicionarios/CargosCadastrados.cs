@@ -143,9 +143,10 @@ namespace SiComponentes.Controls.Club.Dicionarios
                 }
             }
 
+            List<Cargo> copia = tempCol.ToList();
             ListaTodosCargo.Clear();
 
-            foreach (Cargo item in tempCol)
+            foreach (Cargo item in copia)
             {
                 ListaTodosCargo.Add(item);
             }
