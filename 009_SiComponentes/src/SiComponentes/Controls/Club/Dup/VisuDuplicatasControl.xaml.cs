@@ -183,6 +183,11 @@ namespace SiComponentes.Controls.Club.Dup
 
             string titulo = "";
             // The header lists the period and then each selected filter, one per line.
+            if (!this.comboDataI.SelectedDate.HasValue || !this.comboDataF.SelectedDate.HasValue)
+            {
+                MessageBox.Show("INFORME O PERIODO");
+                return;
+            }
             titulo = comboDataI.SelectedDate.Value.ToString("dd/MM/yyyy") + " até " + comboDataF.SelectedDate.Value.ToString("dd/MM/yyyy") + "\n";
 
 
