@@ -196,9 +196,9 @@ namespace SiComponentes.Controls.Club.SociB
                     btnSelFoto.IsEnabled = false;
                     contextoImg.ImagensDados.Clear();
 
-                    // This local hides the field, so a webcam photo does not replace the bytes
+                    // The webcam photo replaces the bytes
                     // Save As writes.
-                    byte[] arq = w.current;
+                    arq = w.current;
                     contextoImg.ImagensDados.Add(
                         new ImagensDado()
                         {
