@@ -57,6 +57,8 @@ namespace SiComponentes.Controls.Club.SociB
                 // photo rather than the previous one.
                 imageLogo.Source = null; 
 
+                arq = null;
+
                 if (_current != null)
                     GetImagem();
             }
@@ -294,6 +296,7 @@ namespace SiComponentes.Controls.Club.SociB
                     contextoImg.ImagensDados.Clear();
 
                     byte[] img = win.current;
+                    arq = img;
 
                     contextoImg.ImagensDados.Add(new ImagensDado() { tipo = (int)TipoImagemEnum.Socio, arquivo = img, codigoGuid = current.img, codigo = current.codSocio });
 
