@@ -22,6 +22,7 @@ namespace SiComponentes.Controls.DAV.ImpressaoDAVControls
             {
                 this.itemCurrent = value;
                 this.DataContext = this.itemCurrent;
+                this.UpdateLayout();
                 double altura = 0;
                 if (this.textBlockNumeroItem.ActualHeight > altura)
                     altura = this.textBlockNumeroItem.ActualHeight;
