@@ -367,6 +367,11 @@ namespace SiComponentes.Controls.DAV
                     if (!isFromApoio)
                     {
                         DraleRio.Models.DAV selectedDAV = dataGrid1.SelectedItem as DraleRio.Models.DAV;
+                        if (selectedDAV == null)
+                        {
+                            mensagemControl1.Mensagem = "";
+                            return;
+                        }
                         if (!DAVUtil.ImprimeDAVnaECF(selectedDAV, selectedDAV.Pessoa))
                         {
                             mensagemControl1.Mensagem = "";
@@ -397,7 +402,10 @@ namespace SiComponentes.Controls.DAV
                 return;
             FentaNia.Dicionarios.DicionariosCurrent.SetConcluindoMesa(1);
             if (!Autenticacao.Permissao.Permissao.VerificarPermissao(5, 10))
+            {
+                FentaNia.Dicionarios.DicionariosCurrent.RemoveConcluindoMesa();
                 return;
+            }
             mensagemControl1.Iniciar(JalveDor.TipoMensagem.EmitirCuponSelecionado);
         }
 
@@ -410,6 +418,12 @@ namespace SiComponentes.Controls.DAV
                     break;
                 case 1:
                     DraleRio.Models.DAV selectedDAV = dataGrid1.SelectedItem as DraleRio.Models.DAV;
+                    if (selectedDAV == null)
+                    {
+                        FentaNia.Dicionarios.DicionariosCurrent.RemoveConcluindoMesa();
+                        mensagemControl1.Mensagem = "";
+                        return;
+                    }
                     if (selectedDAV.Pessoa != null && !String.IsNullOrEmpty(selectedDAV.Pessoa.codigoMunicipio))
                     {
                         // The municipality is fetched only when it is not already cached in
@@ -531,7 +545,7 @@ namespace SiComponentes.Controls.DAV
                 funcionario = dav.Funcionarios.Pessoa;
 
             EmailClientesControl ctrlEmail = new EmailClientesControl();
-            ctrlEmail.EMailUnico(dav.Pessoa.email, "Orçamento " + dav.idDAV, "");
+            ctrlEmail.EMailUnico(dav.Pessoa != null ? dav.Pessoa.email : "", "Orçamento " + dav.idDAV, "");
 
             try
             {
