@@ -42,7 +42,7 @@ namespace SiComponentes.Controls.DAV
                     // Row heights are measured through the hidden itensDAVControl1, whose
                     // AlturaMaxima is recomputed each time ItemCurrent is set.
                     this.itensDAVControl1.ItemCurrent = itens[i];
-                    if ((alturaOcupada + this.itensDAVControl1.AlturaMaxima) <= espacoDisponivel)
+                    if ((alturaOcupada + this.itensDAVControl1.AlturaMaxima) <= espacoDisponivel || i == pos)
                     {
                         alturaOcupada += this.itensDAVControl1.AlturaMaxima;
                         pg.ListaItens.Add(itens[i]);
@@ -66,6 +66,7 @@ namespace SiComponentes.Controls.DAV
                 listaPaginas[p].AtualizarPagina(p + 1, listaPaginas.Count());
             }
             TotalPages = listaPaginas.Count();
+            PageAtualMostra = 0;
             stackPanel1.Children.Clear();
             stackPanel1.Children.Add(listaPaginas[PageAtualMostra]);
             textBoxPagAtual.Text = "1";
