@@ -43,6 +43,7 @@ namespace SiComponentes.Controls.Devolucoes
         }
 
         private NFE nfeVinculada = null;
+        private bool carregandoNfe = false;
         public DomainDataSource Domain
         {
             get
@@ -62,6 +63,7 @@ namespace SiComponentes.Controls.Devolucoes
             {
                 DadosContext ctx = new DadosContext();
                 EntityQuery<NFE> qr = ctx.GetNFEByChaveQuery(devolucoesCurrent.chaveNotaDevolucao);
+                carregandoNfe = true;
                 ctx.Load<NFE>(qr, LoadNFeCompleto, null);
 
             }
@@ -69,6 +71,7 @@ namespace SiComponentes.Controls.Devolucoes
         }
         private void LoadNFeCompleto(LoadOperation<NFE> obj)
         {
+            carregandoNfe = false;
             if (obj.HasError)
             {
                 obj.MarkErrorAsHandled();
@@ -100,6 +103,11 @@ namespace SiComponentes.Controls.Devolucoes
         }
         private void AcaoOk()
         {
+            if (carregandoNfe)
+            {
+                MessageBox.Show("Aguarde o carregamento da NF-e vinculada a esta devolução");
+                return;
+            }
             // The 15-character minimum only applies once the linked invoice has loaded; otherwise
             // any non-empty reason passes.
             if ( string.IsNullOrEmpty(textBox1.Text) || (textBox1.Text.Length < 15 && nfeVinculada != null))
