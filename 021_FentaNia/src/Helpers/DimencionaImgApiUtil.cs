@@ -74,11 +74,10 @@ namespace FentaNia.Helpers
             return null;
         }
         /// <summary>
-        /// Fire-and-forget: async void gives the caller no task to await, and the empty catch
-        /// swallows every failure, so a failed upload is never reported. The response is not
-        /// checked, so an error status is also lost silently.
+        /// Returns a task the caller can await; a failed upload is rethrown to it. The response is
+        /// not checked, so an error status is lost silently.
         /// </summary>
-        public static async void UploadS3(byte[] arq, string pathNuvem)
+        public static async Task UploadS3(byte[] arq, string pathNuvem)
         {
 
             try
@@ -109,6 +108,7 @@ namespace FentaNia.Helpers
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 

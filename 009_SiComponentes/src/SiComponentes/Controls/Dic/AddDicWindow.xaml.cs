@@ -149,9 +149,9 @@ namespace SiComponentes.Controls.Dic
                     busyConvert.IsBusy = true;
                     // Resized to fit 512 by 512 at quality 75 before upload.
                     byte[] itembytesConvertido = await DimencionaImgApiUtil.ResizeImg(op.File.Name, Util.ObtemImagemArray(op.File), 512, 512, 75);
-                    // The upload is not awaited, so its failures are not caught here and the busy
-                    // indicator clears before it finishes.
-                    DimencionaImgApiUtil.UploadS3(itembytesConvertido, pasta + "/" + nome + ".png");
+                    // The upload is awaited, so its failures are caught here and the busy
+                    // indicator stays on until it finishes.
+                    await DimencionaImgApiUtil.UploadS3(itembytesConvertido, pasta + "/" + nome + ".png");
                 }
                 catch (Exception ex)
                 {
