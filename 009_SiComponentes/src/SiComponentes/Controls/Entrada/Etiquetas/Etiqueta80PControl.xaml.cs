@@ -143,7 +143,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                 textBlockDescProduto.Text = pAtual.ProdutosBase.descricao ?? "";
                 textBlockDescProduto.Visibility = Visibility.Visible;
 
-                var codigo = pAtual.ProdutosBase.codigo;
+                var codigo = pAtual.ProdutosBase.codigo ?? "";
                     int temp = 0;
                     // Only numeric codes of up to 9 characters are turned into an EAN-13; longer
                     // or non-numeric codes are used as they are.
@@ -304,7 +304,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
             {
                 if (pAtual != null && pAtual.ProdutosBase != null)
                 {
-                    if (pAtual.ProdutosBase.descricao.Length > 22)
+                    if ((pAtual.ProdutosBase.descricao ?? "").Length > 22)
                     {
                         textBlockDescProduto.Text = pAtual.ProdutosBase.descricao.Substring(0, 20);
                         textBlockDescProdutoSemPreco.Text = pAtual.ProdutosBase.descricao.Substring(20);
@@ -324,7 +324,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                 {
                     if (pAtual != null && pAtual.ProdutosBase != null)
                     {
-                        if (pAtual.ProdutosBase.descricao.Length > 22)
+                        if ((pAtual.ProdutosBase.descricao ?? "").Length > 22)
                         {
                             textBlockDescProduto.Text = pAtual.ProdutosBase.descricao.Substring(pAtual.ProdutosBase.descricao.Length - 22, 22);
                         }
@@ -401,6 +401,7 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
             textBlockTabelaPreco.Text = "";
             textBlockCodigoProduto.Text = "";
             textBlockDescProduto.Text = "";
+            textBlockDescProdutoSemPreco.Text = "";
             textBlockPreco.Text = "";
             image1.Visibility = Visibility.Collapsed;
 
