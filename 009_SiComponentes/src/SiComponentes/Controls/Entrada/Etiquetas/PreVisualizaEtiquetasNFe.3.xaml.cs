@@ -494,10 +494,10 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
             // preenche com zero o código de barras se necessário
             foreach (var dado in lista)
             {
-                // Labels that had no barcode set would make Length throw here; codes of 9
+                // Labels that had no barcode set are skipped here; codes of 9
                 // characters or fewer are converted to EAN-13 again.
                 string codigo = dado.codigoBarras;
-                if (codigo.Length <= 9)
+                if (codigo != null && codigo.Length <= 9)
                 {
                     codigo = FentaNia.Helpers.Util.GerarEAN13(codigo);
                     dado.codigoBarras = codigo;
