@@ -126,6 +126,12 @@ namespace SiComponentes.Controls.EntradaSaida
             // Gross value is rounded to two places so the discount comparison matches the totals.
             decimal valorBruto = Math.Round(_itens.valorUnitario * _itens.quantidade,2);
 
+            foreach (System.ComponentModel.DataAnnotations.ValidationResult erro in this._meusErros)
+            {
+                this._itens.ValidationErrors.Remove(erro);
+            }
+            this._meusErros.Clear();
+
             // A discount equal to the gross value is also rejected, so the item total stays above
             // zero.
             if (_itens.desconto >= valorBruto)
@@ -133,8 +139,8 @@ namespace SiComponentes.Controls.EntradaSaida
                 System.ComponentModel.DataAnnotations.ValidationResult errVl =
                     new System.ComponentModel.DataAnnotations.ValidationResult("Desconto precisa ser menor que o subtotal do item", new List<string>{"desconto"});
 
-                // A new result is added on each change that still fails, and the window never
-                // removes these.
+                // A new result is added on each change that still fails; earlier ones are removed
+                // above.
                 this._itens.ValidationErrors.Add(errVl);
                 this._meusErros.Add(errVl);
             }
