@@ -191,6 +191,7 @@ namespace SiComponentes.Controls.EntradaSaida.Impressao
                 // cost columns to be hidden in each row.
                 ic.Adm = adm;
                 ic.DataContext = io;
+                ic.ItemCurrent = io;
                 stackPanelItens.Children.Add(ic);
             }
         }
