@@ -76,10 +76,14 @@ namespace SiComponentes.Controls.EntradaSaida
                 }
             }
             else
+            {
                 nfeVinculada = obj.Entities.FirstOrDefault();
+                nfeCarregada = true;
+            }
         }
 
         DraleRio.Models.NFE nfeVinculada = null;
+        bool nfeCarregada = false;
 
         public MotivoCancEntrSaiChildWindow()
         {
@@ -97,10 +101,17 @@ namespace SiComponentes.Controls.EntradaSaida
         /// </summary>
         private void AcaoOk()
         {
-            // The 15-character minimum applies only once the linked invoice has loaded.
+            // The 15-character minimum applies only once the linked invoice has loaded, and an
+            // entry linked to an invoice waits for that load.
+            bool vinculada = !String.IsNullOrEmpty(entradaSaidaCurrent.chaveNotaEntradaSaida) && entradaSaidaCurrent.chaveNotaEntradaSaida != "0";
             if (String.IsNullOrEmpty(this.textBox1.Text) || (this.textBox1.Text.Length < 15 && nfeVinculada != null) )
             {
                 MessageBox.Show("Informe um motivo para o cancelamento da entrada/saída com no mínimo 15 caracteres");
+                return;
+            }
+            if (vinculada && !nfeCarregada)
+            {
+                MessageBox.Show("Para Cancelar esta entrada/saída é preciso ter acesso a NF-e dela");
                 return;
             }
             if (MessageBox.Show("Cancelar Entrada/Saída agora ?", "Confirmação", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel)
