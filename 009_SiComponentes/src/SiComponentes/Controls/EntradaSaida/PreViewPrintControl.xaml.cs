@@ -160,7 +160,7 @@ namespace SiComponentes.Controls.EntradaSaida
                     itensControl1.ItemCurrent = listaitensOrdenada[i];
 
                     // Verificar se cabe mais um item na pagina...
-                    if (AlturaPageAtual + itensControl1.AlturaMaxima <= AlturaMaximaComponente)
+                    if (i == j || AlturaPageAtual + itensControl1.AlturaMaxima <= AlturaMaximaComponente)
                     {
                         // Incrementar o espaco que esta sendo usado na pagina atual
                         AlturaPageAtual += itensControl1.AlturaMaxima;
