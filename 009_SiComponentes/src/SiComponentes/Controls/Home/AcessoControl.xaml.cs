@@ -32,12 +32,28 @@ namespace LantaRel.Controls.Home
             // password box still calls Acessar, so two checks can overlap.
             button.IsEnabled = false;
 
-            // No try/catch here: if the call throws, the busy ring stays active and the button
-            // stays disabled.
-            var autorizado = await usuariosService.AutenticaUsuarioAsync(textBox.Text, passwordBox.Password);
+            // If the call throws, the error is shown and the busy ring and button are restored.
+            var autorizado = false;
+            string erro = null;
+            try
+            {
+                autorizado = await usuariosService.AutenticaUsuarioAsync(textBox.Text, passwordBox.Password);
+            }
+            catch (Exception ex)
+            {
+                erro = ex.Message;
+            }
 
             busy.IsActive = false;
             button.IsEnabled = true;
+
+            if (erro != null)
+            {
+                var erroDialog = new MessageDialog(erro, "Aviso");
+                erroDialog.Commands.Add(new UICommand("OK"));
+                await erroDialog.ShowAsync();
+                return;
+            }
 
             if (!autorizado)
             {
