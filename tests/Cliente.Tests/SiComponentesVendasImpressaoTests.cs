@@ -106,6 +106,31 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void Pre_venda_com_itens_iguais_agrupados_nao_muda_os_itens_da_pre_venda()
+        {
+            string porta = PreparaImpressora();
+            ((ImpNaoFiscais)Application.Current.Resources["impNaoFiscalPadrao"]).agruparItensIguais = true;
+            var pre = new PreVendas
+            {
+                idPreVendas = 16,
+                nomeReferencia = "BALCÃO",
+                dataInicioEmissao = new DateTime(2024, 3, 5, 10, 30, 0),
+                tipoAcrescimo = "V",
+                tipoDesconto = "V",
+            };
+            pre.ItensPreVenda.Add(new ItensPreVenda { numeroItem = 1, idProdutos = 10, codigoProduto = "10", descricao = "CAFÉ 500G", codigoUnidade = "UN", quantidade = 1, valorUnitario = 12.90m, valorTotalLiquido = 12.90m, aliquota = 18, idSituacoesItens = 1 });
+            pre.ItensPreVenda.Add(new ItensPreVenda { numeroItem = 2, idProdutos = 10, codigoProduto = "10", descricao = "CAFÉ 500G", codigoUnidade = "UN", quantidade = 1, valorUnitario = 12.90m, valorTotalLiquido = 12.90m, aliquota = 18, idSituacoesItens = 1 });
+
+            ImpressoraNaoFiscal.ImprimirPreVenda(pre, 1);
+
+            string texto = Impresso(porta);
+            // Os dois itens saem numa linha só, mas a pré-venda guarda os seus itens como eram.
+            Assert.DoesNotContain("00002  10  CAFÉ 500G", texto);
+            Assert.Contains("QUANTIDADE ITENS: " + 2m.ToString("f3"), texto);
+            Assert.All(pre.ItensPreVenda, it => Assert.Equal(1m, it.quantidade));
+        }
+
+        [Fact]
         public void Dav_sai_com_numero_validade_itens_e_totais()
         {
             string porta = PreparaImpressora();

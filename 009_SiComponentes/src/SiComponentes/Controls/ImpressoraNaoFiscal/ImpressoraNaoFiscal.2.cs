@@ -304,6 +304,7 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
             IEnumerable<ItensPreVenda> pii = dav.ItensPreVenda;
 
             List<ItensPreVenda> listaItensIguaisAgrupar = new List<ItensPreVenda>();
+            var valoresOriginais = pii.Select(p => new { Item = p, p.quantidade, p.valorTotalLiquido, p.desconto, p.acrescimo }).ToList();
 
             if (impNFCur != null && impNFCur.agruparItensIguais)
             {
@@ -320,9 +321,8 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
                     }
                     else
                     {
-                         // Merging adds into the first matching ItensPreVenda object itself, so
-                         // the quantities and totals on dav.ItensPreVenda are changed by printing.
-                         // A second print of the same dav would show the enlarged values.
+                         // Merging adds into the first matching ItensPreVenda object itself; the
+                         // original values are put back once the item lines have been printed.
                          itemAgrupar.quantidade += item.quantidade;
                          itemAgrupar.valorTotalLiquido += item.valorTotalLiquido;
                          itemAgrupar.desconto += item.desconto;
@@ -350,6 +350,14 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
                     }
 
                     impt += campoPreItem;
+                }
+
+                foreach (var original in valoresOriginais)
+                {
+                    original.Item.quantidade = original.quantidade;
+                    original.Item.valorTotalLiquido = original.valorTotalLiquido;
+                    original.Item.desconto = original.desconto;
+                    original.Item.acrescimo = original.acrescimo;
                 }
 
                 string fimCampo = "";
