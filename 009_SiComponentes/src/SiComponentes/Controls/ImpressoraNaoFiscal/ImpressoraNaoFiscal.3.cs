@@ -452,7 +452,7 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
                     // Change is added to the first cash payment so the line shows the amount
                     // handed over. Once indTroco is set, no later payment gets the change added
                     // again.
-                    if (fp.dinheiro)
+                    if (fp.dinheiro && !indTroco)
                     {
                         indTroco = true;
                         auxTroco = cupomFiscalVenda.troco ?? 0;
