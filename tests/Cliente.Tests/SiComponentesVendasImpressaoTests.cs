@@ -131,6 +131,25 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void Pre_venda_com_todos_os_itens_na_impressora_da_cozinha_sai_na_cozinha()
+        {
+            string porta = PreparaImpressora();
+            var cozinha = (ImpNaoFiscais)Application.Current.Resources["impNaoFiscalPadrao"];
+            Application.Current.Resources.Add("listaImpNaoFiscais", new System.Collections.ObjectModel.ObservableCollection<ImpNaoFiscais> { cozinha });
+            var pre = new PreVendas { idPreVendas = 17, nomeReferencia = "MESA 4", dataInicioEmissao = new DateTime(2024, 3, 5, 20, 15, 0) };
+            pre.ItensPreVenda.Add(new ItensPreVenda { numeroItem = 1, codigoProduto = "30", descricao = "PIZZA MUSSARELA", quantidade = 1, impNaoFiscal = 1, idSituacoesItens = 1 });
+
+            ImpressoraNaoFiscal.ImprimirPreVendasCozinha(pre);
+
+            string arquivo = Path.Combine(Path.GetTempPath(), "Dispositivos", "Cozinha-" + porta + ".txt");
+            Assert.True(File.Exists(arquivo), "nada foi impresso na cozinha");
+            string texto = File.ReadAllText(arquivo);
+            File.Delete(arquivo);
+            Assert.Contains("MESA MESA 4", texto);
+            Assert.Contains("PIZZA MUSSARELA(30)", texto);
+        }
+
+        [Fact]
         public void Dav_sai_com_numero_validade_itens_e_totais()
         {
             string porta = PreparaImpressora();

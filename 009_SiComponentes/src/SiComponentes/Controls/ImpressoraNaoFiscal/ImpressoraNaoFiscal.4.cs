@@ -446,11 +446,9 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
 
         public static void ImprimirPreVendasCozinha(PreVendas pre)
         {
-            // Returns unless the sale has both items routed to a specific printer and items with
-            // no printer. When all items carry a printer, or none do, no grouped ticket is printed
-            // here.
-            if (pre == null || !pre.ItensPreVenda.Any(it => it.impNaoFiscal != null) ||
-                !pre.ItensPreVenda.Any(it => it.impNaoFiscal == null))
+            // Returns unless the sale has items routed to a specific printer. When no item
+            // carries a printer, no grouped ticket is printed here.
+            if (pre == null || !pre.ItensPreVenda.Any(it => it.impNaoFiscal != null))
                 return;
 
             var itensComImpNaoFiscal = pre.ItensPreVenda.Where(it => it.impNaoFiscal != null);
