@@ -96,6 +96,10 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
             {
                 //atribui a impressora para o registro atual
                 ImpNaoFiscais imp = this.riaDominio.DataView.CurrentItem as ImpNaoFiscais;
+                if (imp == null)
+                {
+                    return;
+                }
                 if (tela.listBox.SelectedItem != null)
                 {
                     imp.caminhoImpressora = tela.listBox.SelectedItem.ToString();
