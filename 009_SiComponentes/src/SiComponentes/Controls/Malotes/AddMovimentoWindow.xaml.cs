@@ -77,7 +77,7 @@ namespace SiComponentes.Controls.Malotes
 
             if (comboTipoAcreDesc.SelectedIndex == 0)
             {
-                if (!decimal.TryParse(textBox2.Text, out valor) || desconto < 0 || desconto >= valor)
+                if (!decimal.TryParse(textBoxDesconto.Text, out desconto) || desconto < 0 || desconto >= valor)
                 {
                     erros += "DESCONTO NÃO PODE SER NEGATIVO E NEM MAIOR OU IGUAL AO VALOR DO MOVIMENTO\n";
                 }
@@ -88,7 +88,7 @@ namespace SiComponentes.Controls.Malotes
             }
             else if (comboTipoAcreDesc.SelectedIndex == 1)
             {
-                if (!decimal.TryParse(textBox2.Text, out valor) || acrescimo < 0 || acrescimo >= valor)
+                if (!decimal.TryParse(textBoxDesconto.Text, out acrescimo) || acrescimo < 0 || acrescimo >= valor)
                 {
                     erros += "DESCONTO NÃO PODE SER NEGATIVO E NEM MAIOR OU IGUAL AO VALOR DO MOVIMENTO\n";
                 }
