@@ -58,7 +58,7 @@ namespace SiComponentes.Controls.Malotes
             // Items whose Suprimento is false or null count as withdrawals; only true counts as a
             // top-up. Sum over decimal? skips nulls and yields 0 for an empty list, so .Value
             // below never throws.
-            decimal? valorSangria = listaItensMovimento.Where(it => it.Suprimento == false).Sum(it => it.valor);
+            decimal? valorSangria = listaItensMovimento.Where(it => it.Suprimento != true).Sum(it => it.valor);
             decimal? valorSuprimento = listaItensMovimento.Where(it => it.Suprimento == true).Sum(it => it.valor);
             textBlockTotSuprimento.Text = valorSuprimento.Value.ToString("c2");
             textBlockTotSangria.Text = valorSangria.Value.ToString("c2");
