@@ -251,7 +251,7 @@ namespace SiComponentes.Controls.MultiEmpresas
                             // Loading the item into the hidden control is what makes AlturaMaxima
                             // reflect this item's height.
                             itensProdutosControl1.ProdCurrent = listaProdutosAux[i];
-                            if (alturaAtual + itensProdutosControl1.AlturaMaxima <= alturaMaxima)
+                            if (alturaAtual + itensProdutosControl1.AlturaMaxima <= alturaMaxima || pagAux.ListaProdutos.Count == 0)
                             {
                                 alturaAtual += itensProdutosControl1.AlturaMaxima;
                                 pagAux.ListaProdutos.Add(listaProdutosAux[i]);
@@ -290,7 +290,7 @@ namespace SiComponentes.Controls.MultiEmpresas
                         for (i = inicioProxComeco; i < listaProdutos.Count; i++)
                         {
                             itensTransferenciaControl1.ItemTransfCurrent = listaProdutos[i];
-                            if (alturaAtual + itensTransferenciaControl1.AlturaMaxima <= alturaMaxima)
+                            if (alturaAtual + itensTransferenciaControl1.AlturaMaxima <= alturaMaxima || pagAux.ListaProdutos.Count == 0)
                             {
                                 alturaAtual += itensTransferenciaControl1.AlturaMaxima;
                                 pagAux.ListaProdutos.Add(listaProdutos[i]);
@@ -327,9 +327,10 @@ namespace SiComponentes.Controls.MultiEmpresas
             TotalPages = listaPaginas.Count();
 
             stackPanel1.Children.Clear();
-            // PageAtualMostra is not reset here, so a rebuild that yields fewer pages than the
-            // shown index fails at this line.
-            stackPanel1.Children.Add(listaPaginas[PageAtualMostra]);
+            // A rebuild always starts again at the first page, when there is one.
+            PageAtualMostra = 0;
+            if (listaPaginas.Count > 0)
+                stackPanel1.Children.Add(listaPaginas[PageAtualMostra]);
 
             textBoxPagAtual.Text = "1";
             textBoxTotalPag.Text = TotalPages.ToString();            
