@@ -151,8 +151,9 @@ namespace SiComponentes.Controls.NFe
                     fileStream = openFileDialog.OpenFile();
                     fileStream.Write(nBytes, 0, nBytes.Length);
                 }
-                catch (Exception)
+                catch (Exception exc)
                 {
+                    MessageBox.Show("Ocorreu o seguinte erro ao salvar o arquivo informado.\n\n" + exc.Message);
                 }
                 finally
                 {
