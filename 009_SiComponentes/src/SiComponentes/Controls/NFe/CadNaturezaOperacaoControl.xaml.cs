@@ -169,7 +169,7 @@ namespace SiComponentes.Controls.NFe
         {
             if (e.PropertyName == "Current")
             {
-                if (buscaCFOPAutoCompleteBoxControl1.Current == null) return;
+                if (buscaCFOPAutoCompleteBoxControl1.Current == null || naturezaOperacaoCurrent == null) return;
                 // Writes to naturezaOperacaoCurrent, which is null until a grid row has been
                 // selected at least once.
                 naturezaOperacaoCurrent.codigoCFOP = buscaCFOPAutoCompleteBoxControl1.Current.codigoCFOP;
@@ -212,21 +212,25 @@ namespace SiComponentes.Controls.NFe
         {
             // Sets the rate on the record directly rather than through the text box, so the field
             // becomes null instead of an empty or zero value.
+            if (naturezaOperacaoCurrent == null) return;
             naturezaOperacaoCurrent.aliquotaPIS = null;
         }
 
         private void hyperlinkButton6_Click(object sender, RoutedEventArgs e)
         {
+            if (naturezaOperacaoCurrent == null) return;
             naturezaOperacaoCurrent.aliquotaPISST = null;
         }
 
         private void hyperlinkButton7_Click(object sender, RoutedEventArgs e)
         {
+            if (naturezaOperacaoCurrent == null) return;
             naturezaOperacaoCurrent.aliquotaCOFINS = null;
         }
 
         private void hyperlinkButton8_Click(object sender, RoutedEventArgs e)
         {
+            if (naturezaOperacaoCurrent == null) return;
             naturezaOperacaoCurrent.aliquotaCOFINSST = null;
         }
 
@@ -249,7 +253,7 @@ namespace SiComponentes.Controls.NFe
         {
             if (e.PropertyName == "Current")
             {
-                if (buscaCFOPSTAutoCompleteBoxControl1.Current == null) return;
+                if (buscaCFOPSTAutoCompleteBoxControl1.Current == null || naturezaOperacaoCurrent == null) return;
                 naturezaOperacaoCurrent.codigoCFOPST = buscaCFOPSTAutoCompleteBoxControl1.Current.codigoCFOP;
             }
         }
@@ -257,24 +261,26 @@ namespace SiComponentes.Controls.NFe
         private void HyperlinkButton_Click(object sender, RoutedEventArgs e)
         {
             // Setting Current to null raises PropertyChanged, but the handler returns on null, so
-            // the record's CFOP ST code keeps its value.
+            // the record's CFOP ST code is cleared here.
             buscaCFOPSTAutoCompleteBoxControl1.Current = null;
+            if (naturezaOperacaoCurrent != null) naturezaOperacaoCurrent.codigoCFOPST = null;
         }
 
         private void buscaCFOPNaoContribAutoCompleteBoxControl_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             if (e.PropertyName == "Current")
             {
-                if (buscaCFOPNaoContribAutoCompleteBoxControl.Current == null) return;
+                if (buscaCFOPNaoContribAutoCompleteBoxControl.Current == null || naturezaOperacaoCurrent == null) return;
                 naturezaOperacaoCurrent.codigoCFOPNaoContribuinte = buscaCFOPNaoContribAutoCompleteBoxControl.Current.codigoCFOP;
             }
         }
 
         private void HyperlinkButton_Click_1(object sender, RoutedEventArgs e)
         {
-            // Same as the ST link: only the box is emptied, and codigoCFOPNaoContribuinte on the
-            // record is left as it was.
+            // Same as the ST link: the box is emptied, and codigoCFOPNaoContribuinte on the
+            // record is cleared here.
             buscaCFOPNaoContribAutoCompleteBoxControl.Current = null;
+            if (naturezaOperacaoCurrent != null) naturezaOperacaoCurrent.codigoCFOPNaoContribuinte = null;
         }
 
     }
