@@ -257,9 +257,10 @@ namespace SiComponentes.Controls.OrdemDeServico
 						//converte pre em cupom
 						try
 						{
-							// The customer is taken from OrdemServicoCurrent, which is set only in
-							// single-order mode.
-							PrevendaUtil.ConvertToCupom(preVenda,this.ordemServicoCurrent.Pessoa);
+							// The customer is taken from OrdemServicoCurrent in single-order mode,
+							// or in list mode from the last order of the list, whose pre-sale the
+							// server returns.
+							PrevendaUtil.ConvertToCupom(preVenda,(this.ordemServicoCurrent ?? this.listaOS.Last()).Pessoa);
 
 							object rr = Application.Current.RootVisual;
 							((dynamic)rr).InicializaPontoVenda();
