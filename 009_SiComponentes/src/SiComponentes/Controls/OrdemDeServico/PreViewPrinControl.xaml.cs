@@ -138,6 +138,7 @@ namespace SiComponentes.Controls.OrdemDeServico
             double tamanhoGrid = alturaPrinter - 530 - 0 - 0;
 
             listaPaginas = new List<UserControl>();
+            PageAtualMostra = 0;
 
             // The single internal-copy sheet is used only when default parameters exist, ask for
             // the internal copy, and the order is neither concluded nor delivered. In every other
@@ -235,9 +236,10 @@ namespace SiComponentes.Controls.OrdemDeServico
                         // The hidden itensControl1 is loaded with the row so that AlturaMaxima
                         // gives that row's height before the row is placed.
                         itensControl1.ItemCurrent = produtosAux[indice];
-                        // A row goes on this page only if the height used so far plus its measured
-                        // height still fits in tamanhoGrid. Otherwise it starts the next page.
-                        if (tamanho + itensControl1.AlturaMaxima <= tamanhoGrid)
+                        // A row goes on this page if the page is still empty, or if the height used
+                        // so far plus its measured height still fits in tamanhoGrid. Otherwise it
+                        // starts the next page.
+                        if (pagina.ListaItens.Count == 0 || tamanho + itensControl1.AlturaMaxima <= tamanhoGrid)
                         {
                             tamanho += itensControl1.AlturaMaxima;
                             pagina.ListaItens.Add(produtosAux[indice]);
@@ -309,6 +311,7 @@ namespace SiComponentes.Controls.OrdemDeServico
             double tamanhoGrid = alturaPrinter - 530 - 0 - 0;
 
             listaPaginas = new List<UserControl>();
+            PageAtualMostra = 0;
 
             foreach (OrdemServico os in listaOS)
             {
@@ -391,7 +394,7 @@ namespace SiComponentes.Controls.OrdemDeServico
                         for (indice = count; indice < produtosAux.Count; indice++)
                         {
                             itensControl1.ItemCurrent = produtosAux[indice];
-                            if (tamanho + itensControl1.AlturaMaxima <= tamanhoGrid)
+                            if (pagina.ListaItens.Count == 0 || tamanho + itensControl1.AlturaMaxima <= tamanhoGrid)
                             {
                                 tamanho += itensControl1.AlturaMaxima;
                                 pagina.ListaItens.Add(produtosAux[indice]);
