@@ -136,8 +136,7 @@ namespace SiComponentes.Controls.OrdemDeServico
                     else
                     {
                         // Orders without an analyst share one summary row keyed by idAnalista 0.
-                        // That row never gets service or product totals, so the grand totals for
-                        // those columns leave these orders out.
+                        // That row also sums their service and product values.
                         var itemTot = listaTotSoluDado.FirstOrDefault(it => it.idAnalista == 0);
                         if (itemTot == null)
                         {
@@ -146,12 +145,20 @@ namespace SiComponentes.Controls.OrdemDeServico
                             itemTot.analista = "SEM ANALISTA";
                             itemTot.quant = 1;
                             itemTot.total = itemSolu.valor;
+                            try {
+                                itemTot.totalServ = decimal.Parse(itemSolu.descricao);
+                                itemTot.totalProd = decimal.Parse(itemSolu.idu);
+                            } catch { }
                             listaTotSoluDado.Add(itemTot);
                         }
                         else
                         {
                             itemTot.quant += 1;
                             itemTot.total += itemSolu.valor;
+                            try {
+                                itemTot.totalServ += decimal.Parse(itemSolu.descricao);
+                                itemTot.totalProd += decimal.Parse(itemSolu.idu);
+                            } catch { }
                         }
                     }
                 }
@@ -241,13 +248,13 @@ namespace SiComponentes.Controls.OrdemDeServico
 
             var itemAnalista = comboAnalista.SelectedItem as FentaNia.MyModels.TotSoluDado;
             dataGridDetalhado.ItemsSource = null;
-            // Matching is by idAnalista, so choosing the "SEM ANALISTA" row (id 0) shows nothing,
-            // because those detail rows keep a null idAnalista.
-            dataGridDetalhado.ItemsSource = listaSolucoesOS.Where(it => it.idAnalista == itemAnalista.idAnalista);
+            // Matching is by idAnalista; detail rows with a null idAnalista match the
+            // "SEM ANALISTA" row (id 0).
+            dataGridDetalhado.ItemsSource = listaSolucoesOS.Where(it => (it.idAnalista ?? 0) == itemAnalista.idAnalista);
 
             decimal totVal = 0, totServ = 0, totProd = 0;
 
-            foreach (var item in listaSolucoesOS.Where(it => it.idAnalista == itemAnalista.idAnalista))
+            foreach (var item in listaSolucoesOS.Where(it => (it.idAnalista ?? 0) == itemAnalista.idAnalista))
             {
                 totVal += item.valor;
                 try {
