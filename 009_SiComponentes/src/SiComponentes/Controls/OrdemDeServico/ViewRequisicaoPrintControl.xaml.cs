@@ -133,7 +133,7 @@ namespace SiComponentes.Controls.OrdemDeServico
 					// The hidden item control measures each row's height before it is placed on a
 					// page.
 					itensControl1.ItemCurrent = lpro[z];
-					if (alturaUsadaProdutosServicos + itensControl1.AlturaMaxima <= alturaDisponivelProdutos)
+					if (z == numItensCorrenteLista || alturaUsadaProdutosServicos + itensControl1.AlturaMaxima <= alturaDisponivelProdutos)
 					{
 						alturaUsadaProdutosServicos = alturaUsadaProdutosServicos + itensControl1.AlturaMaxima;
 						paginaAtual.ListaItens.Add(lpro[z]);
@@ -165,8 +165,8 @@ namespace SiComponentes.Controls.OrdemDeServico
 			TotalPages = listaPaginas.Count;
 
 			stackPanel1.Children.Clear();
-			// This shows the page at the current index rather than the first, while the box always
-			// says 1.
+			// This shows the first page, matching the box, which always says 1.
+			PageAtualMostra = 0;
 			stackPanel1.Children.Add(listaPaginas[PageAtualMostra]);
             textBoxPagAtual.Text = "1";
             textBoxTotalPag.Text = TotalPages.ToString();
