@@ -74,6 +74,18 @@ namespace System.Windows
         public void UpdateLayout()
         {
         }
+
+        /// <summary>Nada é medido: o tamanho desejado fica como estava (zero).</summary>
+        public void Measure(Size availableSize)
+        {
+        }
+
+        /// <summary>Nada é posto no lugar: o tamanho do elemento não muda.</summary>
+        public void Arrange(Rect finalRect)
+        {
+        }
+
+        public Size DesiredSize { get; private set; }
     }
 
     public class FrameworkElement : UIElement
@@ -264,6 +276,24 @@ namespace System.Windows
         public double X { get; set; }
 
         public double Y { get; set; }
+    }
+
+    public struct Rect
+    {
+        public Rect(Size size)
+            : this()
+        {
+            Width = size.Width;
+            Height = size.Height;
+        }
+
+        public double X { get; set; }
+
+        public double Y { get; set; }
+
+        public double Width { get; set; }
+
+        public double Height { get; set; }
     }
 
     public class SizeChangedEventArgs : RoutedEventArgs

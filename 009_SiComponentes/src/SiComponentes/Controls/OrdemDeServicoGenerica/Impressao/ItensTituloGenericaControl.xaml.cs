@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media;
 
 namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao {
     public partial class ItensTituloGenericaControl : UserControl {
@@ -13,6 +14,12 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao {
             set {
                 itemCurrent = value;
                 this.DataContext = itemCurrent;
+                if (VisualTreeHelper.GetParent(this) == null) {
+                    this.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+                    this.Arrange(new Rect(this.DesiredSize));
+                } else {
+                    this.UpdateLayout();
+                }
                 double alt = 0;
                 if (textBlockNumeroItem.ActualHeight > alt) alt = textBlockNumeroItem.ActualHeight;
                 if (textBlockCodigoItem.ActualHeight > alt) alt = textBlockCodigoItem.ActualHeight;
