@@ -400,7 +400,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
 
             if (codigoUFRefComboBox.SelectedValue != null)
             {
-                ordemCurrent.codigoUF = codigoUFComboBox.SelectedValue.ToString();
+                ordemCurrent.codigoUFRef = codigoUFRefComboBox.SelectedValue.ToString();
             }
             if (buscaMunicipiosRef.Current != null)
             {
@@ -548,8 +548,8 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                 strMensagem += "Desconto não pode ser menor que zero\n";
             }
 
-            // This compares the discount to valor, which already has the discount subtracted.
-            if(ordemCurrent.desconto > ordemCurrent.valor)
+            // This compares the discount to products plus services, before the discount is subtracted.
+            if(ordemCurrent.desconto > (ordemCurrent.valorProd + ordemCurrent.valorServ))
             {
                 strMensagem += "Desconto não pode ser maior que valor total\n";
             }
