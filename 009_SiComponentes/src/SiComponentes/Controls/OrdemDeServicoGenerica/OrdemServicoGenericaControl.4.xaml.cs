@@ -323,8 +323,8 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
         }
 
         /// <summary>
-        /// The error branch does not return. The count and the lists below are still built from
-        /// whatever entities came back, so agendamentosData is overwritten anyway.
+        /// The error branch returns after showing its notice. The count and the lists below are
+        /// built only from a successful load.
         /// </summary>
         private void LoadCompleto(LoadOperation<OrdemServicoGenerica> lo)
         {
@@ -337,6 +337,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                 borderAviso.Visibility = Visibility.Visible;
                 textBlockAviso.Foreground = new SolidColorBrush(Colors.Red);
                 textBlockAviso.Text = "Verificação indisponível";
+                return;
             }
             int totHoras = 0;
             // One order is counted per returned entity. For example, 4 orders on the date give a
