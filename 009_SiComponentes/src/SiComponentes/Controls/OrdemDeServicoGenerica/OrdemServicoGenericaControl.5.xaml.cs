@@ -683,9 +683,9 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
 
         private void btnSalvarFotos_Click(object sender, RoutedEventArgs e)
         {
-            // Same guard as on loading: a save is ignored while the image context is busy. This
-            // handler does not create the context, so it expects an earlier include, remove or
-            // load to have done so.
+            // Same guard as on loading: a save is ignored while the image context is busy. The
+            // context is created here when no include, remove or load has created it yet.
+            VerificaDBImagens();
             if (dbImagens.IsSubmitting || dbImagens.IsLoading)
                 return;
             dbImagens.SubmitChanges(ResultadoPostImagens, null);
