@@ -512,12 +512,11 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                 }
                 if (!string.IsNullOrEmpty(buscaPessoaAutoCompleteControl1_n_.Current.codigoUF))
                 {
-                    // The state here sets codigoUFComboBox and
-                    // buscaMunicipiosAutoCompleteControl1. The CEP lookup and
-                    // codigoUFRefComboBox_SelectionChanged use codigoUFRefComboBox and
-                    // buscaMunicipiosRef instead.
-                    codigoUFComboBox.SelectedValue = buscaPessoaAutoCompleteControl1_n_.Current.codigoUF;
-                    buscaMunicipiosAutoCompleteControl1.Uf = buscaPessoaAutoCompleteControl1_n_.Current.codigoUF;
+                    // The state here sets codigoUFRefComboBox and
+                    // buscaMunicipiosRef, as the CEP lookup and
+                    // codigoUFRefComboBox_SelectionChanged also do.
+                    codigoUFRefComboBox.SelectedValue = buscaPessoaAutoCompleteControl1_n_.Current.codigoUF;
+                    buscaMunicipiosRef.Uf = buscaPessoaAutoCompleteControl1_n_.Current.codigoUF;
                 }
                 if (!string.IsNullOrEmpty(buscaPessoaAutoCompleteControl1_n_.Current.codigoMunicipio))
                 {
