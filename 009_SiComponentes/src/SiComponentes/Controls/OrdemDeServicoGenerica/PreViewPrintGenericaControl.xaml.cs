@@ -115,6 +115,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
             // Controla altura do espaco pra impressao
             double alturaImpressoDisponivel = alturaPrinter - 530 - 0 - 0;
             listaPaginas = new List<UserControl>();
+            PageAtualMostra = 0;
 
             // Full sheets are built unless the default settings ask for an internal copy and the
             // order is not finished yet. An order that has been delivered always gets full sheets,
@@ -150,12 +151,14 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                         // The brand, model and serial block is added when brand or model has a
                         // value, or when the serial has a value. With all three empty, the
                         // description is left as it is.
-                        if (!(string.IsNullOrEmpty(produto.marca) && string.IsNullOrEmpty(produto.modelo)) || !string.IsNullOrEmpty(produto.numeroSerie))
+                        string blocoMarca = "\nMARCA: " + produto.marca + " MODELO: " + produto.modelo + "\nNº SÉRIE: " + produto.numeroSerie;
+                        if ((!(string.IsNullOrEmpty(produto.marca) && string.IsNullOrEmpty(produto.modelo)) || !string.IsNullOrEmpty(produto.numeroSerie))
+                            && (produto.descricaoOcorrencia == null || !produto.descricaoOcorrencia.EndsWith(blocoMarca, StringComparison.Ordinal)))
                         {
                             // This writes into the order's own product entity, not into a copy
-                            // made for printing. Each build of the preview appends the block to
-                            // the value it finds there.
-                            produto.descricaoOcorrencia = produto.descricaoOcorrencia + "\nMARCA: " + produto.marca + " MODELO: " + produto.modelo + "\nNº SÉRIE: " + produto.numeroSerie;
+                            // made for printing. The block is appended only when the value does
+                            // not already end with it.
+                            produto.descricaoOcorrencia = produto.descricaoOcorrencia + blocoMarca;
                         }
                         listaItens.Add(produto);
                     }
@@ -272,7 +275,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                         // row needs before the row is placed on a page.
                         itensControl1.ItemCurrent = listaItens[i];
                         // Verifica se cabe na página
-                        if (contaAltura + itensControl1.AlturaMaxima <= alturaImpressoDisponivel)
+                        if (contaAltura == 0 || contaAltura + itensControl1.AlturaMaxima <= alturaImpressoDisponivel)
                         {
                             contaAltura += itensControl1.AlturaMaxima;
 
@@ -363,6 +366,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
             // Controla altura do espaco pra impressao
             double alturaImpressoDisponivel = alturaPrinter - 530 - 0 - 0;
             listaPaginas = new List<UserControl>();
+            PageAtualMostra = 0;
 
             // Pages of every order go into one shared list, so printing sends all the orders as
             // one job.
@@ -398,9 +402,11 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                     {
                         foreach (var produto in osCurrent.ProdutosOrdemServicoGenerica.Where(it => !it.entrada).OrderBy(it => it.codigoProduto))
                         {
-                            if (!(string.IsNullOrEmpty(produto.marca) && string.IsNullOrEmpty(produto.modelo)) || !string.IsNullOrEmpty(produto.numeroSerie))
+                            string blocoMarca = "\nMARCA: " + produto.marca + " MODELO: " + produto.modelo + "\nNº SÉRIE: " + produto.numeroSerie;
+                            if ((!(string.IsNullOrEmpty(produto.marca) && string.IsNullOrEmpty(produto.modelo)) || !string.IsNullOrEmpty(produto.numeroSerie))
+                                && (produto.descricaoOcorrencia == null || !produto.descricaoOcorrencia.EndsWith(blocoMarca, StringComparison.Ordinal)))
                             {
-                                produto.descricaoOcorrencia = produto.descricaoOcorrencia + "\nMARCA: " + produto.marca + " MODELO: " + produto.modelo + "\nNº SÉRIE: " + produto.numeroSerie;
+                                produto.descricaoOcorrencia = produto.descricaoOcorrencia + blocoMarca;
                             }
                             listaItens.Add(produto);
                         }
@@ -494,7 +500,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                         {
                             itensControl1.ItemCurrent = listaItens[i];
                             // Verifica se cabe na página
-                            if (contaAltura + itensControl1.AlturaMaxima <= alturaImpressoDisponivel)
+                            if (contaAltura == 0 || contaAltura + itensControl1.AlturaMaxima <= alturaImpressoDisponivel)
                             {
                                 contaAltura += itensControl1.AlturaMaxima;
 
@@ -524,7 +530,8 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                     // Percorre a lista de páginas atualizando número de página
                     for (int j = 0; j < listaPaginas.Count; j++)
                     {
-                        (listaPaginas[j] as PaginaGenericaControl).AtualizarPagina(j + 1, listaPaginas.Count());
+                        if (listaPaginas[j] is PaginaGenericaControl)
+                            (listaPaginas[j] as PaginaGenericaControl).AtualizarPagina(j + 1, listaPaginas.Count());
                     }
 
                     // Preenche dados para outras propriedades
