@@ -128,7 +128,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica {
                     #region alimenta itens
                     // An item that would pass alturaTrecho starts the next page instead of being
                     // split.
-                    if ((altura + itensControl1.AlturaMaxima) <= alturaTrecho) {
+                    if ((altura + itensControl1.AlturaMaxima) <= alturaTrecho || altura == 0) {
                         altura += itensControl1.AlturaMaxima;
                         pagin.ListaItens.Add(listItens[pagina]);
                     } else {
@@ -151,6 +151,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica {
             #endregion alimenta grid
 
             TotalPages = listaPaginas.Count();
+            PageAtualMostra = 0;
             stackPanel1.Children.Clear();
             stackPanel1.Children.Add(listaPaginas[PageAtualMostra]);
             textBoxPagAtual.Text = "1";
