@@ -94,7 +94,9 @@ namespace SiComponentes.Controls.Pagamentos
                 valorParcelaMinimaTextBox.IsEnabled = true;
             else
             {
-                (categoriaPagamentoDomainDataSource.DataView.CurrentItem as CategoriaPagamento).valorParcelaMinima = 0.0m;
+                CategoriaPagamento atual = categoriaPagamentoDomainDataSource.DataView.CurrentItem as CategoriaPagamento;
+                if (atual != null)
+                    atual.valorParcelaMinima = 0.0m;
                 valorParcelaMinimaTextBox.IsEnabled = false;
             }
         }
