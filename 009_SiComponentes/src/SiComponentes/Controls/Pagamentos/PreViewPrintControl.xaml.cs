@@ -175,7 +175,7 @@ namespace SiComponentes.Controls.Pagamentos
                     // AlturaMaxima; it is never displayed.
                     itensVendaControl1.ItemCurrent = listaTemp[i];
 
-                    if ((AlturaAtualPagina + itensVendaControl1.AlturaMaxima) <= TotalAlturaDisponivel)
+                    if ((AlturaAtualPagina + itensVendaControl1.AlturaMaxima) <= TotalAlturaDisponivel || i == readIndex)
                     {
                         AlturaAtualPagina += itensVendaControl1.AlturaMaxima;
                         pagina.ListaItensMovimento.Add(listaTemp[i]);
@@ -184,8 +184,8 @@ namespace SiComponentes.Controls.Pagamentos
                     else
                     {
                         // The row that did not fit becomes the first row of the next page. A
-                        // single row taller than the available height never fits, so readIndex
-                        // stays the same and the loop never finishes.
+                        // single row taller than the available height is still placed, alone,
+                        // as the first row of its page.
                         readIndex = i;
                         break;
                     }
