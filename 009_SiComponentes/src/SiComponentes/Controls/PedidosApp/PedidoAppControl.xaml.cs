@@ -22,6 +22,7 @@ namespace SiComponentes.Controls.PedidosApp {
 
         private void LoadOk(System.ServiceModel.DomainServices.Client.LoadOperation<DraleRio.Models.PedidosApp> lo) {
             if (lo.HasError) {
+                lo.MarkErrorAsHandled();
                 System.Windows.MessageBox.Show("Dificuldade ao obter dados");
                 return;
             }
@@ -42,6 +43,7 @@ namespace SiComponentes.Controls.PedidosApp {
 
         private void SubmitOk(System.ServiceModel.DomainServices.Client.SubmitOperation lo) {
             if (lo.HasError) {
+                lo.MarkErrorAsHandled();
                 System.Windows.MessageBox.Show("Dificuldade ao salvar dados");
                 return;
             }
@@ -52,14 +54,23 @@ namespace SiComponentes.Controls.PedidosApp {
         private void HyperlinkButton_Click(object sender, System.Windows.RoutedEventArgs e) {
             // The stamp uses the client machine's local clock and reaches the server only on
             // Salvar.
+            if (current == null) {
+                return;
+            }
             current.dataItensOk = System.DateTime.Now;
         }
 
         private void HyperlinkButton_Click_1(object sender, System.Windows.RoutedEventArgs e) {
+            if (current == null) {
+                return;
+            }
             current.dataSaida = System.DateTime.Now;
         }
 
         private void HyperlinkButton_Click_2(object sender, System.Windows.RoutedEventArgs e) {
+            if (current == null) {
+                return;
+            }
             current.dataEntregue = System.DateTime.Now;
         }
 
