@@ -77,10 +77,10 @@ namespace SiComponentes.Controls.Pessoa
             }
             else
             {
-                // The list is rebuilt from the context's whole PessoaProdutos set, which holds
-                // every entity loaded into this context, not only this load's result.
+                // The list is rebuilt from this load's result only, not from every entity
+                // loaded into this context.
                 lista.Clear();
-                foreach (var item in contexto.PessoaProdutos)
+                foreach (var item in e.Entities)
                 {
                     lista.Add(item);
                 }
