@@ -142,6 +142,7 @@ namespace SiComponentes.Controls.PreVenda
             // Focus is deferred through the Dispatcher because the child window is not yet in the
             // visual tree while the constructor runs.
             this.Dispatcher.BeginInvoke(new Action(FocaReferencia));
+            Closed += (s, ev) => DesativaBalanca();
         }
 
         /// <summary>
