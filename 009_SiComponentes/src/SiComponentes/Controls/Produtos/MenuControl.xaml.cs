@@ -249,7 +249,7 @@ namespace SiComponentes.Controls.Produtos
                 // valor holds the department id as text. If the text does not parse, the id 0 is
                 // searched for, and when nothing matches the selection is cleared instead of
                 // keeping the previous row's choice.
-                Departamentos item = (comboDept.ItemsSource as ObservableCollection<Departamentos>).FirstOrDefault(it => it.idDepartamentos == itemInt);
+                Departamentos item = (comboDept.ItemsSource as ObservableCollection<Departamentos> ?? new ObservableCollection<Departamentos>()).FirstOrDefault(it => it.idDepartamentos == itemInt);
                 if (item != null)
                 {
                     comboDept.SelectedItem = item;
@@ -263,7 +263,7 @@ namespace SiComponentes.Controls.Produtos
             {
                 int itemInt = 0;
                 int.TryParse(current.valor, out itemInt);
-                Categorias item = (comboCateg.ItemsSource as ObservableCollection<Categorias>).FirstOrDefault(it => it.idCategorias == itemInt);
+                Categorias item = (comboCateg.ItemsSource as ObservableCollection<Categorias> ?? new ObservableCollection<Categorias>()).FirstOrDefault(it => it.idCategorias == itemInt);
                 if (item != null)
                 {
                     comboCateg.SelectedItem = item;
@@ -277,7 +277,7 @@ namespace SiComponentes.Controls.Produtos
             {
                 int itemInt = 0;
                 int.TryParse(current.valor, out itemInt);
-                Fabricantes item = (comboFab.ItemsSource as ObservableCollection<Fabricantes>).FirstOrDefault(it => it.idFabricantes == itemInt);
+                Fabricantes item = (comboFab.ItemsSource as ObservableCollection<Fabricantes> ?? new ObservableCollection<Fabricantes>()).FirstOrDefault(it => it.idFabricantes == itemInt);
                 if (item != null)
                 {
                     comboFab.SelectedItem = item;
@@ -291,7 +291,7 @@ namespace SiComponentes.Controls.Produtos
             {
                 int itemInt = 0;
                 int.TryParse(current.valor, out itemInt);
-                Marcas item = (comboMarca.ItemsSource as ObservableCollection<Marcas>).FirstOrDefault(it => it.idMarcas == itemInt);
+                Marcas item = (comboMarca.ItemsSource as ObservableCollection<Marcas> ?? new ObservableCollection<Marcas>()).FirstOrDefault(it => it.idMarcas == itemInt);
                 if (item != null)
                 {
                     comboMarca.SelectedItem = item;
@@ -362,8 +362,8 @@ namespace SiComponentes.Controls.Produtos
             // This runs while an entry's action is being loaded as well as when the user picks
             // one, so loading a row writes its own acao back to it. current is null until a row is
             // selected or created.
-            current.acao = comboAcao.SelectedIndex.ToString();
-            if (string.IsNullOrEmpty(current.valor))
+            if (current != null) current.acao = comboAcao.SelectedIndex.ToString();
+            if (current != null && string.IsNullOrEmpty(current.valor))
             {
                 txtValor.Text = "";
             }
