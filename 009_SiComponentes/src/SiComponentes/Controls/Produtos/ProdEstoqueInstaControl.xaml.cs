@@ -122,7 +122,7 @@ namespace SiComponentes.Controls.Produtos
 
         private void btnExibir_Copy_Click(object sender, RoutedEventArgs e)
         {
-            if (dataGrid.SelectedItems.Count <= 1)
+            if (dataGrid.SelectedItems.Count < 1)
             {
                 MessageBox.Show("SELECIONE OS PRODUTOS DESEJADOS");
                 return;
