@@ -84,6 +84,24 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void Icms_40_com_motivo_trocado_para_51_grava_sem_o_motivo_de_desoneracao()
+        {
+            var tela = new ProdutoInfoControl();
+            Produtos produto = ProdutoComICMS("40");
+            produto.ProdutosICMS.codigoMotivoDesoneracao = 9;
+            tela.ProdutoCurrent = produto;
+            Assert.True(Campo<ComboBox>(tela, "comboBoxMotivoDesoneracao").IsEnabled);
+            Assert.Equal(9, produto.ProdutosICMS.codigoMotivoDesoneracao);
+
+            // Trocada a situação para 51, o motivo deixa de valer e não vai gravado.
+            produto.ProdutosICMS.codigoSituacaoTributariaICMS = "51";
+            tela.PreparaSalvar();
+
+            Assert.False(Campo<ComboBox>(tela, "comboBoxMotivoDesoneracao").IsEnabled);
+            Assert.Null(produto.ProdutosICMS.codigoMotivoDesoneracao);
+        }
+
+        [Fact]
         public void Preco_de_venda_pela_margem_com_centavos_fixos_sem_arredondamento()
         {
             var produto = new Produtos { valorCusto = 10m, margemVenda = 1.847m };

@@ -431,6 +431,7 @@ namespace SiComponentes.Controls.Produtos
 
                             textBlockMotivoDesoneracao.FontWeight = FontWeights.Normal;
                             comboBoxMotivoDesoneracao.IsEnabled = false;
+                            produtoCurrent.ProdutosICMS.codigoMotivoDesoneracao = null;
 
                             labelModalidadeBCST.IsEnabled = false;
                             labelModalidadeBCST.FontWeight = FontWeights.Normal;
