@@ -428,9 +428,10 @@ namespace SiComponentes.Controls.Produtos
                 desc = produtoCurrent.ProdutosBase.descricao;
             }
             
-            // produtoCurrent and ProdutosBase are dereferenced here without the null check used
-            // for the description above.
-            nCMSimilaresControl1.Ean = produtoCurrent.ProdutosBase.codigoEAN;
+            // produtoCurrent and ProdutosBase are checked here the same way as for the description
+            // above.
+            if (produtoCurrent != null && produtoCurrent.ProdutosBase != null)
+                nCMSimilaresControl1.Ean = produtoCurrent.ProdutosBase.codigoEAN;
             nCMSimilaresControl1.Descricao = desc;
         }
 
