@@ -481,9 +481,9 @@ namespace SiComponentes.Controls.RPS
                 erros += "Informe o numero da Série\n";
             }
 
-            if (Current.serie == null)
+            if (Current.numero == null)
             {
-                erros += "Informe o numero da Série\n";
+                erros += "Informe o numero da RPS\n";
             }
 
             if (Current.valorServico <= 0)
