@@ -97,9 +97,10 @@ namespace SiComponentes.Controls.RPS
         {
             if (!(_rPs.idStatusRPS == 1))
                 return;
-            // Nothing here checks for an empty selection.
+            // An empty selection leaves the nature of operation as it is.
             var natureza = _control.buscaNaturezaOperacaoRPSAutoComplete1.Current;
-            _rPs.idNaturezaOperacaoRPS = natureza.idNaturezaOperacaoRPS;
+            if (natureza != null)
+                _rPs.idNaturezaOperacaoRPS = natureza.idNaturezaOperacaoRPS;
         }
     }
 }
