@@ -108,8 +108,8 @@ namespace SiComponentes.Controls.RPS
 
             txtQtd.Text = lista.Count().ToString("000");
 
-            // A receipt is left out of the totals only when it is both a draft and cancelled.
-            var nfs = lista.Where(it => it.rascunho == false || !it.cancelada);
+            // A receipt is left out of the totals when it is a draft or cancelled.
+            var nfs = lista.Where(it => it.rascunho == false && !it.cancelada);
 
             // Net and tax sums are nullable and show as zero when every value is null; the service
             // sum is not nullable.
