@@ -273,6 +273,13 @@ namespace System.Windows
 
     public struct Point
     {
+        public Point(double x, double y)
+            : this()
+        {
+            X = x;
+            Y = y;
+        }
+
         public double X { get; set; }
 
         public double Y { get; set; }
@@ -283,6 +290,15 @@ namespace System.Windows
         public Rect(Size size)
             : this()
         {
+            Width = size.Width;
+            Height = size.Height;
+        }
+
+        public Rect(Point location, Size size)
+            : this()
+        {
+            X = location.X;
+            Y = location.Y;
             Width = size.Width;
             Height = size.Height;
         }

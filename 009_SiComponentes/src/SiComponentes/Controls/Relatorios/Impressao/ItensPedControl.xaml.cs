@@ -33,9 +33,11 @@ namespace SiComponentes.Controls.Relatorios.Impressao
             {
                 prodFornCurrent = value;
 
-                // The heights below are the ActualHeight from the last layout pass, not yet
-                // measured with this new DataContext.
+                // The control is measured and arranged with this new DataContext before the
+                // heights below are read.
                 this.DataContext = prodFornCurrent;
+                this.Measure(new Size(double.IsNaN(this.Width) ? double.PositiveInfinity : this.Width, double.PositiveInfinity));
+                this.Arrange(new Rect(new Point(0, 0), this.DesiredSize));
 
                 double h = 0;
                 if (textBlockCodigoItem.ActualHeight > h)
