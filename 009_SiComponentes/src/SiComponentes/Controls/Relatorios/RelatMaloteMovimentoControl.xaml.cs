@@ -99,8 +99,7 @@ namespace SiComponentes.Controls.Relatorios
 
             if (this.maloteMovimentosDomainDataSource.CanLoad)
             {
-                // The running totals are cleared before each load because LoadedData adds onto
-                // them.
+                // The running totals are cleared before each load, as LoadedData also does.
                 totalSangria = 0;
                 totalSuprimento = 0;
                 // Clears the old rows so the grid never mixes results from two searches.
@@ -128,8 +127,8 @@ namespace SiComponentes.Controls.Relatorios
         private decimal totalSuprimento = 0;
 
         /// <summary>
-        /// Rebuilds both summary lists from the loaded rows. The running totals are only reset by
-        /// the search button, so any other load adds onto the previous sums.
+        /// Rebuilds both summary lists from the loaded rows. The running totals are reset here too,
+        /// so each successful load sums only its own rows.
         /// </summary>
         private void maloteMovimentosDomainDataSource_LoadedData(object sender, System.Windows.Controls.LoadedDataEventArgs e)
         {
@@ -139,6 +138,8 @@ namespace SiComponentes.Controls.Relatorios
             {
                 listaTotMov.Clear();
                 listaTotPag.Clear();
+                totalSangria = 0;
+                totalSuprimento = 0;
 
                 foreach (var ent in e.Entities)
                 {
