@@ -364,6 +364,12 @@ namespace SiComponentes.Controls.Relatorios
             textBlockTotalQuantidade.Text = "00,00";
             ExibeTotalVendido.Text = "00,00";
             textBlockPerdaGanho.Text = "00,00";
+            textBlockDevolucoes.Text = "00,00";
+            textBlockCustoDevolucoes.Text = "00,00";
+            textBlockCompras.Text = "00,00";
+            textBlockCompTransf.Text = "00,00";
+            textBlockEntraTransf.Text = "00,00";
+            textBlockSaiTransf.Text = "00,00";
             txtQtdTicket.Text = "Ticket Médio ";
             textBlockTicketMedio.Text = "00,00";
 
