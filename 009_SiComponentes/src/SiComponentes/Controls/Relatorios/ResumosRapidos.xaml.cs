@@ -70,14 +70,15 @@ namespace SiComponentes.Controls.Relatorios
 
         /// <summary>
         /// The total travels on every returned row, so the first entity is enough. tot keeps the
-        /// raw value for printing. When nothing is loaded, the label is emptied but tot keeps the
-        /// previous total.
+        /// raw value for printing. When nothing is loaded, the label is emptied and tot is reset
+        /// to zero.
         /// </summary>
         private void listaDadoDomainDataSource_LoadedData(object sender, LoadedDataEventArgs e)
         {
             if (e.Cancelled == true) return;
 
             textBlockTotal.Text = "";
+            tot = 0;
 
             if (detalhesAvisoControl1.TrataErros(e, listaDadoDomainDataSource))
             {
@@ -109,8 +110,8 @@ namespace SiComponentes.Controls.Relatorios
             }
             // Headers are reset on every run, because a previous report may have renamed columns
             // 2, 3, 6 and 7.
+            listaDadoDataGrid.Columns[2].Header = "INFO 1";
             listaDadoDataGrid.Columns[3].Header = "INFO 2";
-            listaDadoDataGrid.Columns[4].Header = "INFO 3";
             listaDadoDataGrid.Columns[6].Header = "INFO 5";
             listaDadoDataGrid.Columns[7].Header = "INFO 6";
             
