@@ -297,13 +297,17 @@ namespace SiComponentes.Controls.Veiculos
                 despesasVeiculosDomainDataSource.QueryParameters[4].Value = buscaFuncionario.Current.idPessoa;
             }
 
-            // When no type is selected, parameter 5 keeps whatever value it had before.
+            // When no type is selected, a null value leaves out the type filter.
             if (comboTipoItem.SelectedItem != null)
             {
                 TipoDespesaVeiculo tipoDespesaVeiculo = comboTipoItem.SelectedItem as TipoDespesaVeiculo;
 
                 despesasVeiculosDomainDataSource.QueryParameters[5].Value = tipoDespesaVeiculo.idTipoDespesaVeiculo;
 
+            }
+            else
+            {
+                despesasVeiculosDomainDataSource.QueryParameters[5].Value = null;
             }
 
             if (despesasVeiculosDomainDataSource.CanLoad)
