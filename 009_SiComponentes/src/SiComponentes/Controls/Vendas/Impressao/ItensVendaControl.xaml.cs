@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 using System.Windows.Controls;
 
 namespace SiComponentes.Controls.Vendas.Impressao
@@ -19,6 +20,9 @@ namespace SiComponentes.Controls.Vendas.Impressao
                 // for example 10.00 / 3 = 3.3333, which rounds to 3.33. A zero quantidade throws
                 // on the decimal division.
                 textBlockValUnit.Text = Decimal.Round((itemCurrent.valorTotalLiquido / itemCurrent.quantidade), 2).ToString("c2");
+
+                Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+                Arrange(new Rect(DesiredSize));
 
                 double maiorAltura = 0;
 
