@@ -106,6 +106,33 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void Demonstrativo_de_venda_volta_a_primeira_pagina_quando_outra_venda_chega()
+        {
+            PreparaImpressora();
+            var tela = new SiComponentes.Controls.Vendas.PreViewPrintVendaMaisControl();
+            var longa = new CupomFiscalVenda { idCupomFiscalVenda = 1 };
+            for (int n = 1; n <= 60; n++)
+            {
+                longa.ItensCupomFiscal.Add(new ItensCupomFiscal { numeroItem = n, codigoProduto = "10", descricao = "CAFÉ 500G", quantidade = 1, valorTotalLiquido = 12.90m, idSituacoesItens = 1 });
+            }
+            tela.VendaCurrent = longa;
+            var paginaAtual = (System.Windows.Controls.TextBox)tela.FindName("textBoxPagAtual");
+            Assert.Equal("2", ((System.Windows.Controls.TextBox)tela.FindName("textBoxTotalPag")).Text);
+            ((System.Windows.Controls.Button)tela.FindName("button3")).DisparaClick();
+            Assert.Equal("2", paginaAtual.Text);
+
+            // A venda seguinte, de uma página só, é mostrada desde a primeira.
+            var curta = new CupomFiscalVenda { idCupomFiscalVenda = 2 };
+            curta.ItensCupomFiscal.Add(new ItensCupomFiscal { numeroItem = 1, codigoProduto = "20", descricao = "AÇÚCAR 1KG", quantidade = 1, valorTotalLiquido = 4.50m, idSituacoesItens = 1 });
+            tela.VendaCurrent = curta;
+
+            Assert.Equal("1", paginaAtual.Text);
+            var mostrada = (System.Windows.Controls.StackPanel)tela.FindName("stackPanel1");
+            var pagina = Assert.IsType<SiComponentes.Controls.Vendas.Impressao.PaginaControl>(Assert.Single(mostrada.Children));
+            Assert.Same(curta, pagina.VendaCurrent);
+        }
+
+        [Fact]
         public void Pre_venda_com_itens_iguais_agrupados_nao_muda_os_itens_da_pre_venda()
         {
             string porta = PreparaImpressora();

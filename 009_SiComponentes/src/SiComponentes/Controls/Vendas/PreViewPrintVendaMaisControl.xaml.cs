@@ -129,8 +129,8 @@ namespace SiComponentes.Controls.Vendas
                     (cabecalho as PaginaControl).ParamCurrent = this.paramCurrent;
                     espacolivre = espacolivre1;
                 }
-                // If a single item is taller than the free space of an empty page, no item is
-                // added and ultitens does not advance.
+                // If a single item is taller than the free space of an empty continuation page, it
+                // is still placed on that page so that ultitens advances.
                 for (i = ultitens; i < listaItens.Count; i++)
                 {
                     // Loading the item into the hidden control is what makes AlturaMaxima reflect
@@ -139,7 +139,7 @@ namespace SiComponentes.Controls.Vendas
 
                     // An item that fits exactly, with used plus its height equal to the free
                     // space, still goes on this page.
-                    if (espacoUsado + this.itensVendaControl1.AlturaMaxima <= espacolivre)
+                    if ((numpagina > 0 && espacoUsado == 0) || espacoUsado + this.itensVendaControl1.AlturaMaxima <= espacolivre)
                     {
                         espacoUsado = espacoUsado + this.itensVendaControl1.AlturaMaxima;
                         if (cabecalho is PaginaSimplesControl)
@@ -191,8 +191,8 @@ namespace SiComponentes.Controls.Vendas
             }
             this.TotalPages = this.listaPaginas.Count();
             this.stackPanel1.Children.Clear();
-            // PageAtualMostra is not reset here, so a rebuild with fewer pages than the shown
-            // index would fail.
+            // PageAtualMostra is reset here, so a rebuild always shows the first page.
+            PageAtualMostra = 0;
             this.stackPanel1.Children.Add(this.listaPaginas[PageAtualMostra]);
             this.textBoxPagAtual.Text = "1";
             this.textBoxTotalPag.Text = this.TotalPages.ToString();
