@@ -522,6 +522,7 @@ namespace SiComponentes.Views.PreVenda
                     // The stored name is copied to the sale first, so CarregaPreVenda writes it
                     // back unchanged.
                     cupomCurrent.nomeReferenciaPreVenda = pv.nomeReferencia;
+                    preVenda = pv;
                     CarregaPreVenda(pv);
                     break;
                 }
