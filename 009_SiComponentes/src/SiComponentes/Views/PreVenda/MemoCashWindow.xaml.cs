@@ -693,8 +693,8 @@ namespace SiComponentes.Views.PreVenda
         {
             try
             {
-                // An order cannot be sent until an attendant has been confirmed with Enter.
-                if (!tecladoObj.listaEntradas.Any(it => it.chave == "vend"))
+                // Outside merge mode, an order cannot be sent until an attendant has been confirmed with Enter.
+                if (tecladoObj.acao != 2 && !tecladoObj.listaEntradas.Any(it => it.chave == "vend"))
                 {
                     ExibirTitulo(tecladoObj, "INFORME ATENDENTE");
 
