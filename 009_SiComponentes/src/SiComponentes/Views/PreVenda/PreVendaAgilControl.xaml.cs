@@ -180,9 +180,9 @@ namespace SiComponentes.Views.PreVenda
 
                 if (idDept != 0 && string.IsNullOrEmpty(descricao))
                 {
-                    // The department filter starts again from the full list, so the point-of-sale
-                    // restriction above does not apply when a department is chosen with no text.
-                    listPesq = listPesq = prodCad.ListaTodosProdutos.Where(it => it.idDepartamentos == idDept && !it.materiaPrima);
+                    // The department filter narrows the list above, so the point-of-sale
+                    // restriction still applies when a department is chosen with no text.
+                    listPesq = listPesq.Where(it => it.idDepartamentos == idDept && !it.materiaPrima);
                 }
 
                 if (!string.IsNullOrEmpty(descricao))
@@ -1926,7 +1926,7 @@ namespace SiComponentes.Views.PreVenda
 
             // Items saved since the last OK get tagImp 0 before the kitchen print call, then every
             // item of the order is set to 0.
-            if (listaPendImpCozinha.Any())
+            if (listaPendImpCozinha.Any() && preVendaCurrent != null)
             {
                 foreach (var item in listaPendImpCozinha)
                 {
@@ -2215,6 +2215,12 @@ namespace SiComponentes.Views.PreVenda
                 {
                     idsSelecionado.Add(item.idItensPreVenda);
                 }
+            }
+
+            if (!lo.Entities.Any())
+            {
+                DicionariosCurrent.RemoveConcluindoMesa();
+                return;
             }
 
             foreach (PreVendas atual in lo.Entities)
