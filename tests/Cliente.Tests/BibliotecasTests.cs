@@ -1,7 +1,11 @@
 using System.IO;
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using GartaLix.Helpers;
 using MeldaVik;
+using QuateRel.Models;
+using QuateRel.Services;
 using Xunit;
 
 namespace Cliente.Tests
@@ -41,6 +45,38 @@ namespace Cliente.Tests
 
             Assert.Equal("nota A", File.ReadAllText(Path.Combine(pasta, "saida", "a.txt")));
             Assert.Equal("nota B", File.ReadAllText(Path.Combine(pasta, "saida", "b.txt")));
+        }
+
+        [Fact]
+        public void MemoCashService_EnviaAMesaComoJson()
+        {
+            var porta = new TcpListener(IPAddress.Loopback, 0);
+            porta.Start();
+            string endereco = "http://127.0.0.1:" + ((IPEndPoint)porta.LocalEndpoint).Port;
+            porta.Stop();
+            string anterior = QuateRel.Helpers.Util.EnderecoServicoMemoCash;
+            using (var servidor = new HttpListener())
+            {
+                servidor.Prefixes.Add(endereco + "/");
+                servidor.Start();
+                QuateRel.Helpers.Util.EnderecoServicoMemoCash = endereco;
+                try
+                {
+                    var pedido = servidor.GetContextAsync();
+                    MemoCashService.PostMesaAsync(new List<ChaveValorDado> { new ChaveValorDado { chave = "MESA 5" } });
+
+                    Assert.True(pedido.Wait(10000), "o pedido não chegou");
+                    HttpListenerRequest recebido = pedido.Result.Request;
+                    Assert.Equal("/api/MemoCash/PostMesa", recebido.Url.AbsolutePath);
+                    Assert.Equal("application/json", recebido.ContentType);
+                    Assert.Contains("\"chave\":\"MESA 5\"", new StreamReader(recebido.InputStream).ReadToEnd());
+                    pedido.Result.Response.Close();
+                }
+                finally
+                {
+                    QuateRel.Helpers.Util.EnderecoServicoMemoCash = anterior;
+                }
+            }
         }
     }
 }

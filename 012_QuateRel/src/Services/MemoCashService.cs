@@ -19,7 +19,7 @@ namespace QuateRel.Services
             // The handler is attached before the upload starts, so completion is never missed.
             client.UploadStringCompleted += Client_UploadStringCompleted;
 
-            client.Headers["ContentType"] = "application/json";
+            client.Headers["Content-Type"] = "application/json";
             client.Headers["Accept"] = "application/json";
 
             client.UploadStringAsync(new System.Uri(Helpers.Util.EnderecoServicoMemoCash + "/api/MemoCash/PostMesa"), fichaStr);
