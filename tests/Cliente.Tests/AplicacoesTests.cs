@@ -139,5 +139,22 @@ namespace Cliente.Tests
             Assert.Contains("FIM CUPOM", cupom);
             Assert.NotEmpty(Directory.GetFiles(Path.Combine(caixa, "Vendas1", "Vendas"), "v*.xml"));
         }
+
+        [Fact]
+        public void Caixa_nao_oferece_parcelamento_com_parcela_abaixo_do_minimo_da_categoria()
+        {
+            // Total 260 com parcela mínima de 100 na categoria: 2 parcelas de 130; 3 seriam de 86,67.
+            IsolatedStorageSettings.ApplicationSettings["listaCategoriasPagamento"] = new ObservableCollection<DraleRio.Models.CategoriaPagamento>
+            {
+                new DraleRio.Models.CategoriaPagamento { idCategoriasPagamento = 1, descricao = "PADRÃO", maxParcelamento = 10, usaParcelaMinima = true, valorParcelaMinima = 100m }
+            };
+            var venda = new DraleRio.Models.CupomFiscalVenda();
+            venda.ItensCupomFiscal.Add(new DraleRio.Models.ItensCupomFiscal { idSituacoesItens = 1, idCategoriaPagamento = 1, valorTotalLiquido = 260m });
+
+            var parcelas = new CaldeVex.Controls.ListaParcelas(venda).GetLista(new DraleRio.Models.FormaPagamento { maxParcelamento = 10 });
+
+            Assert.Equal(new byte[] { 1, 2 }, parcelas.Select(it => it.Parcela));
+            Assert.All(parcelas, it => Assert.True(it.Valor >= 100m));
+        }
     }
 }

@@ -72,9 +72,9 @@ namespace CaldeVex.Controls
                 {
                     if (categoriaPagamento.valorParcelaMinima > 0)
                     {
-                        // Convert.ToInt32 rounds half to even: total 250 with minimum 100 gives
-                        // 2.5, which rounds to 2.
-                        var pMaxC = Convert.ToInt32(item.Total / categoriaPagamento.valorParcelaMinima);
+                        // The quotient is rounded down: total 250 with minimum 100 gives
+                        // 2.5, which becomes 2.
+                        var pMaxC = Convert.ToInt32(Math.Floor(item.Total / categoriaPagamento.valorParcelaMinima));
                         if (pMaxC < MaxTemp)
                         {
                             MaxTemp = pMaxC;
@@ -85,7 +85,7 @@ namespace CaldeVex.Controls
                 {
                     if (forma.valorParcelaMinima > 0)
                     {
-                        var pMaxC = Convert.ToInt32(item.Total / forma.valorParcelaMinima);
+                        var pMaxC = Convert.ToInt32(Math.Floor(item.Total / forma.valorParcelaMinima));
                         if (pMaxC < MaxTemp)
                         {
                             MaxTemp = pMaxC;
@@ -151,6 +151,7 @@ namespace CaldeVex.Controls
                         {
                             ListaParcelasDisponiveis[j].ValorMaximo -= item.Total;
                         }
+                        item.Total = 0;
                     }
                 }
 
