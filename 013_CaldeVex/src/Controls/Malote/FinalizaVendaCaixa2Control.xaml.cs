@@ -56,7 +56,7 @@ namespace CaldeVex.Controls.Malote
             _getPontoVendaCurrent = FentaNia.Dicionarios.DicionariosCurrent.GetPontoVendaCurrent();
             // The ECF flag sets the change-fund panels first, but the parameters check below
             // always runs afterwards and overrides this choice.
-            if (_getPontoVendaCurrent.ECF != null)
+            if (_getPontoVendaCurrent != null && _getPontoVendaCurrent.ECF != null)
             {
                 if (_getPontoVendaCurrent.ECF.usaFundoTroco == true)
                 {
@@ -252,11 +252,12 @@ namespace CaldeVex.Controls.Malote
                 _totalDinheiroInformado += item.valor;
             }
             // A new entity is created instead of adding the saved instance. The dinheiro flag is
-            // not copied here, although it is used above for the cash total.
+            // copied along with the other fields.
             mcf.MaloteValoresInformados.Add(new MaloteValoresInformados
             {
                 idFormaPagamento = item.idFormaPagamento,
                 valor = item.valor,
+                dinheiro = item.dinheiro,
                 idSituacoesItens = item.idSituacoesItens,
                 idECF = item.idECF
             });
