@@ -1071,8 +1071,9 @@ namespace CaldeVex.Controls.Malote
 
                 // In this branch the PDV sale is rebuilt first and the server-side
                 // GetModificarVenda query runs afterwards. Its result is ignored except to refresh
-                // the grid in LoadModificarOK. This overload's return value is not checked here.
-                GeraModificarVenda(vendaRemover);
+                // the grid in LoadModificarOK. If the rebuild fails, the query is not sent.
+                if (!GeraModificarVenda(vendaRemover))
+                    return;
 
                 DadosContext contx = new DadosContext();
 
@@ -1340,7 +1341,7 @@ namespace CaldeVex.Controls.Malote
                     }
                 }
 
-                cupomNew.iduVendaModificada = vendaSelecionada.iduVendaModificada;
+                cupomNew.iduVendaModificada = vendaSelecionada.idu;
                 cupomNew.idCupomFiscalVenda = 0;
                 cupomNew.logAcoes = null;
                 cupomNew.dataCancelamento = null;
