@@ -51,10 +51,11 @@ namespace CaldeVex.Controls
         public void ShowParcelas(List<ParcelaDado> lista)
         {
             // Each new list starts with no machine type picked. Unchecking raises no Checked
-            // event, so tipoMaq keeps its last value here.
+            // event, so tipoMaq is cleared here as well.
             radioButton.IsChecked = false;
             radioButton_Copy.IsChecked = false;
             radioButton_Copy1.IsChecked = false;
+            tipoMaq = 0;
 
             ParcelarListBox.ItemsSource = lista;
         }
