@@ -1592,8 +1592,8 @@ namespace CaldeVex {
         private void MenuItem_Click_49g(object sender, RoutedEventArgs e) {
 
             var user = FentaNia.Dicionarios.DicionariosCurrent.GetUsuarioCurrent();
-            // The user must have the "servico" role. Roles is not null-checked here.
-            if (user == null || !user.Roles.Any(it => it == "servico")) {
+            // The user must have the "servico" role.
+            if (user == null || user.Roles == null || !user.Roles.Any(it => it == "servico")) {
                 MessageBox.Show("USUÁRIO SEM PERMISSÃO PARA CRIAR NOTAS DE SERVIÇO. (ROLE: servico)");
                 return;
             }
@@ -1671,7 +1671,7 @@ namespace CaldeVex {
         private void imgOnOff_MouseLeftButtonUp(object sender, MouseButtonEventArgs e) {            
             Empresas emp = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
             if (emp != null) {
-                // This only flips the company's contingency flag and stores it. The icon is
+                // This flips the company's contingency flag and stores it. The icon is then
                 // refreshed by AtualizarOnlineOffline.
                 if (emp.usarContingenciaNFE65) {
                     emp.usarContingenciaNFE65 = false;
@@ -1680,6 +1680,7 @@ namespace CaldeVex {
                     emp.usarContingenciaNFE65 = true;
                 }
                 FentaNia.Dicionarios.DicionariosCurrent.SetEmpresaCurrent(emp);
+                AtualizarOnlineOffline();
             }
         }
 
