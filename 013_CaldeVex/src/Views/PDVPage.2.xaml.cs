@@ -257,6 +257,24 @@ namespace CaldeVex.Views
                 {
                     if (ComandosImpressoraFiscal.CancelaCupom())
                     {
+                        CupomCurrent.idSituacoesItens = 0;
+                        DicionariosCurrent.SetCupomFiscalVendaCurrent(CupomCurrent);
+
+                        if (CupomCurrent.PagamentosCupomFiscal.Count(relPag => relPag.SITEF != null) > 0)
+                        {
+                            //Desfazer as operações de TEF na Sitef, se tiver alguma feita.
+                            ComandosSiTef.CancelaTransacoesAutorizadas();
+                        }
+
+                        if (CupomCurrent.PagamentosCupomFiscal.Count(relPag => relPag.TEFDial != null) > 0)
+                        {
+                            tefDialControl1.CancelaTransacoesPendentes();
+                        }
+                        else
+                        {
+                            DicionariosCurrent.FinalizaCupomFiscalVendaCurrent(CupomCurrent);
+                            TerminaConcluirVenda();
+                        }
                     }
                     else
                     {
