@@ -266,9 +266,14 @@ namespace CaldeVex.Views
                 }
 
             }
-            // This checks the company kept from the previous call, because it is only reloaded
-            // further down. On the first sale it is still null, so the NFC-e and restaurant steps
-            // are skipped.
+            // The company is loaded here so that the NFC-e and restaurant steps use current data.
+            try
+            {
+                empresaCurrent = DicionariosCurrent.GetEmpresaCurrent();
+            }
+            catch (Exception)
+            {
+            }
             if (empresaCurrent != null)
             {
                 if (empresaCurrent.NFCE)
@@ -443,16 +448,16 @@ namespace CaldeVex.Views
 
                     else if (checkBoxPorCentoAcre.IsChecked != null && checkBoxPorCentoAcre.IsChecked.Value)
                     {
+                        if (!ValidaAcresicmo())
+                        {
+                            return;
+                        }
+
                         // The checkbox is cleared before the converted value is assigned.
                         // Assigning acrescimo raises this handler again, and with the box
                         // unchecked that second pass treats the amount as a fixed value instead of
                         // converting it a second time.
                         checkBoxPorCentoAcre.IsChecked = false;
-
-                        if (!ValidaAcresicmo())
-                        {
-                            return;
-                        }
 
                         if (CupomCurrent.ItensCupomFiscal.Any(icf => icf.idSituacoesItens != 0))
                         {
@@ -583,6 +588,11 @@ namespace CaldeVex.Views
                 return false;
             }
             
+            if (CupomCurrent.ValidationErrors.Contains(_validationResult))
+            {
+                CupomCurrent.ValidationErrors.Remove(_validationResult);
+            }
+
             return true;
         }
 
