@@ -708,6 +708,7 @@ namespace SiAdm
                 // Logout disables the UI and closes every tab, but leaves the caches and the
                 // Closing handler in place.
                 menuBar1.IsEnabled = false;
+                menuBar2.IsEnabled = false;
                 tabControlPrincipal.IsEnabled = false;
                 gerenciaAbas.FecharTodasAbas();
             }
@@ -2008,7 +2009,7 @@ namespace SiAdm
             Usuario u = FentaNia.Dicionarios.DicionariosCurrent.GetUsuarioCurrent();
 
             // Requires the "servico" role. A null user is rejected before its Roles are read.
-            if (u == null || !u.Roles.Any(it=> it == "servico"))
+            if (u == null || u.Roles == null || !u.Roles.Any(it=> it == "servico"))
             {
                 MessageBox.Show("USUÁRIO SEM PERMISSÃO PARA CRIAR NOTAS DE SERVIÇO. (ROLE: servico)");
                 return;
@@ -2032,7 +2033,7 @@ namespace SiAdm
             Usuario u = FentaNia.Dicionarios.DicionariosCurrent.GetUsuarioCurrent();
 
             // Same "servico" role check as for issuing a service note.
-            if (u == null || !u.Roles.Any(it => it == "servico"))
+            if (u == null || u.Roles == null || !u.Roles.Any(it => it == "servico"))
             {
                 MessageBox.Show("USUÁRIO SEM PERMISSÃO PARA CRIAR NOTAS DE SERVIÇO. (ROLE: servico)");
                 return;
@@ -2148,6 +2149,7 @@ namespace SiAdm
                     empresa.usarContingenciaNFE65 = true;
                 }
                 FentaNia.Dicionarios.DicionariosCurrent.SetEmpresaCurrent(empresa);
+                AtualizarOnlineOffline();
             }
         }
 
