@@ -76,6 +76,10 @@ namespace SiLib
                     string[] arr = itArr.Split(';');
                     int idOrigem = Convert.ToInt32(arr[0]);
                     int idDestino = Convert.ToInt32(arr[1]);
+                    if (idOrigem == idDestino)
+                    {
+                        continue;
+                    }
 
                     Produtos prodSwap = db.Produtos.Include("ProdutosBase").Include("ProdutosBase.ProdutosINFO").Include("ProdutosEstoque").Include("ProdutosICMS")
                                 .Include("ProdutosIPI").Include("ProdutosFornecedorIPI").Include("ProdutosISSQN").FirstOrDefault(it => it.idProdutos == idOrigem);
