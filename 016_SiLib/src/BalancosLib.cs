@@ -396,8 +396,9 @@ namespace SiLib
                             foreach (var prod in listaProdutos)
                             {
                                 // Products without a ProdutosBase row cannot supply a code or
-                                // description, so they are left out of the count.
-                                if (prod.ProdutosBase == null)
+                                // description, and products without a ProdutosEstoque row have
+                                // no stock to compare, so they are left out of the count.
+                                if (prod.ProdutosBase == null || prod.ProdutosEstoque == null)
                                 {
                                     continue;
                                 }
