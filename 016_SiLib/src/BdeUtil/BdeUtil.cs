@@ -269,7 +269,8 @@ namespace SiLib.BdeUtil
 
 
         /// <summary>
-        /// Returns the stored row for the product and month when one exists. Otherwise it sums
+        /// Returns the stored row for the product and month when one exists, recounted and saved
+        /// first when atualizarZero is true and sales exist. Otherwise it sums
         /// valid receipt items (item and receipt situation 1) issued in the period, stores a new
         /// RelatResumo and saves at once. Returns null when there were no sales, and in that case
         /// nothing is stored.
@@ -287,22 +288,29 @@ namespace SiLib.BdeUtil
                 existe = contexto.RelatResumo.Any(it => it.idProdutos == idProdutos
                     && it.dataIni == dataIMesRef && it.dataFim == dataFMesRef);
             }
+            // Both bounds are inclusive, so dataFMesRef must be the last second of the month
+            // for the whole month to be counted.
+            var queryI = contexto.ItensCupomFiscal.Include("CupomFiscalVenda").Where(it => it.idProdutos == idProdutos
+                && it.idSituacoesItens == 1 && it.CupomFiscalVenda.idSituacoesItens == 1
+                && it.CupomFiscalVenda.dataInicioEmissao >= dataIMesRef && it.CupomFiscalVenda.dataInicioEmissao <= dataFMesRef);
             if (existe)
             {
                 // With atualizarZero true this can still return a stored zero row when another row
                 // for the same month has a nonzero total, because FirstOrDefault has no order.
                 var resultAtu = contexto.RelatResumo.FirstOrDefault(it => it.dataIni == dataIMesRef
                     && it.dataFim == dataFMesRef && it.idProdutos == idProdutos);
+                if (atualizarZero && resultAtu != null && queryI.Any())
+                {
+                    resultAtu.totVendas = queryI.Sum(it => it.valorTotalLiquido);
+                    resultAtu.quantVendas = queryI.Sum(it => it.quantidade);
+                    resultAtu.dadaUltAtu = DateTime.Now;
+                    contexto.SaveChanges();
+                }
 
                 return resultAtu;
             }
             else
             {
-                // Both bounds are inclusive, so dataFMesRef must be the last second of the month
-                // for the whole month to be counted.
-                var queryI = contexto.ItensCupomFiscal.Include("CupomFiscalVenda").Where(it => it.idProdutos == idProdutos
-                    && it.idSituacoesItens == 1 && it.CupomFiscalVenda.idSituacoesItens == 1
-                    && it.CupomFiscalVenda.dataInicioEmissao >= dataIMesRef && it.CupomFiscalVenda.dataInicioEmissao <= dataFMesRef);
                 if (queryI.Any())
                 {
                     RelatResumo relAdd = new RelatResumo();
