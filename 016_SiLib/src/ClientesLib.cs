@@ -30,9 +30,11 @@ namespace SiLib
 
         public static IQueryable<Clientes> GetClientesPessoaById(int id, DadosEntities ObjectContext)
         {
-            // Throws a NullReferenceException if no Pessoa has this id. The new Clientes row
-            // reuses idPessoa as its key and is saved at once.
+            // Returns the existing client, or nothing, if the Pessoa is already a client or no Pessoa
+            // has this id. The new Clientes row reuses idPessoa as its key and is saved at once.
             Pessoa pessoa = ObjectContext.Pessoa.Include("PessoaFisica").Include("PessoaJuridica").FirstOrDefault(it => it.idPessoa == id);
+            if (pessoa == null || ObjectContext.Clientes.Any(it => it.idClientes == id))
+                return ObjectContext.Clientes.Where(it => it.idClientes == id);
             Clientes nova = new Clientes() { idClientes = pessoa.idPessoa, Pessoa = pessoa };
             ObjectContext.Clientes.AddObject(nova);
             ObjectContext.SaveChanges();
