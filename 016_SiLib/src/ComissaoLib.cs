@@ -94,6 +94,8 @@ namespace SiLib
                         {
                             decimal valorPagoTotal = c.valorTotalLiquido;
                             decimal valorPago = p.valorPago;
+                            totalAplicadoDesc = 0;
+                            totalAplicadoAcre = 0;
 
                             // Share of the receipt covered by this payment. For example, 60 paid
                             // on a 200 receipt gives 30, so every item contributes 30% of its
