@@ -345,12 +345,12 @@ namespace SiLib
                         }
                         else
                         {
-                            // This assignment replaces the coupon discount rather than adding to
-                            // it: with coupons worth 10.00 and loyalty worth 5.00 the result is
-                            // 5.00. The coupon path above uses +=.
+                            // This adds to the coupon discount: with coupons worth 10.00 and
+                            // loyalty worth 5.00 the result is 15.00. The coupon path above also
+                            // uses +=.
                             var descontoEmitido = JsonConvert.DeserializeObject<decimal>(contentResponse);
 
-                            descontoTotal = descontoEmitido;
+                            descontoTotal += descontoEmitido;
                         }
                     }
                     else
@@ -509,9 +509,9 @@ namespace SiLib
                         {
                             var descontoEmitido = JsonConvert.DeserializeObject<decimal>(contentResponse);
 
-                            // As in ConcluirCupons, the loyalty result replaces the coupon total
-                            // instead of adding to it.
-                            descontoTotal = descontoEmitido;
+                            // As in ConcluirCupons, the loyalty result is added to the coupon
+                            // total.
+                            descontoTotal += descontoEmitido;
                         }
                     }
                     else
