@@ -116,7 +116,7 @@ namespace SiLib
             }
             else if (tipoData == 3)
             {
-                lRetorno = lRetorno.Where<DuplicatasRecebimento>(it => it.dataVencimento <= dataFim || it.dataPagamento <= dataFim);
+                lRetorno = lRetorno.Where<DuplicatasRecebimento>(it => (it.dataVencimento >= dataInicio && it.dataVencimento <= dataFim) || (it.dataPagamento >= dataInicio && it.dataPagamento <= dataFim));
             }
 
             string numeroNota = "";
@@ -251,7 +251,7 @@ namespace SiLib
             }
             else if (tipoData == 2)
             {
-                lRetorno = lRetorno.Where<DuplicatasNFE>(it => it.dataVencimento <= dataFim || it.dataPagamento <= dataFim);
+                lRetorno = lRetorno.Where<DuplicatasNFE>(it => (it.dataVencimento >= dataInicio && it.dataVencimento <= dataFim) || (it.dataPagamento >= dataInicio && it.dataPagamento <= dataFim));
             }
 
             if (!string.IsNullOrEmpty(valor))
