@@ -61,9 +61,9 @@ namespace SiLib
 
             }
             if (idPessoa > 0) { query = query.Where(it => it.idEntidade == idPessoa); }
-            // If no item belongs to that supplier, the filter is not applied and the records are
-            // left unrestricted by supplier.
-            if (idFornProd > 0) { var listaIdsFornProd = ObjectContext.itensEntradaSaida.Include("Produtos").Include("Produtos.ProdutosBase").Where(it => it.Produtos.ProdutosBase.idFornecedores == idFornProd).Select(it => it.idEntradaSaida).Distinct().ToList(); if (listaIdsFornProd != null && listaIdsFornProd.Any()) { query = query.Where(it => listaIdsFornProd.Contains(it.idEntradaSaida)); } }
+            // If no item belongs to that supplier, the filter still applies and no records are
+            // returned.
+            if (idFornProd > 0) { var listaIdsFornProd = ObjectContext.itensEntradaSaida.Include("Produtos").Include("Produtos.ProdutosBase").Where(it => it.Produtos.ProdutosBase.idFornecedores == idFornProd).Select(it => it.idEntradaSaida).Distinct().ToList(); if (listaIdsFornProd != null) { query = query.Where(it => listaIdsFornProd.Contains(it.idEntradaSaida)); } }
             if (tipo == 1) { query = query.Where(it => it.entrada == true); }
             else if (tipo == 2) { query = query.Where(it => it.entrada == false); }
             var queryFinal = query.OrderByDescending(it => it.dataAbertura);
