@@ -38,16 +38,20 @@ namespace SiLib {
             foreach (var item in entradaSaida.itensEntradaSaida) {
                 Produtos p = null;
                 p = ProdutosUtil.GetProdutoDuplicadoPrincipal(null, null, item.idProdutos, param, ObjectContext);
+                // Prices are written to this product, even when stock moves on the merged one.
+                Produtos pPreco = p;
                 // With abaterEstoqueSaidaMesclado on, stock moves on the product named by
                 // codigoProdutoEstoque rather than on the item's own product. If no product has
-                // that code, p becomes null and the next lines throw.
+                // that code, the item's own product is kept.
                 if (!string.IsNullOrEmpty(p.codigoProdutoEstoque) && param != null && param.abaterEstoqueSaidaMesclado) {
-                    p = ObjectContext.Produtos
+                    var pEstoque = ObjectContext.Produtos
                         .Include("ProdutosBase")
                         .Include("ProdutosICMS")
                         .Include("ProdutosEstoque")
                         .Include("ProdutosFornecedorIPI")
                         .FirstOrDefault(it => it.ProdutosBase.codigo == p.codigoProdutoEstoque);
+                    if (pEstoque != null)
+                        p = pEstoque;
                 }
 
                 // The quantity is worked out from the product that stock is actually moved on,
@@ -80,16 +84,13 @@ namespace SiLib {
             .Include("ProdutosBase.ProdutosINFO").Include("Departamentos").Include("Categorias")
             .Include("ProdutosICMS").Include("ProdutosISSQN").Include("ProdutosFornecedorIPI")
             .Include("ProdutosIPI").Include("ProdutosBase.UnidadeMedida").Include("SituacoesProdutos")
-            .FirstOrDefault(it => it.idProdutos == p.idProdutos);
+            .FirstOrDefault(it => it.idProdutos == pPreco.idProdutos);
                     // The item's unit value goes into both the sale and wholesale prices.
                     pVerifica.valorCusto = item.custoUnitario;
                     pVerifica.valorVenda = item.valorUnitario;
                     pVerifica.valorAtacado = item.valorUnitario;
-                    // valorCustoAtual and valorPrecoAtual take p's values. When p was loaded
-                    // separately (merged-stock case), those are p's prices, not the new ones. When
-                    // it is the same tracked entity, they equal the values just set.
-                    pVerifica.valorCustoAtual = p.valorCusto;
-                    pVerifica.valorPrecoAtual = p.valorVenda;
+                    pVerifica.valorCustoAtual = pVerifica.valorCusto;
+                    pVerifica.valorPrecoAtual = pVerifica.valorVenda;
                     pVerifica.dataUltUpdate = DateTime.Now;
 
                     // The price history is recorded after the new values are set, so it captures
@@ -100,7 +101,7 @@ namespace SiLib {
 
                     if (pVerifica != null) {
                         // Child products, found by codigoProdutoPai equal to the parent's code,
-                        // copy the parent's prices as p holds them.
+                        // copy the parent's new prices.
                         if (ObjectContext.Produtos.Any(it => it.codigoProdutoPai == pVerifica.ProdutosBase.codigo)) {
                             var prodsFilhos = ObjectContext.Produtos.Include("ProdutosBase.Fornecedores").Include("ProdutosBase.Fornecedores.Pessoa")
                 .Include("ProdutosBase.Fornecedores.Pessoa.PessoaFisica").Include("ProdutosBase.Fornecedores.Pessoa.PessoaJuridica")
@@ -110,12 +111,12 @@ namespace SiLib {
                 .Include("ProdutosIPI").Include("ProdutosBase.UnidadeMedida").Include("SituacoesProdutos")
                 .Where(it => it.codigoProdutoPai == pVerifica.ProdutosBase.codigo);
                             foreach (var prodF in prodsFilhos) {
-                                prodF.valorCusto = p.valorCusto;
-                                prodF.valorAtacado = p.valorAtacado;
-                                prodF.valorPromocional = p.valorPromocional;
-                                prodF.valorVenda = p.valorVenda;
-                                prodF.valorCustoAtual = p.valorCusto;
-                                prodF.valorPrecoAtual = p.valorVenda;
+                                prodF.valorCusto = pVerifica.valorCusto;
+                                prodF.valorAtacado = pVerifica.valorAtacado;
+                                prodF.valorPromocional = pVerifica.valorPromocional;
+                                prodF.valorVenda = pVerifica.valorVenda;
+                                prodF.valorCustoAtual = pVerifica.valorCusto;
+                                prodF.valorPrecoAtual = pVerifica.valorVenda;
                                 prodF.dataUltUpdate = DateTime.Now;
                                 ProdutosLib.GerarHistoricoProd(prodF);
                                 produtosUsados.Add(prodF);
@@ -140,8 +141,8 @@ namespace SiLib {
             if (entMov != null) {
                 // When the counterpart is one of the system's own companies and
                 // naoAbaterEmpresaEntradaSaida is set, the account is left unchanged on purpose.
-                // param is dereferenced here without a null check.
-                if (param.naoAbaterEmpresaEntradaSaida && ObjectContext.Empresas.Any(it => it.idEmpresa == entradaSaida.idEntidade)) {
+                // Without a default param row, the account is always moved.
+                if (param != null && param.naoAbaterEmpresaEntradaSaida && ObjectContext.Empresas.Any(it => it.idEmpresa == entradaSaida.idEntidade)) {
                 }
                 else {
                     //Entidade do Movimento
