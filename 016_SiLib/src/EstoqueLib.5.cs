@@ -81,13 +81,13 @@ namespace SiLib
                     produto = ProdutosUtil.GetProdutoDuplicadoPrincipal(null, null, item.idProdutos, parametrosGerais, ObjectContext);
 
                     // With merged stock discounting on, stock is taken from the product whose code
-                    // equals codigoProdutoEstoque. The lookup can return null if no product has
-                    // that code.
+                    // equals codigoProdutoEstoque. When no product has that code, the sold product
+                    // is kept.
                     if (!string.IsNullOrEmpty(produto.codigoProdutoEstoque) && parametrosGerais != null && parametrosGerais.abaterEstoqueSaidaMesclado)
                     {
                         produto = ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosICMS")
                                                .Include("ProdutosEstoque").Include("ProdutosFornecedorIPI")
-                                               .FirstOrDefault(it => it.ProdutosBase.codigo == produto.codigoProdutoEstoque);
+                                               .FirstOrDefault(it => it.ProdutosBase.codigo == produto.codigoProdutoEstoque) ?? produto;
                     }
 
                     produto.dataUltVenda = DateTime.Now;
@@ -183,10 +183,9 @@ namespace SiLib
                                 var planoPessoa = ObjectContext.Planos.FirstOrDefault(IT => IT.idPlanos == item.idPlanos);
 
                                 DateTime dataVencimadoPlano = DateTime.Now;
-                                // The test reads dataValidade but the value used is
-                                // dataValidadePlano. When the first is set and the second is null,
-                                // .Value throws.
-                                if (item.dataValidade != null)
+                                // An explicit plan expiry on the item wins; otherwise the plan's
+                                // days or months are added to now.
+                                if (item.dataValidadePlano != null)
                                 {
                                     dataVencimadoPlano = item.dataValidadePlano.Value;
                                 }
@@ -702,9 +701,8 @@ namespace SiLib
                             else
                                 if (configuracoes != null && configuracoes.gerarCreditoPessoaVendDev)
                                 {
-                                    // Inside this block idDevolucoes is never null, so this branch
-                                    // does not run.
-                                    if (cupomFiscalVenda.idDevolucoes == null)
+                                    // Only credit granted when the sale was applied is taken back.
+                                    if (cupomFiscalVenda.credDevVend == true)
                                     {
                                         var creditoPessoa =
                                             ObjectContext.CreditosPessoa.FirstOrDefault(
