@@ -4,6 +4,7 @@ using DraleRio.Models;
 using System.Data.SqlClient;
 using System.Data;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using DraleRio.MyModels;
 
 namespace SiLib
@@ -119,6 +120,19 @@ public partial class EstoqueLib
         return itens.OrderByDescending(it => it.saldo).ToList();
     }
 
+    private static readonly ConditionalWeakTable<CupomFiscalVenda, object> alertaDescontoEnviado = new ConditionalWeakTable<CupomFiscalVenda, object>();
+
+    private static bool AlertaDescontoPendente(CupomFiscalVenda cupom)
+    {
+        object marcador;
+        if (alertaDescontoEnviado.TryGetValue(cupom, out marcador))
+        {
+            return false;
+        }
+        alertaDescontoEnviado.Add(cupom, new object());
+        return true;
+    }
+
     /// <summary>
     /// abaterEstoque 1 takes stock for a sale, 0 puts it back for a reversal, and any other value
     /// changes nothing. A null product is ignored. Changes are only staged on ObjectContext; the
@@ -194,7 +208,7 @@ public partial class EstoqueLib
                     // The alert check uses any item discount, but the amount sent only sums items
                     // with situation 1, so the reported value can be lower than what triggered the
                     // alert.
-                    if ((cupomFiscalVenda.desconto > 0) || (cupomFiscalVenda.ItensCupomFiscal.Any(it => it.desconto > 0)))
+                    if (((cupomFiscalVenda.desconto > 0) || (cupomFiscalVenda.ItensCupomFiscal.Any(it => it.desconto > 0))) && AlertaDescontoPendente(cupomFiscalVenda))
                     {
                         var parametrosGerais = ObjectContext.ParametrosGerais.FirstOrDefault(it => it.padrao);
                         if ((parametrosGerais != null) && (parametrosGerais.usarWhatsApp))
