@@ -210,9 +210,9 @@ namespace SiLib
                 //inclui a observacao de que foi gerado do maloteMov
                 despesa.gerarMaloteMovimento = true;
 
-                // The new object has not been saved yet, so the id copied here is whatever the
-                // entity holds before SaveChanges.
-                maloteMovimento.idDespesasVeiculos = despesa.idDespesasVeiculos;
+                // The new object is linked, not its id, so the id given by the database is set
+                // when the change set is saved.
+                maloteMovimento.DespesasVeiculos = despesa;
 
             }
 
@@ -450,9 +450,10 @@ namespace SiLib
                         var tagsIds = Helpers.Util.ExtraiValoresInt(p.ProdutosBase.ProdutosINFO.tags);
                         var quantidades = Helpers.Util.ExtraiValoresString(p.ProdutosBase.ProdutosINFO.descricaoLonga);
                         var g = 0;
+                        var valores = tagsIds.Select((id, i) => decimal.Parse(quantidades[i])).ToList();
                         foreach (var itemId in tagsIds)
                         {
-                            var valorUnit = decimal.Parse(quantidades[g]);
+                            var valorUnit = valores[g];
                             var pitem = ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosEstoque").FirstOrDefault(it => it.idProdutos == itemId);
                             AlterarEstoqueNFeDivProd(nFE, ObjectContext, abaterEstoque, valorUnit, pitem, obs, item);
                             g++;
