@@ -302,6 +302,7 @@ namespace SiLib
 
             //saida dos dados
             var listaRetorno = new List<DraleRio.MyModels.ListaDado>();
+            bool dinheiroSomado = false;
 
             foreach (var item in formas)
             {
@@ -317,6 +318,7 @@ namespace SiLib
                 dado.Descricao = item.descricao;
                 dado.Valor = Total;
                 dado.Id = item.idFormaPagamento;
+                dado.Dinheiro = item.dinheiro;
                 // Only the first entry built from formas receives the closing totals and the text
                 // blocks. Every other entry keeps the defaults of ListaDado for those fields.
                 if (listaRetorno.Count == 0)
@@ -331,8 +333,10 @@ namespace SiLib
                 }
 
                 //calcula o troco e fundo de caixa em espécie
-                if (item.dinheiro)
+                // Cash movements, opening float and change are added to the first cash line only.
+                if (item.dinheiro && !dinheiroSomado)
                 {
+                    dinheiroSomado = true;
                     // Movements with no payment method are counted as cash here, along with those
                     // whose method is flagged dinheiro.
                     var sangrias = ObjectContext.MaloteMovimentos.Where(it => it.idECF == idECF && it.idSituacoesItens == 1 && it.idMaloteCuponsFiscais == mcf.idMaloteCuponsFiscais && it.Suprimento == false && (FormasPagamentoDinheiro.Contains(it.idFormaPagamento ?? 0) || it.idFormaPagamento == null));
@@ -357,7 +361,7 @@ namespace SiLib
             }
 
             // Deposits made in a non-cash method are added to that method's entry. If a matching
-            // entry reaches exactly zero, it is dropped. If no entry exists for the method, a new
+            // entry other than the first-built one reaches exactly zero, it is dropped. If no entry exists for the method, a new
             // entry is created with no closing totals.
             var movimentosDiferenca = ObjectContext.MaloteMovimentos.Include("FormaPagamento").Where(it => it.idECF == idECF && it.idSituacoesItens == 1 && it.idMaloteCuponsFiscais == mcf.idMaloteCuponsFiscais && it.Suprimento == true && it.FormaPagamento != null &&  it.FormaPagamento.dinheiro == false);
 
@@ -378,7 +382,7 @@ namespace SiLib
                     if(dado != null)
                     {
                         dado.Valor += Total;
-                        if (dado.Valor == 0)
+                        if (dado.Valor == 0 && dado != listaRetorno[0])
                             listaRetorno.Remove(dado);
                     }                        
                     else
@@ -415,7 +419,7 @@ namespace SiLib
                     if (dado != null)
                     {
                         dado.Valor -= Total;
-                        if (dado.Valor == 0)
+                        if (dado.Valor == 0 && dado != listaRetorno[0])
                             listaRetorno.Remove(dado);
                     }
                     else
@@ -437,8 +441,8 @@ namespace SiLib
             var listaRetornoOrder = listaRetorno.OrderBy(t => t.Id).ToList();
 
             // This alternative closing summary is built only when the default parameter row
-            // enables impressaoFechamento2.
-            if (parametro != null && parametro.impressaoFechamento2)
+            // enables impressaoFechamento2 and the list is not empty.
+            if (parametro != null && parametro.impressaoFechamento2 && listaRetorno.Count > 0)
             {
                 //listar as entradas agrupados para cada forma de pagamento
                 string ListaDescr = "";
@@ -459,9 +463,9 @@ namespace SiLib
                         totEntradas += item.Valor;
                     }
                 }
-                // The slip summary is attached to the entry with the lowest Id after ordering. Its
+                // The slip summary is attached to the first-built entry, which holds the closing totals. Its
                 // TotalSangria and account totals are what this block prints.
-                var itemSaida = listaRetornoOrder.FirstOrDefault();
+                var itemSaida = listaRetorno[0];
                 ListaDescr += "SAÍDAS\n";
                 ListaDescrVal += itemSaida.TotalSangria.ToString("n2") + "\n";
                 // The withdrawal total is added to the subtotal as printed. Example: entries 420 +
