@@ -37,6 +37,7 @@ namespace SiLib
 
             List<int> formasPagamentoDinheiro = ObjectContext.FormaPagamento.Where(it => it.dinheiro).Select(it => it.idFormaPagamento).ToList();
             List<ListaDado> listaDadosMaloteFormasPagamento = new List<ListaDado>();
+            bool dinheiroSomado = false;
 
             foreach (var item in formaPagamentosPdv)
             {
@@ -49,10 +50,12 @@ namespace SiLib
                     totalItensNfe = pagamentos.Sum(it=>it.valorPago);
                 }
 
-                ListaDado itemlist = new ListaDado() { Descricao = item.descricao, Valor = totalItensNfe, Id = item.idFormaPagamento };
+                ListaDado itemlist = new ListaDado() { Descricao = item.descricao, Valor = totalItensNfe, Id = item.idFormaPagamento, Dinheiro = item.dinheiro };
 
-                if (item.dinheiro)
+                // Cash movements, opening float and change are added to the first cash line only.
+                if (item.dinheiro && !dinheiroSomado)
                 {
+                    dinheiroSomado = true;
                     // Cash withdrawals for this session: movements with Suprimento false whose
                     // payment method is a cash method or is null. A movement with no payment
                     // method counts as cash here.
