@@ -20,6 +20,8 @@ namespace SiLib
             var pagtosSistema = ObjectContext.PagamentosCupomFiscal.Where(it => it.CupomFiscalVenda.idECF == idECFaux && it.CupomFiscalVenda.idMaloteCuponsFiscais == null && it.CupomFiscalVenda.idSituacoesItens == 1);
             var formasPagamento = FormasPagamentoLib.GetFormaPagamentoUltimasVendas(idECF, null, ObjectContext);
             List<ListaDado> listaDados = new List<ListaDado>();
+            ListaDado dadoTotais = null;
+            bool dinheiroSomado = false;
             decimal caixaInformado = 0;
             string listaDescricao = "";
             string nomeCliente = "";
@@ -306,7 +308,8 @@ namespace SiLib
                 {
                     Descricao = item.descricao,
                     Valor = valorForma,
-                    Id = item.idFormaPagamento
+                    Id = item.idFormaPagamento,
+                    Dinheiro = item.dinheiro
                 };
 
                 // Only the first entry built carries the report texts and the withdrawal, supply
@@ -314,6 +317,7 @@ namespace SiLib
                 // so readers of those totals must take them from that entry.
                 if (listaDados.Count == 0)
                 {
+                    dadoTotais = dado;
                     dado.TotalCaixa = caixaInformado;
                     dado.listaDescricao = listaDescricao;
                     dado.listaDescricaoValor = listaDescricaoValor2;
@@ -323,8 +327,10 @@ namespace SiLib
                     dado.TotalContaClienteDeb = totalContaClienteDeb;
                 }
 
-                if (item.dinheiro)
+                // Cash movements and change are added to the first cash line only.
+                if (item.dinheiro && !dinheiroSomado)
                 {
+                    dinheiroSomado = true;
                     // A movement with no payment method counts as cash here, alongside movements
                     // whose method is flagged dinheiro.
                     var sangriasDinheiro = ObjectContext.MaloteMovimentos
@@ -384,9 +390,9 @@ namespace SiLib
                     if (listaDado != null)
                     {
                         listaDado.Valor += valorForma;
-                        // An entry whose supplies bring it to exactly zero is removed, so it never
-                        // prints as a zero line.
-                        if (listaDado.Valor == 0)
+                        // An entry whose supplies bring it to exactly zero is removed, unless it
+                        // carries the totals, so it never prints as a zero line.
+                        if (listaDado.Valor == 0 && listaDado != dadoTotais)
                         {
                             listaDados.Remove(listaDado);
                         }
@@ -426,7 +432,7 @@ namespace SiLib
                     if (listaDado != null)
                     {
                         listaDado.Valor -= valorForma;
-                        if (listaDado.Valor == 0)
+                        if (listaDado.Valor == 0 && listaDado != dadoTotais)
                         {
                             listaDados.Remove(listaDado);
                         }
@@ -469,24 +475,24 @@ namespace SiLib
                     }
                 }
 
-                ListaDado primeiro = listaOrdenada.FirstOrDefault();
+                ListaDado primeiro = dadoTotais ?? listaOrdenada.FirstOrDefault();
                 if (primeiro != null)
                 {
                     descricoesResumo += "SAÍDAS\n";
                     // Withdrawals are added to the subtotal as a positive amount, because the
                     // method amounts above already have them subtracted.
-                    valoresResumo = valoresResumo + primeiro.TotalSangria.ToString("n2") + "\n";
-                    subtotal += primeiro.TotalSangria;
+                    valoresResumo = valoresResumo + totalSangria.ToString("n2") + "\n";
+                    subtotal += totalSangria;
                     descricoesResumo += "SUBTOTAL\n";
                     valoresResumo = valoresResumo + subtotal.ToString("n2") + "\n";
                     descricoesResumo += "C. CLIENTE TOTAL\n";
-                    valoresResumo = valoresResumo + primeiro.TotalContaClienteDeb.ToString("n2") + "\n";
+                    valoresResumo = valoresResumo + totalContaClienteDeb.ToString("n2") + "\n";
                     descricoesResumo += "C. CLIENTE CRD.\n";
-                    valoresResumo = valoresResumo + primeiro.TotalContaClienteCred.ToString("n2") + "\n";
+                    valoresResumo = valoresResumo + totalContaClienteCred.ToString("n2") + "\n";
                     descricoesResumo += "TOTAL\n";
                     // The grand total is the subtotal plus customer-account debits. Credits are
                     // shown but not added. Example: subtotal 900, debits 150, total 1050.
-                    valoresResumo = valoresResumo + (subtotal + primeiro.TotalContaClienteDeb).ToString("n2") + "\n";
+                    valoresResumo = valoresResumo + (subtotal + totalContaClienteDeb).ToString("n2") + "\n";
                     primeiro.listaDescricao2 = descricoesResumo;
                     primeiro.listaDescricaoValor2 = valoresResumo;
                 }
