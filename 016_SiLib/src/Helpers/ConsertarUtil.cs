@@ -27,15 +27,17 @@ namespace SiLib.Helpers
             {
                 JsonSerializerSettings setting = new JsonSerializerSettings();
                 setting.ReferenceLoopHandling = ReferenceLoopHandling.Ignore;
-                // The receipt is serialized without the loop setting, while items and payments get
+                // The receipt, items and payments are all serialized with
                 // ReferenceLoopHandling.Ignore so back-references to the parent are dropped.
-                string json = JsonConvert.SerializeObject(cfv);
+                string json = JsonConvert.SerializeObject(cfv, setting);
                 string itens = JsonConvert.SerializeObject(cfv.ItensCupomFiscal, setting);
                 string pags = JsonConvert.SerializeObject(cfv.PagamentosCupomFiscal, setting);
 
                 var cvfClone = JsonConvert.DeserializeObject<DraleRio.Models.CupomFiscalVenda>(json);
                 var listaCvfItens = JsonConvert.DeserializeObject<List<DraleRio.Models.ItensCupomFiscal>>(itens);
                 var listaCvfPags = JsonConvert.DeserializeObject<List<DraleRio.Models.PagamentosCupomFiscal>>(pags);
+                cvfClone.ItensCupomFiscal.Clear();
+                cvfClone.PagamentosCupomFiscal.Clear();
 
                 // The deserialized children are attached to the clone so they are inserted
                 // together with it on save.
