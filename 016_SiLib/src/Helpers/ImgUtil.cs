@@ -21,11 +21,11 @@ namespace SiLib.Helpers
                 calculatedWidth = maxWidth;
                 // The cast to double keeps the fraction before rounding; integer division would
                 // truncate 12.5 to 12 instead of Convert rounding it.
-                calculatedHeight = Convert.ToInt32((current.Height * maxHeight) / (double)current.Width);
+                calculatedHeight = Convert.ToInt32((current.Height * maxWidth) / (double)current.Width);
             }
             else
             {
-                calculatedWidth = Convert.ToInt32((current.Width * maxWidth) / (double)current.Height);
+                calculatedWidth = Convert.ToInt32((current.Width * maxHeight) / (double)current.Height);
                 calculatedHeight = maxHeight;
             }
 
@@ -54,12 +54,10 @@ namespace SiLib.Helpers
 
         public static Image ConvertByteArrayToImage(byte[] byteArrayIn)
         {
-            using (var ms = new System.IO.MemoryStream(byteArrayIn))
-            {
-                // The stream is disposed on return; GDI+ can require the stream to stay open for
-                // the image's lifetime, so later use of the returned image may fail.
-                return Image.FromStream(ms);
-            }
+            var ms = new System.IO.MemoryStream(byteArrayIn);
+            // The stream is left open; GDI+ can require the stream to stay open for
+            // the image's lifetime.
+            return Image.FromStream(ms);
         }
 
 
