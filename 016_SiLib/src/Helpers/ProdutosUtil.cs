@@ -26,8 +26,10 @@ namespace SiLib.Helpers
             }
             else
             {
-                // No null check: if no product matches, the next line throws.
+                // Returns null when no product matches.
                 var pp = ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosICMS").Include("ProdutosEstoque").Include("ProdutosFornecedorIPI").FirstOrDefault(it => it.ProdutosBase.codigoFornecedor == codigoProdForn && it.ProdutosBase.idFornecedores == idForn);
+                if (pp == null)
+                    return null;
 
                 var listaIds = new List<int>();
                 var codigoProd = pp.ProdutosBase.codigo;
@@ -60,12 +62,15 @@ namespace SiLib.Helpers
                 //pelo codigo do produto:
 
                 var codigoProdFornI = SiLibUtil.Helpers.Util.ExtraiNumeros(codigoProd);
-                codigoProdFornI = long.Parse(codigoProdFornI).ToString();
-                listaEAN.Add(codigoProdFornI);
-                for (int i = 0; i < (15 - codigoProdFornI.Length); i++)
+                if (!string.IsNullOrEmpty(codigoProdFornI))
                 {
-                    string codigo = codigoProdFornI.PadLeft((codigoProdFornI.Length + i), '0');
-                    listaEAN.Add(codigo);
+                    codigoProdFornI = long.Parse(codigoProdFornI).ToString();
+                    listaEAN.Add(codigoProdFornI);
+                    for (int i = 0; i < (15 - codigoProdFornI.Length); i++)
+                    {
+                        string codigo = codigoProdFornI.PadLeft((codigoProdFornI.Length + i), '0');
+                        listaEAN.Add(codigo);
+                    }
                 }
 
 
@@ -82,7 +87,7 @@ namespace SiLib.Helpers
 
                         // A product with codigoProdutoEstoque also pulls in products whose code or
                         // EAN matches that stock code, with the same padding.
-                        if (!string.IsNullOrEmpty(item.codigoProdutoEstoque))
+                        if (!string.IsNullOrEmpty(SiLibUtil.Helpers.Util.ExtraiNumeros(item.codigoProdutoEstoque)))
                         {
 
                             #region busca mesclado
@@ -215,13 +220,16 @@ namespace SiLib.Helpers
             }
             //pelo codigo do produto:
 
-            var codigoProdFornI = SiLibUtil.Helpers.Util.ExtraiNumeros(codigoProd);
-            codigoProdFornI = long.Parse(codigoProdFornI).ToString();
-            listaEAN.Add(codigoProdFornI);
-            for (int i = 0; i < (15 - codigoProdFornI.Length); i++)
+            var codigoProdFornI = string.IsNullOrEmpty(codigoProd) ? "" : SiLibUtil.Helpers.Util.ExtraiNumeros(codigoProd);
+            if (!string.IsNullOrEmpty(codigoProdFornI))
             {
-                string codigo = codigoProdFornI.PadLeft((codigoProdFornI.Length + i), '0');
-                listaEAN.Add(codigo);
+                codigoProdFornI = long.Parse(codigoProdFornI).ToString();
+                listaEAN.Add(codigoProdFornI);
+                for (int i = 0; i < (15 - codigoProdFornI.Length); i++)
+                {
+                    string codigo = codigoProdFornI.PadLeft((codigoProdFornI.Length + i), '0');
+                    listaEAN.Add(codigo);
+                }
             }
 
 
@@ -233,7 +241,7 @@ namespace SiLib.Helpers
                 {
                     listaIds.Add(item.idProdutos);
 
-                    if (!string.IsNullOrEmpty(item.codigoProdutoEstoque))
+                    if (!string.IsNullOrEmpty(SiLibUtil.Helpers.Util.ExtraiNumeros(item.codigoProdutoEstoque)))
                     {
 
                         #region busca mesclado
