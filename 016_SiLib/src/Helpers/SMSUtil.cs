@@ -26,9 +26,9 @@ namespace SiLib.Helpers
             HttpClient client = new HttpClient();
             client.BaseAddress = new Uri("https://api.totalvoice.com.br");
 
-            // Throws if the WhatsAppUser table is empty; the stored token and message override the
+            // When a WhatsAppUser row exists, the stored token and message override the
             // defaults.
-            if (!string.IsNullOrEmpty(disparoEspecial.tokenSMS))
+            if (!string.IsNullOrEmpty(disparoEspecial?.tokenSMS))
             {
                 client.DefaultRequestHeaders.Add("Access-Token", disparoEspecial.tokenSMS);
             }
@@ -40,7 +40,7 @@ namespace SiLib.Helpers
 
             string msg = "";
 
-            if (!string.IsNullOrEmpty(disparoEspecial.msgSMS))
+            if (!string.IsNullOrEmpty(disparoEspecial?.msgSMS))
             {
                 msg = disparoEspecial.msgSMS;
             }
@@ -49,7 +49,7 @@ namespace SiLib.Helpers
                 msg = "Obrigado por efetuar a compra!";
             }
             // The company reference and sale idu are appended as query parameters to the text.
-            msg += "?id=" + disparoEspecial.refEmpSMS;
+            msg += "?id=" + disparoEspecial?.refEmpSMS;
             msg += "&idu=" + iduVenda;
 
             var dado = new SMSDado() { numero_destino = telFinal, mensagem = msg, multi_sms = false, resposta_usuario = false };
