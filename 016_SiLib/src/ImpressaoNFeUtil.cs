@@ -548,7 +548,7 @@ namespace SiLib
                         }
                     }
 
-                if (impressao.ISSQNBase_Calculo != null)
+                if (notaNFeProc.NFe.infNFe.total.ISSQNtot != null)
                     impressao.ISSQNBase_Calculo = notaNFeProc.NFe.infNFe.total.ISSQNtot.vBC;
 
                 if (notaNFeProc.NFe.infNFe.emit.IM != null)
@@ -908,17 +908,16 @@ namespace SiLib
                     produto.NCMSH = det.prod.NCM;
 
 
-                    // The zero defaults are reset on every tax item, so a later item clears ICMS
-                    // values set by an earlier one. Only values from the last item processed
-                    // survive.
+                    // The zero defaults are set once per product, so each tax item keeps the
+                    // values set by the others.
+                    produto.BCICMS = 0.ToString("f2");
+                    produto.Valor_ICMS = 0.ToString("f2");
+                    produto.AliqICMS = 0.ToString("f2");
+                    produto.AliqIPI = 0.ToString("f2");
+                    produto.ValorIPI = 0.ToString("f2");
                     foreach (var item in (object[])det.imposto.Items)
                     {
 
-                        produto.BCICMS = 0.ToString("f2");
-                        produto.Valor_ICMS = 0.ToString("f2");
-                        produto.AliqICMS = 0.ToString("f2");
-                        produto.AliqIPI = 0.ToString("f2");
-                        produto.ValorIPI = 0.ToString("f2");
                         if (item is notaNFE4.TNFeInfNFeDetImpostoICMS)
                         {
                             notaNFE4.TNFeInfNFeDetImpostoICMS imposto = item as notaNFE4.TNFeInfNFeDetImpostoICMS;
@@ -1224,7 +1223,7 @@ namespace SiLib
                     impressao.Nr_serie1 = notaSatProc.infCFe.ide.numeroCaixa;
 
                 // dEmi is yyyyMMdd and hEmi is HHmmss. They are rebuilt into dd/MM/yyyy HH:mm:ss,
-                // and that text is parsed with the current culture.
+                // and that text is parsed with that exact format.
                 string dEmi = notaSatProc.infCFe.ide.dEmi;
                 string hEmi = notaSatProc.infCFe.ide.hEmi;
                 string ano = dEmi.Substring(0, 4);
@@ -1235,7 +1234,7 @@ namespace SiLib
                 string minuto = hEmi.Substring(2, 2);
                 string segundo = hEmi.Substring(4, 2);
                 string novaData = dia + "/" + mes + "/" + ano + " " + hora + ":" + minuto + ":" + segundo;
-                DateTime newDate = DateTime.Parse(novaData);
+                DateTime newDate = DateTime.ParseExact(novaData, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 
                 impressao.data_emissao_string = newDate.ToString("dd/MM/yyyy HH:mm:ss");
                 impressao.Data_emissao = newDate;

@@ -147,6 +147,22 @@ namespace Servidor.Tests
         }
 
         [Fact]
+        public void XmlDaNFe_ItemComIcmsEIpi_ImprimeOsDois()
+        {
+            string icmsEIpi = "<ICMS><ICMS00><orig>0</orig><CST>00</CST><modBC>3</modBC><vBC>100.00</vBC><pICMS>18.00</pICMS><vICMS>18.00</vICMS></ICMS00></ICMS>" +
+                "<IPI><cEnq>999</cEnq><IPITrib><CST>50</CST><vBC>100.00</vBC><pIPI>10.00</pIPI><vIPI>10.00</vIPI></IPITrib></IPI>";
+            var xml = new List<string> { NotaXml(Chave55, "55", DestinatarioBA, PagamentoDinheiro, Duplicatas)
+                .Replace("<ICMS><ICMSSN102><orig>0</orig><CSOSN>102</CSOSN></ICMSSN102></ICMS>", icmsEIpi) };
+
+            var produto = ImpressaoNFeUtil.GetListaProdutosXML(xml).Single();
+
+            Assert.Equal("18,00", produto.Valor_ICMS);
+            Assert.Equal("18,00", produto.AliqICMS);
+            Assert.Equal("10,00", produto.ValorIPI);
+            Assert.Equal("10,00", produto.AliqIPI);
+        }
+
+        [Fact]
         public void XmlDaNFCe_MontaOQrCodeComOHashDoCsc()
         {
             var xml = new List<string> { NotaXml(Chave65, "65", "", PagamentoDinheiro, "") };
