@@ -58,6 +58,7 @@ namespace BoletoNet
     public class Instrucao_Bradesco : AbstractInstrucao
     {
         public Instrucao_Bradesco() { }
+        public Instrucao_Bradesco(int codigo) : base(codigo) { }
         public Instrucao_Bradesco(int codigo, int dias) : base(codigo, dias) { }
         public Instrucao_Bradesco(int codigo, double valor) : base(codigo, (decimal)valor) { }
     }

@@ -275,7 +275,7 @@ namespace SiLib.Boletos
                                         if (item.numeroDias != null)
                                             boleto.Instrucoes.Add(new Instrucao_Bradesco(item.codigo.Value, item.numeroDias.Value));
                                         else
-                                            boleto.Instrucoes.Add(new Instrucao_Caixa(item.codigo.Value));
+                                            boleto.Instrucoes.Add(new Instrucao_Bradesco(item.codigo.Value));
                                     }
                                 }
                             }
