@@ -65,7 +65,7 @@ namespace SiLib
                 CupomFiscalVenda cupomfiscalVendaMod = GetCupomFiscalVendaByIDU(cupomFiscalVenda.iduVendaModificada, ObjectContextAux).FirstOrDefault();
                 // Only sales in situation 1 or 200 are cancelled and have their stock reverted.
                 // Others just get the marker below.
-                if (cupomfiscalVendaMod.idSituacoesItens == 1 || cupomfiscalVendaMod.idSituacoesItens == 200) {//cupomfiscalVendaMod.idSituacoesItens == 200 => uma venda nao poderia ter idSituacoesItens == 200 pois idEcf foi enviado sem data...porem foi feito para eviatr quebra
+                if (cupomfiscalVendaMod != null && (cupomfiscalVendaMod.idSituacoesItens == 1 || cupomfiscalVendaMod.idSituacoesItens == 200)) {//cupomfiscalVendaMod.idSituacoesItens == 200 => uma venda nao poderia ter idSituacoesItens == 200 pois idEcf foi enviado sem data...porem foi feito para eviatr quebra
                     cupomfiscalVendaMod.dataCancelamento = DateTime.Now;
                     cupomfiscalVendaMod.motivoCancelamento = "Modificação da Venda para a Venda " + cupomFiscalVenda.idu;
                     cupomfiscalVendaMod.idSituacoesItens = 500; //Cancelado por modificacao
@@ -73,7 +73,7 @@ namespace SiLib
                 }
                 // Writing "ok => idu" into iduVendaModificada replaces the earlier link, so later
                 // passes no longer treat that sale as pending modification.
-                cupomfiscalVendaMod.iduVendaModificada = "ok => " + cupomFiscalVenda.idu;//para evitar que fique marcando
+                if (cupomfiscalVendaMod != null) cupomfiscalVendaMod.iduVendaModificada = "ok => " + cupomFiscalVenda.idu;//para evitar que fique marcando
                 ObjectContextAux.SaveChanges();
             }
 
