@@ -382,6 +382,8 @@ namespace SiLib
                     dbLog.SaveChanges();
                 }
                 catch { }
+
+                throw;
             }
         }
 
