@@ -22,18 +22,17 @@ namespace SiLib
     {
         private NFE nota;
         private EMailDado ed;
+        private readonly object travaEnvio = new object();
 
         public void EnviaEmailNFe(NFE nota)
         {
-            this.nota = nota;
-            Thread th = new Thread(EnviaEMailThread);
+            Thread th = new Thread(() => { lock (travaEnvio) { this.nota = nota; EnviaEMailThread(); } });
             th.Start();
         }
 
         public void EnviaEmailNFeContador(NFE nota)
         {
-            this.nota = nota;
-            Thread th = new Thread(EnviaEMailThreadContador);
+            Thread th = new Thread(() => { lock (travaEnvio) { this.nota = nota; EnviaEMailThreadContador(); } });
             th.Start();
         }
 
@@ -41,6 +40,7 @@ namespace SiLib
         {
             DadosEntities db = new DadosEntities();
 
+            lock (travaEnvio)
             if (!string.IsNullOrEmpty(ed.chaveNFE))
             {
 
@@ -71,6 +71,9 @@ namespace SiLib
                 this.ed = ed;
 
                 EnviaEMailThread();
+
+                destinatarios = new List<string>();
+                this.ed = null;
 
             }
 
