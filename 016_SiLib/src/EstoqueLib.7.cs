@@ -543,12 +543,12 @@ namespace SiLib
                 histm.estoqueFiscalAntes = p.ProdutosEstoque.estoqueFiscal;
                 histm.estoqueReservado = p.ProdutosEstoque.estoqueReservado;
                 histm.estoqueReservadoQuant = 0;
+                // Average cost is worked out before the stock goes up, since CustoMedioNovo adds
+                // the entry's quantity to the stock itself.
+                p.valorCustoMedio = CustoMedioNovo(item, p);
                 p.ProdutosEstoque.estoque += quantidade;
                 histm.estoque = p.ProdutosEstoque.estoque;
                 histm.estoqueQuant = quantidade;
-                // Average cost is worked out after the stock has gone up, so CustoMedioNovo sees
-                // the quantity that includes this entry.
-                p.valorCustoMedio = CustoMedioNovo(item, p);
                 if (nFE.modelo == "55" || nFE.modelo == "65")
                 {
                     p.ProdutosEstoque.estoqueFiscal += quantidade;

@@ -107,14 +107,13 @@ namespace SiLib
                 novoHistoricoEstoque.estoqueFiscalAntes = p.ProdutosEstoque.estoqueFiscal;
                 novoHistoricoEstoque.estoqueReservado = p.ProdutosEstoque.estoqueReservado;
                 novoHistoricoEstoque.estoqueReservadoQuant = 0;
+
+                // The average cost is recalculated only when stock is incremented, and before the
+                // stock update, since CustoMedioNovo adds the entry's quantity to the stock itself.
+                p.valorCustoMedio = CustoMedioNovo(item, p);
                 p.ProdutosEstoque.estoque = p.ProdutosEstoque.estoque + quantidade;
                 novoHistoricoEstoque.estoque = p.ProdutosEstoque.estoque;
                 novoHistoricoEstoque.estoqueQuant = quantidade;
-
-                // The average cost is recalculated only when stock is incremented, and only after
-                // the physical stock already includes the incoming quantity; moving this line
-                // above the stock update changes what CustoMedioNovo sees.
-                p.valorCustoMedio = CustoMedioNovo(item, p);
 
 
                 if (nFE.modelo == "55" || nFE.modelo == "65") // somente para notas fiscais, apenas NFe e NFCe

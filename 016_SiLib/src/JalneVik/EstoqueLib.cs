@@ -172,7 +172,7 @@ namespace SiLib
                                 if (item.idFornecedorProd == null || p == null)
                                 {
                                     var fornecedorDestinatario = ObjectContext.Fornecedores.FirstOrDefault(it => it.idFornecedores == item.NFE.idPessoaDestinatario);
-                                    if (fornecedorDestinatario.validarDescricao) {
+                                    if (fornecedorDestinatario != null && fornecedorDestinatario.validarDescricao) {
                                         p = ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosEstoque").Include("ProdutosFornecedorIPI").FirstOrDefault(it => it.ProdutosBase.codigoFornecedor == item.codigoProduto && it.ProdutosBase.idFornecedores == item.NFE.idPessoaDestinatario && it.ProdutosBase.descricaoFornecedor == item.descricaoProduto);
                                     }
                                     else {
@@ -232,7 +232,7 @@ namespace SiLib
                             if (item.idFornecedorProd == null || p == null)
                             {
                                 var fornecedorDestinatario = ObjectContext.Fornecedores.FirstOrDefault(it => it.idFornecedores == item.NFE.idPessoaDestinatario);
-                                if (fornecedorDestinatario.validarDescricao) {
+                                if (fornecedorDestinatario != null && fornecedorDestinatario.validarDescricao) {
                                     p = ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosEstoque").Include("ProdutosFornecedorIPI").FirstOrDefault(it => it.ProdutosBase.codigoFornecedor == item.codigoProduto && it.ProdutosBase.idFornecedores == item.NFE.idPessoaDestinatario && it.ProdutosBase.descricaoFornecedor == item.descricaoProduto);
                                 }
                                 else {
@@ -544,7 +544,7 @@ namespace SiLib
             // result is then 0.
             if ((p.ProdutosEstoque.estoque + item.quantidadeComercial) != 0)
             {
-                custoMedio = (p.ProdutosEstoque.estoque * p.valorCusto) + item.quantidadeComercial * valorTotal / (p.ProdutosEstoque.estoque + item.quantidadeComercial);
+                custoMedio = ((p.ProdutosEstoque.estoque * p.valorCusto) + valorTotal) / (p.ProdutosEstoque.estoque + item.quantidadeComercial);
             }
             return custoMedio;
         }
