@@ -194,6 +194,7 @@ namespace SiLib
                             details.ProdutosBase.descricaoFornecedor = item.prod.xProd;
 
                             AtualizarProdJaTem(ObjectContext, item, nf, ci, paramGerais, details, fornecedor);
+                            listaProdutosTodos.Add(details);
                             return;
                         }
                         else
@@ -210,6 +211,8 @@ namespace SiLib
                     }
                     catch
                     {
+                        if (details != null)
+                            throw;
                         codPai = ProdutosLib.GeraCodigoUnico(ObjectContext);
                     }
 
@@ -602,6 +605,14 @@ namespace SiLib
                     // Detaching keeps a half-built product out of later SaveChanges calls on the
                     // shared context; a detach failure is ignored so that the original error is
                     // still reported.
+                    if (details != null)
+                    {
+                        if (details.ProdutosBase != null)
+                            DetachSeNovo(ObjectContext, details.ProdutosBase.ProdutosINFO);
+                        DetachSeNovo(ObjectContext, details.ProdutosBase);
+                        DetachSeNovo(ObjectContext, details.ProdutosEstoque);
+                        DetachSeNovo(ObjectContext, details.ProdutosICMS);
+                    }
                     ObjectContext.Produtos.Detach(details);
                 }
                 catch
@@ -611,6 +622,14 @@ namespace SiLib
                 throw new ValidationException(String.Format("Produto da nota não existe no cadastro e não pode ser gerado automáticamente.\n{0} - {1}",
                     item.prod.cProd, item.prod.xProd) + "\n\n" + ex.Message);
             }
+        }
+
+        private static void DetachSeNovo(DadosEntities ctx, object entidade)
+        {
+            ObjectStateEntry entry;
+            if (entidade != null && ctx.ObjectStateManager.TryGetObjectStateEntry(entidade, out entry)
+                && entry.EntityKey != null && entry.EntityKey.IsTemporary)
+                ctx.Detach(entidade);
         }
     }
 }
