@@ -467,9 +467,9 @@ namespace SiLib
             decimal ValorAtual = p.valorCusto * p.ProdutosEstoque.estoque;
             decimal valorNovo = quantidadeEntrando * valorEntrando;
             // Example: stock 10 at cost 5.00 (50.00) plus 5 entering at 8.00 (40.00) gives 90.00 /
-            // 15 = 6.00. When current stock plus the entering quantity is zero, this decimal
-            // division throws DivideByZeroException.
-            decimal custoMedio = (ValorAtual + valorNovo) / estoqueNovo;
+            // 15 = 6.00. When current stock plus the entering quantity is zero, the entering
+            // value is used as the cost.
+            decimal custoMedio = estoqueNovo == 0 ? valorEntrando : (ValorAtual + valorNovo) / estoqueNovo;
             ListaDado l = new ListaDado() { Valor = custoMedio };
             lis.Add(l);
             return lis;
