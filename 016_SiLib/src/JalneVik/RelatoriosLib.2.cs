@@ -292,9 +292,9 @@ namespace SiLib
         /// </summary>
         private static int VendasPorTelRef(DadosEntities ObjectContext, List<ListaDado> listaListaDado, DateTime dInicio, DateTime dFim, int idDado, int idEmpresa)
         {
-            // Only sales whose status is 1 pass this filter.
+            // Only sales whose status is 1 or 200 pass this filter.
             var consulta = ObjectContext.CupomFiscalVenda
-                            .Where(it => (it.idSituacoesItens == 1 || it.idSituacoesItens == 200) && it.idSituacoesItens == 1); 
+                            .Where(it => (it.idSituacoesItens == 1 || it.idSituacoesItens == 200)); 
 
             if (idEmpresa > 0)
                 consulta = consulta.Where(it => it.idECF == idEmpresa);
@@ -322,12 +322,12 @@ namespace SiLib
                 // The row shows "0" when no sale matches its phone.
                 Item.Descricao2 = "0";
 
-                if (consulta.Where(it => it.tel == item).Any())
+                if (consulta.Where(it => it.tel == item || (item == null && it.tel == null)).Any())
                 {
-                    Item.Descricao += " (" + consulta.Where(it => it.tel == item).Count().ToString("f0") + ")";
+                    Item.Descricao += " (" + consulta.Where(it => it.tel == item || (item == null && it.tel == null)).Count().ToString("f0") + ")";
                     // "c2" formats the amount using the current culture's currency.
-                    Item.Descricao2 = consulta.Where(it => it.tel == item).Sum(it => it.valorTotalLiquido).ToString("c2");
-                    Item.Valor = consulta.Where(it => it.tel == item).Sum(it => it.valorTotalLiquido);
+                    Item.Descricao2 = consulta.Where(it => it.tel == item || (item == null && it.tel == null)).Sum(it => it.valorTotalLiquido).ToString("c2");
+                    Item.Valor = consulta.Where(it => it.tel == item || (item == null && it.tel == null)).Sum(it => it.valorTotalLiquido);
                 }
 
                 listaListaDado.Add(Item);
