@@ -54,9 +54,8 @@ namespace SiLib
             * CUPOM FISCAL *
             ****************/
             IQueryable<CupomFiscalVenda> cupom = null;
-            // 0 keeps every receipt in state 1. Any other value keeps receipts with a header
-            // discount in state 1, or receipts with any discounted item. Because && binds tighter
-            // than ||, a receipt in the second case is kept whatever its state.
+            // 0 keeps every receipt in state 1. Any other value keeps receipts in state 1 that
+            // have a header discount or any discounted item.
             if (apenasDescontos == 0)
             {
                 cupom = ent.CupomFiscalVenda.Include("ItensCupomFiscal").Include("ItensCupomFiscal.Produtos")
@@ -72,7 +71,7 @@ namespace SiLib
                     .Include("ItensCupomFiscal.Produtos.ProdutosBase.ProdutosINFO")
                     .Include("ECF")
                     .Where(it => it.dataInicioEmissao >= dataI && it.dataInicioEmissao <= dataFinal
-                        && (it.idSituacoesItens == 1 && it.desconto > 0
+                        && it.idSituacoesItens == 1 && (it.desconto > 0
                             || it.ItensCupomFiscal.Any(it2 => it2.desconto > 0)));
             }
             // Each filter below starts again from these unfiltered base queries, so one criterion
@@ -273,7 +272,7 @@ namespace SiLib
                 id -= devolucao.Sum(it => it.DevolucoesProdutos.Sum(itC => itC.quantidade));
                 imd = ex / id;
                 ip -= devolucao.Sum(it => it.totalLiquido);
-                ipe -= (ip - devolucao.Sum(it => it.totalLiquido));
+                ipe -= devolucao.Sum(it => it.subtotal - it.totalLiquido);
                 ic -= devolucao.Sum(it => it.totalCusto);
                 il = ex - ic;
                 ilp = ip - ic;
@@ -399,10 +398,10 @@ namespace SiLib
                 rvd.Perda = (item.subtotal - item.totalLiquido) * -1;
                 rvd.PorcentagemPerda = 100M - (100M * item.totalLiquido / item.subtotal);
                 rvd.Custo = item.totalCusto * -1;
-                // Valor and Custo are already negative, so the extra negation gives a positive
-                // profit. For example, -100 minus -60, times -1, gives 40.
-                rvd.Lucro = (rvd.Valor - rvd.Custo) * -1;
-                rvd.LucroPoderia = (rvd.PrecoCad - rvd.Custo) * -1;
+                // Valor and Custo are already negative, so the difference is a negative
+                // profit. For example, -100 minus -60 gives -40.
+                rvd.Lucro = (rvd.Valor - rvd.Custo);
+                rvd.LucroPoderia = (rvd.PrecoCad - rvd.Custo);
 
                 rvd.TotalVendas = ex;
                 rvd.TotalQuantidade = id;
@@ -684,7 +683,7 @@ namespace SiLib
                         decimal valorP = PrecoMedio - valorV;
                         decimal lucro = valorV - rvd.Custo;
                         rvd.Perda = valorP;
-                        rvd.LucroPoderia = PrecoMedio - rvd.TotalCusto;
+                        rvd.LucroPoderia = PrecoMedio - rvd.Custo;
                         rvd.TotalMedia = valorV / rvd.Quantidade;
                         // The percentages are shares of the report-wide net sales. They throw if
                         // ex is 0.
@@ -749,7 +748,7 @@ namespace SiLib
                         decimal valorP = (PrecoMedio - valorV) * -1;
                         decimal lucro = (valorV - rvd.Custo) * -1;
                         rvd.Perda = valorP * -1;
-                        rvd.LucroPoderia = (PrecoMedio - rvd.TotalCusto) * -1;
+                        rvd.LucroPoderia = (PrecoMedio - rvd.Custo) * -1;
                         rvd.TotalMedia = (valorV / rvd.Quantidade) * -1;
                         rvd.Porcentagem = 100 * valorV / ex;
                         rvd.PorcentagemPerda = 100 * valorP / ex;
