@@ -133,6 +133,14 @@ namespace SiLib
 					totalProdutosDado.valorPromocao += objHistMudanca.valorPromocional;
 					totalProdutosDado.custoUnitario += objHistMudanca.custo;
 				}
+				// Cost and sale value are added per product, as that product's unit value times its
+				// own stock.
+				if (objHistMudancaEstoque != null && objHistMudanca != null && objHistMudanca.custo != null && objHistMudancaEstoque.estoque != null) {
+					var custoProduto = objHistMudanca.custo * objHistMudancaEstoque.estoque;
+					var valorProduto = objHistMudanca.valorVenda * objHistMudancaEstoque.estoque;
+					totalProdutosDado.custo = totalProdutosDado.custo == null ? custoProduto : totalProdutosDado.custo + custoProduto;
+					totalProdutosDado.valorVendaTotal = totalProdutosDado.valorVendaTotal == null ? valorProduto : totalProdutosDado.valorVendaTotal + valorProduto;
+				}
 
 				// Purchases are matched by the supplier's product code and count only invoices
 				// from supplier people: model 01 with status 2, or models 55/65 with status 100,
@@ -168,13 +176,6 @@ namespace SiLib
 
 			}
 
-			// Aggregate cost and sale value are computed once, after the loop, as summed unit cost
-			// times summed stock, e.g. unit costs 2 and 3 with stocks 10 and 5 give 5 * 15 = 75,
-			// not 35.
-			if (totalProdutosDado.custoUnitario != null && totalProdutosDado.estoque != null) {
-				totalProdutosDado.custo = totalProdutosDado.custoUnitario * totalProdutosDado.estoque;
-				totalProdutosDado.valorVendaTotal = totalProdutosDado.valorVenda * totalProdutosDado.estoque;
-			}
 			return lueProdutos;
 		}
 
