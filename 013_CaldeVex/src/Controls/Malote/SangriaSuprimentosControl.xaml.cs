@@ -876,7 +876,7 @@ namespace CaldeVex.Controls.Malote
                 if (!string.IsNullOrEmpty(tp.apenasRole) && tp.apenasRole.ToLower() != "vale")
                 {
                     Usuario usu = DicionariosCurrent.GetUsuarioCurrent();
-                    if (usu == null || !usu.Roles.Any(it => it.ToLower() == tp.apenasRole.ToLower()))
+                    if (usu == null || usu.Roles == null || !usu.Roles.Any(it => it.ToLower() == tp.apenasRole.ToLower()))
                     {
                         MessageBox.Show("Este tipo de operação só pode ser executada por:\n\n" + tp.apenasRole);
                         return;
