@@ -48,7 +48,7 @@ namespace LantaRel.Controls.Core
         {
             // Every edit made through the two-way bindings in the details panel marks the item as
             // changed in the service, whichever property changed.
-            servico.Modificar(Current);
+            servico.Modificar((Atividades)sender);
         }
 
         public static readonly DependencyProperty ListaProperty =

@@ -45,7 +45,7 @@ namespace LantaRel.Controls.Core
         {
             // Every property edit on the record in the form is reported to the service as a
             // pending modification.
-            servico.Modificar(Current);
+            servico.Modificar((Licencas)sender);
         }
 
         public IncrementalLoadingCollection<LicencasService, Licencas> Lista

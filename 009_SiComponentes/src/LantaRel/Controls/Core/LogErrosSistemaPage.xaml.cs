@@ -48,7 +48,7 @@ namespace LantaRel.Controls.Core
         /// </summary>
         private void Current_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            servico.Modificar(Current);
+            servico.Modificar((LogErrosSistema)sender);
         }
 
         private LogErrosSistemaService servico;

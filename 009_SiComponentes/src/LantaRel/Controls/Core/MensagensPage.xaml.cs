@@ -41,7 +41,7 @@ namespace LantaRel.Controls.Core
         {
             // Every edit made through the detail bindings is reported to the service, so the item
             // is tracked for Salvar and Desfazer.
-            servico.Modificar(Current);
+            servico.Modificar((Mensagens)sender);
         }
 
         public static readonly DependencyProperty ListaProperty =

@@ -44,7 +44,7 @@ namespace LantaRel.Controls.Core
 
             // Any edit made through the two-way bindings marks this item as modified in the
             // service.
-            servico.Modificar(Current);
+            servico.Modificar((NCMEAN)sender);
         }
 
         public static readonly DependencyProperty ListaProperty = DependencyProperty.Register(

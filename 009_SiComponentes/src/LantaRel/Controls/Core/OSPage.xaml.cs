@@ -48,7 +48,7 @@ namespace LantaRel.Controls.Core
         {
             // Any property change on the selected order marks it modified in the service, so edits
             // made through the detail bindings are included in the next save.
-            servico.Modificar(Current);
+            servico.Modificar((OS)sender);
         }
 
         public static readonly DependencyProperty ListaProperty =

@@ -42,7 +42,7 @@ namespace LantaRel.Controls.Core
 
         void Current_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            servico.Modificar(Current);
+            servico.Modificar((DadosLib.VelbeVo.ApoioModels.ScriptSuportes)sender);
         }
 
         #region Propriedade Lista Dependency
