@@ -194,9 +194,15 @@ namespace SiComponentes.Controls.Produtos
 
             WebClient wc = new WebClient();
 
+            Uri uri;
+            if (!Uri.TryCreate(urlBucket + path, UriKind.Absolute, out uri))
+            {
+                return;
+            }
+
             wc.OpenReadCompleted += ReadCompletedNormal;
 
-            wc.OpenReadAsync(new Uri(urlBucket + path));
+            wc.OpenReadAsync(uri);
 
         }
 
