@@ -97,7 +97,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                 for (i = item; i < listaItens.Count; i++)
                 {
                     itensControl1.ItemCurrent = listaItens[i];
-                    if (contaAltura + itensControl1.AlturaMaxima <= alturaImpressoDisponivel)
+                    if (contaAltura == 0 || contaAltura + itensControl1.AlturaMaxima <= alturaImpressoDisponivel)
                     {
                         contaAltura += itensControl1.AlturaMaxima;
                         pagina.ListaItens.Add(listaItens[i]);

@@ -103,7 +103,7 @@ namespace SiComponentes.Controls.Produtos
                 for (i = inicio; i < listaProdutos.Count; i++)
                 {
                     itensProdutosControl1.ProdCurrent = listaProdutos[i];
-                    if (alturaAtual + itensProdutosControl1.AlturaMaxima <= alturaMaxima)
+                    if (alturaAtual == 0 || alturaAtual + itensProdutosControl1.AlturaMaxima <= alturaMaxima)
                     {
                         alturaAtual += itensProdutosControl1.AlturaMaxima;
                         pagina.ListaProdutos.Add(listaProdutos[i]);

@@ -53,7 +53,7 @@ namespace SiComponentes.Controls.Transferencias
                 for (i = inicio; i < listaProdutos.Count; i++)
                 {
                     itensTransfControl1.ItemTransfCurrent = listaProdutos[i];
-                    if (alturaAtual + itensTransfControl1.AlturaMaxima <= alturaMaxima)
+                    if (alturaAtual == 0 || alturaAtual + itensTransfControl1.AlturaMaxima <= alturaMaxima)
                     {
                         alturaAtual += itensTransfControl1.AlturaMaxima;
                         pagina.ListaProdutos.Add(listaProdutos[i]);
