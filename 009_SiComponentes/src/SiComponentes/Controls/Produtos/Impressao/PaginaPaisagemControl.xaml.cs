@@ -23,13 +23,13 @@ namespace SiComponentes.Controls.Produtos.Impressao
         #region PreencherCampos
 
         /// <summary>
-        /// Expects a current company to be loaded, because its titles are read directly. The date
+        /// The titles are left empty when no current company is loaded. The date
         /// is the moment the header is filled, not when the page prints.
         /// </summary>
         public void CarregaCabecalho()
         {
-            textBlockTituloOS1.Text = emp.tituloOS1;
-            textBlockTituloOS2.Text = emp.tituloOS2;
+            textBlockTituloOS1.Text = (emp == null) ? string.Empty : emp.tituloOS1;
+            textBlockTituloOS2.Text = (emp == null) ? string.Empty : emp.tituloOS2;
             SetaLogoEmpresa(emp);
             textBlockData.Text = DateTime.Now.ToString("dd/MM/yyyy HH:mm");
         }
@@ -42,7 +42,7 @@ namespace SiComponentes.Controls.Produtos.Impressao
         {
             System.Windows.Media.Imaging.BitmapImage logo = FentaNia.Dicionarios.DicionariosCurrent.GetLogoEmpresaCurrent();
 
-            if ((logo == null) || emp.naoImprimeLogo)
+            if ((logo == null) || ((emp != null) && emp.naoImprimeLogo))
             {
                 imageLogoEmpresa.Visibility = Visibility.Collapsed;
             }
