@@ -1,3 +1,4 @@
+using System.Windows;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Controls;
@@ -32,6 +33,8 @@ namespace SiComponentes.Controls.Pagamentos.Impressao
                     }
                 }
 
+                this.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+                this.Arrange(new Rect(this.DesiredSize));
                 double w = 0;
                 if (this.textBlockNumero.ActualHeight > w) w = this.textBlockNumero.ActualHeight;
                 if (this.textBlockVencimento.ActualHeight > w) w = this.textBlockVencimento.ActualHeight;

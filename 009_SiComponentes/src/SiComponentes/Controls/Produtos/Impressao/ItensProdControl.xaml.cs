@@ -48,6 +48,8 @@ namespace SiComponentes.Controls.Produtos.Impressao
                 // AlturaMaxima is the tallest of these text blocks plus 10 of padding. For
                 // example, a tallest height of 14 gives 24. It is computed even when the product
                 // is null.
+                Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+                Arrange(new Rect(DesiredSize));
                 double alturaMax = 0;
 
                 if (textBlockEstoque.ActualHeight > alturaMax) alturaMax = textBlockEstoque.ActualHeight;

@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 using System.Windows.Controls;
 using FentaNia;
 using DraleRio.Models;
@@ -42,6 +43,8 @@ namespace SiComponentes.Controls.Produtos.Impressao    {
             }
 
             //Busca a maior das células e coloca isso como a altura máxima
+            this.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+            this.Arrange(new Rect(this.DesiredSize));
             double alturaMaxima = 0;
             if (textBlockEstoque.ActualHeight > alturaMaxima)
                alturaMaxima = textBlockEstoque.ActualHeight;

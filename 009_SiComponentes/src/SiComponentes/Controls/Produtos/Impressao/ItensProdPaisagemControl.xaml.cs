@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 using System.Windows.Controls;
 using System.Linq;
 using FentaNia;
@@ -53,6 +54,8 @@ namespace SiComponentes.Controls.Produtos.Impressao    {
             }
 
             //Busca a maior das células e coloca isso como a altura máxima
+            this.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+            this.Arrange(new Rect(this.DesiredSize));
             double alturaMaxima = 0;
             // Ten cells are compared here, including supplier, NCM, unit price and cost, and the
             // row height is the tallest plus 10.

@@ -1,3 +1,4 @@
+using System.Windows;
 using System.Windows.Controls;
 
 namespace SiComponentes.Controls.Transferencias.Impressao
@@ -27,6 +28,8 @@ namespace SiComponentes.Controls.Transferencias.Impressao
                     textBlockTotal.Text = itemTransfCurrent.valorTotal.ToString("c2");
                 }
 
+                Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+                Arrange(new Rect(DesiredSize));
                 double alturaMax = 0;
                 if (textBlockCodigo.ActualHeight > alturaMax) alturaMax = textBlockCodigo.ActualHeight;
                 if (textBlockDescricao.ActualHeight > alturaMax) alturaMax = textBlockDescricao.ActualHeight;
