@@ -34,7 +34,7 @@ namespace SiLib
                 // codigoProdutoEstoque instead of the item's own product.
                 if (!string.IsNullOrEmpty(produto.codigoProdutoEstoque) && parametros != null && parametros.abaterEstoqueSaidaMesclado)
                 {
-                    produto = ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosICMS").Include("ProdutosEstoque").Include("ProdutosFornecedorIPI").FirstOrDefault(it => it.ProdutosBase.codigo == produto.codigoProdutoEstoque);
+                    produto = ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosICMS").Include("ProdutosEstoque").Include("ProdutosFornecedorIPI").FirstOrDefault(it => it.ProdutosBase.codigo == produto.codigoProdutoEstoque) ?? produto;
                 }
 
                 var qdeVenda = ObtemQuantidadeVendaProd(item, produto);
