@@ -31,6 +31,7 @@ namespace SiLib{
             List<int> formasPagamentoDinheiro = ObjectContext.FormaPagamento.Where(it => it.dinheiro).Select(it => it.idFormaPagamento).ToList();
 
             List<ListaDado> listaDados = new List<ListaDado>();
+            bool dinheiroSomado = false;
 
 
             foreach (var item in formasPagamento)
@@ -49,11 +50,14 @@ namespace SiLib{
                 {
                     Descricao = item.descricao,
                     Valor = soma,
-                    Id = item.idFormaPagamento
+                    Id = item.idFormaPagamento,
+                    Dinheiro = item.dinheiro
                 };
 
-                if (item.dinheiro)
+                // Cash movements and change are added to the first cash line only.
+                if (item.dinheiro && !dinheiroSomado)
                 {
+                    dinheiroSomado = true;
                     // Suprimento false is a withdrawal and true is an addition. A movement with no
                     // payment method counts as cash, so it must be included here. Otherwise it
                     // would be dropped from every total.
