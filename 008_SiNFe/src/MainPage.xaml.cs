@@ -1161,9 +1161,8 @@ namespace SiNFe
         }
 
         /// <summary>
-        /// Toggles the contingency flag on the current company and stores it through
-        /// SetEmpresaCurrent. The icon does not change here; it is refreshed the next time
-        /// AtualizarOnlineOffline runs.
+        /// Toggles the contingency flag on the current company, stores it through
+        /// SetEmpresaCurrent and refreshes the icon through AtualizarOnlineOffline.
         /// </summary>
         private void imgOnOff_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
@@ -1179,6 +1178,7 @@ namespace SiNFe
                     emp.usarContingenciaNFE65 = true;
                 }
                 DicionariosCurrent.SetEmpresaCurrent(emp);
+                AtualizarOnlineOffline();
             }
         }
 
