@@ -15,8 +15,10 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica.Impressao
             {
                 itemCurrent = value;
                 this.DataContext = itemCurrent;
-                // ActualHeight reflects the last layout pass. Before the control has been laid
-                // out, every height is 0 and AlturaMaxima ends up at 10.
+                // The row is measured and arranged with this new DataContext before the heights
+                // are read.
+                this.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+                this.Arrange(new Rect(this.DesiredSize));
                 double w = 0;
                 if (this.textBlockNumeroItem.ActualHeight > w) w = this.textBlockNumeroItem.ActualHeight;
                 if (this.textBlockAcresc.ActualHeight > w) w = this.textBlockAcresc.ActualHeight;
