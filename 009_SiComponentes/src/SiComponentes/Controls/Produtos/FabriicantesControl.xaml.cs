@@ -199,7 +199,11 @@ namespace SiComponentes.Controls.Produtos
             }
 
 
-            Uri aUri = new Uri(caminhoString + path);
+            Uri aUri;
+            if (!Uri.TryCreate(caminhoString + path, UriKind.Absolute, out aUri))
+            {
+                return;
+            }
 
             WebClient webClient = new WebClient();
             webClient.OpenReadCompleted += new OpenReadCompletedEventHandler(ReadCompletedNormal);

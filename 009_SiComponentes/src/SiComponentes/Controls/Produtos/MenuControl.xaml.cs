@@ -323,16 +323,18 @@ namespace SiComponentes.Controls.Produtos
             string url = "";
             // With the bucket option on, the URL is built as the bucket root plus the company's
             // CNPJ folder plus the stored path. Otherwise the stored path is used as the whole
-            // URI.
+            // URI, and a path that is no whole URI loads no image.
             var p = DicionariosCurrent.GetParametrosGeraisPadraoLocal();
             if (p!=null && p.usarBucketS3 && !string.IsNullOrEmpty(p.bucketS3))
             {
                 url = "https://s3.amazonaws.com/" + p.bucketS3 + "/";
                 url += DicionariosCurrent.GetEmpresaCurrent().Pessoa.PessoaJuridica.cnpj.ToString()+"/";
             }
+            Uri uri;
+            if (!Uri.TryCreate(url + path, UriKind.Absolute, out uri)) return;
             WebClient currentPictureWebClient = new WebClient();
             currentPictureWebClient.OpenReadCompleted += new OpenReadCompletedEventHandler(ReadCompletedNormal);
-            currentPictureWebClient.OpenReadAsync(new Uri(url + path));
+            currentPictureWebClient.OpenReadAsync(uri);
         }
 
         void ReadCompletedNormal(object sender, OpenReadCompletedEventArgs e)

@@ -205,9 +205,15 @@ namespace SiComponentes.Controls.Produtos
 
             WebClient client = new WebClient();
 
+            Uri uri;
+            if (!Uri.TryCreate(urlFormated + path, UriKind.Absolute, out uri))
+            {
+                return;
+            }
+
             client.OpenReadCompleted += new OpenReadCompletedEventHandler(ReadCompletedNormal);
 
-            client.OpenReadAsync(new Uri(urlFormated + path));
+            client.OpenReadAsync(uri);
         }
 
         /// <summary>
@@ -257,9 +263,15 @@ namespace SiComponentes.Controls.Produtos
 
             WebClient client = new WebClient();
 
+            Uri uri;
+            if (!Uri.TryCreate(urlFormated + path, UriKind.Absolute, out uri))
+            {
+                return;
+            }
+
             client.OpenReadCompleted += new OpenReadCompletedEventHandler(ReadCompletedMin);
 
-            client.OpenReadAsync(new Uri(urlFormated + path));
+            client.OpenReadAsync(uri);
         }
 
         void ReadCompletedMin(object sender, OpenReadCompletedEventArgs e)
