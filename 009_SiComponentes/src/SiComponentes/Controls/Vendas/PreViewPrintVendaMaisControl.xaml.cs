@@ -102,9 +102,8 @@ namespace SiComponentes.Controls.Vendas
             // With the default height of 1050 the first page leaves 510 for items, because 540 is
             // reserved for its header and footer.
             double espacolivre1 = alturaPrinter - 540 - 0 - 0;
-            // Later pages get 1150 for items at the default height, more than the page height
-            // itself.
-            double espacolivre3 = alturaPrinter + 100;
+            // Later pages get the full page height for items, 1050 at the default height.
+            double espacolivre3 = alturaPrinter;
             listaPaginas = new List<UserControl>();
             // The Where clause keeps only items with idSituacoesItens of 1.
             List<ItensCupomFiscal> listaItens = this.vendaCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == 1).OrderBy(it => it.numeroItem).ToList();
