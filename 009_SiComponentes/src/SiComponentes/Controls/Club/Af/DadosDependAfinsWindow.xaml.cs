@@ -182,8 +182,7 @@ namespace SiComponentes.Controls.Club.Af
         {
             WebCamWindow Tela = sender as WebCamWindow;
             // A webcam photo is used only when that window closes with OK and has an image. It is
-            // stored the same way as a file photo, but arq is not set here, so Save As does not
-            // pick it up.
+            // stored the same way as a file photo, and kept in arq for Save As.
             if (Tela.DialogResult == true)
             {
                 if (Tela.current != null)
@@ -191,6 +190,7 @@ namespace SiComponentes.Controls.Club.Af
                     btnSelFoto.IsEnabled = false;
                     contextoImg.ImagensDados.Clear();
                     var ad = Tela.current;
+                    arq = ad;
                     contextoImg.ImagensDados.Add(new ImagensDado()
                     {
                         tipo = 4,

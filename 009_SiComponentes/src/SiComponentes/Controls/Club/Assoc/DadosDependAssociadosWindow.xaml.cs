@@ -189,9 +189,10 @@ namespace SiComponentes.Controls.Club.Assoc
                             btnSelFoto.IsEnabled = false;
                             contextoImg.ImagensDados.Clear();
 
-                            // Webcam bytes are uploaded as returned, without resizing, and arq is
-                            // not updated.
+                            // Webcam bytes are uploaded as returned, without resizing, and kept
+                            // in arq for Save As.
                             byte[] img = tela.current;
+                            arq = img;
                             contextoImg.ImagensDados.Add(new ImagensDado() { tipo = 4, arquivo = img, codigoGuid = current.img, codigo = "" });
 
                             MemoryStream ms = new MemoryStream(img);
