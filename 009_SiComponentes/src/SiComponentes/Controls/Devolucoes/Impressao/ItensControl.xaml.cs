@@ -22,10 +22,9 @@ namespace SiComponentes.Controls.Devolucoes.Impressao
             {
                 itemCurrent = value;
                 this.DataContext = itemCurrent;
+                this.UpdateLayout();
 
 
-                // ActualHeight is zero until a layout pass has run, so an unmeasured row reports
-                // 10.
                 double maior = 0;
                 if (textBlockNumeroItem.ActualHeight > maior) maior = textBlockNumeroItem.ActualHeight;
                 if (textBlockAcresc.ActualHeight > maior) maior = textBlockAcresc.ActualHeight;

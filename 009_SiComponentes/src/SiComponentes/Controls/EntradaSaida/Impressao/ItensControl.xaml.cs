@@ -33,8 +33,7 @@ namespace SiComponentes.Controls.EntradaSaida.Impressao
                 }
 
                 // Row height is the tallest of these text blocks plus 10, e.g. 16 and 32 give 42.
-                // ActualHeight comes from the last layout pass, so it is 0 before the control is
-                // measured.
+                this.UpdateLayout();
                 double i = 0;
 
                 if (this.textBlockNumeroItem.ActualHeight > i) i = this.textBlockNumeroItem.ActualHeight;

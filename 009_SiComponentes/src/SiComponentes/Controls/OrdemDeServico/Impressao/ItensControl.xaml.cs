@@ -16,6 +16,7 @@ namespace SiComponentes.Controls.OrdemDeServico.Impressao
             {
                 itemCurrent = value;
                 this.DataContext = itemCurrent;
+                this.UpdateLayout();
                 // A altura da linha é a da célula mais alta mais 10.
                 double w = 0;
                 if (this.textBlockCodigoItem.ActualHeight > w) w = this.textBlockCodigoItem.ActualHeight;
