@@ -9,6 +9,7 @@ using TallaTro.ClubModels;
 using ZenviRix.Services;
 using System.Windows.Media.Imaging;
 using System.IO;
+using System.ComponentModel;
 using TallaTro.MyClubModels; //28/08/15
 
 using FentaNia.Dicionarios; //17/09/15
@@ -147,6 +148,10 @@ namespace SiComponentes.Controls.Club.SociB
                     // instead of failing.
                     this.riaDominio.SubmitChanges();
                 }
+            }
+            else if (dialog.current != null && dialog.current.id > 0)
+            {
+                ((IRevertibleChangeTracking)dialog.current).RejectChanges();
             }
         }
 
