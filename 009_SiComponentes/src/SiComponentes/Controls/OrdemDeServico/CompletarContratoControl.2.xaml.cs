@@ -40,7 +40,9 @@ namespace SiComponentes.Controls.OrdemDeServico
                 // placeholder.
                 object oMatchWholeWord = true;
                 object oForward = false;
-                oRange.Find.Execute2007(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
+                // WdReplace.wdReplaceAll: replace every occurrence found in the range.
+                object oReplaceAll = 2;
+                oRange.Find.Execute2007(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oReplaceAll, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
 
                 // A new whole-document range is taken before each search because a successful
                 // Find.Execute narrows the range to the matched text.
@@ -48,27 +50,27 @@ namespace SiComponentes.Controls.OrdemDeServico
                 // "[data2]" is a second spot for the same date, filled from the same field.
                 oFindText = "[data2]";
                 oReplaceWith = txtData.Text;
-                oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
+                oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oReplaceAll, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
 
                 oRange = oDoc.Range(ref oMissing, ref oMissing);
                 oFindText = "[n_os]";
                 oReplaceWith = txtID.Text;
-                oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
+                oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oReplaceAll, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
 
                 oRange = oDoc.Range(ref oMissing, ref oMissing);
                 oFindText = "[nome_cliente]";
                 oReplaceWith = txtCliente.Text;
-                oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
+                oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oReplaceAll, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
 
                 oRange = oDoc.Range(ref oMissing, ref oMissing);
                 oFindText = "[empreendimento]";
                 oReplaceWith = txtProjeto.Text;
-                oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
+                oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oReplaceAll, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
 
                 oRange = oDoc.Range(ref oMissing, ref oMissing);
                 oFindText = "[tipo_projeto]";
                 oReplaceWith = txtTipoProjeto.Text;
-                oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
+                oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oReplaceAll, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
                 // Long scope text is inserted in 180-character pieces so each replacement string
                 // stays under Word's 255-character limit for Find replacement text. For example,
                 // 400 characters go in as 180, 180 and 40.
@@ -95,7 +97,7 @@ namespace SiComponentes.Controls.OrdemDeServico
                         // the document, so the next pass finds it again and the pieces land in
                         // their original order.
                         oReplaceWith = textoSemQuebra + "[escopo]";
-                        oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
+                        oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oReplaceAll, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
                         // Emptying the text here is what ends the loop after the last piece.
                         if (textoComQuebra.Length < 180)
                         {
@@ -111,7 +113,7 @@ namespace SiComponentes.Controls.OrdemDeServico
                     oRange = oDoc.Range(ref oMissing, ref oMissing);
                     oFindText = "[escopo]";
                     oReplaceWith = "";
-                    oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
+                    oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oReplaceAll, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
                 }
                 else
                 {
@@ -120,14 +122,14 @@ namespace SiComponentes.Controls.OrdemDeServico
                     oRange = oDoc.Range(ref oMissing, ref oMissing);
                     oFindText = "[escopo]";
                     oReplaceWith = txtEscopo.Text;
-                    oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
+                    oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oReplaceAll, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
                 }
                 oRange = oDoc.Range(ref oMissing, ref oMissing);
                 oFindText = "[data_conceito]";
                 // If no concept date is selected, today's date is used. Both cases use the
                 // dd/MM/yyyy format.
                 oReplaceWith = cbDataConceito.SelectedDate.HasValue ? cbDataConceito.SelectedDate.Value.ToString("dd/MM/yyyy") : DateTime.Now.ToString("dd/MM/yyyy");
-                oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
+                oRange.Find.Execute(ref oFindText, ref oMissing, ref oMatchWholeWord, ref oMissing, ref oMissing, ref oMissing, ref oForward, ref oMissing, ref oMissing, ref oReplaceWith, ref oReplaceAll, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
 
                 // Word is made visible only after all placeholders are filled, so the user sees
                 // the finished document.
