@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -149,8 +150,9 @@ namespace FentaNia.Dicionarios
                     ? ((ObservableCollection<Animais>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<Animais>();
 
+            List<Animais> copia = listTmp.ToList();
             ListaTodosAnimais.Clear();
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodosAnimais.Add(item);
             }

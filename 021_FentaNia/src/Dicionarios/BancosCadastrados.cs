@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO.IsolatedStorage;
 using System.Windows;
 using DraleRio.Models;
@@ -185,12 +186,13 @@ namespace FentaNia.Dicionarios
                     listaAutomoveisRecentes = new ObservableCollection<Bancos>();
                 }
 
+            List<Bancos> copia = listaAutomoveisRecentes.ToList();
             // Irá limpar todos os itens atuais da lista e atualizaremos com 
             // os itens da lista local armazenada no isolated storage
             this.ListaTodosBancos.Clear();
 
             // Percorre todos os itens e adicionamos a lista principal
-            foreach (Bancos item in listaAutomoveisRecentes)
+            foreach (Bancos item in copia)
             {
                 this.ListaTodosBancos.Add(item);
             }

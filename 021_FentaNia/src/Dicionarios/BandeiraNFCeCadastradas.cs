@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO.IsolatedStorage;
 using System.Windows;
 using DraleRio.Models;
@@ -280,12 +281,13 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<BandeiraNFCe> l)
         {
+            List<BandeiraNFCe> copia = l.ToList();
             // Irá limpar todos os itens atuais da lista e atualizaremos com 
             // os itens da lista local armazenada no isolated storage
             this.ListaTodosBandeiraNFCe.Clear();
 
             // Percorre todos os itens e adicionamos a lista principal
-            foreach (BandeiraNFCe item in l)
+            foreach (BandeiraNFCe item in copia)
             {
                 this.ListaTodosBandeiraNFCe.Add(item);
             }

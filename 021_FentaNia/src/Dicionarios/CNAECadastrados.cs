@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO.IsolatedStorage;
 using System.Windows;
 using DraleRio.Models;
@@ -210,12 +211,13 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<CNAE> l)
         {
+            List<CNAE> copia = l.ToList();
             // Irá limpar todos os itens atuais da lista e atualizaremos com 
             // os itens da lista local armazenada no isolated storage
             this.ListaTodosCNAE.Clear();
 
             // Percorre todos os itens e adicionamos a lista principal
-            foreach (CNAE item in l)
+            foreach (CNAE item in copia)
             {
                 this.ListaTodosCNAE.Add(item);
             }

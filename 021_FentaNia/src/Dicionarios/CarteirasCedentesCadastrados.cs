@@ -130,10 +130,11 @@ namespace FentaNia.Dicionarios
                 l = (ObservableCollection<DraleRio.Models.CarteirasCedentes>)IsolatedStorageSettings.ApplicationSettings[dataBaseName];
             else
                 l = new ObservableCollection<DraleRio.Models.CarteirasCedentes>();
+            List<DraleRio.Models.CarteirasCedentes> copia = l.ToList();
             // Cleared and refilled rather than replaced, so bindings to this collection stay
             // attached.
             ListaTodosCarteirasCedentes.Clear();
-            foreach (DraleRio.Models.CarteirasCedentes it in l)
+            foreach (DraleRio.Models.CarteirasCedentes it in copia)
             {
                 ListaTodosCarteirasCedentes.Add(it);
             }

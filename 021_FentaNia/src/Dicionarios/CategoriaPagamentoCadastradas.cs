@@ -249,8 +249,9 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<CategoriaPagamento> l)
         {
+            List<CategoriaPagamento> copia = l.ToList();
             ListaTodasCategoriaPagamento.Clear();
-            foreach (DraleRio.Models.CategoriaPagamento it in l)
+            foreach (DraleRio.Models.CategoriaPagamento it in copia)
             {
                 ListaTodasCategoriaPagamento.Add(it);
             }

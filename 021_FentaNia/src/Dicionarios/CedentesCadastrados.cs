@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO.IsolatedStorage;
 using System.Linq;
@@ -78,8 +79,9 @@ namespace FentaNia.Dicionarios
                     ? ((ObservableCollection<Cedentes>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<Cedentes>();
 
+            List<Cedentes> copia = listTmp.ToList();
             ListaTodosCedentes.Clear();
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodosCedentes.Add(item);
             }

@@ -226,9 +226,10 @@ namespace FentaNia.Dicionarios {
             }
                
 
+            List<DraleRio.Models.Clientes> copia = lcachedeClientes.ToList();
             //Carrega os itens do local storage ou resource para a lista
             this.ListaTodosClientes.Clear();
-            foreach (DraleRio.Models.Clientes it in lcachedeClientes) {
+            foreach (DraleRio.Models.Clientes it in copia) {
                 ListaTodosClientes.Add(it);
             }
 

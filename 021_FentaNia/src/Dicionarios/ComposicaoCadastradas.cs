@@ -158,10 +158,11 @@ namespace FentaNia.Dicionarios
                 if (IsolatedStorageSettings.ApplicationSettings.Contains(chave)) { l = (ObservableCollection<Composicao>)IsolatedStorageSettings.ApplicationSettings[chave]; }
                 else { l = new ObservableCollection<Composicao>(); }
 
+            List<Composicao> copia = l.ToList();
             // atualiza lista de exibição
             ListaTodosComposicao.Clear();
             // Refills the existing collection so bindings to ListaTodosComposicao keep working.
-            foreach (var it in l) { ListaTodosComposicao.Add(it); }
+            foreach (var it in copia) { ListaTodosComposicao.Add(it); }
 
             if (ListaTodosComposicao != null)
                 if (ListaTodosComposicao.Count > 0) { this.OnPropertyChanged("temItens"); }

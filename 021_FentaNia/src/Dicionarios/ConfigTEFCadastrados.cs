@@ -122,9 +122,10 @@ namespace FentaNia.Dicionarios {
                 lcachedeConfigTEF = new ObservableCollection<DraleRio.Models.ConfigTef>();
             }
 
+            List<DraleRio.Models.ConfigTef> copia = lcachedeConfigTEF.ToList();
             //Carrega os itens do local storage ou resource para a lista
             this.ListaTodasConfigTef.Clear();
-            foreach (DraleRio.Models.ConfigTef it in lcachedeConfigTEF) {
+            foreach (DraleRio.Models.ConfigTef it in copia) {
                 ListaTodasConfigTef.Add(it);
             }
             

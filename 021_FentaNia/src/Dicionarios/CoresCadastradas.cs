@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -110,8 +111,9 @@ namespace FentaNia.Dicionarios
                     ? ((ObservableCollection<Cores>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<Cores>();
 
+            List<Cores> copia = listTmp.ToList();
             ListaTodosCores.Clear();
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodosCores.Add(item);
             }

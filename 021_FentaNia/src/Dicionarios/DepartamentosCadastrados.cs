@@ -182,8 +182,9 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<Departamentos> l)
         {
+            List<Departamentos> copia = l.ToList();
             ListaTodosDepartamentos.Clear();
-            foreach (Departamentos item in l)
+            foreach (Departamentos item in copia)
             {
                 ListaTodosDepartamentos.Add(item);
             }

@@ -194,9 +194,10 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<DestinoNFE> l)
         {
+            List<DestinoNFE> copia = l.ToList();
             ListaTodosDestinoNFE.Clear();
 
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosDestinoNFE.Add(item);
             }

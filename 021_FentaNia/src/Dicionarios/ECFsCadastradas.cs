@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -122,8 +123,9 @@ namespace FentaNia.Dicionarios
                     ? ((ObservableCollection<ECF>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<ECF>();
 
+            List<ECF> copia = listTmp.ToList();
             ListaTodosECF.Clear();
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodosECF.Add(item);
             }

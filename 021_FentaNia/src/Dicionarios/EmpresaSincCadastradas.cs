@@ -223,9 +223,10 @@ namespace FentaNia.Dicionarios
                 olist = new ObservableCollection<EmpresaSinc>();
 
 
+            List<EmpresaSinc> copia = olist.ToList();
             // Refills the existing instance so bindings keep working.
             ListaTodasEmpresaSinc.Clear();
-            foreach (EmpresaSinc item in olist)
+            foreach (EmpresaSinc item in copia)
             {
                 ListaTodasEmpresaSinc.Add(item);
             }

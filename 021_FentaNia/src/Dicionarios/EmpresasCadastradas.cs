@@ -232,8 +232,9 @@ namespace FentaNia.Dicionarios
             {
                 empresaCopia = new ObservableCollection<Empresas>();
             }
+            List<Empresas> copia = empresaCopia.ToList();
             ListaTodasEmpresas.Clear();
-            foreach (var itemW in empresaCopia)
+            foreach (var itemW in copia)
             {
                 ListaTodasEmpresas.Add(itemW);
             }

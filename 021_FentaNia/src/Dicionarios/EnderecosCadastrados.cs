@@ -201,8 +201,9 @@ namespace FentaNia.Dicionarios
             else
                 listaTods = new ObservableCollection<Enderecos>();
 
+            List<Enderecos> copia = listaTods.ToList();
             ListaTodosEnderecos.Clear();
-            foreach (Enderecos item in listaTods)
+            foreach (Enderecos item in copia)
             {
                 ListaTodosEnderecos.Add(item);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO.IsolatedStorage;
 using System.Windows;
@@ -142,8 +143,9 @@ namespace FentaNia.Dicionarios
                 listaTods = (ObservableCollection<EspecieDocumentoCedentes>)IsolatedStorageSettings.ApplicationSettings[nomeRecurso];
             else
                 listaTods = new ObservableCollection<EspecieDocumentoCedentes>();
+            List<EspecieDocumentoCedentes> copia = listaTods.ToList();
             ListaTodosEspecieDocumentoCedentes.Clear();
-            foreach (EspecieDocumentoCedentes item in listaTods)
+            foreach (EspecieDocumentoCedentes item in copia)
             {
                 ListaTodosEspecieDocumentoCedentes.Add(item);
             }

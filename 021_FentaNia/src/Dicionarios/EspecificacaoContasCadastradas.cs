@@ -198,8 +198,9 @@ namespace FentaNia.Dicionarios
             {
                 listaResources = new ObservableCollection<EspecificacaoContas>();
             }
+            List<EspecificacaoContas> copia = listaResources.ToList();
             ListaTodosEspecificacaoContas.Clear();
-            foreach (EspecificacaoContas item in listaResources)
+            foreach (EspecificacaoContas item in copia)
             {
                 ListaTodosEspecificacaoContas.Add(item);
             }

@@ -156,8 +156,9 @@ namespace FentaNia.Dicionarios
             {
                 listaResources = new ObservableCollection<EstadoCivil>();
             }
+            List<EstadoCivil> copia = listaResources.ToList();
             ListaTodosEstadoCivil.Clear();
-            foreach (EstadoCivil item in listaResources)
+            foreach (EstadoCivil item in copia)
             {
                 ListaTodosEstadoCivil.Add(item);
             }

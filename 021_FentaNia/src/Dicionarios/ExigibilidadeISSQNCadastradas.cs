@@ -242,9 +242,10 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<ExigibilidadeISSQN> l)
         {
+            List<ExigibilidadeISSQN> copia = l.ToList();
             ListaTodosExigibilidadeISSQN.Clear();
 
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosExigibilidadeISSQN.Add(item);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO.IsolatedStorage;
 using System.Windows;
@@ -161,8 +162,9 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<Fabricantes> l)
         {
+            List<Fabricantes> copia = l.ToList();
             ListaTodosFabricantes.Clear();
-            foreach (Fabricantes item in l)
+            foreach (Fabricantes item in copia)
             {
                 ListaTodosFabricantes.Add(item);
             }

@@ -162,8 +162,9 @@ namespace FentaNia.Dicionarios
 
         private void SetLista(ObservableCollection<FinalidadeNotaNFE> l)
         {
+            List<FinalidadeNotaNFE> copia = l.ToList();
             ListaTodosFinalidadeNotaNFE.Clear();
-            foreach (FinalidadeNotaNFE i in l)
+            foreach (FinalidadeNotaNFE i in copia)
             {
                 ListaTodosFinalidadeNotaNFE.Add(i);
             }

@@ -162,8 +162,9 @@ namespace FentaNia.Dicionarios
 
         private void SetLista(ObservableCollection<FormaEmissaoNFE> l)
         {
+            List<FormaEmissaoNFE> copia = l.ToList();
             ListaTodosFormaEmissaoNFE.Clear();
-            foreach (FormaEmissaoNFE i in l)
+            foreach (FormaEmissaoNFE i in copia)
             {
                 ListaTodosFormaEmissaoNFE.Add(i);
             }

@@ -252,9 +252,10 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<FormaPagamentoNFCe> l)
         {
+            List<FormaPagamentoNFCe> copia = l.ToList();
             // atualiza lista de exibição
             ListaTodasFormasPagamentoNFCe.Clear();
-            foreach (var it in l) { ListaTodasFormasPagamentoNFCe.Add(it); }
+            foreach (var it in copia) { ListaTodasFormasPagamentoNFCe.Add(it); }
             if (ListaTodasFormasPagamentoNFCe != null)
                 if (ListaTodasFormasPagamentoNFCe.Count > 0) { this.OnPropertyChanged("temItens"); }
         }

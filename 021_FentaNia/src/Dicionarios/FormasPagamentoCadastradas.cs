@@ -1,6 +1,7 @@
 using DraleRio.Models;
 using ZenviRix.Services;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
 using System.IO.IsolatedStorage;
@@ -298,8 +299,9 @@ namespace FentaNia.Dicionarios
                 ObservcolFormasPagamento = new ObservableCollection<FormaPagamento>();
             }
 
+            List<FormaPagamento> copia = ObservcolFormasPagamento.ToList();
             ListaTodasFormasPagamento.Clear();
-            foreach (FormaPagamento formapg in ObservcolFormasPagamento)
+            foreach (FormaPagamento formapg in copia)
             {
                 ListaTodasFormasPagamento.Add(formapg);
             }
@@ -400,8 +402,9 @@ namespace FentaNia.Dicionarios
                 ObservcolFormasPagamento = new ObservableCollection<FormaPagamento>();
             }
 
+            List<FormaPagamento> copia = ObservcolFormasPagamento.ToList();
             ListaTodasFormasPagamento.Clear();
-            foreach (FormaPagamento formapg in ObservcolFormasPagamento)
+            foreach (FormaPagamento formapg in copia)
             {
                 ListaTodasFormasPagamento.Add(formapg);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -110,8 +111,9 @@ namespace FentaNia.Dicionarios
                     ? ((ObservableCollection<FormasPagamentoOrdemServico>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<FormasPagamentoOrdemServico>();
 
+            List<FormasPagamentoOrdemServico> copia = listTmp.ToList();
             ListaTodosFormasPagamentoOrdemServico.Clear();
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodosFormasPagamentoOrdemServico.Add(item);
             }

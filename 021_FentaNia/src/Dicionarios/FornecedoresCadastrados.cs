@@ -279,10 +279,11 @@ namespace FentaNia.Dicionarios
 
         private void SetLista(ObservableCollection<Fornecedores> l)
         {
+            List<Fornecedores> copia = l.ToList();
             // Refills the existing collection instead of replacing it, so bindings keep the same
             // instance.
             ListaTodosFornecedores.Clear();
-            foreach (Fornecedores f in l)
+            foreach (Fornecedores f in copia)
             {
                 ListaTodosFornecedores.Add(f);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -122,8 +123,9 @@ namespace FentaNia.Dicionarios
                     ? ((ObservableCollection<Funcionarios>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<Funcionarios>();
 
+            List<Funcionarios> copia = listTmp.ToList();
             ListaTodosFuncionarios.Clear();
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodosFuncionarios.Add(item);
             }

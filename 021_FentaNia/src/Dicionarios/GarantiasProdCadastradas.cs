@@ -190,8 +190,9 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<GarantiasProd> l)
         {
+            List<GarantiasProd> copia = l.ToList();
             ListaTodosGarantiasProd.Clear();
-            foreach (GarantiasProd item in l)
+            foreach (GarantiasProd item in copia)
             {
                 ListaTodosGarantiasProd.Add(item);
             }

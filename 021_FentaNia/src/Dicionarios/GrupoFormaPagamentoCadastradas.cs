@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO.IsolatedStorage;
 using System.Linq;
@@ -78,8 +79,9 @@ namespace FentaNia.Dicionarios
                     ? ((ObservableCollection<GrupoFormaPagamento>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<GrupoFormaPagamento>();
 
+            List<GrupoFormaPagamento> copia = listTmp.ToList();
             ListaTodosGrupoFormaPagamento.Clear();
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodosGrupoFormaPagamento.Add(item);
             }

@@ -152,11 +152,12 @@ namespace FentaNia.Dicionarios
                 if (IsolatedStorageSettings.ApplicationSettings.Contains(chave)) { l = (ObservableCollection<GruposPessoa>)IsolatedStorageSettings.ApplicationSettings[chave]; }
                 else { l = new ObservableCollection<GruposPessoa>(); }
 
+            List<GruposPessoa> copia = l.ToList();
             // atualiza lista de exibição
             ListaTodosGruposPessoa.Clear();
             // Refills the existing collection instead of assigning a new one, so anything bound to
             // ListaTodosGruposPessoa sees the change.
-            foreach (var it in l) { ListaTodosGruposPessoa.Add(it); }
+            foreach (var it in copia) { ListaTodosGruposPessoa.Add(it); }
 
             if (ListaTodosGruposPessoa != null)
                 if (ListaTodosGruposPessoa.Count > 0) { this.OnPropertyChanged("temItens"); }

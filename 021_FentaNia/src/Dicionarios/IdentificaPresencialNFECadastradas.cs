@@ -237,9 +237,10 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<IdentificaPresencialNFE> l)
         {
+            List<IdentificaPresencialNFE> copia = l.ToList();
             ListaTodosIdentificaPresencialNFE.Clear();
 
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosIdentificaPresencialNFE.Add(item);
             }

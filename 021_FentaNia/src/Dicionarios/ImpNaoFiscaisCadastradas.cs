@@ -174,10 +174,11 @@ namespace FentaNia.Dicionarios
                     l = new ObservableCollection<ImpNaoFiscais>();
                 }
             }
+            List<ImpNaoFiscais> copia = l.ToList();
             // Items are copied into the existing collection instead of replacing it, so bindings
             // to ListaTodosImpNaoFiscais keep working.
             this.ListaTodosImpNaoFiscais.Clear();
-            foreach (ImpNaoFiscais item in l)
+            foreach (ImpNaoFiscais item in copia)
             {
                 this.ListaTodosImpNaoFiscais.Add(item);
             }

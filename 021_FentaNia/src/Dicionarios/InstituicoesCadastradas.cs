@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
@@ -247,10 +248,11 @@ namespace FentaNia.Dicionarios
                     lista = new ObservableCollection<Instituicao>();
                 }
             }
+            List<Instituicao> copia = lista.ToList();
             // Items are copied into the existing collection, so anything bound to
             // ListaTodasInstituicao stays attached.
             ListaTodasInstituicao.Clear();
-            foreach (Instituicao it in lista)
+            foreach (Instituicao it in copia)
             {
                 ListaTodasInstituicao.Add(it);
             }

@@ -188,8 +188,9 @@ namespace FentaNia.Dicionarios
         
         private void SetLista(ObservableCollection<Marcas> l)
         {
+            List<Marcas> copia = l.ToList();
             this.ListaTodosMarcas.Clear();
-            foreach (Marcas item in l)
+            foreach (Marcas item in copia)
             {
                 this.ListaTodosMarcas.Add(item);
             }

@@ -206,8 +206,9 @@ namespace FentaNia.Dicionarios
         
         private void SetLista(ObservableCollection<Menu> l)
         {
+            List<Menu> copia = l.ToList();
             this.ListaTodosMenu.Clear();
-            foreach (Menu item in l)
+            foreach (Menu item in copia)
             {
                 this.ListaTodosMenu.Add(item);
             }

@@ -209,10 +209,11 @@ namespace FentaNia.Dicionarios
 
         private void SetLista(ObservableCollection<ModalidadeBaseCalculoICMS> l)
         {
+            List<ModalidadeBaseCalculoICMS> copia = l.ToList();
             // Copies into the existing collection instead of replacing it, so bindings on it stay
             // valid.
             ListaTodosModalidadeBaseCalculoICMS.Clear();
-            foreach (ModalidadeBaseCalculoICMS arq in l)
+            foreach (ModalidadeBaseCalculoICMS arq in copia)
             {
                 ListaTodosModalidadeBaseCalculoICMS.Add(arq);
             }

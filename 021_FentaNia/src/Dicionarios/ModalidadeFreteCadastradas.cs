@@ -203,9 +203,10 @@ namespace FentaNia.Dicionarios
 
         private void SetLista(ObservableCollection<ModalidadeFrete> l)
         {
+            List<ModalidadeFrete> copia = l.ToList();
             // Fills the existing collection so bindings to it keep working.
             ListaTodosModalidadeFrete.Clear();
-            foreach (ModalidadeFrete arq in l)
+            foreach (ModalidadeFrete arq in copia)
             {
                 ListaTodosModalidadeFrete.Add(arq);
             }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
@@ -243,9 +244,10 @@ namespace FentaNia.Dicionarios
                     lista = new ObservableCollection<ModalidadePagamento>();
                 }
             }
+            List<ModalidadePagamento> copia = lista.ToList();
             // Copies into the existing collection so bindings to it keep working.
             ListaTodasModalidadePagamento.Clear();
-            foreach (ModalidadePagamento it in lista)
+            foreach (ModalidadePagamento it in copia)
             {
                 ListaTodasModalidadePagamento.Add(it);
             }

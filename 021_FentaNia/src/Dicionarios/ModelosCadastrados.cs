@@ -188,8 +188,9 @@ namespace FentaNia.Dicionarios
         
         private void SetLista(ObservableCollection<Modelos> l)
         {
+            List<Modelos> copia = l.ToList();
             this.ListaTodosModelos.Clear();
-            foreach (Modelos item in l)
+            foreach (Modelos item in copia)
             {
                 this.ListaTodosModelos.Add(item);
             }

@@ -178,10 +178,11 @@ namespace FentaNia.Dicionarios
                     v_ListaTodosModulo = new ObservableCollection<Modulo>();
                 }
             }
+            List<Modulo> copia = v_ListaTodosModulo.ToList();
             // Fills the existing collection so bindings stay valid, and shows cached modules
             // before the server request.
             ListaTodosModulo.Clear();
-            foreach (Modulo arq in v_ListaTodosModulo)
+            foreach (Modulo arq in copia)
             {
                 ListaTodosModulo.Add(arq);
             }

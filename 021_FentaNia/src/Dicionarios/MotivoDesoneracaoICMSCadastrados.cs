@@ -159,10 +159,11 @@ namespace FentaNia.Dicionarios
 
         private void SetLista(ObservableCollection<MotivoDesoneracaoICMS> l)
         {
+            List<MotivoDesoneracaoICMS> copia = l.ToList();
             // The contents are copied into the same instance, so bindings to
             // ListaTodosMotivoDesoneracaoICMS keep seeing changes.
             ListaTodosMotivoDesoneracaoICMS.Clear();
-            foreach (MotivoDesoneracaoICMS m in l)
+            foreach (MotivoDesoneracaoICMS m in copia)
             {
                 ListaTodosMotivoDesoneracaoICMS.Add(m);
             }

@@ -209,9 +209,10 @@ namespace FentaNia.Dicionarios
                 nLista = new ObservableCollection<Motoristas>();
             }
 
+            List<Motoristas> copia = nLista.ToList();
             // carrega a lista com o bagulho no histórico
             ListaTodosMotoristas.Clear();
-            foreach (var i in nLista)
+            foreach (var i in copia)
             {
                 ListaTodosMotoristas.Add(i);
             }

@@ -281,11 +281,12 @@ namespace FentaNia.Dicionarios
                 listaNCM = new ObservableCollection<NCM>();
             }
 
+            List<NCM> copia = listaNCM.ToList();
             //Copia o que encontrar para a lista principal
             ListaTodosNCM.Clear();
             // Items are copied one by one rather than assigning the list, so ListaTodosNCM stays
             // the same instance for anything bound to it.
-            foreach (var it in listaNCM)
+            foreach (var it in copia)
             {
                 ListaTodosNCM.Add(it);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -162,8 +163,9 @@ namespace FentaNia.Dicionarios
                     ? ((ObservableCollection<NaturezaOperacaoNFE>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<NaturezaOperacaoNFE>();
 
+            List<NaturezaOperacaoNFE> copia = listTmp.ToList();
             ListaTodasNaturezaOperacao.Clear();
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodasNaturezaOperacao.Add(item);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -206,10 +207,11 @@ namespace FentaNia.Dicionarios
                 listaNaturezaOperacaoRPSLocal = new ObservableCollection<NaturezaOperacaoRPS>();
             }
 
+            List<NaturezaOperacaoRPS> copia = listaNaturezaOperacaoRPSLocal.ToList();
             // Items are copied into the existing collection instead of replacing it, so bindings
             // to ListaTodosNaturezaOperacaoRPS keep their target.
             ListaTodosNaturezaOperacaoRPS.Clear();
-            foreach (var item in listaNaturezaOperacaoRPSLocal)
+            foreach (var item in copia)
             {
                 ListaTodosNaturezaOperacaoRPS.Add(item);
             }

@@ -174,9 +174,10 @@ namespace FentaNia.Dicionarios
             {
                 lista = new ObservableCollection<NomeContas>();
             }
+            List<NomeContas> copia = lista.ToList();
             // The same instance is refilled so existing bindings stay attached.
             ListaTodosNomeContas.Clear();
-            foreach (NomeContas nc in lista)
+            foreach (NomeContas nc in copia)
             {
                 ListaTodosNomeContas.Add(nc);
             }

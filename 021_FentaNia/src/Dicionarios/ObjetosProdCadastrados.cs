@@ -216,9 +216,10 @@ namespace FentaNia.Dicionarios
 
             }
 
+            List<ObjetosProd> copia = nLista.ToList();
             // carrega a lista com o bagulho no histórico
             ListaTodosObjetosProd.Clear();
-            foreach (var i in nLista)
+            foreach (var i in copia)
             {
                 ListaTodosObjetosProd.Add(i);
             }

@@ -150,9 +150,10 @@ namespace FentaNia.Dicionarios
 
         private void SetLista(ObservableCollection<OrigemICMS> l)
         {
+            List<OrigemICMS> copia = l.ToList();
             // Refills the existing instance instead of replacing it, so bindings keep working.
             ListaTodosOrigemICMS.Clear();
-            foreach (OrigemICMS o in l)
+            foreach (OrigemICMS o in copia)
             {
                 ListaTodosOrigemICMS.Add(o);
             }

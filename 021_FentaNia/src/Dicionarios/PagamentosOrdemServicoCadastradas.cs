@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -148,9 +149,10 @@ namespace FentaNia.Dicionarios
                 listaPagamentoOrdemServico = new ObservableCollection<PagamentoOrdemServico>();
             }
 
+            List<PagamentoOrdemServico> copia = listaPagamentoOrdemServico.ToList();
             // Items are filled into the same collection so existing bindings still see them.
             ListaTodosPagamentoOrdemServico.Clear();
-            foreach (var item in listaPagamentoOrdemServico)
+            foreach (var item in copia)
             {
                 ListaTodosPagamentoOrdemServico.Add(item);
             }

@@ -152,8 +152,9 @@ namespace FentaNia.Dicionarios
             {
                 listaResources = new ObservableCollection<Paises>();
             }
+            List<Paises> copia = listaResources.ToList();
             ListaTodosPaises.Clear();
-            foreach (Paises item in listaResources)
+            foreach (Paises item in copia)
             {
                 ListaTodosPaises.Add(item);
             }

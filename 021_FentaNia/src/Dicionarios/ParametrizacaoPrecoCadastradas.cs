@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -179,8 +180,9 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<ParametrizacaoPreco> l)
         {
+            List<ParametrizacaoPreco> copia = l.ToList();
             ListaTodosParametrizacaoPreco.Clear();
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosParametrizacaoPreco.Add(item);
             }

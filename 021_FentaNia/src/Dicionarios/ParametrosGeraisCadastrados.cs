@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
@@ -193,8 +194,9 @@ namespace FentaNia.Dicionarios
 
     private void SetLista(ObservableCollection<ParametrosGerais> l)
     {
+      List<ParametrosGerais> copia = l.ToList();
       ListaTodosParametrosGerais.Clear();
-      foreach (var item in l)
+      foreach (var item in copia)
       {
         ListaTodosParametrosGerais.Add(item);
       }

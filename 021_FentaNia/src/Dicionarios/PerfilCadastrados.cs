@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -183,8 +184,9 @@ namespace FentaNia.Dicionarios
 
         private void SetLista(ObservableCollection<Perfil> l)
         {
+            List<Perfil> copia = l.ToList();
             ListaTodosPerfil.Clear();
-            foreach (var i in l)
+            foreach (var i in copia)
             {
                 ListaTodosPerfil.Add(i);
             }

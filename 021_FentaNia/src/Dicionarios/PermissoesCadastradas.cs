@@ -151,8 +151,9 @@ namespace FentaNia.Dicionarios
             {
                 lista = new ObservableCollection<Permissoes>();
             }
+            List<Permissoes> copia = lista.ToList();
             ListaTodosPermissoes.Clear();
-            foreach (Permissoes p in lista)
+            foreach (Permissoes p in copia)
             {
                 ListaTodosPermissoes.Add(p);
             }

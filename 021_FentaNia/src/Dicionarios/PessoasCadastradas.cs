@@ -611,8 +611,9 @@ namespace FentaNia.Dicionarios
                     catch { }
                     r++;
                 }
+                List<Pessoa> copia = lista.ToList();
                 ListaTodasPessoas.Clear();
-                foreach (Pessoa item in lista)
+                foreach (Pessoa item in copia)
                 {
                     ListaTodasPessoas.Add(item);
                 }
@@ -627,8 +628,9 @@ namespace FentaNia.Dicionarios
         {
             Task task1 = Task.Factory.StartNew(() =>
             {
+                List<Pessoa> copia = lista.ToList();
                 ListaTodasPessoas.Clear();
-                foreach (Pessoa item in lista)
+                foreach (Pessoa item in copia)
                 {
                     ListaTodasPessoas.Add(item);
                 }
@@ -735,8 +737,9 @@ namespace FentaNia.Dicionarios
             {
                 lista = new ObservableCollection<Pessoa>();
             }
+            List<Pessoa> copia = lista.ToList();
             ListaTodasPessoas.Clear();
-            foreach (Pessoa item in lista)
+            foreach (Pessoa item in copia)
             {
                 ListaTodasPessoas.Add(item);
             }

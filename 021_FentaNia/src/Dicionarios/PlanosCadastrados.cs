@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -165,9 +166,10 @@ namespace FentaNia.Dicionarios
 
             }
 
+            List<Planos> copia = nLista.ToList();
             // carrega a lista com o bagulho no histórico
             ListaTodosPlanos.Clear();
-            foreach (var i in nLista)
+            foreach (var i in copia)
             {
                 ListaTodosPlanos.Add(i);
             }

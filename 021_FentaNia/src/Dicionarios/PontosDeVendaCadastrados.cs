@@ -170,8 +170,9 @@ namespace FentaNia.Dicionarios
                 }
             }
             
+            List<PontoVenda> copia = lista.ToList();
             ListaTodosPontoVenda.Clear();
-            foreach (PontoVenda item in lista)
+            foreach (PontoVenda item in copia)
             {
                 ListaTodosPontoVenda.Add(item);
             }

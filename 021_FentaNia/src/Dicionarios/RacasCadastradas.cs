@@ -190,8 +190,9 @@ namespace FentaNia.Dicionarios
                 }
             }
 
+            List<Racas> copia = lista.ToList();
             ListaTodosRacas.Clear();
-            foreach (Racas item in lista)
+            foreach (Racas item in copia)
             {
                 ListaTodosRacas.Add(item);
             }

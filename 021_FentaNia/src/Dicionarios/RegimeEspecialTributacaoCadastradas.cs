@@ -223,9 +223,10 @@ namespace FentaNia.Dicionarios
 
             }
 
+            List<RegimeEspecialTributacao> copia = listaCache.ToList();
             ListaTodosRegimeEspecialTributacao.Clear();
             
-            foreach(var item in listaCache)
+            foreach(var item in copia)
             {
                ListaTodosRegimeEspecialTributacao.Add(item);
             

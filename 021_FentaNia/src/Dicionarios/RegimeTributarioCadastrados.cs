@@ -169,9 +169,10 @@ namespace FentaNia.Dicionarios
         }
         private void SetLista(ObservableCollection<RegimeTributario> l)
         {
+            List<RegimeTributario> copia = l.ToList();
             ListaTodosRegimeTributario.Clear();
 
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosRegimeTributario.Add(item);
 

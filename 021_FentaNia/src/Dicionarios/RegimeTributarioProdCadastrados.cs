@@ -172,9 +172,10 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<RegimeTributarioProd> l)
         {
+            List<RegimeTributarioProd> copia = l.ToList();
             ListaTodosRegimeTributarioProd.Clear();
 
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosRegimeTributarioProd.Add(item);
 

@@ -141,8 +141,9 @@ namespace FentaNia.Dicionarios
                     ls = new ObservableCollection<RelatoriosECF>();
             }
 
+            List<RelatoriosECF> copia = ls.ToList();
             ListaTodosRelatoriosECF.Clear();
-            foreach (RelatoriosECF i in ls)
+            foreach (RelatoriosECF i in copia)
             {
                 ListaTodosRelatoriosECF.Add(i);
             }

@@ -172,8 +172,9 @@ namespace FentaNia.Dicionarios
                 }
             }
 
+            List<ServicosISSQN> copia = lista.ToList();
             ListaTodosServicosISSQN.Clear();
-            foreach (ServicosISSQN item in lista)
+            foreach (ServicosISSQN item in copia)
             {
                 ListaTodosServicosISSQN.Add(item);
             }

@@ -198,8 +198,9 @@ namespace FentaNia.Dicionarios
                 }
             }
 
+            List<ServicosOS> copia = lista.ToList();
             ListaTodosServicosOS.Clear();
-            foreach (ServicosOS item in lista)
+            foreach (ServicosOS item in copia)
             {
                 ListaTodosServicosOS.Add(item);
             }

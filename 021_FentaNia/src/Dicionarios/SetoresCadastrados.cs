@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
@@ -120,8 +121,9 @@ namespace FentaNia.Dicionarios
                 todosSetores = (ObservableCollection<Setores>)IsolatedStorageSettings.ApplicationSettings[strDic];
             else
                 todosSetores = new ObservableCollection<Setores>();
+            List<Setores> copia = todosSetores.ToList();
             ListaTodosSetores.Clear();
-            foreach (var i in todosSetores)
+            foreach (var i in copia)
             {
                 ListaTodosSetores.Add(i);
             }

@@ -168,9 +168,10 @@ namespace FentaNia.Dicionarios
 
             }
 
+            List<Sexo> copia = listaCache.ToList();
             ListaTodosSexo.Clear();
             
-            foreach(var item in listaCache)
+            foreach(var item in copia)
             {
                ListaTodosSexo.Add(item);
             

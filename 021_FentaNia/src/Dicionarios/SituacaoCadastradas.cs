@@ -139,9 +139,10 @@ namespace FentaNia.Dicionarios {
                 lcachedeSituacao = new ObservableCollection<DraleRio.Models.Situacao>();
             }
 
+            List<DraleRio.Models.Situacao> copia = lcachedeSituacao.ToList();
             //Carrega os itens do local storage ou resource para a lista
             this.ListaTodosSituacao.Clear();
-            foreach (DraleRio.Models.Situacao it in lcachedeSituacao) {
+            foreach (DraleRio.Models.Situacao it in copia) {
                 ListaTodosSituacao.Add(it);
             }
             
@@ -174,9 +175,10 @@ namespace FentaNia.Dicionarios {
                 lcachedeSituacao = new ObservableCollection<DraleRio.Models.Situacao>();
             }
 
+            List<DraleRio.Models.Situacao> copia = lcachedeSituacao.ToList();
             //Carrega os itens do local storage ou resource para a lista
             this.ListaTodosSituacao.Clear();
-            foreach (DraleRio.Models.Situacao it in lcachedeSituacao) {
+            foreach (DraleRio.Models.Situacao it in copia) {
                 ListaTodosSituacao.Add(it);
             }
 

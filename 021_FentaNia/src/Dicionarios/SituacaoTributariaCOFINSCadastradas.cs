@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.Windows;
@@ -230,10 +231,11 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<DraleRio.Models.SituacaoTributariaCOFINS> l)
         {
+            List<DraleRio.Models.SituacaoTributariaCOFINS> copia = l.ToList();
             // Refills the existing instance so anything bound to it keeps working.
             ListaTodosSituacaoTributariaCOFINS.Clear();
 
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosSituacaoTributariaCOFINS.Add(item);
             }

@@ -154,8 +154,9 @@ namespace FentaNia.Dicionarios
 
         private void SetLista(ObservableCollection<SituacaoTributariaECF> l)
         {
+            List<SituacaoTributariaECF> copia = l.ToList();
             ListaTodosSituacaoTributariaECF.Clear();
-            foreach (SituacaoTributariaECF i in l)
+            foreach (SituacaoTributariaECF i in copia)
             {
                 ListaTodosSituacaoTributariaECF.Add(i);
             }

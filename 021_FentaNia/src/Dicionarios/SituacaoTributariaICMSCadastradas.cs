@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.Windows;
@@ -225,10 +226,11 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<DraleRio.Models.SituacaoTributariaICMS> l)
         {
+            List<DraleRio.Models.SituacaoTributariaICMS> copia = l.ToList();
             // The same instance is refilled, keeping bindings to it valid.
             ListaTodosSituacaoTributariaICMS.Clear();
 
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosSituacaoTributariaICMS.Add(item);
             }

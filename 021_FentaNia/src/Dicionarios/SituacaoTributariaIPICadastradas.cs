@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.Windows;
@@ -225,10 +226,11 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<DraleRio.Models.SituacaoTributariaIPI> l)
         {
+            List<DraleRio.Models.SituacaoTributariaIPI> copia = l.ToList();
             // The existing instance is refilled so bound controls keep it.
             ListaTodosSituacaoTributariaIPI.Clear();
 
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosSituacaoTributariaIPI.Add(item);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.Windows;
@@ -224,10 +225,11 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<DraleRio.Models.SituacaoTributariaPIS> l)
         {
+            List<DraleRio.Models.SituacaoTributariaPIS> copia = l.ToList();
             // The same instance is refilled so bindings stay attached.
             ListaTodosSituacaoTributariaPIS.Clear();
 
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosSituacaoTributariaPIS.Add(item);
             }

@@ -138,8 +138,9 @@ namespace FentaNia.Dicionarios
         /// </summary>
         void SetLista(ObservableCollection<SituacoesProdutos> l)
         {
+            List<SituacoesProdutos> copia = l.ToList();
             ListaTodosSituacoesProdutos.Clear();
-            foreach (var i in l)
+            foreach (var i in copia)
             {
                 ListaTodosSituacoesProdutos.Add(i);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
@@ -117,8 +118,9 @@ namespace FentaNia.Dicionarios
                 todosSituacoesProdutoss = (ObservableCollection<SituacoesProdutos>)IsolatedStorageSettings.ApplicationSettings[strDic];
             else
                 todosSituacoesProdutoss = new ObservableCollection<SituacoesProdutos>();
+            List<SituacoesProdutos> copia = todosSituacoesProdutoss.ToList();
             ListaTodosSituacoesProdutos.Clear();
-            foreach (var i in todosSituacoesProdutoss)
+            foreach (var i in copia)
             {
                 ListaTodosSituacoesProdutos.Add(i);
             }

@@ -147,10 +147,11 @@ namespace FentaNia.Dicionarios
                 l = new ObservableCollection<StatusContasPagar>();
             }
 
+            List<StatusContasPagar> copia = l.ToList();
             // Refills the existing collection instead of replacing it, so bindings to
             // ListaTodosStatusContasPagar keep working.
             ListaTodosStatusContasPagar.Clear();
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosStatusContasPagar.Add(item);
             } 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
@@ -121,8 +122,9 @@ namespace FentaNia.Dicionarios
                 todosStatusDuplicatas = (ObservableCollection<StatusDuplicata>)IsolatedStorageSettings.ApplicationSettings[strDic];
             else
                 todosStatusDuplicatas = new ObservableCollection<StatusDuplicata>();
+            List<StatusDuplicata> copia = todosStatusDuplicatas.ToList();
             ListaTodosStatusDuplicata.Clear();
-            foreach (var i in todosStatusDuplicatas)
+            foreach (var i in copia)
             {
                 ListaTodosStatusDuplicata.Add(i);
             }

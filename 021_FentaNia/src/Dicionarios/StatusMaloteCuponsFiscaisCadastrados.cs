@@ -155,8 +155,9 @@ namespace FentaNia.Dicionarios
                 l = new ObservableCollection<StatusMaloteCuponsFiscais>();
             }
 
+            List<StatusMaloteCuponsFiscais> copia = l.ToList();
             ListaTodosStatusMaloteCuponsFiscais.Clear();
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosStatusMaloteCuponsFiscais.Add(item);
             } 

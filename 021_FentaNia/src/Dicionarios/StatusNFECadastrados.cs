@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -168,8 +169,9 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<StatusNFE> l)
         {
+            List<StatusNFE> copia = l.ToList();
             ListaTodosStatusNFE.Clear();
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosStatusNFE.Add(item);
             } 

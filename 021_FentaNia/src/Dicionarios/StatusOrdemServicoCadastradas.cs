@@ -130,9 +130,10 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<StatusOrdemServico> l)
         {
+            List<StatusOrdemServico> copia = l.ToList();
             ListaTodosStatusOrdemServico.Clear();
 
-            foreach (var x in l)
+            foreach (var x in copia)
             {
                 ListaTodosStatusOrdemServico.Add(x);
             }

@@ -128,9 +128,10 @@ namespace FentaNia.Dicionarios
         }
         private void SetLista(ObservableCollection<Tamanhos> l)
         {
+            List<Tamanhos> copia = l.ToList();
             ListaTodosTamanhos.Clear();
 
-            foreach (var x in l)
+            foreach (var x in copia)
             {
                 ListaTodosTamanhos.Add(x);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -152,10 +153,11 @@ namespace FentaNia.Dicionarios
                 l = new ObservableCollection<TipoContaCliente>();
             }
 
+            List<TipoContaCliente> copia = l.ToList();
             // Refills the existing collection instead of assigning a new one, so bindings stay
             // attached.
             ListaTodosTipoContaCliente.Clear();
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 ListaTodosTipoContaCliente.Add(item);
             }

@@ -169,8 +169,9 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<TipoDANFE> l)
         {
+            List<TipoDANFE> copia = l.ToList();
             ListaTodosTipoDANFE.Clear();
-            foreach (TipoDANFE dic in l) { ListaTodosTipoDANFE.Add(dic); }
+            foreach (TipoDANFE dic in copia) { ListaTodosTipoDANFE.Add(dic); }
             if ((ListaTodosTipoDANFE != null) && (ListaTodosTipoDANFE.Count > 0))
             {
                 OnPropertyChanged("temItens");

@@ -133,10 +133,11 @@ namespace FentaNia.Dicionarios
             else
             { dics = new ObservableCollection<TipoDAV>(); }
 
+            List<TipoDAV> copia = dics.ToList();
             // The cached items appear before the server replies. "temItens" is raised only when
             // there are some.
             ListaTodasTipoDAV.Clear();
-            foreach (TipoDAV dic in dics) { ListaTodasTipoDAV.Add(dic); }
+            foreach (TipoDAV dic in copia) { ListaTodasTipoDAV.Add(dic); }
             if ((ListaTodasTipoDAV != null) && (ListaTodasTipoDAV.Count > 0))
             {
                 OnPropertyChanged("temItens");

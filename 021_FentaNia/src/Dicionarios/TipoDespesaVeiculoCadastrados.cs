@@ -121,11 +121,12 @@ namespace FentaNia.Dicionarios
             else
                 l = new ObservableCollection<TipoDespesaVeiculo>();
 
+            List<TipoDespesaVeiculo> copia = l.ToList();
             // Clearing and refilling keeps the same collection instance, so existing bindings
             // follow the change.
             ListaTodosTipoDespesaVeiculo.Clear();
 
-            foreach (TipoDespesaVeiculo x in l)
+            foreach (TipoDespesaVeiculo x in copia)
             {
                 ListaTodosTipoDespesaVeiculo.Add(x);
             }

@@ -121,11 +121,12 @@ namespace FentaNia.Dicionarios
             else
                 l = new ObservableCollection<TipoDespesasFuncionarios>();
 
+            List<TipoDespesasFuncionarios> copia = l.ToList();
             // Clearing and refilling keeps the same collection instance, so bindings see the
             // change.
             ListaTodosTipoDespesasFuncionarios.Clear();
 
-            foreach (var x in l)
+            foreach (var x in copia)
             {
                 ListaTodosTipoDespesasFuncionarios.Add(x);
             }

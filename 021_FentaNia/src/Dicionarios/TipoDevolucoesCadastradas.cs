@@ -139,8 +139,9 @@ namespace FentaNia.Dicionarios
             else
             { dics = new ObservableCollection<TipoDevolucoes>(); }
 
+            List<TipoDevolucoes> copia = dics.ToList();
             ListaTodosTipoDevolucoes.Clear();
-            foreach (TipoDevolucoes dic in dics) { ListaTodosTipoDevolucoes.Add(dic); }
+            foreach (TipoDevolucoes dic in copia) { ListaTodosTipoDevolucoes.Add(dic); }
             // With cached items, "Pronto" is raised immediately and no request is made.
             if ((ListaTodosTipoDevolucoes != null) && (ListaTodosTipoDevolucoes.Count > 0))
             {

@@ -167,8 +167,9 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<TipoDocumentoNFE> l)
         {
+            List<TipoDocumentoNFE> copia = l.ToList();
             ListaTodosTipoDocumentoNFE.Clear();
-            foreach (TipoDocumentoNFE dic in l) { ListaTodosTipoDocumentoNFE.Add(dic); }
+            foreach (TipoDocumentoNFE dic in copia) { ListaTodosTipoDocumentoNFE.Add(dic); }
             if ((ListaTodosTipoDocumentoNFE != null) && (ListaTodosTipoDocumentoNFE.Count > 0))
             {
                 OnPropertyChanged("temItens");

@@ -218,10 +218,11 @@ namespace FentaNia.Dicionarios
                 retorno = new ObservableCollection<TipoDuplicata>();
             }
 
+            List<TipoDuplicata> copia = retorno.ToList();
             // Items are copied into the existing collection, so the instance other code holds
             // stays the same.
             this.ListaTodosTipoDuplicata.Clear();
-            foreach (var item in retorno)
+            foreach (var item in copia)
             {
                 this.ListaTodosTipoDuplicata.Add(item);
             }

@@ -139,9 +139,10 @@ namespace FentaNia.Dicionarios
                     ? ((ObservableCollection<TipoErroAlerta>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<TipoErroAlerta>();
 
+            List<TipoErroAlerta> copia = listTmp.ToList();
             ListaTodosTipoErroAlerta.Clear();
 
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodosTipoErroAlerta.Add(item);
             }

@@ -186,8 +186,9 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<TipoEventosAnimais> l)
         {
+            List<TipoEventosAnimais> copia = l.ToList();
             this.ListaTodosTipoEventosAnimais.Clear();
-            foreach (var item in l)
+            foreach (var item in copia)
             {
                 this.ListaTodosTipoEventosAnimais.Add(item);
             }

@@ -136,9 +136,10 @@ namespace FentaNia.Dicionarios
                 : IsolatedStorageSettings.ApplicationSettings.Contains(s)
                     ? ((ObservableCollection<TipoExcursao>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<TipoExcursao>();
+            List<TipoExcursao> copia = listTmp.ToList();
             ListaTodosTipoExcursao.Clear();
 
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodosTipoExcursao.Add(item);
             }

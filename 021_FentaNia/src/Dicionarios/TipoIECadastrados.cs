@@ -136,9 +136,10 @@ namespace FentaNia.Dicionarios
                     ? ((ObservableCollection<TipoIE>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<TipoIE>();
 
+            List<TipoIE> copia = listTmp.ToList();
             ListaTodosTipoIE.Clear();
 
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodosTipoIE.Add(item);
             }

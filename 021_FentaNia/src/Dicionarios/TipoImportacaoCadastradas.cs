@@ -157,9 +157,10 @@ namespace FentaNia.Dicionarios
         /// </summary>
         private void SetLista(ObservableCollection<TipoImportacao> l)
         {
+            List<TipoImportacao> copia = l.ToList();
             ListaTodosTipoImportacao.Clear();
 
-            foreach (var c in l)
+            foreach (var c in copia)
             {
                 ListaTodosTipoImportacao.Add(c);
             }

@@ -165,10 +165,11 @@ namespace FentaNia.Dicionarios
                 retorno = new ObservableCollection<TipoInstrucoesCedentes>();
             }
 
+            List<TipoInstrucoesCedentes> copia = retorno.ToList();
             // The collection is refilled in place, so its instance stays the same for other
             // holders.
             this.ListaTodosTipoInstrucoesCedentes.Clear();
-            foreach (var item in retorno)
+            foreach (var item in copia)
             {
                 this.ListaTodosTipoInstrucoesCedentes.Add(item);
             }

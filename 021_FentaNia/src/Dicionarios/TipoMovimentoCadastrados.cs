@@ -162,9 +162,10 @@ namespace FentaNia.Dicionarios
                 retorno = new ObservableCollection<TipoMovimento>();
             }
 
+            List<TipoMovimento> copia = retorno.ToList();
             // Refilled in place, so the collection instance stays the same.
             this.ListaTodosTipoMovimento.Clear();
-            foreach (var item in retorno)
+            foreach (var item in copia)
             {
                 this.ListaTodosTipoMovimento.Add(item);
             }

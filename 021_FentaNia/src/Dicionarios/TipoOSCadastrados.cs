@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -122,8 +123,9 @@ namespace FentaNia.Dicionarios
                     ? ((ObservableCollection<TipoOS>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<TipoOS>();
 
+            List<TipoOS> copia = listTmp.ToList();
             ListaTodosTipoOS.Clear();
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodosTipoOS.Add(item);
             }

@@ -119,8 +119,9 @@ namespace FentaNia.Dicionarios {
         /// raised only when something was cached.
         /// </summary>
         private void SetLista(ObservableCollection<TipoPagamentoNFE> l) {
+            List<TipoPagamentoNFE> copia = l.ToList();
             ListaTodosTipoPagamentoNFE.Clear();
-            foreach (TipoPagamentoNFE item in l) {
+            foreach (TipoPagamentoNFE item in copia) {
                 ListaTodosTipoPagamentoNFE.Add(item);
             }
             if (ListaTodosTipoPagamentoNFE != null && ListaTodosTipoPagamentoNFE.Count > 0) OnPropertyChanged("temItens");

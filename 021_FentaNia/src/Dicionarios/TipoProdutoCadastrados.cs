@@ -139,8 +139,9 @@ namespace FentaNia.Dicionarios {
         /// Copies into the existing collection so bindings keep the same instance.
         /// </summary>
         private void SetLista(ObservableCollection<TipoProduto> l) {
+            List<TipoProduto> copia = l.ToList();
             ListaTodosTipoProduto.Clear();
-            foreach (TipoProduto item in l) {
+            foreach (TipoProduto item in copia) {
                 ListaTodosTipoProduto.Add(item);
             }
             if (ListaTodosTipoProduto != null && ListaTodosTipoProduto.Count > 0) OnPropertyChanged("temItens");

@@ -117,8 +117,9 @@ namespace FentaNia.Dicionarios {
         /// "temItens" only follows a non-empty cache.
         /// </summary>
         private void SetLista(ObservableCollection<TransporteInternacional> l) {
+            List<TransporteInternacional> copia = l.ToList();
             ListaTodosTransporteInternacional.Clear();
-            foreach (TransporteInternacional item in l) {
+            foreach (TransporteInternacional item in copia) {
                 ListaTodosTransporteInternacional.Add(item);
             }
             if (ListaTodosTransporteInternacional != null && ListaTodosTransporteInternacional.Count > 0) OnPropertyChanged("temItens");

@@ -114,8 +114,9 @@ namespace FentaNia.Dicionarios {
         /// Copies into the existing collection so bindings stay attached.
         /// </summary>
         private void SetLista(ObservableCollection<TributacaoISSQN> l) {
+            List<TributacaoISSQN> copia = l.ToList();
             ListaTodosTributacaoISSQN.Clear();
-            foreach (TributacaoISSQN item in l) {
+            foreach (TributacaoISSQN item in copia) {
                 ListaTodosTributacaoISSQN.Add(item);
             }
             if (ListaTodosTributacaoISSQN != null && ListaTodosTributacaoISSQN.Count > 0) OnPropertyChanged("temItens");

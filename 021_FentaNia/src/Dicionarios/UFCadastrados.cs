@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -122,8 +123,9 @@ namespace FentaNia.Dicionarios
                     ? ((ObservableCollection<UF>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<UF>();
 
+            List<UF> copia = listTmp.ToList();
             ListaTodosUF.Clear();
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodosUF.Add(item);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO.IsolatedStorage;
@@ -125,8 +126,9 @@ namespace FentaNia.Dicionarios
                     ? ((ObservableCollection<UnidadeMedida>)IsolatedStorageSettings.ApplicationSettings[s])
                     : new ObservableCollection<UnidadeMedida>();
 
+            List<UnidadeMedida> copia = listTmp.ToList();
             ListaTodosUnidadeMedida.Clear();
-            foreach (var item in listTmp)
+            foreach (var item in copia)
             {
                 ListaTodosUnidadeMedida.Add(item);
             }

@@ -165,10 +165,11 @@ namespace FentaNia.Dicionarios
                 }
             }
 
+            List<Usuario> copia = lista.ToList();
             // Items are copied into the existing collection so bindings to ListaTodosUsuario keep
             // working.
             ListaTodosUsuario.Clear();
-            foreach (var item in lista)
+            foreach (var item in copia)
             {
                 ListaTodosUsuario.Add(item);
             }

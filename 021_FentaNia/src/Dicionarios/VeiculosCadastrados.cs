@@ -175,8 +175,9 @@ namespace FentaNia.Dicionarios
                 }
             }
 
+            List<Veiculos> copia = lista.ToList();
             ListaTodosVeiculos.Clear();
-            foreach (var item in lista)
+            foreach (var item in copia)
             {
                 ListaTodosVeiculos.Add(item);
             }

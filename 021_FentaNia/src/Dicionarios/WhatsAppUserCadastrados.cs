@@ -138,8 +138,9 @@ namespace FentaNia.Dicionarios
                 }
             }
 
+            List<WhatsAppUser> copia = lista.ToList();
             ListaTodosWhatsAppUser.Clear();
-            foreach (var item in lista)
+            foreach (var item in copia)
             {
                 ListaTodosWhatsAppUser.Add(item);
             }
