@@ -65,11 +65,6 @@ namespace Cliente.Tests
             Assert.Equal("ADMIN", DicionariosCurrent.GetUsuarioCurrent().Nome);
         }
 
-        private static T Campo<T>(object tela, string nome)
-        {
-            return (T)tela.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(tela);
-        }
-
         /// <summary>
         /// Põe a aba na árvore (Loaded da lista) e espera a busca dos DAVs terminar.
         /// </summary>

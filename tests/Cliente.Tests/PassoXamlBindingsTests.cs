@@ -33,11 +33,6 @@ namespace Cliente.Tests
             CultureInfo.CurrentCulture = culturaAnterior;
         }
 
-        private static T Campo<T>(object tela, string nome) where T : class
-        {
-            return (T)tela.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
-        }
-
         [Fact]
         public void Sangrias_pedem_os_movimentos_da_ECF_do_caixa_e_o_valor_digitado_vai_ao_movimento()
         {

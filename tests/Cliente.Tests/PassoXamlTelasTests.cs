@@ -144,18 +144,15 @@ namespace Cliente.Tests
             try
             {
                 var tela = new SiComponentes.Controls.Club.Af.DependentesAfinsControl();
-                Func<string, object> campo = nome => typeof(SiComponentes.Controls.Club.Af.DependentesAfinsControl)
-                    .GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
-                var contexto = (ZenviRix.Services.ClubContext)((DomainDataSource)campo("riaDominio")).DomainContext;
+                var contexto = (ZenviRix.Services.ClubContext)Campo<DomainDataSource>(tela, "riaDominio").DomainContext;
                 var dependente = new TallaTro.ClubModels.DependentesAfins { id = 7, nome = "ANA", img = "foto-7" };
                 contexto.DependentesAfins.Attach(dependente);
 
-                ((DataGrid)campo("dataGrid")).SelectedItem = dependente;
-                ((Button)campo("btnChange")).DisparaClick();
+                Campo<DataGrid>(tela, "dataGrid").SelectedItem = dependente;
+                Campo<Button>(tela, "btnChange").DisparaClick();
                 var janela = ChildWindow.Abertas.OfType<SiComponentes.Controls.Club.Af.DadosDependAfinsWindow>().Last();
                 janela.current.nome = "MARIA";
-                ((Button)typeof(SiComponentes.Controls.Club.Af.DadosDependAfinsWindow)
-                    .GetField("CancelButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(janela)).DisparaClick();
+                Campo<Button>(janela, "CancelButton").DisparaClick();
 
                 Assert.Equal("ANA", dependente.nome);
                 Assert.False(contexto.HasChanges);

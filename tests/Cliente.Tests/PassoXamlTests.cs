@@ -21,11 +21,6 @@ namespace Cliente.Tests
     /// </summary>
     public class PassoXamlTests : FentaNiaTestes
     {
-        private static T Campo<T>(object alvo, string nome) where T : class
-        {
-            return (T)alvo.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(alvo);
-        }
-
         [Fact]
         public void Menu_do_caixa_tem_os_itens_com_os_textos_e_os_manipuladores()
         {

@@ -18,11 +18,6 @@ namespace Cliente.Tests
     /// </summary>
     public class SiComponentesLantaRelTests : FentaNiaTestes
     {
-        private static T Campo<T>(object tela, string nome)
-        {
-            return (T)tela.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
-        }
-
         private static CupomFiscalVenda Venda(int itens)
         {
             var venda = new CupomFiscalVenda { idCupomFiscalVenda = itens };

@@ -17,17 +17,6 @@ namespace Cliente.Tests
     /// </summary>
     public class SiComponentesVendasEtiquetasTests : FentaNiaTestes
     {
-        private static T Campo<T>(object alvo, string nome) where T : class
-        {
-            for (Type t = alvo.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo campo = t.GetField(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (campo != null)
-                    return campo.GetValue(alvo) as T;
-            }
-            throw new MissingFieldException(alvo.GetType().Name, nome);
-        }
-
         private static Produtos Produto(string codigo, string descricao, decimal venda)
         {
             return new Produtos

@@ -285,31 +285,16 @@ namespace System.Windows
         public double Y { get; set; }
     }
 
+    /// <summary>O retângulo que o código passa a Arrange, que nada põe no lugar: nada dele é lido.</summary>
     public struct Rect
     {
         public Rect(Size size)
-            : this()
         {
-            Width = size.Width;
-            Height = size.Height;
         }
 
         public Rect(Point location, Size size)
-            : this()
         {
-            X = location.X;
-            Y = location.Y;
-            Width = size.Width;
-            Height = size.Height;
         }
-
-        public double X { get; set; }
-
-        public double Y { get; set; }
-
-        public double Width { get; set; }
-
-        public double Height { get; set; }
     }
 
     public class SizeChangedEventArgs : RoutedEventArgs
