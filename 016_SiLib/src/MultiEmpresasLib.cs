@@ -79,7 +79,7 @@ namespace SiLib
             {
                 DadosEntities dcPb = new DadosEntities();
                 ProdutosBase pbOld = dcPb.ProdutosBase.FirstOrDefault(it => it.idProdutosBase == pb.idProdutosBase);
-                if (pbOld.codigoNCM != pb.codigoNCM && !string.IsNullOrEmpty(pb.codigoNCM))
+                if (pbOld != null && pbOld.codigoNCM != pb.codigoNCM && !string.IsNullOrEmpty(pb.codigoNCM))
                 {
                     foreach (var item1 in condicoes)
                     {
@@ -107,7 +107,7 @@ namespace SiLib
                     }
                 }
 
-                if (pbOld.descricao != pb.descricao)
+                if (pbOld != null && pbOld.descricao != pb.descricao)
                 {
                     foreach (var item1 in condicoes)
                     {
