@@ -300,8 +300,8 @@ namespace SiLib
 
                 if (gerarHist)
                 {
-                    // This needs nfe to be non-null whenever a history entry is generated.
-                    ProdutosLib.GerarHistoricoProd(p, "Modificação custo produto por NFE " + nfe.chaveAcesso, false);
+                    // Without an invoice the history entry carries no access key.
+                    ProdutosLib.GerarHistoricoProd(p, "Modificação custo produto por NFE " + (nfe != null ? nfe.chaveAcesso : String.Empty), false);
                 }
             }
         }
@@ -487,11 +487,12 @@ namespace SiLib
                             {
                                 // When the item has no supplier, the emitter is used if it is not
                                 // one of our companies; otherwise the recipient is used. If the
-                                // emitter is not one of our companies and has no id, the .Value
-                                // access throws.
+                                // emitter is not one of our companies and has no id, the supplier
+                                // id stays 0.
                                 if (empresaNoBanco == null)
                                 {
-                                    idFornProd = item.NFE.idPessoaEmitente.Value;
+                                    if (item.NFE.idPessoaEmitente != null)
+                                        idFornProd = item.NFE.idPessoaEmitente.Value;
                                 }
                                 else
                                 {
@@ -519,7 +520,8 @@ namespace SiLib
                         {
                             if (empresaNoBanco == null)
                             {
-                                idFornProd = item.NFE.idPessoaEmitente.Value;
+                                if (item.NFE.idPessoaEmitente != null)
+                                    idFornProd = item.NFE.idPessoaEmitente.Value;
                             }
                             else
                             {
