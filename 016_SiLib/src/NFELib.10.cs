@@ -901,7 +901,7 @@ namespace SiLib
 						}
 						if (tnfeinfNFeDetImpostoICMSICMSSN.vICMSSTRet != null)
 						{
-							itemNota.reducaoBaseCalcICMS = new decimal?(decimal.Parse(tnfeinfNFeDetImpostoICMSICMSSN.vICMSSTRet, ci));
+							itemNota.ICMSRetidoAnteriormente = new decimal?(decimal.Parse(tnfeinfNFeDetImpostoICMSICMSSN.vICMSSTRet, ci));
 						}
 						_ = tnfeinfNFeDetImpostoICMSICMSSN.orig;
 						itemNota.idOrigemICMS = new int?(Util.ConverteItemToInt(tnfeinfNFeDetImpostoICMSICMSSN.orig.ToString()));
