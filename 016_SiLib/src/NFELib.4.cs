@@ -68,6 +68,7 @@ namespace SiLib
             // queries per invoice.
             foreach (var item in cons)
             {
+                string nomeCliente = item.Pessoa1 != null ? item.Pessoa1.nome : null;
                 foreach (var itemNFe in item.ItensNFE)
                 {
                     if (tipo == 1)
@@ -83,9 +84,8 @@ namespace SiLib
                             {
                                 obj = new ValoresUnitarioClienteDado();
                                 obj.clientes = new List<string>();
-                                // Pessoa1 is dereferenced without a null check. With no state
-                                // filter, an invoice without Pessoa1 throws here.
-                                obj.clientes.Add(item.Pessoa1.nome);
+                                // nomeCliente is null when the invoice has no Pessoa1.
+                                obj.clientes.Add(nomeCliente);
                                 obj.valorUnitario = itemNFe.valorUnitarioComercial;
                                 obj.id = codItemFin;
 
@@ -103,9 +103,9 @@ namespace SiLib
                                 obj = lFin.FirstOrDefault(it => it.valorUnitario == itemNFe.valorUnitarioComercial);
                                 // Customer names are compared as exact strings, so names differing
                                 // only in case or spacing are listed separately.
-                                if (!obj.clientes.Any(it => it == item.Pessoa1.nome))
+                                if (!obj.clientes.Any(it => it == nomeCliente))
                                 {
-                                    obj.clientes.Add(item.Pessoa1.nome);
+                                    obj.clientes.Add(nomeCliente);
                                 }
                                 // Repeated prices still go through SetMaisMenos, so it is called
                                 // once per matching item, not once per group.
@@ -123,7 +123,7 @@ namespace SiLib
                             {
                                 obj = new ValoresUnitarioClienteDado();
                                 obj.clientes = new List<string>();
-                                obj.clientes.Add(item.Pessoa1.nome);
+                                obj.clientes.Add(nomeCliente);
                                 obj.valorUnitario = itemNFe.valorUnitarioComercial;
                                 obj.id = codItemFin;
 
@@ -136,9 +136,9 @@ namespace SiLib
                             else
                             {
                                 obj = lFin.FirstOrDefault(it => it.valorUnitario == itemNFe.valorUnitarioComercial);
-                                if (!obj.clientes.Any(it => it == item.Pessoa1.nome))
+                                if (!obj.clientes.Any(it => it == nomeCliente))
                                 {
-                                    obj.clientes.Add(item.Pessoa1.nome);
+                                    obj.clientes.Add(nomeCliente);
                                 }
                                 SetMaisMenos(obj, itemNFe, item, 0 );
                             }
@@ -154,7 +154,7 @@ namespace SiLib
                             {
                                 obj = new ValoresUnitarioClienteDado();
                                 obj.clientes = new List<string>();
-                                obj.clientes.Add(item.Pessoa1.nome);
+                                obj.clientes.Add(nomeCliente);
                                 obj.valorUnitario = itemNFe.valorUnitarioComercial;
                                 obj.id = codItemFin;
 
@@ -167,9 +167,9 @@ namespace SiLib
                             else
                             {
                                 obj = lFin.FirstOrDefault(it => it.valorUnitario == itemNFe.valorUnitarioComercial);
-                                if (!obj.clientes.Any(it => it == item.Pessoa1.nome))
+                                if (!obj.clientes.Any(it => it == nomeCliente))
                                 {
-                                    obj.clientes.Add(item.Pessoa1.nome);
+                                    obj.clientes.Add(nomeCliente);
                                 }
                                 SetMaisMenos(obj, itemNFe, item, 0 );
                             }
@@ -186,7 +186,7 @@ namespace SiLib
                             {
                                 obj = new ValoresUnitarioClienteDado();
                                 obj.clientes = new List<string>();
-                                obj.clientes.Add(item.Pessoa1.nome);
+                                obj.clientes.Add(nomeCliente);
                                 obj.valorUnitario = itemNFe.valorUnitarioComercial;
                                 obj.id = codItemFin;
 
@@ -199,9 +199,9 @@ namespace SiLib
                             else
                             {
                                 obj = lFin.FirstOrDefault(it => it.valorUnitario == itemNFe.valorUnitarioComercial);
-                                if (!obj.clientes.Any(it => it == item.Pessoa1.nome))
+                                if (!obj.clientes.Any(it => it == nomeCliente))
                                 {
-                                    obj.clientes.Add(item.Pessoa1.nome);
+                                    obj.clientes.Add(nomeCliente);
                                 }
                                 SetMaisMenos(obj, itemNFe, item, 0 );
                             }
@@ -218,7 +218,7 @@ namespace SiLib
                             {
                                 obj = new ValoresUnitarioClienteDado();
                                 obj.clientes = new List<string>();
-                                obj.clientes.Add(item.Pessoa1.nome);
+                                obj.clientes.Add(nomeCliente);
                                 obj.valorUnitario = itemNFe.valorUnitarioComercial;
                                 obj.id = codItemFin;
 
@@ -231,9 +231,9 @@ namespace SiLib
                             else
                             {
                                 obj = lFin.FirstOrDefault(it => it.valorUnitario == itemNFe.valorUnitarioComercial);
-                                if (!obj.clientes.Any(it => it == item.Pessoa1.nome))
+                                if (!obj.clientes.Any(it => it == nomeCliente))
                                 {
-                                    obj.clientes.Add(item.Pessoa1.nome);
+                                    obj.clientes.Add(nomeCliente);
                                 }
                                 SetMaisMenos(obj, itemNFe, item, 1 );
                             }
@@ -249,7 +249,7 @@ namespace SiLib
                         {
                             obj = new ValoresUnitarioClienteDado();
                             obj.clientes = new List<string>();
-                            obj.clientes.Add(item.Pessoa1.nome);
+                            obj.clientes.Add(nomeCliente);
                             obj.valorUnitario = itemNFe.valorUnitarioComercial;
                             obj.id = codItemFin;
 
@@ -262,9 +262,9 @@ namespace SiLib
                         else
                         {
                             obj = lFin.FirstOrDefault(it => it.valorUnitario == itemNFe.valorUnitarioComercial);
-                            if (!obj.clientes.Any(it => it == item.Pessoa1.nome))
+                            if (!obj.clientes.Any(it => it == nomeCliente))
                             {
-                                obj.clientes.Add(item.Pessoa1.nome);
+                                obj.clientes.Add(nomeCliente);
                             }
                             SetMaisMenos(obj, itemNFe, item, 0 );
                         }
@@ -319,6 +319,7 @@ namespace SiLib
                     // The time of day is dropped so that every invoice issued on the same calendar
                     // day joins one group.
                     DateTime data = item.dataEmissao.Date;
+                    string nomeCliente = item.Pessoa1 != null ? item.Pessoa1.nome : null;
                     foreach (var itemNFe in item.ItensNFE)
                     {
                         if (tipo == 1)
@@ -359,7 +360,7 @@ namespace SiLib
                                     obj = new ValoresUnitarioClienteDado();
                                     obj.dataRef = data;
                                     obj.clientes = new List<string>();
-                                    obj.clientes.Add(item.Pessoa1.nome);
+                                    obj.clientes.Add(nomeCliente);
                                     obj.valorUnitario = itemNFe.valorUnitarioComercial;
                                     obj.id = codItemFin;
 
@@ -372,9 +373,9 @@ namespace SiLib
                                 else
                                 {
                                     obj = lFin.FirstOrDefault(it => it.dataRef == data);
-                                    if (!obj.clientes.Any(it => it == item.Pessoa1.nome))
+                                    if (!obj.clientes.Any(it => it == nomeCliente))
                                     {
-                                        obj.clientes.Add(item.Pessoa1.nome);
+                                        obj.clientes.Add(nomeCliente);
                                     }
                                     SetMaisMenos(obj, itemNFe, item, 0 );
                                 }
@@ -390,7 +391,7 @@ namespace SiLib
                                     obj = new ValoresUnitarioClienteDado();
                                     obj.dataRef = data;
                                     obj.clientes = new List<string>();
-                                    obj.clientes.Add(item.Pessoa1.nome);
+                                    obj.clientes.Add(nomeCliente);
                                     obj.valorUnitario = itemNFe.valorUnitarioComercial;
                                     obj.id = codItemFin;
 
@@ -403,9 +404,9 @@ namespace SiLib
                                 else
                                 {
                                     obj = lFin.FirstOrDefault(it => it.dataRef == data);
-                                    if (!obj.clientes.Any(it => it == item.Pessoa1.nome))
+                                    if (!obj.clientes.Any(it => it == nomeCliente))
                                     {
-                                        obj.clientes.Add(item.Pessoa1.nome);
+                                        obj.clientes.Add(nomeCliente);
                                     }
                                     SetMaisMenos(obj, itemNFe, item, 0 );
                                 }
@@ -421,7 +422,7 @@ namespace SiLib
                                     obj = new ValoresUnitarioClienteDado();
                                     obj.dataRef = data;
                                     obj.clientes = new List<string>();
-                                    obj.clientes.Add(item.Pessoa1.nome);
+                                    obj.clientes.Add(nomeCliente);
                                     obj.valorUnitario = itemNFe.valorUnitarioComercial;
                                     obj.id = codItemFin;
 
@@ -434,9 +435,9 @@ namespace SiLib
                                 else
                                 {
                                     obj = lFin.FirstOrDefault(it => it.dataRef == data);
-                                    if (!obj.clientes.Any(it => it == item.Pessoa1.nome))
+                                    if (!obj.clientes.Any(it => it == nomeCliente))
                                     {
-                                        obj.clientes.Add(item.Pessoa1.nome);
+                                        obj.clientes.Add(nomeCliente);
                                     }
                                     SetMaisMenos(obj, itemNFe, item, 0 );
                                 }
@@ -454,7 +455,7 @@ namespace SiLib
                                 {
                                     obj = new ValoresUnitarioClienteDado();
                                     obj.clientes = new List<string>();
-                                    obj.clientes.Add(item.Pessoa1.nome);
+                                    obj.clientes.Add(nomeCliente);
                                     obj.valorUnitario = itemNFe.valorUnitarioComercial;
                                     obj.id = codItemFin;
 
@@ -467,9 +468,9 @@ namespace SiLib
                                 else
                                 {
                                     obj = lFin.FirstOrDefault(it => it.valorUnitario == itemNFe.valorUnitarioComercial);
-                                    if (!obj.clientes.Any(it => it == item.Pessoa1.nome))
+                                    if (!obj.clientes.Any(it => it == nomeCliente))
                                     {
-                                        obj.clientes.Add(item.Pessoa1.nome);
+                                        obj.clientes.Add(nomeCliente);
                                     }
                                     SetMaisMenos(obj, itemNFe, item, 1  );
                                 }
@@ -484,7 +485,7 @@ namespace SiLib
                                 obj = new ValoresUnitarioClienteDado();
                                 obj.dataRef = data;
                                 obj.clientes = new List<string>();
-                                obj.clientes.Add(item.Pessoa1.nome);
+                                obj.clientes.Add(nomeCliente);
                                 obj.valorUnitario = itemNFe.valorUnitarioComercial;
                                 obj.id = codItemFin;
 
@@ -497,9 +498,9 @@ namespace SiLib
                             else
                             {
                                 obj = lFin.FirstOrDefault(it => it.dataRef == data);
-                                if (!obj.clientes.Any(it => it == item.Pessoa1.nome))
+                                if (!obj.clientes.Any(it => it == nomeCliente))
                                 {
-                                    obj.clientes.Add(item.Pessoa1.nome);
+                                    obj.clientes.Add(nomeCliente);
                                 }
                                 SetMaisMenos(obj, itemNFe, item, 0 );
                             }
