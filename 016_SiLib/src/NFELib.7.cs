@@ -45,9 +45,8 @@ namespace SiLib
             }
 
 
-            // Any exception from the cost, description, NCM or save steps ends here silently, so
-            // changes already made to tracked entities stay pending in the context for a later
-            // SaveChanges.
+            // Any exception from the cost, description, NCM or save steps is passed on to the
+            // caller; changes already made to tracked entities may still be pending in the context.
             try
             {
                 bool gravou = false;
@@ -145,7 +144,8 @@ namespace SiLib
             catch (Exception)
             {
 
-                //não precisa mostrar essa mensagem
+                //repassa o erro ao chamador
+                throw;
             }
         }
     }
