@@ -171,9 +171,8 @@ namespace SiLib
                     // to digits first.
                     long docEmi = Convert.ToInt64(emit.Item);
                     long docDest = 0;
-                    // This reads dest.Item without checking dest for null. An invoice with no dest
-                    // reaches the outer catch at this point.
-                    if (!string.IsNullOrEmpty(dest.Item))
+                    // An invoice with no dest keeps docDest at 0.
+                    if (dest != null && !string.IsNullOrEmpty(dest.Item))
                     {
                         docDest = Convert.ToInt64(Util.ExtraiNumeros(dest.Item));
                     }
@@ -1113,15 +1112,15 @@ namespace SiLib
                         nfItem.cBenef = item.prod.cBenef;
                         if (item.prod.rastro != null)
                         {
-                            // Each batch overwrites the previous one, so only the last batch in
-                            // the XML survives, with a trailing line break on each field.
+                            // Each batch is appended to the previous ones, with a trailing line
+                            // break on each field.
                             foreach (notaNFE4.TNFeInfNFeDetProdRastro rastro in item.prod.rastro)
                             {
-                                nfItem.rastroCAgreg = rastro.cAgreg + "\n";
-                                nfItem.rastroDFab = rastro.dFab + "\n";
-                                nfItem.rastroDVal = rastro.dVal + "\n";
-                                nfItem.rastroNLote = rastro.nLote + "\n";
-                                nfItem.rastroQLote = rastro.qLote + "\n";
+                                nfItem.rastroCAgreg += rastro.cAgreg + "\n";
+                                nfItem.rastroDFab += rastro.dFab + "\n";
+                                nfItem.rastroDVal += rastro.dVal + "\n";
+                                nfItem.rastroNLote += rastro.nLote + "\n";
+                                nfItem.rastroQLote += rastro.qLote + "\n";
                             }
                         }
                         try
