@@ -263,7 +263,7 @@ namespace SiLib
             decimal vFCPSTRet = nota.ItensNFE.Sum(it => (it.vFCPSTRet != null ? it.vFCPSTRet ?? 0 : 0));
             decimal vIPIDevol = nota.ItensNFE.Sum(it => (it.valorIPIDevolvido != null ? it.valorIPIDevolvido ?? 0 : 0));
             // When any ISSQN is present, ISSQN fields are cleared on items of type 1 and the
-            // note-level ISSQN totals are zeroed, even though service items keep their own values.
+            // note-level ISSQN totals are recomputed from the items that keep their own values.
             if (totalISSQN > 0)
             {
                 foreach (var item in nota.ItensNFE)
@@ -275,8 +275,8 @@ namespace SiLib
                         item.aliquotaISSQN = null;
                     }
                 }
-                totalISSQN = 0;
-                totalBaseCalculoISSQN = 0;
+                totalISSQN = nota.ItensNFE.Sum(it => (it.valorISSQN != null ? it.valorISSQN ?? 0 : 0));
+                totalBaseCalculoISSQN = nota.ItensNFE.Sum(it => (it.baseCalculoISSQN != null ? it.baseCalculoISSQN ?? 0 : 0));
             }
             decimal totalICMSST = nota.ItensNFE.Sum(it => (it.valorICMSST != null ? it.valorICMSST ?? 0 : 0));
             decimal totalII = nota.ItensNFE.Sum(it => (it.valorImportacao != null ? it.valorImportacao ?? 0 : 0));
