@@ -207,6 +207,7 @@ namespace SiLib
         preVeda.observacao = "Gerado do fechamento da O.S. Generica " + os.idu + "\n" + os.observacao;
       }
 
+      bool temLinhaFixa = preVeda.ItensPreVenda.Any();
       int seqItem = 1;
       // Parts coming in (entrada) and zero-value lines are left out of the sale. Incoming parts
       // are handled by the return at the end, and products that cannot be found are skipped
@@ -290,8 +291,9 @@ namespace SiLib
         }
       }
       // All services are billed as a single line under the initial technician's default product,
-      // for the whole service value. Individual service rows are not itemised.
-      if (os.ServicosOrdemServicoGenerica.Any() && os.valorServ > 0)
+      // for the whole service value, unless the fixed-price line already covers the total.
+      // Individual service rows are not itemised.
+      if (!temLinhaFixa && os.ServicosOrdemServicoGenerica.Any() && os.valorServ > 0)
       {
         if (os.idAnalistaInicial != null)
         {
