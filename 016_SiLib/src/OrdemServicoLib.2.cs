@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.Objects;
 using System.Linq;
 using DraleRio.Models;
@@ -201,7 +202,7 @@ namespace SiLib
                     // The receivable is matched by value, integration type and order id, and only
                     // the first match is taken. Two receivables with the same value on one order
                     // are therefore undone one per matching payment.
-                    var duplicataRecebimento = ObjectContext.DuplicatasRecebimento.Include("StatusDuplicata").FirstOrDefault(it => it.valor == pagamentosOrdem.valor && (it.integraContaPessoa == pagamentosOrdem.integraContaPessoaBoleto) && it.idOrdemServico == pagInfo.idOrdemServico);
+                    var duplicataRecebimento = ObjectContext.DuplicatasRecebimento.Include("StatusDuplicata").Where(it => it.valor == pagamentosOrdem.valor && (it.integraContaPessoa == pagamentosOrdem.integraContaPessoaBoleto) && it.idOrdemServico == pagInfo.idOrdemServico).AsEnumerable().FirstOrDefault(it => ObjectContext.ObjectStateManager.GetObjectStateEntry(it).State != EntityState.Deleted);
                     if (duplicataRecebimento != null && duplicataRecebimento.integraContaPessoa > 0)
                     {
                         var pessoaConta = EstoqueLib.ObtemPessoaConta(pagInfo.OrdemServico.idDestinatario.Value, ObjectContext);
@@ -328,9 +329,12 @@ namespace SiLib
             #endregion
             #region Produtos Reservados
             // This query reads the database, so it returns only reservation rows already saved.
-            // The increment rows added earlier in this same call are not returned and stay in the
-            // context.
+            // The increment rows added earlier in this same call are removed by the second loop.
             foreach (var pr in ObjectContext.ProdutosReservados.Where(it => it.idOrdemServico == ordemServico.idOrdemServico).ToList())
+            {
+                ObjectContext.ProdutosReservados.DeleteObject(pr);
+            }
+            foreach (var pr in ObjectContext.ObjectStateManager.GetObjectStateEntries(EntityState.Added).Select(e => e.Entity).OfType<ProdutosReservados>().Where(it => it.idOrdemServico == ordemServico.idOrdemServico).ToList())
             {
                 ObjectContext.ProdutosReservados.DeleteObject(pr);
             }
