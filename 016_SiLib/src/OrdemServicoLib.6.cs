@@ -78,7 +78,7 @@ namespace SiLib
                 dup.numero = pagamentoOrdemServicoGenerica.numeroBoleto;
                 dup.referencia = pagamentoOrdemServicoGenerica.referenciaBoleto;
                 // A missing recipient stores 0 on the receivable. The cast in the account lookup
-                // below still throws for a null recipient.
+                // below still throws for a null recipient in the integrating modes.
                 dup.idPessoa = pagamentoOrdemServicoGenerica.OrdemServicoGenerica.idDestinatario ?? 0;
                 dup.idStatusDuplicata = 0;
                 dup.valor = pagamentoOrdemServicoGenerica.valor;
@@ -86,9 +86,9 @@ namespace SiLib
                 dup.idOrdemServicoGenerica = pagamentoOrdemServicoGenerica.idOrdemServicoGenerica;
 
 
-                // The account is fetched even in mode 0, where it is never used. The recipient
-                // must therefore be non-null in every mode.
-                PessoaConta pessoaConta = EstoqueLib.ObtemPessoaConta((int)pagamentoOrdemServicoGenerica.OrdemServicoGenerica.idDestinatario, ObjectContext);
+                // The account is fetched only in the integrating modes, where the recipient must
+                // be non-null.
+                PessoaConta pessoaConta = pagamentoOrdemServicoGenerica.integraContaPessoaBoleto > 0 ? EstoqueLib.ObtemPessoaConta((int)pagamentoOrdemServicoGenerica.OrdemServicoGenerica.idDestinatario, ObjectContext) : null;
                 OrdemServicoGenerica ordemServicoGenerica = pagamentoOrdemServicoGenerica.OrdemServicoGenerica;
                 // Somente executa se tiver configurado para integrar com a Conta Pessoa
                 if (pagamentoOrdemServicoGenerica.integraContaPessoaBoleto == null || pagamentoOrdemServicoGenerica.integraContaPessoaBoleto <= 0)
@@ -380,9 +380,9 @@ namespace SiLib
                 dup.observacao = "Gerado da O.S. " + pagamentoOrdemServico.OrdemServico.idu;
                 dup.idOrdemServico = pagamentoOrdemServico.idOrdemServico;
 
-                // The cast throws for a null recipient, even when the mode leaves the account
-                // untouched.
-                PessoaConta pessoaConta = EstoqueLib.ObtemPessoaConta((int)pagamentoOrdemServico.OrdemServico.idDestinatario, ObjectContext);
+                // The account is fetched only when the mode touches it, so the cast runs only
+                // in the integrating modes.
+                PessoaConta pessoaConta = pagamentoOrdemServico.integraContaPessoaBoleto > 0 ? EstoqueLib.ObtemPessoaConta((int)pagamentoOrdemServico.OrdemServico.idDestinatario, ObjectContext) : null;
                 OrdemServico ordemServico = pagamentoOrdemServico.OrdemServico;
 
                 // Somente executa se tiver configurado para integrar com a Conta Pessoa
