@@ -39,8 +39,8 @@ namespace SiLib
                 decimal valGarr = 0;
                 decimal valTamp = 0;
                 decimal valManu = 0;
-                // pess may be null. Customer prices and crediting are then skipped, but the code
-                // below reads pess without checking it.
+                // pess may be null. Customer prices, crediting, the merchan reference and the
+                // state charge are then skipped.
                 var pess = ObjectContext.Pessoa.FirstOrDefault(it => it.idPessoa == os.idDestinatario);
                 bool clienteCarrega = false;
                 if (pess != null)
@@ -272,7 +272,7 @@ namespace SiLib
 
                     // merchan recipients get a "ROTA" reference and are set as partner. Others get
                     // an "O.S." reference.
-                    if (pess.recebeMerchan)
+                    if (pess != null && pess.recebeMerchan)
                     {
                         // idOrdemServico is zero or negative before the order gets its number, so
                         // the idu is used instead.
@@ -696,7 +696,7 @@ namespace SiLib
                     // / 100 = 28.80, 80 * 12 / 100 = 9.60, so 19.20 is added. The second block
                     // adds the same for code "11" at valTamp. Both bases use the customer prices
                     // found above, not the item totals.
-                    if (pess.codigoUF == "BA")
+                    if (pess != null && pess.codigoUF == "BA")
                     {
                         decimal fcp = 18;
                         decimal jurosGalaoNovo = valAgua;
@@ -905,8 +905,6 @@ namespace SiLib
                     }
                 }
 
-
-                preVenda.vTotTrib = Math.Round(preVenda.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => d.vTotTrib ?? 0), 2);
 
                 if (os.idFormaPagamento.HasValue)
                 {
@@ -1167,6 +1165,7 @@ namespace SiLib
                         throw new ValidationException("INCLUA AO MENOS UM PRODUTO OU UM SERVIÇO REALIZADO NA O.S.");
                     }
                 }
+                preVenda.vTotTrib = Math.Round(preVenda.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => d.vTotTrib ?? 0), 2);
                 ObjectContext.PreVendas.AddObject(preVenda);
 
                 // Items marked entrada are returned goods. They become a Devolucoes record of type
