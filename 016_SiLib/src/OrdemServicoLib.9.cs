@@ -334,6 +334,11 @@ namespace SiLib
                 }
             }
 
+            if (!string.IsNullOrEmpty(msg))
+            {
+                throw new ValidationException("Erro ao alterar a O.S. Genérica\n" + msg);
+            }
+
             currentOrdemServicoGenerica.numeroFotos = 0;
             if (ObjectContext.ImagensOS.Any(it => it.iduOSGenerica == currentOrdemServicoGenerica.idu))
             {
