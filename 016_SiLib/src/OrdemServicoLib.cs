@@ -76,12 +76,20 @@ namespace SiLib
             // a number or is out of range.
             long longId = Int64.Parse(id);
             PreVendas preVendas = ObjectContext.PreVendas.FirstOrDefault(it => it.idPreVendas == longId);
+            if (preVendas == null)
+            {
+                return ObjectContext.OrdemServico.Where(it => false);
+            }
             // Only the digits of the pre-sale reference name are kept. They are matched against
             // either the order's numeric id or its idu.
             id = SiLibUtil.Helpers.Util.ExtraiNumeros(preVendas.nomeReferencia);
             int valInt = 0;
             int.TryParse(id, out valInt);
             var ordemServico = ObjectContext.OrdemServico.FirstOrDefault(it => it.idOrdemServico == valInt || it.idu == id);
+            if (ordemServico == null)
+            {
+                return ObjectContext.OrdemServico.Where(it => false);
+            }
             // An order without an idu gets one here so the pre-sale can point to it. The pre-sale
             // also gets its own idu if it lacks one.
             if (String.IsNullOrEmpty(ordemServico.idu))
