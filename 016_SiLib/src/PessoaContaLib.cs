@@ -160,7 +160,7 @@ namespace SiLib
             else if (tipoPessoa == 2)
                 query = query.Where(it => it.Pessoa.pessoaRMA == false && it.Pessoa.Fornecedores != null);
             else if (tipoPessoa == 3)
-                query = query.Where(it => it.Pessoa.pessoaRMA == false && (it.Pessoa.Fornecedores == null && it.Pessoa.Funcionarios == null) || it.Pessoa.Clientes != null);
+                query = query.Where(it => it.Pessoa.pessoaRMA == false && ((it.Pessoa.Fornecedores == null && it.Pessoa.Funcionarios == null) || it.Pessoa.Clientes != null));
             else if (tipoPessoa == 4)
                 query = query.Where(it => it.Pessoa.pessoaRMA == false && it.Pessoa.Funcionarios != null && it.Pessoa.Funcionarios.vendedor);
             else if (tipoPessoa == 5)
