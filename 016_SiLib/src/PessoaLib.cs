@@ -112,7 +112,7 @@ namespace SiLib
                         foreach (var item in emps)
                         {
                             if (String.IsNullOrEmpty(item.stringConexao))
-                                throw new ValidationException("Impossível executar análise." + item.descricao + "\nVerificar conexões de Empresa Sinc\n");
+                                continue;
                             DadosEntities dbSync = new DadosEntities();
                             dbSync.Connection.ConnectionString = item.stringConexao;
                             Pessoa p = dbSync.Pessoa.Include("PessoaFisica").Include("PessoaJuridica")
@@ -156,7 +156,7 @@ namespace SiLib
                 .Where(it => it.PessoaFisica != null && it.PessoaFisica.diaNascimento.HasValue && it.PessoaFisica.mesNascimento.HasValue && it.idSituacao == (int)eSituacaoPessoa.ativo);
 
             var hj = DateTime.Now.Date;
-            var hjAmanha = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+            var hjAmanha = DateTime.Now.Date.AddDays(1);
             var diaHj = hj.Day;
             var diaAmanha = hjAmanha.Day;
             var mesHj = hj.Month;
@@ -364,7 +364,7 @@ namespace SiLib
                     msg += "Número do endereço é obrigatório\n";
                 if (string.IsNullOrEmpty(pessoa.bairro))
                     msg += "Bairro do endereço é obrigatório\n";
-                if (!string.IsNullOrEmpty(pessoa.cep) && pessoa.cep.Length != 8)
+                if (!string.IsNullOrEmpty(pessoa.cep) && Util.ExtraiNumeros(pessoa.cep).Length != 8)
                     msg += "Informe um CEP com 8 digitos ou se preferir não informe um CEP\n";
                 if (string.IsNullOrEmpty(pessoa.codigoUF))
                     msg += "Informe o UF/Estado do endereço\n";
