@@ -549,17 +549,17 @@ namespace SiLib
             var multPrecoKg = 100;
             string errosSTR = "";
             var preVenda = db.PreVendas.Include("ItensPreVenda").FirstOrDefault(it => it.idPreVendas == ficha.idPreVenda);
-            // For an existing pre-sale the errors collected here are never thrown. The item is
-            // added even on a mismatch, and a missing pre-sale fails on the next dereference.
+            // For an existing pre-sale a missing or closed pre-sale is rejected. A total mismatch
+            // is only collected and never thrown, so the item is still added.
             if (ficha.idPreVenda != 0)
             {
                 if (preVenda == null)
                 {
-                    errosSTR += "Pré-Venda não localizada\n";
+                    throw new ValidationException("Pré-Venda não localizada");
                 }
                 if (preVenda.idSituacoesItens != 1 || preVenda.COO != null)
                 {
-                    errosSTR += "Pré-Venda não esta ativa\n";
+                    throw new ValidationException("Pré-Venda não esta ativa");
                 }
                 if (preVenda.valorTotalLiquido != ficha.totLiquidoPreVenda)
                 {
@@ -592,6 +592,10 @@ namespace SiLib
                 db.PreVendas.AddObject(preVenda);
                 preVenda.idu = Util.GetIDU();
                 preVenda.nomeReferencia = ficha.referencia;
+                if (ficha.idECF > 0)
+                {
+                    preVenda.idECF = ficha.idECF;
+                }
                 // May rewrite a numeric reference into canonical form (for example "007" becomes
                 // "7") and rejects a reference already used by another open pre-sale.
                 errosSTR = VerificaReferenciaPreVenda(preVenda, errosSTR, db);
