@@ -21,9 +21,9 @@ namespace SiLib
                 for (int i = 0; i < meses; i++)
                 {
 
-                    // With meses = 3 this gives offsets 3, 2, 1, so the months run forward from
+                    // With meses = 3 this gives offsets -3, -2, -1, so the months run back from
                     // the current date, never including the current month.
-                    int mes = meses - i;
+                    int mes = i - meses;
 
                     DateTime dtC = UtilDatas.FirstDayOfMonth(DateTime.Now.Date.AddMonths(mes));
                     // The last day plus one day minus one second gives 23:59:59 on the last day,
