@@ -24,6 +24,7 @@ namespace SiLib
         public static void CriarProdutoGrade(GradeProdutoDado GradeProdutoDado, DadosEntities ObjectContext)
         {
             bool estoqueAjustado = false;
+            decimal estoqueAnteriorGrade = 0;
 
             // Loads the parent with all the related records copied below. produtoPai is
             // dereferenced without a null check in the creation branch and in the stock test, so
@@ -299,6 +300,7 @@ namespace SiLib
                     {
 
                         estoqueAjustado = true;
+                        estoqueAnteriorGrade = produto.ProdutosEstoque.estoque;
                         produto.ProdutosEstoque.estoque = GradeProdutoDado.estoque;
 
                         GerarHistoricoNovoProd(produto, "Estoque GRADE alterado", ObjectContext);
@@ -322,7 +324,8 @@ namespace SiLib
             // Parent stock is reduced only for a new variant or when the variant's stock changed,
             // and only if the parent would not go negative. Example: parent 10, variant 4 gives
             // parent 6; variant 12 skips the deduction but still saves the variant.
-            if ((estoqueAjustado || GradeProdutoDado.idProdutos <= 0) && produtoPai.ProdutosEstoque.estoque - GradeProdutoDado.estoque >= 0)
+            var quantidadeAbater = GradeProdutoDado.estoque - estoqueAnteriorGrade;
+            if ((estoqueAjustado || GradeProdutoDado.idProdutos <= 0) && produtoPai.ProdutosEstoque.estoque - quantidadeAbater >= 0)
             {
                 ProdutosHistMudanca mudancaHistorica = new ProdutosHistMudanca();
                 // The record is added to the context before its fields are filled; it is only
@@ -341,7 +344,7 @@ namespace SiLib
 
                 // The history records the moved quantity as a positive number even when the
                 // variant stock is negative. Example: -3 is recorded as 3.
-                var atual = GradeProdutoDado.estoque;
+                var atual = quantidadeAbater;
                 var atualPositive = atual;
                 if (atualPositive < 0) { atualPositive *= -1; }
 
@@ -349,10 +352,10 @@ namespace SiLib
                 mudancaHistorica.descricao = "ABATE ESTOQUE TRANSF. GRADE " + GradeProdutoDado.codigo;
                 produtoPai.idSituacoesProduto = 200;
 
-                // The full variant quantity is subtracted, not the difference from its previous
-                // stock. Editing a variant from 4 to 5 takes another 5 from the parent.
-                produtoPai.ProdutosEstoque.estoque = produtoPai.ProdutosEstoque.estoque - GradeProdutoDado.estoque;
-                produtoPai.ProdutosEstoque.estoqueFiscal = produtoPai.ProdutosEstoque.estoqueFiscal - GradeProdutoDado.estoque;
+                // A new variant takes its full quantity; an edited variant takes only the difference
+                // from its previous stock. Editing a variant from 4 to 5 takes 1 from the parent.
+                produtoPai.ProdutosEstoque.estoque = produtoPai.ProdutosEstoque.estoque - quantidadeAbater;
+                produtoPai.ProdutosEstoque.estoqueFiscal = produtoPai.ProdutosEstoque.estoqueFiscal - quantidadeAbater;
                 produtoPai.dataUltUpdate = DateTime.Now;
 
 
