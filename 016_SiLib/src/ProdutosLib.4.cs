@@ -215,12 +215,15 @@ namespace SiLib
                         {
                             listaCodigos = dal.ItensNFE.Include("NFE").Where(it => it.NFE.chaveAcesso == valor || it.NFE.idNFE == valorInt).Select(it => it.descricaoProduto).ToList();
                             var listaProdutos = dal.Produtos.Include("ProdutosBase").Where(it => listaCodigos.Contains(it.ProdutosBase.descricaoFornecedor) && it.ProdutosBase.idFornecedores == idForn).ToList();
-                            // When no product matches, the view adds no filter, and the full
-                            // unfiltered list is returned instead of an empty one.
+                            // When no product matches, the view returns an empty result.
                             if (listaProdutos.Any())
                             {
                                 var listaIds = listaProdutos.Select(it => it.idProdutos);
                                 retorno = retorno.Where(it => listaIds.Contains(it.idProdutos));
+                            }
+                            else
+                            {
+                                retorno = retorno.Where(it => false);
                             }
                         }
                         else
@@ -231,6 +234,10 @@ namespace SiLib
                             {
                                 var listaIds = listaProdutos.Select(it => it.idProdutos);
                                 retorno = retorno.Where(it => listaIds.Contains(it.idProdutos));
+                            }
+                            else
+                            {
+                                retorno = retorno.Where(it => false);
                             }
                         }
                         break;
