@@ -122,10 +122,9 @@ namespace SiLib
                 }
 
                 // Only taken when every item of the listed invoices already has a supplier product
-                // id, and listaOrigem contains no '\0' character. Because listaOrigem is
-                // dereferenced here, a null or empty listaOrigem together with a non-empty
-                // listaIdsNFE throws at this point.
-                if (!ObjectContext.ItensNFE.Include("NFE").Any(it => it.idFornecedorProd == null && listaIdsNotas.Contains(it.NFE.idNFE)) && !listaOrigem.Any(et => et == '\0'))
+                // id, and listaOrigem contains no '\0' character. A null listaOrigem counts as
+                // containing none.
+                if (!ObjectContext.ItensNFE.Include("NFE").Any(it => it.idFornecedorProd == null && listaIdsNotas.Contains(it.NFE.idNFE)) && !(listaOrigem ?? "").Any(et => et == '\0'))
                 {
                     var listaCodigosOK = new List<int>();
                     var listaItensForn = ObjectContext.ItensNFE.Include("NFE")
@@ -168,11 +167,15 @@ namespace SiLib
                     foreach (var item in listaItensForn)
                     {
                         // Matches on supplier code only, not supplier id, so two suppliers sharing
-                        // a code both resolve to the first product found. A null result throws,
-                        // for example when an item was matched above through its own product code
-                        // rather than its supplier code.
-                        Produtos prodItem = listaProd.FirstOrDefault(it => it.ProdutosBase.codigoFornecedor == item.codigoProduto);
-                        prodItem.estoqueFiscalN = i;
+                        // a code both resolve to the first product found. An item matched above
+                        // through its own product code is looked up by that code instead, and an
+                        // item with no product is skipped.
+                        Produtos prodItem = listaProd.FirstOrDefault(it => it.ProdutosBase.codigoFornecedor == item.codigoProduto)
+                            ?? listaProd.FirstOrDefault(it => it.ProdutosBase.codigo == item.codigoProduto);
+                        if (prodItem != null)
+                        {
+                            prodItem.estoqueFiscalN = i;
+                        }
                         i++;
                     }
                     ObjectContext.SaveChanges();
@@ -208,7 +211,7 @@ namespace SiLib
             }
         
 
-            IQueryable<Produtos> codigosBusca = null;
+            IQueryable<Produtos> codigosBusca = Enumerable.Empty<Produtos>().AsQueryable();
 
             List<string> codigosProd = new List<string>();
             List<string> codigosForn = new List<string>();
@@ -260,7 +263,7 @@ namespace SiLib
             }
             // When both kinds of code are present, this query replaces the product-code query, so
             // only supplier codes are searched. If neither list has entries, codigosBusca stays
-            // null and the enumeration below throws.
+            // empty.
             if (codigosForn.Count > 0)
             {
 
