@@ -112,7 +112,7 @@ namespace SiLib
                 // id.
                 if (ObjectContext.ItensNFE.Include("NFE").Any(it => it.idFornecedorProd != null && listaIdsNotas.Contains(it.NFE.idNFE)))
                 {
-                    if (listaOrigem.Any(it => it != '0'))
+                    if (string.IsNullOrEmpty(listaOrigem) || listaOrigem.Any(it => it != '0'))
                     {
                         List<int> listaCodigosOK = new List<int>(); //carregando lista de produtos na tabela de itensNFE
                         var itensNota = ObjectContext.ItensNFE.Include("NFE").Where(it => it.idFornecedorProd != null && listaIdsNotas.Contains(it.NFE.idNFE));
@@ -151,7 +151,8 @@ namespace SiLib
                         foreach (var item in itensNota)
                         {
                             var produto = produtosSort.FirstOrDefault(it => it.ProdutosBase.codigoFornecedor == item.codigoProduto);
-                            produto.estoqueFiscalN = count;
+                            if (produto != null)
+                                produto.estoqueFiscalN = count;
                             count++;
                         }
 
@@ -176,7 +177,7 @@ namespace SiLib
                 }
             }
 
-            IQueryable<Produtos> produtosLista = null;
+            IQueryable<Produtos> produtosLista = Enumerable.Empty<Produtos>().AsQueryable();
 
             //carregando lista de produtos
             var codigosProd = new List<string>();
