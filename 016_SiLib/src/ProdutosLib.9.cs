@@ -273,18 +273,19 @@ namespace SiLib {
                             // document is skipped.
                             Pessoa fornVerifica = Context2.Pessoa.Include("PessoaFisica").Include("PessoaJuridica").Include("Fornecedores").FirstOrDefault(it => it.PessoaFisica != null && it.PessoaFisica.cpf == docFornecedor || it.PessoaJuridica != null && it.PessoaJuridica.cnpj == docFornecedor);
 
-                            if (fornVerifica == null) {
+                            if (fornVerifica == null || fornVerifica.Fornecedores == null) {
                                 continue;
                             }
 
                             long codigoAtualForn = 0;
                             if (long.TryParse(fornVerifica.Fornecedores.ultimoCodigoUsado, out codigoAtualForn)) {
-                                // A branch whose last used code is ahead raises i for every branch
-                                // checked after it in this pass; branches already passed were
-                                // checked at the lower value.
+                                // A branch whose last used code is ahead restarts the pass at that
+                                // code, so every branch is checked at the raised value.
                                 if (codigoAtualForn > i) {
-                                    i = codigoAtualForn;
-                                    iSTR = i.ToString();
+                                    i = codigoAtualForn - 1;
+                                    existe = true;
+                                    temConflito = true;
+                                    break;
                                 }
                             }
 
