@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Data.Objects.SqlClient;
 
@@ -74,7 +75,7 @@ namespace SiLib {
                       // Each distinct calendar day becomes one row; idCupom is a running 1-based
                       // row number, not a coupon id.
                       var datas = (from it in cfSel
-                                  select it.data.Date).Distinct();
+                                  select EntityFunctions.TruncateTime(it.data).Value).Distinct();
                       int cont = 1;
                       foreach (var item in datas) {
                           RelatVendasView RelatVendas = new RelatVendasView();
@@ -82,7 +83,7 @@ namespace SiLib {
                           RelatVendas.data = item;
                           // Runs a separate query per day, so the number of round trips grows with
                           // the number of days in the range.
-                          RelatVendas.total = cfSel.Where(it=> it.data.Date == item).Sum(it=> it.total);
+                          RelatVendas.total = cfSel.Where(it=> EntityFunctions.TruncateTime(it.data) == item).Sum(it=> it.total);
 
                           resultado.lista.Add(RelatVendas);
                           cont++;
