@@ -86,11 +86,11 @@ namespace SiLib
             foreach (var itemCidade in listaListaDados)
             {
                 Municipios m = ObjectContext.Municipios.FirstOrDefault(it => it.codigoMunicipio == itemCidade);
-                string nomeCidade = m.nome;
+                string nomeCidade = m != null ? m.nome : "MUNICIPIO " + itemCidade;
                 ListaDado listaTrabalho = new ListaDado() { Id = idDado };
                 idDado++;
                 listaTrabalho.ValorTotal = ValorTotal;
-                listaTrabalho.Descricao = nomeCidade + " - " + m.codigoUF;
+                listaTrabalho.Descricao = nomeCidade + " - " + (m != null ? m.codigoUF : "");
                 listaTrabalho.Descricao2 = "0";
                 // Only items whose product code is "1" or "11" count toward a city's volume and
                 // value. The grand total above counts all products.
@@ -151,7 +151,7 @@ namespace SiLib
                     // "12.345.678/0001-90".
                     nomeCliente += " (" + string.Format(@"{0:00\.000\.000\/0000\-00}", p.PessoaJuridica.cnpj) + ")";
                 }
-                string cidadeCliente = p.Municipios.nome + " - " + p.Municipios.codigoUF;
+                string cidadeCliente = p.Municipios != null ? p.Municipios.nome + " - " + p.Municipios.codigoUF : "";
 
                 ListaDado listaTrabalho = new ListaDado() { Id = idDado };
                 idDado++;
