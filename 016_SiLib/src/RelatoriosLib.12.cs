@@ -73,7 +73,7 @@ namespace SiLib {
 
                 // The share is a percentage rounded to two places, e.g. 250 of a total of 1000
                 // gives 25.00, shown as "25,00%" or "25.00%" depending on the culture.
-                decimal valor = (item.Info5 * 100) / total;
+                decimal valor = total == 0 ? 0 : (item.Info5 * 100) / total;
                 valor = decimal.Round(valor, 2);
                 item.Info7 = valor;
                 item.IdInfo2 = item.Info7.ToString("n2") + "%";
@@ -130,7 +130,7 @@ namespace SiLib {
                 item.Descricao2 = item.Info5.ToString("n2");
                 item.IdInfo = item.Info6.ToString("n0");
 
-                decimal valor = (item.Info5 * 100) / total;
+                decimal valor = total == 0 ? 0 : (item.Info5 * 100) / total;
                 valor = decimal.Round(valor, 2);
                 item.Info7 = valor;
                 item.IdInfo2 = item.Info7.ToString("n2") + "%";
