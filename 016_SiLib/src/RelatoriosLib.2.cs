@@ -479,9 +479,8 @@ namespace SiLib
             dataF = dataF.Date.AddDays(1).AddSeconds(-1);
 
             // Imported invoices are excluded, and so are those whose observacao contains "devolu",
-            // since returns are not meant to match a sale. If observacao were null, this test
-            // would be evaluated by SQL, not in memory.
-            var notas = ObjectContext.NFE.Where(It => It.dataEmissao >= dataI && It.dataEmissao <= dataF && It.importada == false && It.observacao.Contains("devolu") == false);
+            // since returns are not meant to match a sale. An invoice with no observacao is kept.
+            var notas = ObjectContext.NFE.Where(It => It.dataEmissao >= dataI && It.dataEmissao <= dataF && It.importada == false && (It.observacao == null || It.observacao.Contains("devolu") == false));
 
             foreach (var item in notas)
             {
