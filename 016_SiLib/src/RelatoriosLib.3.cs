@@ -75,8 +75,12 @@ namespace SiLib
                         .ItensCupomFiscal.Where(it => it.codigoProduto != agua10ml && it.codigoProduto != agua20ml && it.idSituacoesItens == 1).Sum(
                             it => it.valorTotalLiquido);
                 }
-                // Divides by the sale's net total, so a sale whose net total is zero throws
-                // DivideByZeroException here or in the payment loop below.
+                // Divides by the sale's net total, so a sale whose net total is zero has no share
+                // to split and is skipped.
+                if (item.valorTotalLiquido == 0)
+                {
+                    continue;
+                }
                 decimal porcentagemNaoAgua = ((totalOutros * 100) / item.valorTotalLiquido);
                 decimal porcentagemDesconto = 0;
                 if (item.desconto > 0)
