@@ -54,9 +54,8 @@ namespace SiLib
             {
                 // Every payment category comes as a pair. The "CUPOM" row takes sales that have a
                 // positive COO or a chaveNFe that is neither empty nor "0". The plain row takes
-                // the rest. Note that the plain row's test is not the exact negation of this one:
-                // a sale with COO <= 0 but a valid key, or with COO > 0 but no key, matches both
-                // tests, so its value is counted in both totals.
+                // the rest. The plain row's test is the exact negation of this one, so each
+                // sale's value is counted in only one of the two totals.
                 pf = new ListaDado
                 {
                     Id = idDado
@@ -81,7 +80,7 @@ namespace SiLib
             }
 
             // vendas dinheiro
-            if (qvCupom.Any(it => it.FormaPagamento.dinheiro && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
+            if (qvCupom.Any(it => it.FormaPagamento.dinheiro && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
             {
                 pf = new ListaDado
                 {
@@ -90,7 +89,7 @@ namespace SiLib
                 idDado++;
                 pf.Descricao = "VENDAS DINHEIRO";
                 pf.Descricao2 = "0";
-                pf.Valor = qvCupom.Where(it => it.FormaPagamento.dinheiro && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
+                pf.Valor = qvCupom.Where(it => it.FormaPagamento.dinheiro && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
                 pf.Descricao2 = pf.Valor.ToString("c2");
                 // Only the plain variants add to the without-document total.
                 qtdRegistrosSemNota += pf.Valor;
@@ -114,7 +113,7 @@ namespace SiLib
             }
 
             // vendas cartão
-            if (qvCupom.Any(it => it.FormaPagamento.cartao && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
+            if (qvCupom.Any(it => it.FormaPagamento.cartao && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
             {
                 pf = new ListaDado
                 {
@@ -123,7 +122,7 @@ namespace SiLib
                 idDado++;
                 pf.Descricao = "VENDAS CARTÃO";
                 pf.Descricao2 = "0";
-                pf.Valor = qvCupom.Where(it => it.FormaPagamento.cartao && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
+                pf.Valor = qvCupom.Where(it => it.FormaPagamento.cartao && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
                 pf.Descricao2 = pf.Valor.ToString("c2");
                 qtdRegistrosSemNota += pf.Valor;
                 listaListaDado.Add(pf);
@@ -146,7 +145,7 @@ namespace SiLib
             }
 
             // vendas cheque
-            if (qvCupom.Any(it => it.FormaPagamento.cheque && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
+            if (qvCupom.Any(it => it.FormaPagamento.cheque && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
             {
                 pf = new ListaDado
                 {
@@ -155,7 +154,7 @@ namespace SiLib
                 idDado++;
                 pf.Descricao = "VENDAS CHEQUE";
                 pf.Descricao2 = "0";
-                pf.Valor = qvCupom.Where(it => it.FormaPagamento.cheque && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
+                pf.Valor = qvCupom.Where(it => it.FormaPagamento.cheque && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
                 pf.Descricao2 = pf.Valor.ToString("c2");
                 qtdRegistrosSemNota += pf.Valor;
                 listaListaDado.Add(pf);
@@ -178,7 +177,7 @@ namespace SiLib
             }
 
             // vendas boleto
-            if (qvCupom.Any(it => it.FormaPagamento.bol && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
+            if (qvCupom.Any(it => it.FormaPagamento.bol && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
             {
                 pf = new ListaDado
                 {
@@ -187,7 +186,7 @@ namespace SiLib
                 idDado++;
                 pf.Descricao = "VENDAS BOLETO";
                 pf.Descricao2 = "0";
-                pf.Valor = qvCupom.Where(it => it.FormaPagamento.bol && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
+                pf.Valor = qvCupom.Where(it => it.FormaPagamento.bol && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
                 pf.Descricao2 = pf.Valor.ToString("c2");
                 qtdRegistrosSemNota += pf.Valor;
                 listaListaDado.Add(pf);
@@ -220,7 +219,7 @@ namespace SiLib
             }
 
             // outros pagtos
-            if (qvCupom.Any(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && !it.creditoDevolucao && !it.creditoVenda && it.idTipoContaPessoa != (int)TiposContaPessoa.Funcionario && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
+            if (qvCupom.Any(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && !it.creditoDevolucao && !it.creditoVenda && it.idTipoContaPessoa != (int)TiposContaPessoa.Funcionario && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
             {
                 pf = new ListaDado
                 {
@@ -229,7 +228,7 @@ namespace SiLib
                 idDado++;
                 pf.Descricao = "OUTROS PAGAMENTOS";
                 pf.Descricao2 = "0";
-                pf.Valor = qvCupom.Where(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && !it.creditoDevolucao && !it.creditoVenda && it.idTipoContaPessoa != (int)TiposContaPessoa.Funcionario && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
+                pf.Valor = qvCupom.Where(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && !it.creditoDevolucao && !it.creditoVenda && it.idTipoContaPessoa != (int)TiposContaPessoa.Funcionario && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
                 pf.Descricao2 = pf.Valor.ToString("c2");
                 qtdRegistrosSemNota += pf.Valor;
                 listaListaDado.Add(pf);
@@ -252,7 +251,7 @@ namespace SiLib
             }
 
             // crédito devolução
-            if (qvCupom.Any(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && it.creditoDevolucao && it.creditoVenda && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
+            if (qvCupom.Any(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && it.creditoDevolucao && it.creditoVenda && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
             {
                 pf = new ListaDado
                 {
@@ -261,7 +260,7 @@ namespace SiLib
                 idDado++;
                 pf.Descricao = "CRÉDITO DEVOLUÇÃO";
                 pf.Descricao2 = "0";
-                pf.Valor = qvCupom.Where(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && it.creditoDevolucao && it.creditoVenda && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
+                pf.Valor = qvCupom.Where(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && it.creditoDevolucao && it.creditoVenda && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
                 pf.Descricao2 = pf.Valor.ToString("c2");
                 qtdRegistrosSemNota += pf.Valor;
                 listaListaDado.Add(pf);
@@ -284,7 +283,7 @@ namespace SiLib
             }
 
             // vale funcionário
-            if (qvCupom.Any(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && !it.creditoDevolucao && !it.creditoVenda && it.idTipoContaPessoa == (int)TiposContaPessoa.Funcionario && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
+            if (qvCupom.Any(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && !it.creditoDevolucao && !it.creditoVenda && it.idTipoContaPessoa == (int)TiposContaPessoa.Funcionario && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
             {
                 pf = new ListaDado
                 {
@@ -293,7 +292,7 @@ namespace SiLib
                 idDado++;
                 pf.Descricao = "VALE FUNCIONÁRIO";
                 pf.Descricao2 = "0";
-                pf.Valor = qvCupom.Where(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && !it.creditoDevolucao && !it.creditoVenda && it.idTipoContaPessoa == (int)TiposContaPessoa.Funcionario && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
+                pf.Valor = qvCupom.Where(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && !it.creditoDevolucao && !it.creditoVenda && it.idTipoContaPessoa == (int)TiposContaPessoa.Funcionario && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
                 pf.Descricao2 = pf.Valor.ToString("c2");
                 qtdRegistrosSemNota += pf.Valor;
                 listaListaDado.Add(pf);
@@ -316,7 +315,7 @@ namespace SiLib
             }
 
             // contra vale
-            if (qvCupom.Any(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && it.creditoDevolucao && !it.creditoVenda && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
+            if (qvCupom.Any(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && it.creditoDevolucao && !it.creditoVenda && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))))
             {
                 pf = new ListaDado
                 {
@@ -325,7 +324,7 @@ namespace SiLib
                 idDado++;
                 pf.Descricao = "CONTRA VALE";
                 pf.Descricao2 = "0";
-                pf.Valor = qvCupom.Where(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && it.creditoDevolucao && !it.creditoVenda && (it.CupomFiscalVenda.COO <= 0 || (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
+                pf.Valor = qvCupom.Where(it => !it.FormaPagamento.bol && (it.cartao == null || it.cartao == false) && (it.dinheiro == null || it.dinheiro == false) && (it.cheque == null || it.cheque == false) && it.creditoDevolucao && !it.creditoVenda && (it.CupomFiscalVenda.COO <= 0 && (String.IsNullOrEmpty(it.CupomFiscalVenda.chaveNFe) || it.CupomFiscalVenda.chaveNFe == "0"))).Sum(it => it.valorPago);
                 pf.Descricao2 = pf.Valor.ToString("c2");
                 qtdRegistrosSemNota += pf.Valor;
                 listaListaDado.Add(pf);
