@@ -55,7 +55,7 @@ namespace SiLib
                 // caller added before this call, so earlier rows are recomputed against this
                 // payment set. The base is num, the sum of these payments, not totalPagamentos.
                 // For example, 50 out of 200 gives "25.00%".
-                local3.IdInfo = decimal.Round((local3.Valor * 100m) / num, 2).ToString() + "%";
+                local3.IdInfo = decimal.Round(num == decimal.Zero ? decimal.Zero : (local3.Valor * 100m) / num, 2).ToString() + "%";
             }
             return idDado;
         }
