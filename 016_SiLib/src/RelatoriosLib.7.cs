@@ -129,7 +129,7 @@ namespace SiLib
                 else
                 {
                     var pessoa = ObjectContext.Pessoa.FirstOrDefault(it => it.idPessoa == item.Value);
-                    descricao = pessoa.idPessoa.ToString() + " - " + pessoa.nome;
+                    descricao = pessoa != null ? pessoa.idPessoa.ToString() + " - " + pessoa.nome : item.Value.ToString();
                 }
 
                 ListaDado relatorio = new ListaDado { Id = idDado };
