@@ -199,13 +199,13 @@ namespace SiLib
             {
                 Municipios cidade = ObjectContext.Municipios.FirstOrDefault(it => it.codigoMunicipio == itemCidade);
                 // FirstOrDefault returns null when no municipality matches the invoice's code, and
-                // then this line throws a NullReferenceException.
-                string varCidade = cidade.nome;
+                // then the city is labelled by its code.
+                string varCidade = cidade != null ? cidade.nome + " - " + cidade.codigoUF : "MUNICIPIO " + itemCidade;
                 ListaDado listaDado = new ListaDado();
                 listaDado.Id = idDado;
                 idDado++;
                 listaDado.ValorTotal = totalGrupo;
-                listaDado.Descricao = varCidade + " - " + cidade.codigoUF;
+                listaDado.Descricao = varCidade;
                 listaDado.Descricao2 = "0";
                 // Only product codes "1" and "11" count toward a city's quantity and value, while
                 // totalGrupo above covers every product on the valid invoices.
