@@ -278,7 +278,10 @@ namespace SiLib
                 }
 
                 // Average per unit sold. For example, 500 over 20 units gives 25.
-                totalMedia = totalVendas / totalQuantidade;
+                if (totalQuantidade != 0)
+                {
+                    totalMedia = totalVendas / totalQuantidade;
+                }
 
                 totalPoderia = TodosCupons.Sum(it => it.subtotal);
                 // Difference between list-price subtotal and net value. For example, 1000 - 950 =
@@ -304,7 +307,7 @@ namespace SiLib
                 totalMedia = totalVendas / totalQuantidade;
 
                 totalPoderia -= TodosDevolucoes.Sum(it => it.totalLiquido);
-                totalPerda -= (totalPoderia - TodosDevolucoes.Sum(it => it.totalLiquido));
+                totalPerda -= (TodosDevolucoes.Sum(it => it.subtotal) - TodosDevolucoes.Sum(it => it.totalLiquido));
 
                 totalCusto -= TodosDevolucoes.Sum(it => it.totalCusto);
 
@@ -406,7 +409,10 @@ namespace SiLib
                     rel.Custo = cf.ItensCupomFiscal.Where(it => it.idSituacoesItens == 1).Sum(it => (it.quantidade * it.valorCusto)) ?? 0;
                     rel.Lucro = rel.Valor - rel.Custo;
                     rel.LucroPoderia = rel.PrecoCad - rel.Custo;
-                    rel.LucroPercentual = ((rel.Valor - rel.Custo) / rel.Valor) * 100;
+                    if (rel.Valor != 0)
+                    {
+                        rel.LucroPercentual = ((rel.Valor - rel.Custo) / rel.Valor) * 100;
+                    }
                     rel.TotalVendas = totalVendas;
                     rel.TotalQuantidade = totalQuantidade;
                     rel.TotalMedia = totalMedia;
@@ -478,7 +484,6 @@ namespace SiLib
                         {
                             rel.Vendedor = cf.idVendedor.Value.ToString();
                         }
-                        rel.Vendedor = cf.Funcionarios.Pessoa.nome;
                     }
                     else
                     {
@@ -984,7 +989,7 @@ namespace SiLib
                         decimal newLucro = totalPoder - valores.Custo;
 
                         valores.Perda = newValor;
-                        valores.LucroPoderia = total - valores.TotalCusto;
+                        valores.LucroPoderia = total - valores.Custo;
                         valores.TotalMedia = totalPoder / valores.Quantidade;
                         // Share of the overall sales total, so this depends on totalVendas being
                         // non-zero. For example, 45 out of 900 gives 5.
@@ -1109,16 +1114,16 @@ namespace SiLib
                         valores.Id = ii;
                         ii++;
                         valores.Campo = item;
-                        valores.Valor = listaTodosMov.Where(it => it.Vendedor == item).Sum(it => it.Valor);
-                        valores.Lucro = listaTodosMov.Where(it => it.Vendedor == item).Sum(it => it.Lucro);
-                        valores.LucroPoderia = listaTodosMov.Where(it => it.Vendedor == item).Sum(it => it.LucroPoderia);
+                        valores.Valor = listaTodosMov.Where(it => it.Parceiro == item).Sum(it => it.Valor);
+                        valores.Lucro = listaTodosMov.Where(it => it.Parceiro == item).Sum(it => it.Lucro);
+                        valores.LucroPoderia = listaTodosMov.Where(it => it.Parceiro == item).Sum(it => it.LucroPoderia);
                         valores.Operador = "Varios";
                         valores.Cliente = "Varios";
-                        valores.Perda = listaTodosMov.Where(it => it.Vendedor == item).Sum(it => it.Perda);
-                        valores.Porcentagem = listaTodosMov.Where(it => it.Vendedor == item).Sum(it => it.Porcentagem);
-                        valores.PorcentagemPerda = listaTodosMov.Where(it => it.Vendedor == item).Sum(it => it.PorcentagemPerda);
-                        valores.PrecoCad = listaTodosMov.Where(it => it.Vendedor == item).Sum(it => it.PrecoCad);
-                        valores.Quantidade = listaTodosMov.Where(it => it.Vendedor == item).Sum(it => it.Quantidade);
+                        valores.Perda = listaTodosMov.Where(it => it.Parceiro == item).Sum(it => it.Perda);
+                        valores.Porcentagem = listaTodosMov.Where(it => it.Parceiro == item).Sum(it => it.Porcentagem);
+                        valores.PorcentagemPerda = listaTodosMov.Where(it => it.Parceiro == item).Sum(it => it.PorcentagemPerda);
+                        valores.PrecoCad = listaTodosMov.Where(it => it.Parceiro == item).Sum(it => it.PrecoCad);
+                        valores.Quantidade = listaTodosMov.Where(it => it.Parceiro == item).Sum(it => it.Quantidade);
                         valores.Vendedor = item;
                         valores.TotalVendas = 0;
                         valores.TotalQuantidade = 0;
@@ -1338,7 +1343,7 @@ namespace SiLib
                         decimal newLucro = totalPoder - valores.Custo;
 
                         valores.Perda = newValor;
-                        valores.LucroPoderia = total - valores.TotalCusto;
+                        valores.LucroPoderia = total - valores.Custo;
                         valores.TotalMedia = totalPoder / valores.Quantidade;
                         valores.Porcentagem = (100 * totalPoder) / totalVendas;
                         valores.PorcentagemPerda = (100 * newValor) / totalVendas;
@@ -1498,7 +1503,7 @@ namespace SiLib
                         decimal newLucro = totalPoder - valores.Custo;
 
                         valores.Perda = newValor;
-                        valores.LucroPoderia = total - valores.TotalCusto;
+                        valores.LucroPoderia = total - valores.Custo;
                         valores.TotalMedia = totalPoder / valores.Quantidade;
                         valores.Porcentagem = (100 * totalPoder) / totalVendas;
                         valores.PorcentagemPerda = (100 * newValor) / totalVendas;
