@@ -123,8 +123,19 @@ namespace SiLib
                 h.mensagem = "ERRO AO SINCRONIZAR DADOS: " + msgErro;
                 h.dataFim = DateTime.Now;
 
-                ObjectContext.HistoricoSinc.AddObject(h);
-                ObjectContext.SaveChanges();
+                // The failed context may be unusable, so the history is saved through a new one.
+                try
+                {
+                    ObjectStateEntry entradaH;
+                    if (ObjectContext.ObjectStateManager.TryGetObjectStateEntry(h, out entradaH))
+                        ObjectContext.Detach(h);
+                    DadosEntities contextoHist = new DadosEntities();
+                    contextoHist.HistoricoSinc.AddObject(h);
+                    contextoHist.SaveChanges();
+                }
+                catch
+                {
+                }
 
             }
         }
@@ -426,6 +437,11 @@ namespace SiLib
                     docFornecedor = itemProd.ProdutosBase.Fornecedores.Pessoa.PessoaJuridica.cnpj;
                 }
 
+                // Without a supplier document (as with no base) there is no key to match on, so the
+                // product is skipped.
+                if (docFornecedor <= 0)
+                    continue;
+
                 Fornecedores fornecedorDestinoX = contextoDestino.Fornecedores.FirstOrDefault(it => it.Pessoa != null &&
                                 (
                                     (it.Pessoa.PessoaFisica != null && it.Pessoa.PessoaFisica.cpf == docFornecedor) ||
@@ -560,8 +576,8 @@ namespace SiLib
                 {
                     cont++;
                     // se o Código não existir na base de dados, vai salvar os dados do produto na tabela
-                    Departamentos itemDepto = null;
-                    Categorias itemCateg = null;
+                    Departamentos itemDepto = itemProd.Departamentos;
+                    Categorias itemCateg = itemProd.Categorias;
 
                     Produtos produto = new Produtos();
 
@@ -775,7 +791,7 @@ namespace SiLib
                         if (prodBaseX != null)//já existe o codigo lá
                         {
                             String codigoX = ProdutosLib.GeraCodigoUnico(ObjectContext);
-                            itemProd.ProdutosBase.codigo = codigoX;
+                            produto.ProdutosBase.codigo = codigoX;
                         }
 
                         produto.ProdutosBase.iat = itemProd.ProdutosBase.iat;
@@ -816,14 +832,15 @@ namespace SiLib
                             //Verifica se a descrição do departamento já foi cadastrada
                             if (itemDepto != null)
                             {
-                                itemDepto = contextoDestino.Departamentos.Where(it => it.descricao == itemDepto.descricao).FirstOrDefault();
+                                String descDepto = itemDepto.descricao;
+                                itemDepto = contextoDestino.Departamentos.Where(it => it.descricao == descDepto).FirstOrDefault();
 
                                 // caso o departamento não exista na tabela será criado
                                 if (itemDepto == null)
                                 {
                                     //cria departamento
                                     itemDepto = new Departamentos();
-                                    itemDepto.descricao = itemDepto.descricao;
+                                    itemDepto.descricao = descDepto;
                                     contextoDestino.Departamentos.AddObject(itemDepto);
                                     contextoDestino.SaveChanges();
                                 }
@@ -835,14 +852,15 @@ namespace SiLib
                             //Verifica se a descrição da categoria já foi cadastrada
                             if (itemCateg != null)
                             {
-                                itemCateg = contextoDestino.Categorias.Where(it => it.idCategorias == itemCateg.idCategorias).FirstOrDefault();
+                                String descCateg = itemCateg.descricao;
+                                itemCateg = contextoDestino.Categorias.Where(it => it.descricao == descCateg).FirstOrDefault();
 
                                 // caso a categoria não exista na tabela será criado
                                 if (itemCateg == null)
                                 {
                                     //cria a categoria
                                     itemCateg = new Categorias();
-                                    itemCateg.descricao = itemCateg.descricao;
+                                    itemCateg.descricao = descCateg;
                                     contextoDestino.Categorias.AddObject(itemCateg);
                                     contextoDestino.SaveChanges();
                                 }
@@ -908,7 +926,7 @@ namespace SiLib
                         contextoDestino.ProdutosHistMudanca.AddObject(hist);
                         hist.dataMudanca = DateTime.Now;
                         hist.idProdutos = produtoExistente.idProdutos;
-                        hist.descricao = "ATUALIZAÇÃO DE DADOS PRODUTO Origem: " + empOrigem.descricao;
+                        hist.descricao = "ATUALIZAÇÃO DE DADOS PRODUTO Origem: " + (empOrigem != null ? empOrigem.descricao : "");
 
                         //pega usuario do sistema para histórico
                         try
@@ -923,9 +941,9 @@ namespace SiLib
 
                         // If either company blocks price changes, sale prices are left alone. The
                         // cost is then copied only when neither company blocks cost changes.
-                        if (empDestino.naoAlterarPrecoDestino || empOrigem.naoAlterarPrecoDestino)
+                        if ((empDestino != null && empDestino.naoAlterarPrecoDestino) || (empOrigem != null && empOrigem.naoAlterarPrecoDestino))
                         {
-                            if (!empDestino.naoAlterarCustoDestino && !empOrigem.naoAlterarCustoDestino)
+                            if ((empDestino == null || !empDestino.naoAlterarCustoDestino) && (empOrigem == null || !empOrigem.naoAlterarCustoDestino))
                             {
                                 hist.custo = itemProd.valorCusto;
                                 hist.custoSemIPI = itemProd.valorCustoSemIPI;
