@@ -815,11 +815,11 @@ namespace SiLib
                                     tipoOpRef = "0";
                                 }
 
-                                // The emitter of the referenced invoice must be a participant of
-                                // this period, or emisPart is null and the IdInfo access throws.
-                                var emisPart = lRet.FirstOrDefault(it => cnpjRef.Contains(it.Descricao3));
+                                // When the emitter of the referenced invoice is not a participant
+                                // of this period, the participant field is left empty.
+                                var emisPart = lRet.FirstOrDefault(it => it.Descricao3 != null && cnpjRef.Contains(it.Descricao3));
 
-                                storeInfo.AppendLine($"|C113|{tipoOpRef}|{sit}|{emisPart.IdInfo}|{modRef}||{serieRef}|{numRef}|{nfeRef.dataEmissao.ToString("ddMMyyyy")}|{itemRef.chaveAcessoNFe}|");
+                                storeInfo.AppendLine($"|C113|{tipoOpRef}|{sit}|{emisPart?.IdInfo}|{modRef}||{serieRef}|{numRef}|{nfeRef.dataEmissao.ToString("ddMMyyyy")}|{itemRef.chaveAcessoNFe}|");
                                 linhas++;
                                 linhasBloco++;
                                 regC113++;
@@ -948,18 +948,18 @@ namespace SiLib
                             {
                                 if (!string.IsNullOrEmpty(itemCalc.codProdAnp) || itemCalc.combustivel == true)
                                 {
-                                    // This CFOP is derived only from the first digit of the issuer
-                                    // code: 5 gives the in-state code and anything else the
-                                    // out-of-state code. exportacao is not used here, so it can
-                                    // differ from the C170 CFOP.
-                                    if (itemCalc.codigoCFOP[0] == '5')
+                                    // This CFOP is derived from the first digit of the issuer
+                                    // code and exportacao: 5 from the same state gives the
+                                    // in-state code and anything else the out-of-state code, as
+                                    // in C170.
+                                    if (itemCalc.codigoCFOP[0] == '5' && !exportacao)
                                         codCfop = "1653";
                                     else
                                         codCfop = "2653";
                                 }
                                 else
                                 {
-                                    if (itemCalc.codigoCFOP[0] == '5')
+                                    if (itemCalc.codigoCFOP[0] == '5' && !exportacao)
                                         codCfop = "1556";
                                     else
                                         codCfop = "2556";
@@ -968,7 +968,7 @@ namespace SiLib
                             }
                             else
                             {
-                                if (itemCalc.codigoCFOP[0] == '5')
+                                if (itemCalc.codigoCFOP[0] == '5' && !exportacao)
                                     codCfop = "1102";
                                 else
                                     codCfop = "2102";
@@ -990,7 +990,7 @@ namespace SiLib
                                 // rate are added under it.
                                 if (!item.usoConsumo)
                                 {
-                                    spedCalc.sitTribIcms = itemCalc.codigoSituacaoTributariaICMS.PadLeft(3, '0');
+                                    spedCalc.sitTribIcms = (itemCalc.codigoSituacaoTributariaICMS ?? "090").PadLeft(3, '0');
                                 }
                                 lSped.Add(spedCalc);
                             }
@@ -1065,13 +1065,13 @@ namespace SiLib
                                         if (itemAliqIcms == 0)
                                         {
                                             // In the zero-rate branch, items with a null rate are
-                                            // also included (except for ICMS-ST), matching the "??
+                                            // also included, matching the "??
                                             // 0" used to build itemAliq.
                                             var tot = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && (it.aliquotaICMS == itemAliqIcms || it.aliquotaICMS == null)).Sum(it => it.totalComercial + it.totalFrete + it.totalOutrasDespesas + it.totalSeguro + (it.valorICMSST ?? 0) + (it.valorIPI ?? 0));
                                             var tBcIcms = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && (it.aliquotaICMS == itemAliqIcms || it.aliquotaICMS == null)).Sum(it => (it.baseCalculoICMS ?? 0));
                                             var totAlqIcms = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && (it.aliquotaICMS == itemAliqIcms || it.aliquotaICMS == null)).Sum(it => (it.valorICMS ?? 0));
                                             var tBcIcmsSt = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && (it.aliquotaICMS == itemAliqIcms || it.aliquotaICMS == null)).Sum(it => (it.baseCalculoICMSST ?? 0));
-                                            var tIcmsSt = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && it.aliquotaICMS == itemAliqIcms).Sum(it => it.valorICMSST ?? 0);
+                                            var tIcmsSt = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && (it.aliquotaICMS == itemAliqIcms || it.aliquotaICMS == null)).Sum(it => it.valorICMSST ?? 0);
                                             var totRed = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && (it.aliquotaICMS == itemAliqIcms || it.aliquotaICMS == null)).Sum(it => (it.baseCalculoICMS ?? 0));
                                             var totIpi = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && (it.aliquotaICMS == itemAliqIcms || it.aliquotaICMS == null)).Sum(it => it.valorIPI ?? 0);
                                             var sitTribIcms = itemCodIcms;
@@ -1355,6 +1355,7 @@ namespace SiLib
 
             var N211 = $"|K990|2|";
             storeInfo.AppendLine(N211);
+            linhas++;
 
             faltam += 1;
             fileTxt += "|9900|K990|" + 1 + "|\r\n";
@@ -1405,16 +1406,16 @@ namespace SiLib
 
             faltam += 1;
             // faltam counts every 9900 line plus one for this record. For example, 41 lines of
-            // 9900 give faltam 42 and a 9990 value of 45. Any record added to or removed from
+            // 9900 give faltam 42 and a 9990 value of 44. Any record added to or removed from
             // block 9 must be reflected in this offset.
-            fileTxt += "|9990|" + (faltam + 3) + "|\r\n";
+            fileTxt += "|9990|" + (faltam + 2) + "|\r\n";
 
 
             faltam += 1;
             // The total line count is linhas (records written to storeInfo) plus faltam (the
-            // trailer lines in fileTxt) plus a fixed offset. A new record must bump linhas or
+            // trailer lines in fileTxt). A new record must bump linhas or
             // faltam, or this total drifts.
-            fileTxt += "|9999|" + (linhas + faltam + 2) + "|\r\n";
+            fileTxt += "|9999|" + (linhas + faltam) + "|\r\n";
             faltam += 1;
 
             // Block 9 (the 9900 summaries, 9990 and 9999) is built apart in fileTxt while the
