@@ -344,6 +344,7 @@ namespace SiLib
 
         public static void AtivarPessoasSaldoZero(DadosEntities ObjectContext)
         {
+            ParametrosGerais paramCurrent = ObjectContext.ParametrosGerais.FirstOrDefault(it => it.padrao);
             // Only people who are neither active (1) nor in status 500 are considered for
             // reactivation.
             var query = ObjectContext.PessoaConta.Include("Pessoa").Include("Pessoa.Funcionarios").Include("Pessoa.Fornecedores").Include("Pessoa.Clientes").Include("MovimentoContaPessoa").Include("MovimentoContaPessoa.Pessoa").Where(it => it.Pessoa.idSituacao != 1 && it.Pessoa.idSituacao != 500);
@@ -364,9 +365,9 @@ namespace SiLib
                 }
                 if(movContaPessoaCurrent!=null)
                 {
-                  // The customer is reactivated when the oldest uncovered debit is no more than 30
-                  // days old.
-                  if(movContaPessoaCurrent.dataMovimento >= DateTime.Now.AddDays(-30))
+                  // The customer is reactivated when the oldest uncovered debit is no more than the
+                  // configured number of days old, or 30 days when no value is set.
+                  if(movContaPessoaCurrent.dataMovimento >= DateTime.Now.AddDays(-((paramCurrent != null ? paramCurrent.diasBloqContaCliente : null) ?? 30)))
                   {
                       Pessoa p = ObjectContext.Pessoa.FirstOrDefault(it => it.idPessoa == movContaPessoaCurrent.PessoaConta.idPessoa);
                       p.idSituacao = 1;
