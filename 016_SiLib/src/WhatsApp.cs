@@ -23,8 +23,8 @@ namespace SiLib
         }
 
         /// <summary>
-        /// Returns "" or an error text. PostAsync is not awaited, so only errors thrown while
-        /// starting the request reach the catch, and a failure reported later is never seen here.
+        /// Returns "" or an error text. The request is waited for, so failures while sending
+        /// and error status codes from the server are returned as the error text.
         /// </summary>
         public string Send()
         {
@@ -36,7 +36,8 @@ namespace SiLib
             var content = new StringContent(values, Encoding.UTF8, "application/json");
             try
             {
-                httpClient.PostAsync("api/mensagem/", content);
+                var response = httpClient.PostAsync("api/mensagem/", content).GetAwaiter().GetResult();
+                response.EnsureSuccessStatusCode();
             }
             catch (Exception ex)
             {
