@@ -22,9 +22,9 @@ namespace FenmeLix
                 novoItem.vBCUFDest = novoItem.totalComercial;
                 novoItem.pFCPUFDest = ufDest.fcp;
                 novoItem.pICMSUFDest = ufDest.aliquotaInterna;
-                // Origin codes 1, 2, 6 and 7 take the fixed 4 percent interstate rate instead of
+                // Origin codes 1, 2, 3 and 8 take the fixed 4 percent interstate rate instead of
                 // the state's interstate rate.
-                if (novoItem.idOrigemICMS == 1 || novoItem.idOrigemICMS == 2 || novoItem.idOrigemICMS == 6 || novoItem.idOrigemICMS == 7)
+                if (novoItem.idOrigemICMS == 1 || novoItem.idOrigemICMS == 2 || novoItem.idOrigemICMS == 3 || novoItem.idOrigemICMS == 8)
                 {
                     novoItem.pICMSInter = AliqInter;
                 }
