@@ -294,7 +294,7 @@ namespace FenmeLix.EntradaSaida
                 {
                     if (buscaPessoaAutoCompleteControl1.Current != null && buscaPessoaAutoCompleteControl1.Current.PessoaFisica != null)
                     {
-                        if (buscaNaturezaOperacaoNFeAutoComplete1.IdNaturezaOperacao == parametrosCurrent.idNaturezaOpeVenda.Value)
+                        if (buscaNaturezaOperacaoNFeAutoComplete1.IdNaturezaOperacao == parametrosCurrent.idNaturezaOpeVenda)
                         {
                         }
                     }
