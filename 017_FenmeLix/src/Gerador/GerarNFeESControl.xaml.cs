@@ -166,17 +166,17 @@ namespace FenmeLix.Gerador
             {
                 item.codigoSituacaoTributariaCOFINS = 1;
                 item.tipoCalculoCOFINS = 0;
-                item.aliquotaCOFINS = 0.65m;
+                item.aliquotaCOFINS = 3m;
                 item.baseCalculoCOFINS = item.totalComercial;
 
-                // Worked example: totalComercial 200 gives valorCOFINS 0.65 * 200 / 100 = 1.30
-                // and, below, valorPIS 3 * 200 / 100 = 6.00. The rates are percentages, so the
+                // Worked example: totalComercial 200 gives valorCOFINS 3 * 200 / 100 = 6.00
+                // and, below, valorPIS 0.65 * 200 / 100 = 1.30. The rates are percentages, so the
                 // result is divided by percent.
                 item.valorCOFINS = (item.aliquotaCOFINS * item.baseCalculoCOFINS) / percent;
 
                 item.codigoSituacaoTributariaPIS = 1;
                 item.tipoCalculoPIS = 0;
-                item.aliquotaPIS = 3m;
+                item.aliquotaPIS = 0.65m;
                 item.baseCalculoPIS = item.totalComercial;
 
                 item.valorPIS = (item.aliquotaPIS * item.baseCalculoPIS) / percent;
@@ -331,14 +331,14 @@ namespace FenmeLix.Gerador
             {
                 item.codigoSituacaoTributariaCOFINS = 1;
                 item.tipoCalculoCOFINS = 0;
-                item.aliquotaCOFINS = 0.65m;
+                item.aliquotaCOFINS = 3m;
                 item.baseCalculoCOFINS = item.totalComercial;
 
                 item.valorCOFINS = (item.aliquotaCOFINS * item.baseCalculoCOFINS) / percent;
 
                 item.codigoSituacaoTributariaPIS = 1;
                 item.tipoCalculoPIS = 0;
-                item.aliquotaPIS = 3m;
+                item.aliquotaPIS = 0.65m;
                 item.baseCalculoPIS = item.totalComercial;
 
                 item.valorPIS = (item.aliquotaPIS * item.baseCalculoPIS) / percent;
