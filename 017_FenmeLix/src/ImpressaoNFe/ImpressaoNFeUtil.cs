@@ -411,6 +411,7 @@ namespace FenmeLix.ImpressaoNFe
                             cab.obs1 += "NF de Produtor referênciada - " + ref1 + "\n";
                         }
                      }
+                }
 
                     // Tributos aproximadoss
                     if (nfeProc.NFe.infNFe.total.ICMSTot.vTotTrib != null)
@@ -424,8 +425,6 @@ namespace FenmeLix.ImpressaoNFe
                             cab.obs1 += "Total aproximado de tributos federais, estaduais e municipais: " + vTotTrib + "\n";
                         }
                     }
-
-                }
 
                 // Reset on every invoice so no text carries over.
                 cab.inf_complementar = "";
@@ -576,7 +575,7 @@ namespace FenmeLix.ImpressaoNFe
                 {
 
                     var empresa = DicionariosCurrent.GetEmpresaCurrent();
-                    if (empresa != null && !string.IsNullOrEmpty(empresa.csc) && empresa.idCSC != null)
+                    if (empresa != null && !string.IsNullOrEmpty(empresa.csc) && empresa.idCSC != null && nfeProc.protNFe != null && nfeProc.protNFe.infProt != null)
                     {
                         string nVersaoQrCode = "100";
                         string chNFeQrCode = nfeProc.protNFe.infProt.chNFe;
