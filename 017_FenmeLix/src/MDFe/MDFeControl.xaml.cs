@@ -45,6 +45,8 @@ namespace FenmeLix.MDFe
 
         private String xmlCte = "";
 
+        private String xmlMDFeAssinado = "";
+
         Cte cte = new Cte();
 
         private int idDestinatario = 0;
@@ -115,9 +117,9 @@ namespace FenmeLix.MDFe
                 txtNumero.Text = "1";
                 foreach (var item in lo.Entities)
                 {
-                    // "n0" adds the culture's group separator for values of 1000 or more, and
-                    // TransmitirAct copies this text straight into nMDF.
-                    txtNumero.Text = item.Valor.ToString("n0");
+                    // Plain digits without group separators, since TransmitirAct copies this
+                    // text straight into nMDF.
+                    txtNumero.Text = item.Valor.ToString("0");
                 }
             }
         }
@@ -831,6 +833,7 @@ namespace FenmeLix.MDFe
 
             //Assinar Xml
             var cteString = UtilMDFe.AssinarXMLMDFe(_certificado, senhaCertificado, xmlCte, chaveAcesso);
+            xmlMDFeAssinado = cteString;
 
             //Validar XML
             var erro = UtilMDFe.ValidarXMLMDFe(cteString);
@@ -961,6 +964,9 @@ namespace FenmeLix.MDFe
                 // unsigned manifest, and it is what Imprimir and XML export read through
                 // cte.xmlNota.
                 xmlCte = GartaLix.Helpers.Util4.SerializarMDFe(proc);
+                xmlCte = xmlCte.Replace(" xmlns=\"\"", "");
+                xmlCte = xmlCte.Replace("&lt;", "<").Replace("&gt;", ">").Replace("<Any>", "").Replace("</Any>", "");
+                xmlCte = InserirMDFeAssinado(xmlCte, xmlMDFeAssinado);
 
 
 
@@ -1000,9 +1006,8 @@ namespace FenmeLix.MDFe
                     cte.idVeiculos = veiculoCombo.Current.idVeiculos;
                 }
 
-                // nMDF and serie were copied from the text boxes; LoadOk formats the number with
-                // "n0", so values of 1000 or more carry a group separator (for example "1.234")
-                // and int.Parse can throw here.
+                // nMDF and serie were copied from the text boxes; LoadOk writes the number as
+                // plain digits, but typed text can still make int.Parse throw here.
                 cte.numero = int.Parse(proc.MDFe.infMDFe.ide.nMDF);
                 var usuario = FentaNia.Dicionarios.DicionariosCurrent.GetUsuarioCurrent();
                 if (usuario != null)
@@ -1068,6 +1073,31 @@ namespace FenmeLix.MDFe
 
                 return;
             }
+            else
+            {
+                detalhesAvisoControl1.ExibeAviso(codigoRespostaProc + " - " + descricaoRespostaProc, TipoMensagen.Alerta);
+                busy.IsBusy = false;
+            }
+        }
+
+        private static String InserirMDFeAssinado(String xmlProc, String xmlAssinado)
+        {
+            if (string.IsNullOrEmpty(xmlAssinado))
+            {
+                return xmlProc;
+            }
+
+            int ini = xmlProc.IndexOf("<MDFe", StringComparison.Ordinal);
+            int fim = xmlProc.IndexOf("</MDFe>", StringComparison.Ordinal);
+            int iniAss = xmlAssinado.IndexOf("<MDFe", StringComparison.Ordinal);
+            int fimAss = xmlAssinado.IndexOf("</MDFe>", StringComparison.Ordinal);
+
+            if (ini < 0 || fim < ini || iniAss < 0 || fimAss < iniAss)
+            {
+                return xmlProc;
+            }
+
+            return xmlProc.Substring(0, ini) + xmlAssinado.Substring(iniAss, fimAss + 7 - iniAss) + xmlProc.Substring(fim + 7);
         }
 
         public void SalvarMDFe(Cte cte)
