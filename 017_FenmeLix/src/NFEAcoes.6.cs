@@ -160,6 +160,7 @@ namespace FenmeLix
                         listaRetorno.Add(msg);
 
                         listaRetorno.Insert(idxErroNFE, "NF-e: Série: " + NfeCurrent.serie.ToString("000") + " Número: " + NfeCurrent.numero.ToString("000000000"));
+                        msg = "";
 
                     }
                     else
@@ -512,6 +513,7 @@ namespace FenmeLix
                         // Messages from schema validation or an exception are added as one entry.
                         // The invoice header is then inserted in front of that entry.
                         listaRetorno.Insert(idxErroNFE, "NF-e: Série: " + NfeCurrent.serie.ToString("000") + " Número: " + NfeCurrent.numero.ToString("000000000"));
+                        msg = "";
 
                     }
                     else
