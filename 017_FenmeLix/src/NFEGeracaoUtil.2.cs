@@ -98,8 +98,8 @@ namespace FenmeLix
                     // The lookup is started so the operation type can be loaded locally, but this
                     // call still aborts. The user must retry once the data has arrived.
                     NaturezaOperacaoNFECadastradas dicionarioNotas = new NaturezaOperacaoNFECadastradas();
-                    dicionarioNotas.BuscaNaturezaOperacao((venda.idNaturezaOperacaoNFE ?? 0).ToString());
-                    MessageBox.Show("Natureza de Operação não localizada ID:" + (venda.idNaturezaOperacaoNFE ?? 0));
+                    dicionarioNotas.BuscaNaturezaOperacao((venda.idNaturezaOperacaoNFE ?? idNaturezaOperacao).ToString());
+                    MessageBox.Show("Natureza de Operação não localizada ID:" + (venda.idNaturezaOperacaoNFE ?? idNaturezaOperacao));
                     return null;
                 }
 
@@ -866,8 +866,8 @@ namespace FenmeLix
                 }
 
                 // The PIS/COFINS base is the gross line total, before discount and surcharge. The
-                // quantity-type COFINS ST is base times rate with no /100 and no rounding, unlike
-                // PIS ST just below.
+                // quantity-type COFINS ST is base times rate / 100 with no rounding, like PIS ST
+                // just below.
                 if (itemNFe.tipoCalculoCOFINS == (int)eTipoCalculoCOFINS.Normal)
                 {
                     itemNFe.baseCalculoCOFINS = (itemNFe.totalComercial);
@@ -877,7 +877,7 @@ namespace FenmeLix
                 if (itemNFe.tipoCalculoCOFINSST == (int)eTipoCalculoCOFINS.Quantidade)
                 {
                     itemNFe.baseCalculoCOFINSST = itemNFe.totalComercial;
-                    itemNFe.valorCOFINSST = itemNFe.baseCalculoCOFINSST * itemNFe.aliquotaCOFINSST;
+                    itemNFe.valorCOFINSST = itemNFe.baseCalculoCOFINSST * itemNFe.aliquotaCOFINSST / 100;
                 }
 
                 if (itemNFe.tipoCalculoPIS == (int)eTipoCalculoPIS.Normal)
@@ -898,13 +898,13 @@ namespace FenmeLix
                 if (parametroGeralPadrao != null && parametroGeralPadrao.aplicarInfoFiscoProd)
                 {
                     // Product text is appended to informacoesFisco only when not already present,
-                    // which avoids duplicates when several lines share a text. This throws if
-                    // informacoesFisco is null, which is possible when aplicarValores is off.
+                    // which avoids duplicates when several lines share a text. A null
+                    // informacoesFisco, possible when aplicarValores is off, is treated as empty.
                     if (nota.idTipoDocumentoNFE == (int)TipoDocumentoNFE.NFe)
                     {
                         if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.espeficicacao))
                         {
-                            if (!nota.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.espeficicacao))
+                            if (!(nota.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.espeficicacao))
                             {
                                 nota.informacoesFisco = nota.informacoesFisco + produto.ProdutosBase.ProdutosINFO.espeficicacao + " ";
                             }
@@ -912,7 +912,7 @@ namespace FenmeLix
 
                         if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
                         {
-                            if (!nota.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
+                            if (!(nota.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
                             {
                                 nota.informacoesFisco = nota.informacoesFisco + produto.ProdutosBase.ProdutosINFO.descricaoLonga + " ";
                             }
@@ -923,7 +923,7 @@ namespace FenmeLix
                     {
                         if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
                         {
-                            if (!nota.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
+                            if (!(nota.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
                             {
                                 nota.informacoesFisco = nota.informacoesFisco + produto.ProdutosBase.ProdutosINFO.descricaoCurta + " ";
                             }
