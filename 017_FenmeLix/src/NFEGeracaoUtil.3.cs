@@ -697,9 +697,9 @@ namespace FenmeLix
                 if (iNota.tipoCalculoCOFINSST == 1)
                 {
                     iNota.baseCalculoCOFINSST = iNota.totalComercial;
-                    // COFINS-ST is the base multiplied by the rate without dividing by 100, unlike
-                    // the PIS-ST step below.
-                    iNota.valorCOFINSST = iNota.baseCalculoCOFINSST * iNota.aliquotaCOFINSST;
+                    // COFINS-ST is the base multiplied by the rate and divided by 100, like the
+                    // PIS-ST step below.
+                    iNota.valorCOFINSST = iNota.baseCalculoCOFINSST * iNota.aliquotaCOFINSST / aliqICMSDestSN;
                 }
 
 
