@@ -19,7 +19,7 @@ namespace FenmeLix
         /// showing a message when the operation nature, company, recipient municipality or any
         /// product is missing locally; some of those branches start a background load so a retry
         /// can succeed. tipo picks the price rule (0 record price, 1 sale price plus item cost, 2
-        /// sale price plus margem percent, 3 margem percent of cost); any other value leaves item
+        /// sale price plus margem percent, 3 cost plus margem percent); any other value leaves item
         /// prices and totals at their defaults.
         /// </summary>
         public NFE GetNFEByEntradaSaida(DraleRio.Models.EntradaSaida entradaSaida, int idNaturezaOperacao, int idDestinatario, DraleRio.Models.Pessoa objDestinatario,  decimal margem, int tipo,long docConsumidor, int idFormaPag)
@@ -467,8 +467,8 @@ namespace FenmeLix
                 {
                     //Custo + percentual margem
                     var valorCalc = decimal.Round((custo * margem) / 100, 2);
-                    itemNota.valorUnitarioComercial = valorCalc;
-                    itemNota.valorUnitarioTributado = valorCalc;
+                    itemNota.valorUnitarioComercial = custo + valorCalc;
+                    itemNota.valorUnitarioTributado = custo + valorCalc;
                     itemNota.totalComercial = decimal.Round(itemPedido.quantidade * itemNota.valorUnitarioComercial, 2);
                     itemNota.totalTributado = decimal.Round(itemPedido.quantidade * itemNota.valorUnitarioTributado, 2);
                 }
