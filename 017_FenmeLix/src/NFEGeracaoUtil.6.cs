@@ -417,9 +417,9 @@ namespace FenmeLix
                 if (itensNFE.tipoCalculoCOFINSST == 1)//Por VALOR
                 {
                     itensNFE.baseCalculoCOFINSST = itensNFE.totalComercial;
-                    // Here the rate multiplies the base directly with no division by escala and no
+                    // Here the rate multiplies the base and is divided by escala with no
                     // rounding, unlike COFINS above.
-                    itensNFE.valorCOFINSST = (itensNFE.baseCalculoCOFINSST * itensNFE.aliquotaCOFINSST);
+                    itensNFE.valorCOFINSST = (itensNFE.baseCalculoCOFINSST * itensNFE.aliquotaCOFINSST) / escala;
                 }
                 else if (itensNFE.tipoCalculoCOFINSST == 2)
                 {
