@@ -91,6 +91,7 @@ namespace FenmeLix.NFe
                             {
                                 // Cancel stops the whole loop. Items added earlier in this click
                                 // stay in listaItens.
+                                UpdateLayoutDataGrid();
                                 return;
                             }
                             //Encontra o item na lista e incrementa o valor
@@ -116,6 +117,7 @@ namespace FenmeLix.NFe
                             if (MessageBox.Show("Item já existente na lista\n" + item.codigoProduto + " - " + item.descricaoProduto
                                 + "\n\nIncrementar quantidade ?", "Confirmação", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel)
                             {
+                                UpdateLayoutDataGrid();
                                 return;
                             }
 
