@@ -152,6 +152,7 @@ namespace FenmeLix.NFe
 
                     if (this.buscaPessoaAutoCompleteControl1.Current != null && this.buscaPessoaAutoCompleteControl1.Current.PessoaFisica != null)
                     {
+                        if (parametrosCurrent.idNaturezaOpeVenda == null) return;
                         // The id is only assigned when it differs. This avoids resetting the
                         // field, and the label is not rewritten when the id already matches.
                         if (buscaNaturezaOperacaoNFeAutoComplete1.IdNaturezaOperacao != parametrosCurrent.idNaturezaOpeVenda.Value)
@@ -349,9 +350,10 @@ namespace FenmeLix.NFe
         {
             if (MessageBox.Show("Tem Certeza que deseja Remover todos os Itens ?", "Aviso", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel) return;
 
-            // A new list replaces the old one, but listaVendas is kept. In sales mode the total
-            // and the locked radio buttons therefore stay as they were.
+            // New lists replace the old ones, so the sales are cleared along with the items and
+            // the total and the mode radio buttons are refreshed.
             listaItens = new List<ItensCupomFiscal>();
+            listaVendas = new List<CupomFiscalVenda>();
             AtualizarTotal();
         }
 
@@ -688,11 +690,11 @@ namespace FenmeLix.NFe
                 MessageBox.Show("DIFICULDADE AO OBTER DADOS DA VENDA ATUAL" + "\n\n" + "ERRO: " + lo.Error.Message);
                 return;
             }
-            // When the load succeeds, the sale is selected again once to refresh it. The loop only
-            // checks that at least one entity returned.
+            // When the load succeeds and the returned sale has items, the sale is selected again
+            // once to refresh it.
             foreach (CupomFiscalVenda item in lo.Entities)
             {
-                SelecionaVenda();
+                if (item.ItensCupomFiscal.Any()) SelecionaVenda();
                 break;
             }
         }
