@@ -67,7 +67,7 @@ namespace FenmeLix.NFe
                 MessageBox.Show("Informe um motivo de cancelamento com tamanho maior ou igual a 15 posições");
                 btnCancelar.IsEnabled = true;
             }
-            else if (string.IsNullOrEmpty(txtChaveNota.Text))
+            else if (string.IsNullOrEmpty(txtChaveNota.Text) || txtChaveNota.Text.Length < 22)
             {
                 MessageBox.Show("Informe a CHAVE DE ACESSO da nota");
                 btnCancelar.IsEnabled = true;
@@ -111,7 +111,7 @@ namespace FenmeLix.NFe
 
                     string chaveNFe = txtChaveNota.Text;
                     // Takes the two characters that start at index 20 of the access key; a key
-                    // shorter than 22 characters throws here.
+                    // shorter than 22 characters is rejected above.
                     string strProt = txtChaveNota.Text.Substring(20, 2);
                     string strMotivo = UitlValidacaoNFe.TrataStringNFe(txtMotivo.Text);
                     string strProtocolo = txtProtocolo.Text;
