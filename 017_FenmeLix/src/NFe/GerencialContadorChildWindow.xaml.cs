@@ -188,6 +188,8 @@ namespace FenmeLix.NFe
                     // The report rows are no longer needed once the report file exists; only the
                     // NFE pages collected in lista feed the XML export.
                     relat.Clear();
+                    skip = 0;
+                    lista.Clear();
                     this.ObterXMLNotas();
                 }
                 else
