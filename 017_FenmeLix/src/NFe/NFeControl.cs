@@ -1215,6 +1215,10 @@ namespace FenmeLix.NFe
                     decimal totalValido = NfeMediator.NfeCurrent.totalProdutosServicos;
                     // totalProdutosServicos is the divisor here and must be above zero for any
                     // positive frete.
+                    if (totalValido <= 0)
+                    {
+                        return;
+                    }
                     decimal percParcial = (((frete * 100) / totalValido) / 100);
                     decimal contador = 0;
                     int posicao = 0;
@@ -1392,6 +1396,10 @@ namespace FenmeLix.NFe
                     // Same ratio as the discount and frete splits: outras / totalProdutosServicos.
                     // Rounding leftovers go to the last item, so the item values sum exactly to
                     // outras.
+                    if (totalValido <= 0)
+                    {
+                        return;
+                    }
                     decimal percParcial = (((outras * 100) / totalValido) / 100);
                     decimal contador = 0;
                     int posicao = 0;
