@@ -450,10 +450,12 @@ namespace FenmeLix.NFe
                 if (String.IsNullOrEmpty(_userControlNFE.txtNECF.Text))
                 {
                     MessageBox.Show("Informe o N° ECF");
+                    return;
                 }
                 if (String.IsNullOrEmpty(_userControlNFE.txtCOO.Text))
                 {
                     MessageBox.Show("Informe o COO");
+                    return;
                 }
                 // Index 2 is an ECF reference, saved with model "2D" plus the ECF number and COO.
                 arquivosnfe.modeloECF = "2D";
