@@ -428,7 +428,7 @@ namespace FenmeLix.NFe
             {
                 // A line that the context holds with the same id is detached from the context.
                 // Otherwise it is removed from the invoice's collection.
-                ItensNFE deleteme = _contexto.ItensNFEs.FirstOrDefault(i => i.idItensNFE == item.idItensNFE);
+                ItensNFE deleteme = _contexto.ItensNFEs.FirstOrDefault(i => i.idItensNFE == item.idItensNFE && (item.idItensNFE != 0 || i == item));
                 if (deleteme == null)
                 {
                     NfeCurrent.ItensNFE.Remove(item);
