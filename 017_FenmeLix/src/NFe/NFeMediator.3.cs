@@ -195,8 +195,8 @@ namespace FenmeLix.NFe
             _userControlNFE.gridBuscaDestinatario.Visibility = Visibility.Collapsed;
             _userControlNFE.gridBuscaTransportadora.Visibility = Visibility.Collapsed;
             _userControlNFE.hyperlinkButtonFinalizar.Visibility = Visibility.Collapsed;
-            if (!NfeCurrent.finalizada && NfeCurrent.modelo == "55" &&
-                !NfeCurrent.finalizada && NfeCurrent.modelo == "65" &&
+            if (!NfeCurrent.finalizada && (NfeCurrent.modelo == "55" ||
+                NfeCurrent.modelo == "65") &&
                 NfeCurrent.idStatusNFE == 100)
             {
                 _userControlNFE.hyperlinkButtonFinalizar.Visibility = Visibility.Visible;
