@@ -12,8 +12,8 @@ namespace FenmeLix.NFe
     {
         /// <summary>
         /// Copies the product chosen in the autocomplete into the current invoice item and syncs
-        /// the form controls. It reads prod.ProdutosBase without a null check from the price branch
-        /// onward, so a product with no base record fails there.
+        /// the form controls. A product with no base record takes no code, description, barcode,
+        /// units or image from it, and its NCM is cleared.
         /// </summary>
         public void SelecionaProd()
         {
@@ -38,10 +38,13 @@ namespace FenmeLix.NFe
             // it takes the product's own. The IPI handling is the same in both branches.
             if (_userControlNFE.itemProdNFeControl1.buscaProdutosAutoCompleteControl1.TipoPrecoProduto == SiComponentes.Controls.Produtos.BuscaProdutosAutoCompleteControl.TipoPreco.PrecoCompra)
             {
-                _itemCurrent.codigoProduto = prod.ProdutosBase.codigoFornecedor;
-                _itemCurrent.descricaoProduto = prod.ProdutosBase.descricaoFornecedor;
+                if (prod.ProdutosBase != null)
+                {
+                    _itemCurrent.codigoProduto = prod.ProdutosBase.codigoFornecedor;
+                    _itemCurrent.descricaoProduto = prod.ProdutosBase.descricaoFornecedor;
+                }
 
-				if (prod.ProdutosBase.idFornecedores.HasValue)
+				if (prod.ProdutosBase != null && prod.ProdutosBase.idFornecedores.HasValue)
 				{
 					_itemCurrent.idFornecedorProd = prod.ProdutosBase.idFornecedores;
 				}
@@ -77,10 +80,13 @@ namespace FenmeLix.NFe
 			}
             else
             {
-                _itemCurrent.codigoProduto = prod.ProdutosBase.codigo;
-                _itemCurrent.descricaoProduto = prod.ProdutosBase.descricao;
+                if (prod.ProdutosBase != null)
+                {
+                    _itemCurrent.codigoProduto = prod.ProdutosBase.codigo;
+                    _itemCurrent.descricaoProduto = prod.ProdutosBase.descricao;
+                }
 
-				if (prod.ProdutosBase.idFornecedores.HasValue)
+				if (prod.ProdutosBase != null && prod.ProdutosBase.idFornecedores.HasValue)
 				{
 					_itemCurrent.idFornecedorProd = prod.ProdutosBase.idFornecedores;
 				}
@@ -117,7 +123,7 @@ namespace FenmeLix.NFe
 				_itemCurrent.codigoEANComercial = "";
 				_itemCurrent.codigoEANTributada = "";
 			}
-			else
+			else if (prod.ProdutosBase != null)
 			{
 				// A barcode is kept only if it has exactly 13 digits after non-digits are
 				// stripped. The value kept is the original string, separators included. Null or
@@ -141,8 +147,11 @@ namespace FenmeLix.NFe
 				}
 			}
 
-            _itemCurrent.unidadeTributada = prod.ProdutosBase.codigoUnidadeTributada;
-            _itemCurrent.unidadeComercial = prod.ProdutosBase.unidadeEstoque;
+            if (prod.ProdutosBase != null)
+            {
+                _itemCurrent.unidadeTributada = prod.ProdutosBase.codigoUnidadeTributada;
+                _itemCurrent.unidadeComercial = prod.ProdutosBase.unidadeEstoque;
+            }
             // The commercial and taxable unit prices both start from the price the autocomplete
             // resolved for the chosen price type.
             _itemCurrent.valorUnitarioComercial = _itemCurrent.valorUnitarioTributado = _userControlNFE.itemProdNFeControl1.buscaProdutosAutoCompleteControl1.PrecoProduto;
@@ -169,7 +178,7 @@ namespace FenmeLix.NFe
 
             // With an NCM the similar-NCM panel is hidden. Without one the item's NCM is nulled
             // and the NCM autocomplete is cleared.
-            if (!string.IsNullOrEmpty(prod.ProdutosBase.codigoNCM))
+            if (prod.ProdutosBase != null && !string.IsNullOrEmpty(prod.ProdutosBase.codigoNCM))
             {
                 _itemCurrent.codigoNCM = prod.ProdutosBase.codigoNCM;
                 _userControlNFE.itemProdNFeControl1.nCMSimilaresControl1.Visibility = System.Windows.Visibility.Collapsed;
@@ -274,8 +283,11 @@ namespace FenmeLix.NFe
             // The image is cleared before the query so the previous product's picture doesn't
             // linger while the async load runs. QueryParameters[0] is taken to be the product
             // code.
-            _userControlNFE.itemProdNFeControl1.domainDataSourceImgProd.QueryParameters[0].Value = prod.ProdutosBase.codigo;
-            _userControlNFE.itemProdNFeControl1.domainDataSourceImgProd.Load();
+            if (prod.ProdutosBase != null)
+            {
+                _userControlNFE.itemProdNFeControl1.domainDataSourceImgProd.QueryParameters[0].Value = prod.ProdutosBase.codigo;
+                _userControlNFE.itemProdNFeControl1.domainDataSourceImgProd.Load();
+            }
         }
     }
 }
