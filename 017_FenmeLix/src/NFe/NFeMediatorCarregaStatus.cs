@@ -436,7 +436,7 @@ namespace FenmeLix.NFe
             _userControlNFE.gridTransmissoes.Visibility = System.Windows.Visibility.Visible;
             // Both branches collapse the cancellation section, so for model 59 it stays hidden
             // whatever the status.
-            if (NfeCurrent.idStatusNFE == 150)
+            if (NfeCurrent != null && NfeCurrent.idStatusNFE == 150)
             {
                 _userControlNFE.gridCancelamento.Visibility = System.Windows.Visibility.Collapsed;
             }
