@@ -30,6 +30,8 @@ namespace FenmeLix.NFe
 
         decimal totalNotas = 0;
 
+        HashSet<object> notasSomadas = new HashSet<object>();
+
         NFE nfeCurrent;
 
         List<ListaDado> listaProds = new List<ListaDado>();
@@ -39,7 +41,23 @@ namespace FenmeLix.NFe
         public Boolean DoPDV
         {
             get { return doPDV; }
-            set { doPDV = value; }
+            set { doPDV = value; if (doPDV) AplicaModoPDV(); }
+        }
+
+        private void AplicaModoPDV()
+        {
+            var usu = FentaNia.Dicionarios.DicionariosCurrent.GetUsuarioCurrent();
+            if (usu.Roles == null || usu.Roles.Count(it => it.ToLower() == "administrador") == 0)
+            {
+                Empresas emp = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+                if (emp != null)
+                    buscaPessoaAutoCompleteControl1.IdPessoa = emp.idEmpresa;
+
+                txtTot.Visibility = Visibility.Collapsed;
+                txtInfoTot.Visibility = Visibility.Collapsed;
+                scroolMenu.Visibility = Visibility.Collapsed;
+                stackMenuSimples.Visibility = Visibility.Visible;
+            }
         }
 
         public VisualizaNFesControl()
@@ -79,7 +97,8 @@ namespace FenmeLix.NFe
             if (usu.Roles == null || usu.Roles.Count(it => it.ToLower() == "administrador") == 0)
             {
                 // doPDV is read inside the constructor, before any caller can set DoPDV, so this
-                // branch runs only if the field is already true at this point.
+                // branch runs only if the field is already true at this point; setting DoPDV
+                // later applies the same mode through AplicaModoPDV.
                 if (doPDV)
                 {
                     Empresas emp = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
@@ -236,11 +255,12 @@ namespace FenmeLix.NFe
                 // agree.
                 foreach (NFE item in e.Entities)
                 {
-                    if ((item.idStatusNFE == 100 || item.idStatusNFE == 2 || item.idStatusNFE == 600) && !item.naoContabilizar)
+                    if ((item.idStatusNFE == 100 || item.idStatusNFE == 2 || item.idStatusNFE == 600) && !item.naoContabilizar && notasSomadas.Add(item.idNFE))
                     {
                         // totalNotas accumulates across successive loads such as page changes and
                         // is reset to zero only in Buscar, so paging through three pages of 50
-                        // invoices sums all 150 totals shown so far.
+                        // invoices sums all 150 totals shown so far; an invoice already summed
+                        // (a page seen again) is not added twice.
                         totalNotas += item.totalNota;
                     }
                 }
@@ -392,6 +412,7 @@ namespace FenmeLix.NFe
                 // The total is reset after Load is started; the load completes asynchronously, so
                 // LoadedData adds to zero rather than to the previous search's sum.
                 totalNotas = 0;
+                notasSomadas.Clear();
                 txtTot.Text = totalNotas.ToString("c2");
             }
         }
@@ -1568,7 +1589,8 @@ namespace FenmeLix.NFe
 
             var ui = new FentaNia.Helpers.UtilImpressao();
 
-            var html = ui.GetListaNotasDia(listaTotais.ToList(), "", totTxt);
+            var listaImp = comboUFTotNota.SelectedIndex <= 0 ? listaTotais.ToList() : listaTotais.Where(it => it.codigoUF == comboUFTotNota.SelectedItem.ToString()).ToList();
+            var html = ui.GetListaNotasDia(listaImp, "", totTxt);
             navegadorWebControl1.NavegarHTML(html);
 
         }
