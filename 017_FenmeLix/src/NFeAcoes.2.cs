@@ -219,18 +219,17 @@ namespace FenmeLix
                 if (itemnfe.tipoCalculoCOFINS == (int)TipoCalculoCOFINS.PorValor)
                 {
                     itemnfe.baseCalculoCOFINS = itemnfe.totalComercial;
-                    // This COFINS value is not divided by unidadeAPI, unlike the PIS, ICMS and
-                    // ISSQN values below. The same rate of 7.6 on a base of 200.00 gives 1520.00
-                    // here.
-                    itemnfe.valorCOFINS = itemnfe.baseCalculoCOFINS * itemnfe.aliquotaCOFINS;
+                    // This COFINS value is divided by unidadeAPI, like the PIS, ICMS and
+                    // ISSQN values below.
+                    itemnfe.valorCOFINS = itemnfe.baseCalculoCOFINS * itemnfe.aliquotaCOFINS / unidadeAPI;
                 }
 
-                // COFINS ST and PIS ST are calculated only when their type is PorQuantidade. Even
-                // then the base is the item total, not the quantity.
+                // COFINS ST and PIS ST are calculated only when their type is 1, which for ST is
+                // the percentage of the item total (as the XML writes it; 0 means no ST).
                 if (itemnfe.tipoCalculoCOFINSST == (int)TipoCalculoCOFINS.PorQuantidade)
                 {
                     itemnfe.baseCalculoCOFINSST = itemnfe.totalComercial;
-                    itemnfe.valorCOFINSST = itemnfe.baseCalculoCOFINSST * itemnfe.aliquotaCOFINSST;
+                    itemnfe.valorCOFINSST = itemnfe.baseCalculoCOFINSST * itemnfe.aliquotaCOFINSST / unidadeAPI;
                 }
 
                 if (itemnfe.tipoCalculoPIS == (int)TipoCalculoPIS.PorValor)
@@ -334,8 +333,8 @@ namespace FenmeLix
 
             if (!nfe.PagamentosNFCe.Any())
             {
-                // The payment is added here, before CalcularTotaisNota runs, so valorPago takes
-                // whatever totalNota holds at this point. A new NFE starts with no payments, so
+                // The payment is added here, before CalcularTotaisNota runs, which then sets the
+                // single payment to the note total. A new NFE starts with no payments, so
                 // this branch runs on every call.
                 nfe.PagamentosNFCe.Add(new PagamentosNFCe() { valorPago = nfe.totalNota, idFormaPagamentoNFCe = (fPag.idFormaPagamentoNFCe ?? 1) });
             }
