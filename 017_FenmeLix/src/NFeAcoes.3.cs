@@ -312,9 +312,9 @@ namespace FenmeLix
                     itemNFe.codigoModalidadeBaseCalculoICMS = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMS;
                     itemNFe.codigoModalidadeBaseCalculoICMSST = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
                     itemNFe.margemValorAdicionadoICMSST = produto.ProdutosICMS.margemValorAdicICMSST;
-                    // This overwrites the credit rate set just above from aliquota, so the
+                    // When set, this overwrites the credit rate set just above from aliquota, so the
                     // product's aliquotaAplicadaCalcCred wins when both exist.
-                    itemNFe.aliquotaAplicadaCalculoCreditoICMS = produto.ProdutosICMS.aliquotaAplicadaCalcCred;
+                    itemNFe.aliquotaAplicadaCalculoCreditoICMS = produto.ProdutosICMS.aliquotaAplicadaCalcCred ?? itemNFe.aliquotaAplicadaCalculoCreditoICMS;
                     itemNFe.codigoModalidadeBaseCalculoICMS = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMS;
                     itemNFe.codigoModalidadeBaseCalculoICMSST = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
                 }
@@ -348,8 +348,8 @@ namespace FenmeLix
             nota.idTipoPagamentoNFE = 0;
             if (!(nota.PagamentosNFCe.Any()))
             {
-                // The payment is built before CalcularTotaisNota runs, so valorPago takes whatever
-                // totalNota holds at this point, not the item sum computed below; the payment is
+                // The payment is built before CalcularTotaisNota runs, which then sets the single
+                // payment to the note total computed below; the payment is
                 // only added when the note has none yet.
                 nota.PagamentosNFCe.Add(new PagamentosNFCe()
                 {
