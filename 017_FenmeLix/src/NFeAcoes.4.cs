@@ -650,7 +650,10 @@ namespace FenmeLix
             }
 
             // Pagamentos
-            nfe.idTipoPagamentoNFE = 0;
+            if (!listaVendas.Any())
+            {
+                nfe.idTipoPagamentoNFE = 0;
+            }
 
             // When no payment was mapped, as happens for model 55, a single payment for the note
             // total is added, using the form passed in or code 1 by default.
