@@ -188,9 +188,9 @@ namespace FenmeLix
                 decimal acrescimoTotal = item.acrescimo;
                 // Discount and surcharge become percentages of the pre-sale subtotal, rounded to 2
                 // places. Example: discount 10 on subtotal 300 gives 3.33. A subtotal of zero
-                // throws DivideByZeroException before any check runs.
-                decimal porcDesconto = decimal.Round(((descontoTotal * 100) / item.subtotal), 2);
-                decimal porcAcrescimo = decimal.Round(((acrescimoTotal * 100) / item.subtotal), 2);
+                // gives 0 for both percentages.
+                decimal porcDesconto = item.subtotal != 0 ? decimal.Round(((descontoTotal * 100) / item.subtotal), 2) : 0;
+                decimal porcAcrescimo = item.subtotal != 0 ? decimal.Round(((acrescimoTotal * 100) / item.subtotal), 2) : 0;
                 decimal descontoRateio = 0;
                 decimal acrescimoRateio = 0;
                 int i = 0;
@@ -563,7 +563,7 @@ namespace FenmeLix
 
             objNFE.idTipoPagamentoNFE = 0;
             // A single payment is added only when none exist yet. Its value is read from totalNota
-            // before CalcularTotaisNota runs, so it holds whatever totalNota had at that point. A
+            // before CalcularTotaisNota runs, which then sets the single payment to the total. A
             // null fPag throws here. A null form of payment defaults to 1.
             if (!objNFE.PagamentosNFCe.Any())
             {
