@@ -32,8 +32,8 @@ namespace FenmeLix
                 if (String.IsNullOrEmpty(xmlNota))
                 {
                     // Despite its name, this flag is set when some note has no XML. That note is
-                    // left out of the batch but stays in listaNotas, so it still gets a
-                    // transmission record later.
+                    // left out of the batch but stays in listaNotas; it is skipped when
+                    // transmission records are written later.
                     todosXMLSeemValidos = true;                    
                 }
                 else
@@ -98,6 +98,10 @@ namespace FenmeLix
                 tenvInfo = GartaLix.Helpers.Util4.DeserializarNFe(respostaTransmissao, typeof(notaNFE3.TRetEnviNFe)) as TRetEnviNFe;
                 foreach (var nota in listaNotas)
                 {
+                    if (String.IsNullOrEmpty(Util.GetXMLNota(nota)))
+                    {
+                        continue;
+                    }
                     var transmissao = new TransmiteNFE();
                     transmissao.tempoTransmissao = tempoTransmissao;
                     transmissao.versaoAppServidor = tenvInfo.verAplic;
@@ -215,15 +219,27 @@ namespace FenmeLix
                     }
                 }
             }
-            catch(Exception)
+            catch(Exception ex)
             {
-                // Reached when the reply does not read as a batch-submission return or any later
-                // step in the try throws; the same text is then read as a receipt-query return,
+                // When the reply was read as a batch-submission return and a later step in the
+                // try throws, the error is reported and what was recorded so far is kept.
+                if (tenvInfo != null)
+                {
+                    listaErros.Add("Erro ao processar o retorno da transmissão: " + ex.Message + "\n");
+                }
+                else
+                {
+                // Otherwise the reply does not read as a batch-submission return; the same text
+                // is then read as a receipt-query return,
                 // and every note in the batch is marked 4 so the polling below picks it up.
                 tcons = GartaLix.Helpers.Util4.DeserializarNFe(respostaTransmissao, typeof(notaNFE3.TRetConsReciNFe)) as TRetConsReciNFe;
 
                 foreach (var nota in listaNotas)
                 {
+                    if (String.IsNullOrEmpty(Util.GetXMLNota(nota)))
+                    {
+                        continue;
+                    }
                     var transmissao = new TransmiteNFE();
                     transmissao.versaoAppServidor = tcons.verAplic;
                     transmissao.ufAtendeu = tcons.cUF.ToString().ExtraiNumeros();
@@ -250,6 +266,7 @@ namespace FenmeLix
                     nota.lote = Convert.ToInt64(retorno);
                     transmissao.idLote = retorno;
                     nota.idStatusNFE = 4; 
+                }
                 }
 
             }
@@ -398,9 +415,9 @@ namespace FenmeLix
                                     }
                                     transmitida.descricaoStatusProcessamento = procaut.infProt.xMotivo;
 
-                                    // Only 100 counts as authorized here, while the direct
-                                    // submission path also accepts 150.
-                                    if (transmitida.statusProcessamento == 100)
+                                    // 100 and 150 both count as authorized here, as in the direct
+                                    // submission path.
+                                    if (transmitida.statusProcessamento == 100 || transmitida.statusProcessamento == 150)
                                     {
                                         listaprRecibo.idStatusNFE = 100;
 
@@ -443,12 +460,6 @@ namespace FenmeLix
                                 {
                                     // With no protocol list, the receipt-level status decides for
                                     // every note on that receipt.
-                                    if (transmitida.statusProcessamento == 103 ||
-                                           transmitida.statusProcessamento == 104 ||
-                                           transmitida.statusProcessamento == 105) //105 Lote em processamento
-                                    {
-                                        consultarNovamente = true;
-                                    }
                                    
                                     int statusLote = -1;
                                     if (int.TryParse(tcons.cStat, out statusLote))
@@ -456,6 +467,12 @@ namespace FenmeLix
                                         transmitida.statusProcessamento = statusLote;
                                     }
                                     transmitida.descricaoStatusProcessamento = tcons.xMotivo;
+                                    if (transmitida.statusProcessamento == 103 ||
+                                           transmitida.statusProcessamento == 104 ||
+                                           transmitida.statusProcessamento == 105) //105 Lote em processamento
+                                    {
+                                        consultarNovamente = true;
+                                    }
                                     
                                     
                                     // This parses the same value again, so statusLote keeps the
