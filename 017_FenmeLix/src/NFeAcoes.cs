@@ -184,7 +184,7 @@ namespace FenmeLix
                 itemNota.valorUnitarioComercial = it.valorUnitarioComercial;
                 itemNota.valorUnitarioTributado = it.valorUnitarioComercial;
                 itemNota.totalComercial = it.quantidadeComercial * it.valorUnitarioComercial;
-                itemNota.totalTributado = it.quantidadeTributada * it.valorUnitarioTributado;
+                itemNota.totalTributado = itemNota.quantidadeTributada * itemNota.valorUnitarioTributado;
                 itemNota.contabilizarTotal = true;
                 if (naturezaOperacao.aplicarValores)
                 {
