@@ -182,9 +182,8 @@ namespace FenmeLix
             {
                 if (!string.IsNullOrEmpty(notaFiscal.iest))
                 {
-                    // The condition tests the invoice's own IEST, but the value written is the one
-                    // on the party record.
-                    infNFe.emit.IEST = pessoa.iest;
+                    // The invoice's own IEST is written when it is filled in.
+                    infNFe.emit.IEST = notaFiscal.iest;
                 }
                 else
                 {
