@@ -152,13 +152,17 @@ namespace FenmeLix
                 {
                     // Here the rate is appended before the base, so the element-name order is
                     // pCOFINS then vBC.
-                    choicesCOFINSST.Add(notaNFE3.ItemsChoiceType4.pCOFINS);
                     if (item.aliquotaCOFINSST.HasValue)
+                    {
+                        choicesCOFINSST.Add(notaNFE3.ItemsChoiceType4.pCOFINS);
                         itensCOFINSST.Add(item.aliquotaCOFINSST.Value.ToString("f2", (System.IFormatProvider)ci));
+                    }
 
-                    choicesCOFINSST.Add(notaNFE3.ItemsChoiceType4.vBC);
                     if (item.baseCalculoCOFINSST.HasValue)
+                    {
+                        choicesCOFINSST.Add(notaNFE3.ItemsChoiceType4.vBC);
                         itensCOFINSST.Add(item.baseCalculoCOFINSST.Value.ToString("f2", (System.IFormatProvider)ci));
+                    }
                 }
                 else if (item.tipoCalculoCOFINSST == 2)
                 {
@@ -276,9 +280,9 @@ namespace FenmeLix
                             if (item.quantidadeVendidaPIS.HasValue && item.aliquotaReiasPIS.HasValue)
                             {
                                 choicesPIS.Add(notaNFE3.ItemsChoiceType1.qBCProd);
-                                itensPIS.Add(item.quantidadeVendidaPIS.Value.ToString("f2", (System.IFormatProvider)ci));
+                                itensPIS.Add(item.quantidadeVendidaPIS.Value.ToString("f4", (System.IFormatProvider)ci));
                                 choicesPIS.Add(notaNFE3.ItemsChoiceType1.vAliqProd);
-                                itensPIS.Add(item.aliquotaReiasPIS.Value.ToString("f2", (System.IFormatProvider)ci));
+                                itensPIS.Add(item.aliquotaReiasPIS.Value.ToString("f4", (System.IFormatProvider)ci));
                                 pis.Items = itensPIS.ToArray();
                                 pis.ItemsElementName = choicesPIS.ToArray();
                                 pis.vPIS = item.valorPIS.Value.ToString("f2", (System.IFormatProvider)ci);
@@ -303,13 +307,17 @@ namespace FenmeLix
                 List<String> itensPISST = new List<string>();
                 if (item.tipoCalculoPISST == 1)
                 {
-                    choicesPISST.Add(notaNFE3.ItemsChoiceType2.pPIS);
                     if (item.aliquotaPISST.HasValue)
+                    {
+                        choicesPISST.Add(notaNFE3.ItemsChoiceType2.pPIS);
                         itensPISST.Add(item.aliquotaPISST.Value.ToString("f2", (System.IFormatProvider)ci));
+                    }
 
-                    choicesPISST.Add(notaNFE3.ItemsChoiceType2.vBC);
                     if (item.baseCalculoPISST.HasValue)
+                    {
+                        choicesPISST.Add(notaNFE3.ItemsChoiceType2.vBC);
                         itensPISST.Add(item.baseCalculoPISST.Value.ToString("f2", (System.IFormatProvider)ci));
+                    }
                 }
                 else if (item.tipoCalculoPISST == 2)
                 {
