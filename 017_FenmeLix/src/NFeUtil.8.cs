@@ -280,9 +280,9 @@ namespace FenmeLix
                     notaNFE3.TNFeInfNFeDetImpostoICMSICMS70 ICMS70;
                     icms.Item = ICMS70 = new notaNFE3.TNFeInfNFeDetImpostoICMSICMS70();
                     ICMS70.CST = notaNFE3.TNFeInfNFeDetImpostoICMSICMS70CST.Item70;
-                    // modBC here is derived from the tax situation code string, not from
-                    // codigoModalidadeBaseCalculoICMS as in the other variants.
-                    ICMS70.modBC = MyConversor.GetTDetImpostoICMSICMS70ModBC(item.codigoSituacaoTributariaICMS);
+                    // modBC here is derived from codigoModalidadeBaseCalculoICMS, as in the other
+                    // variants.
+                    ICMS70.modBC = MyConversor.GetTDetImpostoICMSICMS70ModBC(((int)item.codigoModalidadeBaseCalculoICMS).ToString());
                     ICMS70.orig = MyConversor.GetTOrigem((int)item.idOrigemICMS);
                     // The base, rate, value and reduction are all cast without a null check and
                     // must be present. The same applies to the ST base, rate and value below.
