@@ -57,7 +57,7 @@ namespace FenmeLix
             decimal totalSeguro = nota.ItensNFE.Sum(it => it.totalSeguro);
 
             // Any positive service-tax base clears service tax from items with idTipoProduto 1 and
-            // zeroes both service-tax totals. Item deductions, retention and discounts for service
+            // recomputes both service-tax totals. Item deductions, retention and discounts for service
             // tax are still summed as computed above.
             if (totalBaseCalculoISSQN > 0)
             {
@@ -71,9 +71,9 @@ namespace FenmeLix
                     }
                 }
                 // The sums above were taken before the items were cleared, so these totals are
-                // reset by hand to match.
-                totalBaseCalculoISSQN = 0;
-                totalISSQN = 0;
+                // summed again to match.
+                totalBaseCalculoISSQN = nota.ItensNFE.Sum(it => (it.baseCalculoISSQN ?? 0));
+                totalISSQN = nota.ItensNFE.Sum(it => (it.valorISSQN ?? 0));
             }
 
             // Only the discount is subtracted; insurance, other charges and freight add. For
