@@ -340,9 +340,9 @@ namespace FenmeLix
                 infNFe.ide.tpAmb = TAmb.Item2;//Homologação
             }
             
-            // References are built only when at least one file carries a CT-e key, yet all typed
-            // files are then turned into references, not only CT-e ones.
-            if (notaFiscal.ArquivosNFE.Any(w => w.chaveAcessoCTe != null))
+            // References are built when at least one file carries a reference type, and all typed
+            // files are then turned into references.
+            if (notaFiscal.ArquivosNFE.Any(w => w.tipo != null))
             {
                 MunicipiosCadastrados mc = new MunicipiosCadastrados();
 
@@ -431,15 +431,14 @@ namespace FenmeLix
                         nfeRef.ItemElementName = ItemChoiceType1.refNFP;
                         TNFeInfNFeIdeNFrefRefNFP refNFP = new TNFeInfNFeIdeNFrefRefNFP();
                         nfeRef.Item = refNFP;
-                        // The length check uses the raw document, punctuation included, while the
-                        // stored value keeps only digits, so a formatted CPF can be classed as a
-                        // CNPJ.
-                        if (a.documento.Length <= 11)
+                        // The length check and the stored value both use only the digits of the
+                        // document, so punctuation does not change the class.
+                        if (a.documento.ExtraiNumeros().Length <= 11)
                         {
                             refNFP.ItemElementName = ItemChoiceType.CPF;
                             refNFP.Item = a.documento.ExtraiNumeros().PadLeft(11, '0');
                         }
-                        else if (a.documento.Length <= 14)
+                        else if (a.documento.ExtraiNumeros().Length <= 14)
                         {
                             refNFP.ItemElementName =ItemChoiceType.CNPJ;
                             refNFP.Item = a.documento.ExtraiNumeros().PadLeft(14, '0');
@@ -483,9 +482,8 @@ namespace FenmeLix
             if (!string.IsNullOrEmpty(notaFiscal.autXML))
             {
                 var cnpjcpfsList = notaFiscal.autXML.Split(',');
-                // Split never returns null or an empty array, so the semicolon split is never
-                // reached and a list with ';' stays one entry.
-                if (cnpjcpfsList == null || cnpjcpfsList.Length == 0)
+                // A list with no comma is split again on ';'.
+                if (cnpjcpfsList == null || cnpjcpfsList.Length <= 1)
                 {
                     cnpjcpfsList = notaFiscal.autXML.Split(';');
                 }
