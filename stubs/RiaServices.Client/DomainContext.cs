@@ -167,7 +167,7 @@ namespace System.ServiceModel.DomainServices.Client
                 throw new InvalidOperationException("Já há um envio em andamento neste contexto.");
             }
             EntityChangeSet mudancas = this.EntityContainer.GetChanges();
-            var operacao = new SubmitOperation(callback, userState);
+            var operacao = new SubmitOperation(callback, userState, mudancas);
             if (mudancas.IsEmpty)
             {
                 operacao.Conclui();

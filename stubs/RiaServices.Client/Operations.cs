@@ -214,11 +214,14 @@ namespace System.ServiceModel.DomainServices.Client
         private readonly Action<SubmitOperation> completeAction;
         private IEnumerable<Entity> emErro = Enumerable.Empty<Entity>();
 
-        internal SubmitOperation(Action<SubmitOperation> completeAction, object userState)
+        internal SubmitOperation(Action<SubmitOperation> completeAction, object userState, EntityChangeSet changeSet)
             : base(userState)
         {
             this.completeAction = completeAction;
+            this.ChangeSet = changeSet;
         }
+
+        public EntityChangeSet ChangeSet { get; private set; }
 
         public IEnumerable<Entity> EntitiesInError { get { return this.emErro; } }
 

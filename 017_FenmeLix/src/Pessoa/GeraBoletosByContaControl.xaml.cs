@@ -91,7 +91,7 @@ namespace FenmeLix.Pessoa
 				this.busyIndicator1.IsBusy = true;
 				this.OKButton.IsEnabled = false;
 
-				dc.SubmitChanges(this.Concluido, null);
+				dc.SubmitChanges(this.Concluido, dc);
 			}
 		}
 
@@ -103,6 +103,12 @@ namespace FenmeLix.Pessoa
 
 			if(so.HasError)
 			{
+				so.MarkErrorAsHandled();
+
+				DadosContext dcErro = (DadosContext)so.UserState;
+				foreach (DuplicatasRecebimento dr in so.ChangeSet.AddedEntities)
+					dcErro.DuplicatasRecebimentos.Detach(dr);
+
 				MessageBox.Show("Erro ao gravar alteração:\n\n" + so.Error.Message);
 				return;
 			}
