@@ -92,6 +92,7 @@ namespace FenmeLix.Pessoa
 			}
 			else
 			{
+				this.listaMensagens = new List<string>();
 				this.txtData.Text = "";
 				this.txtMensagem.Text = "";
 			}
