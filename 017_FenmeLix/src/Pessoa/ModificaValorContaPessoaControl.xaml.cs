@@ -87,6 +87,7 @@ namespace FenmeLix.Pessoa
             if (e.HasError)
             {
                 MessageBox.Show("Erro ao gravar alteração:\n\n" + e.Error.Message);
+                e.MarkErrorAsHandled();
             }
             else
             {
