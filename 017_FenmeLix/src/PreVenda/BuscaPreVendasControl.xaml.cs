@@ -315,9 +315,9 @@ namespace FenmeLix.PreVenda
         {
             if (MessageBox.Show("Tem Certeza que deseja Remover todos os Itens ?", "Aviso", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel) return;
 
-            // Only the item list is cleared. Sales already chosen in sales mode stay in
-            // listaPreVendas.
+            // The item list is cleared together with the sales already chosen in sales mode.
             listaItens = new List<ItensPreVenda>();
+            listaPreVendas.Clear();
             AtualizarTotal();
         }
 
