@@ -191,7 +191,7 @@ namespace FenmeLix.Produtos
             {
                 // The margin check runs only for the company with this exact CNPJ; for every other
                 // company the list stays empty and no warning appears.
-                if (empresaCurrent != null && empresaCurrent.Pessoa != null && empresaCurrent.Pessoa.PessoaJuridica != null && empresaCurrent.Pessoa.PessoaJuridica.cnpj == 27037406000103)
+                if (empresaCurrent != null && empresaCurrent.Pessoa != null && empresaCurrent.Pessoa.PessoaJuridica != null && empresaCurrent.Pessoa.PessoaJuridica.cnpj == 27037406000103 && item.valorCusto != 0)
                 {
                     bool flagMargemForaPadrao = false;
                     // Each of sale, wholesale and promotional price is divided by cost and rounded
