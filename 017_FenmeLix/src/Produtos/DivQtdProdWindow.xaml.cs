@@ -122,9 +122,15 @@ namespace FenmeLix.Produtos
                 }
                 else
                 {
-                    // The existing row is changed in place; its quant has no change notification,
-                    // so the grid cell may keep showing the old value.
-                    pr.quant += qtd;
+                    // The existing row is replaced by one holding the summed quant, so the
+                    // collection notifies the grid and the cell shows the new value.
+                    lista[lista.IndexOf(pr)] = new DivQtdProdDado()
+                    {
+                        idProduto = pr.idProduto,
+                        codigo = pr.codigo,
+                        descricao = pr.descricao,
+                        quant = pr.quant + qtd
+                    };
                 }
 
                 AtualizarTotal();
