@@ -123,7 +123,7 @@ namespace FenmeLix.Venda
                     {
                         // For a natural person the operation type is left as it is; only the label
                         // changes.
-                        if (buscaNaturezaOperacaoNFeAutoComplete1.IdNaturezaOperacao != parametrosCurrent.idNaturezaOpeVenda.Value)
+                        if (parametrosCurrent.idNaturezaOpeVenda.HasValue && buscaNaturezaOperacaoNFeAutoComplete1.IdNaturezaOperacao != parametrosCurrent.idNaturezaOpeVenda.Value)
                         {
                             labelTipoNat.Content = "PESSOA FÍSICA";
                         }
