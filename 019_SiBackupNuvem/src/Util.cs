@@ -9,8 +9,8 @@ namespace SiBackupNuvem
     public class Util
     {
         /// <summary>
-        /// Set while a run is in progress so that a second call returns at once; each throw below
-        /// clears it first.
+        /// Set while a run is in progress so that a second call returns at once; it is cleared when
+        /// the run ends, also by an exception.
         /// </summary>
         public static bool emExecucao = false;
 
@@ -27,6 +27,8 @@ namespace SiBackupNuvem
             }
 
             emExecucao = true;
+            try
+            {
             MegaApiClient megaApiClient = new MegaApiClient();
 
             megaApiClient.Login(usuario, senha);
@@ -38,7 +40,7 @@ namespace SiBackupNuvem
 
             if (!string.IsNullOrEmpty(pathBackupNuvem))
             {
-                bool possuiPasta = nodes.Any(it => it.Type == NodeType.Directory && it.Name == pathBackupNuvem);
+                bool possuiPasta = nodes.Any(it => it.Type == NodeType.Directory && it.ParentId == rootNode.Id && it.Name == pathBackupNuvem);
 
                 if (!possuiPasta)
                 {
@@ -47,7 +49,7 @@ namespace SiBackupNuvem
                     nodes = megaApiClient.GetNodes();
                 }
 
-                pastaDestino = nodes.FirstOrDefault(it => it.Name == pathBackupNuvem);
+                pastaDestino = nodes.FirstOrDefault(it => it.Type == NodeType.Directory && it.ParentId == rootNode.Id && it.Name == pathBackupNuvem);
             }
 
             if (!Directory.Exists($@"{pathBackupSistema}\"))
@@ -113,7 +115,11 @@ namespace SiBackupNuvem
                 }
             }
 
-            emExecucao = false;
+            }
+            finally
+            {
+                emExecucao = false;
+            }
         }
     }
 }

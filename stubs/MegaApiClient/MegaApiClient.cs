@@ -18,6 +18,10 @@ namespace CG.Web.MegaApiClient
 
     public interface INode
     {
+        string Id { get; }
+
+        string ParentId { get; }
+
         NodeType Type { get; }
 
         string Name { get; }
@@ -42,7 +46,8 @@ namespace CG.Web.MegaApiClient
             {
                 pasta = Path.Combine(Path.GetTempPath(), "MegaNuvem");
             }
-            raiz = Path.Combine(pasta, email);
+            // Caminho completo, para que o ParentId (a pasta pai) seja igual ao Id da raiz.
+            raiz = Path.GetFullPath(Path.Combine(pasta, email));
             Directory.CreateDirectory(Path.Combine(raiz, Lixeira));
         }
 
@@ -136,6 +141,16 @@ namespace CG.Web.MegaApiClient
             public string Caminho { get; private set; }
 
             public NodeType Type { get; private set; }
+
+            public string Id
+            {
+                get { return Caminho; }
+            }
+
+            public string ParentId
+            {
+                get { return Type == NodeType.Root || Type == NodeType.Trash ? null : Path.GetDirectoryName(Caminho); }
+            }
 
             public string Name
             {

@@ -30,5 +30,24 @@ namespace Servidor.Tests
             Assert.Equal(new[] { "dados2.bak", "dados3.bak", "dados4.bak", "dados9.bak" }, naNuvem);
             Assert.False(SiBackupNuvem.Util.emExecucao);
         }
+
+        [Fact]
+        public void FazerBackupNuvem_EnviaParaAPastaDaRaizENaoParaOutraDeMesmoNome()
+        {
+            string raiz = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string local = Path.Combine(raiz, "backup");
+            string conta = Path.Combine(raiz, "nuvem", "loja@mail.example");
+            string outra = Path.Combine(conta, "Arquivo", "Backups");
+            Directory.CreateDirectory(local);
+            Directory.CreateDirectory(outra);
+            File.WriteAllText(Path.Combine(outra, "velho.bak"), "velho");
+            File.WriteAllText(Path.Combine(local, "dados9.bak"), "novo");
+            Environment.SetEnvironmentVariable("MEGA_PASTA_NUVEM", Path.Combine(raiz, "nuvem"));
+
+            SiBackupNuvem.Util.FazerBackupNuvem(local, "Backups", "loja@mail.example", "senha");
+
+            Assert.Equal(new[] { "dados9.bak" }, Directory.GetFiles(Path.Combine(conta, "Backups")).Select(Path.GetFileName).ToArray());
+            Assert.Equal(new[] { "velho.bak" }, Directory.GetFiles(outra).Select(Path.GetFileName).ToArray());
+        }
     }
 }
