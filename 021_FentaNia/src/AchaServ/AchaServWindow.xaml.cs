@@ -130,8 +130,9 @@ namespace FentaNia.AchaServ
                 string result = wb.BaseAddress;
                 // The saved address drops the "/siadm.aspx" suffix because ChildWindow_Loaded
                 // appends it again when checking a saved server.
-                int corte = result.IndexOf("/siadm.aspx");
-                result = result.Substring(0, corte);
+                int corte = result.IndexOf("/siadm.aspx", StringComparison.OrdinalIgnoreCase);
+                if (corte >= 0)
+                    result = result.Substring(0, corte);
                 DicionariosCurrent.SetEndServLocal(result);
                 // The first probe to answer successfully closes the window. Answers that arrive
                 // later still run this handler.
