@@ -85,7 +85,8 @@ namespace FentaNia.Dicionarios
             {
                 if (IsolatedStorageSettings.ApplicationSettings.Contains(listaUsuarios))
                 {
-                    // This caches the list created above under the key, so later calls return that
+                    usuarios = new List<Usuario>((IEnumerable<Usuario>) IsolatedStorageSettings.ApplicationSettings[listaUsuarios]);
+                    // This caches the stored list under the key, so later calls return that
                     // same instance from resources.
                     Application.Current.Resources.Add(listaUsuarios, usuarios);
                 }
