@@ -318,7 +318,7 @@ namespace FentaNia.Dicionarios
                         }
                         else
                         {
-                            return CF;
+                            return null;
                         }
                     }
                     catch (Exception err)
