@@ -92,7 +92,7 @@ namespace FentaNia.Dicionarios
                     FileInfo cfvixml = QtdArq.FirstOrDefault(file => file.Name.Contains("itens"));
                     FileInfo cfvpxml = QtdArq.FirstOrDefault(file => file.Name.Contains("pags"));
                     FileInfo cfvsitefxml = QtdArq.FirstOrDefault(file => file.Name.Contains("sitef"));
-                    FileInfo cfvtefxml = QtdArq.FirstOrDefault(file => file.Name.Contains("tef"));
+                    FileInfo cfvtefxml = QtdArq.FirstOrDefault(file => file.Name.StartsWith("tef"));
                     FileInfo cfvsxml = QtdArq.FirstOrDefault(file => file.Name.Contains("seriais"));
 
                     // A saved sale is loaded only when the sale, items, payments, SITEF and TEF
@@ -188,7 +188,7 @@ namespace FentaNia.Dicionarios
                         FileInfo cfvixml1 = QtdArq1.FirstOrDefault(file => file.Name.Contains("itens"));
                         FileInfo cfvpxml1 = QtdArq1.FirstOrDefault(file => file.Name.Contains("pags"));
                         FileInfo cfvsitefxml1 = QtdArq1.FirstOrDefault(file => file.Name.Contains("sitef"));
-                        FileInfo cfvtefxml1 = QtdArq1.FirstOrDefault(file => file.Name.Contains("tef"));
+                        FileInfo cfvtefxml1 = QtdArq1.FirstOrDefault(file => file.Name.StartsWith("tef"));
                         FileInfo cfvsxml1 = QtdArq1.FirstOrDefault(file => file.Name.Contains("seriais"));
 
                         if ((cfvxml1 != null && cfvixml1 != null && cfvpxml1 != null && cfvsitefxml1 != null && cfvtefxml1 != null))
