@@ -127,9 +127,8 @@ namespace FentaNia.Dicionarios
     }
 
     /// <summary>
-    /// Only the memory branch updates AcessoDados.ObjMem.endServLocal. A value loaded from isolated
-    /// storage is cached in Resources without updating it; the next call then takes the memory
-    /// branch and sets it.
+    /// Both branches update AcessoDados.ObjMem.endServLocal. A value loaded from isolated storage
+    /// is also cached in Resources.
     /// </summary>
     public static string GetEndServLocal()
     {
@@ -146,6 +145,7 @@ namespace FentaNia.Dicionarios
         {
           lista = IsolatedStorageSettings.ApplicationSettings[chave].ToString();
           Application.Current.Resources.Add(chave, lista);
+          AcessoDados.ObjMem.endServLocal = lista;
         }
       }
 
