@@ -108,9 +108,10 @@ namespace FentaNia.Dicionarios
             var dados = from it in ListaTodosExigibilidadeISSQN where (it.descricao ?? "").ToLower().Contains(valor) || it.idExigibilidadeISSQN == valorInt  select it;
             try
             {
-                // Each call assigns a new collection, so a reference taken earlier keeps the
-                // previous results.
-                ListaExigibilidadeISSQN = new ObservableCollection<ExigibilidadeISSQN>();
+                // The same collection is reused across calls, so a reference taken earlier sees the
+                // new results.
+                if (ListaExigibilidadeISSQN == null)
+                    ListaExigibilidadeISSQN = new ObservableCollection<ExigibilidadeISSQN>();
                 ListaExigibilidadeISSQN.Clear();
                 foreach (ExigibilidadeISSQN item in dados)
                 {
