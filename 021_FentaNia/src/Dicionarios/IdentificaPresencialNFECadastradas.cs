@@ -111,6 +111,7 @@ namespace FentaNia.Dicionarios
                 // A fresh collection is assigned on every search; references to the old one keep
                 // the old results.
                 ListaIdentificaPresencialNFE = new ObservableCollection<IdentificaPresencialNFE>();
+                OnPropertyChanged("ListaIdentificaPresencialNFE");
                 ListaIdentificaPresencialNFE.Clear();
                 foreach (IdentificaPresencialNFE item in dados)
                 {
