@@ -19,6 +19,7 @@ namespace FentaNia.Dicionarios
     public class MotoristasCadastrados : INotifyPropertyChanged
     {
         private DadosContext contexto;
+        private LoadOperation<Motoristas> ultimaBusca;
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected void OnPropertyChanged(string name)
@@ -76,7 +77,7 @@ namespace FentaNia.Dicionarios
             // When palavra is not a number, TryParse writes 0 over the -1, so text searches also
             // compare ids with 0.
             int valorInt = -1; int.TryParse(palavra, out valorInt);
-            var valor = palavra;
+            var valor = palavra != null ? palavra.ToLower() : null;
 
             // procura na lista de Motoristas na memoria/disco
             IEnumerable<Motoristas> items = ListaTodosMotoristas
@@ -102,8 +103,8 @@ namespace FentaNia.Dicionarios
                 // procura no servidor fora da UI Thread
                 var query = contexto.GetMotoristasByValorQuery(palavra);
                 // Local matches show at once and server matches arrive later. Every call starts
-                // another load, and replies are merged in the order they complete.
-                contexto.Load(query, LoadMotoristasCompleto, null);
+                // another load; only the latest one adds to ListaMotoristas.
+                ultimaBusca = contexto.Load(query, LoadMotoristasCompleto, null);
                 OnPropertyChanged("loadIniciado");
             }
             catch (Exception ex)
@@ -141,6 +142,8 @@ namespace FentaNia.Dicionarios
                 }
                 ListaTodosMotoristas.Add(item);
 
+                if (lo != ultimaBusca)
+                    continue;
                 var oldItem1 = ListaMotoristas.FirstOrDefault(it => it.idMotoristas == item.idMotoristas);
                 if (oldItem1 != null)
                 {
