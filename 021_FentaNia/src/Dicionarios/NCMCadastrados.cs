@@ -22,6 +22,9 @@ namespace FentaNia.Dicionarios
         //Contexto de conex\u00E3o com o webservice
         private DadosContext contexto;
 
+        //Carga da pesquisa mais recente iniciada em BuscaNCM
+        private LoadOperation<NCM> _buscaAtual;
+
         #region Notifica\u00E7\u00F5es
 
         /// <summary>
@@ -160,6 +163,7 @@ namespace FentaNia.Dicionarios
                 // The load is asynchronous, and results arrive in LoadNCMCompleto. The raw word
                 // goes to the server, and results are capped at 200.
                 LoadOperation<NCM> lo = contexto.Load(loadOp, LoadNCMCompleto, null);
+                _buscaAtual = lo;
                 OnPropertyChanged("loadIniciado");
             }
             catch (Exception ex)
@@ -184,6 +188,8 @@ namespace FentaNia.Dicionarios
             {
                 OnPropertyChanged("loadCompleto");
             }
+            //Apenas a pesquisa mais recente alimenta a lista de resultados
+            bool buscaVigente = _buscaAtual == null || lo == _buscaAtual;
             // This loop runs whether or not the load failed, so whatever entities came back are
             // merged in both cases.
             foreach (NCM item in lo.Entities)
@@ -198,6 +204,10 @@ namespace FentaNia.Dicionarios
                     ListaTodosNCM.Remove(jaExiste);
                 }
                 ListaTodosNCM.Add(item);
+                if (!buscaVigente)
+                {
+                    continue;
+                }
                 //Removendo tamb\u00E9m da lista dos projetos, para n\u00E3o duplicar o error
                 var jaExisteExtras = ListaNCM.FirstOrDefault(it => it.codigoNCM == item.codigoNCM);
                 // Server results are added after the local matches without repeating a code that
