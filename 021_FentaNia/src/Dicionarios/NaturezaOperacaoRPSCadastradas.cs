@@ -139,6 +139,10 @@ namespace FentaNia.Dicionarios
 
             try
             {
+                if (ListaNaturezaOperacao == null)
+                {
+                    ListaNaturezaOperacao = new ObservableCollection<NaturezaOperacaoRPS>();
+                }
                 ListaNaturezaOperacao.Clear();
                 foreach (var rsd in rs)
                 {
