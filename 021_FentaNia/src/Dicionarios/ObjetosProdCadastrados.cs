@@ -87,7 +87,7 @@ namespace FentaNia.Dicionarios
             // procura na lista de objetos Cadastrados na memoria/disco
             IEnumerable<ObjetosProd> items = ListaTodosObjetosProd
                 .Where(it => (it.idObjetosProd == valorInt) 
-                    || ((it.descricao ?? "").ToLower().Contains(valor)));
+                    || ((it.descricao ?? "").ToLower().Contains(valor.ToLower())));
 
             // The deferred filter executes inside this try, in the loop after Clear, so its
             // exceptions are caught here.
