@@ -1228,13 +1228,13 @@ namespace SiLib
                     {
                         foreach (TNFeInfNFeDetProdRastro i in item.prod.rastro)
                         {
-                            // Each loop pass overwrites these fields. The item therefore ends up
-                            // holding the values of the last batch only.
-                            itemNota.rastroCAgreg = i.cAgreg + "\n";
-                            itemNota.rastroDFab = i.dFab + "\n";
-                            itemNota.rastroDVal = i.dVal + "\n";
-                            itemNota.rastroNLote = i.nLote + "\n";
-                            itemNota.rastroQLote = i.qLote + "\n";
+                            // Each batch is appended to the previous ones, with a trailing line
+                            // break on each field.
+                            itemNota.rastroCAgreg += i.cAgreg + "\n";
+                            itemNota.rastroDFab += i.dFab + "\n";
+                            itemNota.rastroDVal += i.dVal + "\n";
+                            itemNota.rastroNLote += i.nLote + "\n";
+                            itemNota.rastroQLote += i.qLote + "\n";
                         }
                     }
                     
