@@ -829,6 +829,10 @@ namespace SiLib
                 preVenda.validada = true;
                 ObjectContext.PreVendas.AddObject(preVenda);
                 preVenda.nomeReferencia = referencia;
+                if (idECF > 0)
+                {
+                    preVenda.idECF = idECF;
+                }
                 string errosSTR = "";
                 errosSTR = VerificaReferenciaPreVenda(preVenda, errosSTR, ObjectContext);
                 if (errosSTR != "")
