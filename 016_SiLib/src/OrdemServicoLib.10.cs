@@ -161,11 +161,6 @@ namespace SiLib
       }
 
 
-      // Only lines with idSituacoesItens == 1 count toward the tax estimate, and lines with no
-      // IBPT rate add zero. The sum is rounded to two places: 33.625 becomes 33.62, because
-      // Math.Round on a decimal rounds half to even.
-      preVeda.vTotTrib = Math.Round(preVeda.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => d.vTotTrib ?? 0), 2);
-
       if (os.idFormaPagamento != null) preVeda.idFormaPagamento = os.idFormaPagamento;
       preVeda.parcelas = os.parcelas;
       preVeda.dataInicioEmissao = DateTime.Now;
@@ -397,6 +392,10 @@ namespace SiLib
         }
       }
 
+      // Only lines with idSituacoesItens == 1 count toward the tax estimate, and lines with no
+      // IBPT rate add zero. The sum is rounded to two places: 33.625 becomes 33.62, because
+      // Math.Round on a decimal rounds half to even.
+      preVeda.vTotTrib = Math.Round(preVeda.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => d.vTotTrib ?? 0), 2);
       ObjectContext.PreVendas.AddObject(preVeda);
 
       // Parts received back are turned into a return of type 3 linked to the same client and
