@@ -949,6 +949,7 @@ namespace SiLib
                     preVenda.observacao = "Gerado do fechamento da O.S. " + os.idOrdemServico + "\n" + os.observacao;
                 }
 
+                bool temLinhaFixa = preVenda.ItensPreVenda.Any();
                 int numeroItem = 1;
                 // Only outgoing items with a positive valorTotal are billed. An item whose product
                 // is no longer in the catalogue is skipped.
@@ -1042,8 +1043,9 @@ namespace SiLib
                 }
 
                 // All services are billed as one item worth valServ, under the product linked to
-                // the initial analyst. Both the analyst and that product must exist.
-                if (os.ServicosOrdemServico.Any() && os.valorServ > decimal.Zero)
+                // the initial analyst, unless the fixed-price line already covers the total. Both
+                // the analyst and that product must exist.
+                if (!temLinhaFixa && os.ServicosOrdemServico.Any() && os.valorServ > decimal.Zero)
                 {
                     if (os.idAnalistaInicial.HasValue)
                     {
