@@ -119,8 +119,8 @@ namespace SiLib
 						prodHist.estoqueFiscal = prod.ProdutosEstoque.estoqueFiscal;
 						prodHist.estoqueFiscalQuant = 0;
 						// The new reservation row records the increment. It is added to the
-						// context, while the query near the end reads reservation rows from the
-						// store.
+						// context and removed again with the order's other reservation rows near
+						// the end.
 						var pr = new ProdutosReservados();
 						pr.idOrdemServicoGenerica = ordemServicoGenerica.idOrdemServicoGenerica;
 						pr.data = DateTime.Now;
@@ -216,11 +216,13 @@ namespace SiLib
 				if (pagInfo != null)
 				{
 					// The bank slip is matched by payment value, integration flag and order id.
-					// The first match is used if several share these values.
-					var isInt = ObjectContext.DuplicatasRecebimento.Include("StatusDuplicata").FirstOrDefault(
+					// The first match not yet deleted in this call is used if several share these
+					// values.
+					var isInt = ObjectContext.DuplicatasRecebimento.Include("StatusDuplicata").Where(
 							it => it.valor == pagamentosOrdem.valor
 							      && it.integraContaPessoa == pagamentosOrdem.integraContaPessoaBoleto
-							      && it.idOrdemServicoGenerica == pagInfo.idOrdemServicoGenerica);
+							      && it.idOrdemServicoGenerica == pagInfo.idOrdemServicoGenerica).AsEnumerable()
+						.FirstOrDefault(it => ObjectContext.ObjectStateManager.GetObjectStateEntry(it).State != System.Data.EntityState.Deleted);
 					// Only slips that are integrated with the customer account (flag above zero)
 					// are reversed and deleted.
 					if (isInt != null && (isInt.integraContaPessoa > 0))
@@ -362,11 +364,16 @@ namespace SiLib
 				ObjectContext.SolucoesOrdemServicoGenerica.DeleteObject(solucoesOrdem);
 			}
 
-			// Reservation rows stored for this order are read from the database and deleted.
+			// Reservation rows stored for this order are read from the database and deleted. The
+			// increment rows added earlier in this same call are removed by the second loop.
 			var listaressa = from it in ObjectContext.ProdutosReservados
 			                 where it.idOrdemServicoGenerica == ordemServicoGenerica.idOrdemServicoGenerica
 			                 select it;
 			foreach (var it in listaressa.ToList())
+			{
+				ObjectContext.ProdutosReservados.DeleteObject(it);
+			}
+			foreach (var it in ObjectContext.ObjectStateManager.GetObjectStateEntries(System.Data.EntityState.Added).Select(e => e.Entity).OfType<ProdutosReservados>().Where(it => it.idOrdemServicoGenerica == ordemServicoGenerica.idOrdemServicoGenerica).ToList())
 			{
 				ObjectContext.ProdutosReservados.DeleteObject(it);
 			}
