@@ -1070,7 +1070,7 @@ namespace SiLib
                         decimal newLucro = (totalPoder - valores.Custo) * -1;
 
                         valores.Perda = newValor * -1;
-                        valores.LucroPoderia = (total - valores.TotalCusto) * -1;
+                        valores.LucroPoderia = (total - valores.Custo) * -1;
                         valores.TotalMedia = (totalPoder / valores.Quantidade) * -1;
                         valores.Porcentagem = (100 * totalPoder) / totalVendas;
                         valores.PorcentagemPerda = (100 * newValor) / totalVendas;
@@ -1422,7 +1422,7 @@ namespace SiLib
                             decimal newLucro = (totalPoder - valores.Custo) * -1;
 
                             valores.Perda = newValor * -1;
-                            valores.LucroPoderia = (total - valores.TotalCusto) * -1;
+                            valores.LucroPoderia = (total - valores.Custo) * -1;
                             valores.TotalMedia = (totalPoder / valores.Quantidade) * -1;
                             valores.Porcentagem = (100 * totalPoder) / totalVendas;
                             valores.PorcentagemPerda = (100 * newValor) / totalVendas;
@@ -1577,7 +1577,7 @@ namespace SiLib
                         decimal newLucro = (totalPoder - valores.Custo) * -1;
 
                         valores.Perda = newValor * -1;
-                        valores.LucroPoderia = (total - valores.TotalCusto) * -1;
+                        valores.LucroPoderia = (total - valores.Custo) * -1;
                         valores.TotalMedia = (totalPoder / valores.Quantidade) * -1;
                         valores.Porcentagem = (100 * totalPoder) / totalVendas;
                         valores.PorcentagemPerda = (100 * newValor) / totalVendas;
