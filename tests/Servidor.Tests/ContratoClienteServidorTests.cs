@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceModel.DomainServices.Server;
 using System.Text.RegularExpressions;
@@ -155,6 +157,21 @@ namespace Servidor.Tests
             }
 
             Assert.True(faltam.Count == 0, "Consultas que não existem no contexto:\n" + string.Join("\n", faltam.Distinct()));
+        }
+
+        // O GetWhatsAppDado do DadosService lança o texto que o Send devolve; "" quer dizer enviado.
+        [Fact]
+        public void WhatsApp_Send_devolve_o_erro_quando_o_servidor_de_mensagens_nao_responde()
+        {
+            // Uma porta de 127.0.0.1 em que ninguém escuta: a conexão é recusada.
+            TcpListener livre = new TcpListener(IPAddress.Loopback, 0);
+            livre.Start();
+            int porta = ((IPEndPoint)livre.LocalEndpoint).Port;
+            livre.Stop();
+
+            string erro = new SiLib.WhatsApp("79999990000", "teste", "http://127.0.0.1:" + porta + "/").Send();
+
+            Assert.StartsWith("Dificuldade ao Enviar WhatsApp", erro);
         }
     }
 }
