@@ -471,14 +471,14 @@ namespace FenmeLix
                         {
                             // The Contains check keeps repeated product texts from being added to
                             // informacoesFisco twice. Each appended text ends with a space.
-                            if (!nfe.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.espeficicacao))
+                            if (!(nfe.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.espeficicacao))
                             {
                                 nfe.informacoesFisco = nfe.informacoesFisco + produto.ProdutosBase.ProdutosINFO.espeficicacao + " ";
                             }
                         }
                         if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
                         {
-                            if (!nfe.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
+                            if (!(nfe.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
                             {
                                 nfe.informacoesFisco = nfe.informacoesFisco + produto.ProdutosBase.ProdutosINFO.descricaoLonga + " ";
                             }
@@ -487,7 +487,7 @@ namespace FenmeLix
                     {
                         if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
                         {
-                            if (!nfe.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
+                            if (!(nfe.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
                             {
                                 nfe.informacoesFisco = nfe.informacoesFisco + produto.ProdutosBase.ProdutosINFO.descricaoCurta + " ";
                             }

@@ -314,12 +314,12 @@ namespace ZenviRix.Services
 												{
 														// A text already present in the fiscal information
 														// is skipped, so repeated products add it only once.
-														if (!nfe.informacoesFisco.Contains(prod.ProdutosBase.ProdutosINFO.espeficicacao))
+														if (!(nfe.informacoesFisco ?? "").Contains(prod.ProdutosBase.ProdutosINFO.espeficicacao))
 																nfe.informacoesFisco += prod.ProdutosBase.ProdutosINFO.espeficicacao + " ";
 												}
 												if (!string.IsNullOrEmpty(prod.ProdutosBase.ProdutosINFO.descricaoLonga))
 												{
-														if (!nfe.informacoesFisco.Contains(prod.ProdutosBase.ProdutosINFO.descricaoLonga))
+														if (!(nfe.informacoesFisco ?? "").Contains(prod.ProdutosBase.ProdutosINFO.descricaoLonga))
 																nfe.informacoesFisco += prod.ProdutosBase.ProdutosINFO.descricaoLonga + " ";
 												}
 										}
@@ -327,7 +327,7 @@ namespace ZenviRix.Services
 										{
 												if (!string.IsNullOrEmpty(prod.ProdutosBase.ProdutosINFO.descricaoCurta))
 												{
-														if (!nfe.informacoesFisco.Contains(prod.ProdutosBase.ProdutosINFO.descricaoCurta))
+														if (!(nfe.informacoesFisco ?? "").Contains(prod.ProdutosBase.ProdutosINFO.descricaoCurta))
 																nfe.informacoesFisco += prod.ProdutosBase.ProdutosINFO.descricaoCurta + " ";
 												}
 										}

@@ -592,8 +592,8 @@ namespace ZenviRix.Services
                     {
                         // A text is appended only if it is not already in informacoesFisco, so
                         // repeated products add it once. This reads informacoesFisco, which is
-                        // only filled when aplicarValores is set.
-                        if (!nfe.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.espeficicacao))
+                        // only filled when aplicarValores is set; a null one counts as empty.
+                        if (!(nfe.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.espeficicacao))
                         {
                             nfe.informacoesFisco += produto.ProdutosBase.ProdutosINFO.espeficicacao + " ";
                         }
@@ -601,7 +601,7 @@ namespace ZenviRix.Services
 
                     if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
                     {
-                        if (!nfe.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
+                        if (!(nfe.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
                         {
                             nfe.informacoesFisco += produto.ProdutosBase.ProdutosINFO.descricaoLonga + " ";
                         }
@@ -611,7 +611,7 @@ namespace ZenviRix.Services
                 {
                     if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
                     {
-                        if (!nfe.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
+                        if (!(nfe.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
                         {
                             nfe.informacoesFisco += produto.ProdutosBase.ProdutosINFO.descricaoCurta + " ";
                         }

@@ -158,8 +158,7 @@ namespace ZenviRix.Services
             if (natOp.aplicarValores)
             {
                 // Carriage returns become dashes. The fisco text may get product info appended
-                // later and is checked with Contains, so it must not be null. That holds only when
-                // aplicarValores is true. Otherwise the Contains call further down can throw.
+                // later and is checked with Contains, where a null text counts as empty.
                 nfe.informacoesContribuinte = (natOp.infoContribuinte ?? "").Replace("\r", "-");
                 nfe.informacoesFisco = (natOp.infoFisco ?? "").Replace("\r", "-");
             }
@@ -451,13 +450,13 @@ namespace ZenviRix.Services
                             // Product texts are appended only if not already present, so several
                             // items sharing one description add it once. Each text is followed by
                             // a space.
-                            if (!nfe.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.espeficicacao))
+                            if (!(nfe.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.espeficicacao))
                                 nfe.informacoesFisco = nfe.informacoesFisco + produto.ProdutosBase.ProdutosINFO.espeficicacao + " ";
                         }
 
                         if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
                         {
-                            if (!nfe.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
+                            if (!(nfe.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
                                 nfe.informacoesFisco = nfe.informacoesFisco + produto.ProdutosBase.ProdutosINFO.descricaoLonga + " ";
                         }
                     }
@@ -465,7 +464,7 @@ namespace ZenviRix.Services
                     {
                         if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
                         {
-                            if (!nfe.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
+                            if (!(nfe.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
                                 nfe.informacoesFisco = nfe.informacoesFisco + produto.ProdutosBase.ProdutosINFO.descricaoCurta + " ";
                         }
                     }

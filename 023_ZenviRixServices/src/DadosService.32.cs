@@ -371,7 +371,7 @@ namespace ZenviRix.Services
                         {
                             if(!string.IsNullOrEmpty(prod.ProdutosBase.ProdutosINFO.espeficicacao))
                             {
-                                if(!nfe_.informacoesFisco.Contains(prod.ProdutosBase.ProdutosINFO.espeficicacao))
+                                if(!(nfe_.informacoesFisco ?? "").Contains(prod.ProdutosBase.ProdutosINFO.espeficicacao))
                                 {
                                     nfe_.informacoesFisco = nfe_.informacoesFisco + prod.ProdutosBase.ProdutosINFO.espeficicacao + " ";
                                 }
@@ -379,7 +379,7 @@ namespace ZenviRix.Services
 
                             if (!string.IsNullOrEmpty(prod.ProdutosBase.ProdutosINFO.descricaoLonga))
                             {
-                                if (!nfe_.informacoesFisco.Contains(prod.ProdutosBase.ProdutosINFO.descricaoLonga))
+                                if (!(nfe_.informacoesFisco ?? "").Contains(prod.ProdutosBase.ProdutosINFO.descricaoLonga))
                                 {
                                     nfe_.informacoesFisco = nfe_.informacoesFisco + prod.ProdutosBase.ProdutosINFO.descricaoLonga + " ";
                                 }
@@ -388,7 +388,7 @@ namespace ZenviRix.Services
                         {
                             if (!string.IsNullOrEmpty(prod.ProdutosBase.ProdutosINFO.descricaoCurta))
                             {
-                                if (!nfe_.informacoesFisco.Contains(prod.ProdutosBase.ProdutosINFO.descricaoCurta))
+                                if (!(nfe_.informacoesFisco ?? "").Contains(prod.ProdutosBase.ProdutosINFO.descricaoCurta))
                                 {
                                     nfe_.informacoesFisco = nfe_.informacoesFisco + prod.ProdutosBase.ProdutosINFO.descricaoCurta + " ";
                                 }

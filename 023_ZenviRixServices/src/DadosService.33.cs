@@ -474,14 +474,14 @@ namespace ZenviRix.Services
                         // ProdutosINFO is dereferenced without a null check.
                         if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.espeficicacao))
                         {
-                            if (!novaNota.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.espeficicacao))
+                            if (!(novaNota.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.espeficicacao))
                             {
                                 novaNota.informacoesFisco = novaNota.informacoesFisco + produto.ProdutosBase.ProdutosINFO.espeficicacao + " ";
                             }
                         }
                         if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
                         {
-                            if (!novaNota.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
+                            if (!(novaNota.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
                             {
                                 novaNota.informacoesFisco = novaNota.informacoesFisco + produto.ProdutosBase.ProdutosINFO.descricaoLonga + " ";
                             }
@@ -491,7 +491,7 @@ namespace ZenviRix.Services
                     {
                         if (!string.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
                         {
-                            if (!novaNota.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
+                            if (!(novaNota.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
                             {
                                 novaNota.informacoesFisco = novaNota.informacoesFisco + produto.ProdutosBase.ProdutosINFO.descricaoCurta + " ";
                             }

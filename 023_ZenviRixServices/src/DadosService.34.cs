@@ -407,7 +407,7 @@ namespace ZenviRix.Services
                             // Text already present as a substring is not appended again, so a
                             // specification shared by several items appears once. Each appended
                             // piece ends with a space.
-                            if (!notaFiscal.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.espeficicacao))
+                            if (!(notaFiscal.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.espeficicacao))
                             {
                                 notaFiscal.informacoesFisco += produto.ProdutosBase.ProdutosINFO.espeficicacao + " ";
                             }
@@ -415,7 +415,7 @@ namespace ZenviRix.Services
 
                         if (!String.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
                         {
-                            if (!notaFiscal.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
+                            if (!(notaFiscal.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.descricaoLonga))
                             {
                                 notaFiscal.informacoesFisco += produto.ProdutosBase.ProdutosINFO.descricaoLonga + " ";
                             }
@@ -425,7 +425,7 @@ namespace ZenviRix.Services
                     {
                         if (!String.IsNullOrEmpty(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
                         {
-                            if (!notaFiscal.informacoesFisco.Contains(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
+                            if (!(notaFiscal.informacoesFisco ?? "").Contains(produto.ProdutosBase.ProdutosINFO.descricaoCurta))
                             {
                                 notaFiscal.informacoesFisco += produto.ProdutosBase.ProdutosINFO.descricaoCurta + " ";
                             }

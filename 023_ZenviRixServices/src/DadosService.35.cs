@@ -178,8 +178,7 @@ using SiLib;
             {
                 // Carriage returns become "-" in the contributor and tax authority texts, and a
                 // null text becomes empty. When aplicarValores is false, informacoesFisco keeps
-                // whatever default NFE gives it, and the Contains calls below then depend on that
-                // value.
+                // whatever default NFE gives it, and the Contains calls below take null as empty.
                 novaNFE.informacoesContribuinte = (naturezaOperacao.infoContribuinte ?? "").Replace("\r", "-");
                 novaNFE.informacoesFisco = (naturezaOperacao.infoFisco ?? "").Replace("\r", "-");
             }
@@ -428,18 +427,18 @@ using SiLib;
                         // appends specification and long description; type 0 appends the short
                         // description. Long description is checked independently of specification.
                         if(!string.IsNullOrEmpty(prod.ProdutosBase.ProdutosINFO.espeficicacao))
-                            if(!novaNFE.informacoesFisco.Contains(prod.ProdutosBase.ProdutosINFO.espeficicacao))
+                            if(!(novaNFE.informacoesFisco ?? "").Contains(prod.ProdutosBase.ProdutosINFO.espeficicacao))
                                 novaNFE.informacoesFisco += prod.ProdutosBase.ProdutosINFO.espeficicacao + " ";
 
                                 if (!string.IsNullOrEmpty(prod.ProdutosBase.ProdutosINFO.descricaoLonga))
-                                    if (!novaNFE.informacoesFisco.Contains(prod.ProdutosBase.ProdutosINFO.descricaoLonga))
+                                    if (!(novaNFE.informacoesFisco ?? "").Contains(prod.ProdutosBase.ProdutosINFO.descricaoLonga))
                                         novaNFE.informacoesFisco += prod.ProdutosBase.ProdutosINFO.descricaoLonga + " ";
                     }
                     else
                         if (novaNFE.idTipoDocumentoNFE == 0)
                         {
                             if (!string.IsNullOrEmpty(prod.ProdutosBase.ProdutosINFO.descricaoCurta))
-                                if (!novaNFE.informacoesFisco.Contains(prod.ProdutosBase.ProdutosINFO.descricaoCurta))
+                                if (!(novaNFE.informacoesFisco ?? "").Contains(prod.ProdutosBase.ProdutosINFO.descricaoCurta))
                                     novaNFE.informacoesFisco += prod.ProdutosBase.ProdutosINFO.descricaoCurta + " ";
                         }
                 }

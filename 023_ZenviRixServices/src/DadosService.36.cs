@@ -475,7 +475,7 @@ namespace ZenviRix.Services
                         // and the long description; type 0 uses the short description.
                         if (!String.IsNullOrEmpty(prodTemp.ProdutosBase.ProdutosINFO.espeficicacao))
                         {
-                            if (!nota.informacoesFisco.Contains(prodTemp.ProdutosBase.ProdutosINFO.espeficicacao))
+                            if (!(nota.informacoesFisco ?? "").Contains(prodTemp.ProdutosBase.ProdutosINFO.espeficicacao))
                             {
                                 nota.informacoesFisco += prodTemp.ProdutosBase.ProdutosINFO.espeficicacao + " ";
                             }
@@ -483,7 +483,7 @@ namespace ZenviRix.Services
 
                         if (!String.IsNullOrEmpty(prodTemp.ProdutosBase.ProdutosINFO.descricaoLonga))
                         {
-                            if (!nota.informacoesFisco.Contains(prodTemp.ProdutosBase.ProdutosINFO.descricaoLonga))
+                            if (!(nota.informacoesFisco ?? "").Contains(prodTemp.ProdutosBase.ProdutosINFO.descricaoLonga))
                             {
                                 nota.informacoesFisco += prodTemp.ProdutosBase.ProdutosINFO.descricaoLonga + " ";
                             }
@@ -495,7 +495,7 @@ namespace ZenviRix.Services
                         {
                             if (!String.IsNullOrEmpty(prodTemp.ProdutosBase.ProdutosINFO.descricaoCurta))
                             {
-                                if (!nota.informacoesFisco.Contains(prodTemp.ProdutosBase.ProdutosINFO.descricaoCurta))
+                                if (!(nota.informacoesFisco ?? "").Contains(prodTemp.ProdutosBase.ProdutosINFO.descricaoCurta))
                                 {
                                     nota.informacoesFisco += prodTemp.ProdutosBase.ProdutosINFO.descricaoCurta + " ";
                                 }
