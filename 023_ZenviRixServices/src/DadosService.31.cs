@@ -400,9 +400,8 @@ namespace ZenviRix.Services
                 switch (itNFe.tipoCalculoCOFINSST)
                 {
                     case 1: itNFe.baseCalculoCOFINSST = itNFe.totalComercial;
-                        // Unlike the other taxes, COFINS ST is not divided by round and not
-                        // rounded, so its rate is applied as a fraction here.
-                        itNFe.valorCOFINSST = itNFe.baseCalculoCOFINSST * itNFe.aliquotaCOFINSST;
+                        // Like PIS ST, COFINS ST is divided by round but not rounded.
+                        itNFe.valorCOFINSST = itNFe.baseCalculoCOFINSST * itNFe.aliquotaCOFINSST / round;
                         break;
                     case 2: break;
                     case -1:

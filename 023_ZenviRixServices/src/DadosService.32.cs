@@ -344,7 +344,7 @@ namespace ZenviRix.Services
                     if(item_.tipoCalculoCOFINSST == (int)TipoCalculoCOFINSST.ADvalorem)
                     {
                         item_.baseCalculoCOFINSST = item_.totalComercial;
-                        item_.valorCOFINSST = item_.baseCalculoCOFINSST * item_.aliquotaCOFINSST;
+                        item_.valorCOFINSST = item_.baseCalculoCOFINSST * item_.aliquotaCOFINSST / agc_;
                     }
 
 
