@@ -19,7 +19,7 @@ using SiLib;
         /// <summary>
         /// Builds one unsaved draft NFE from a recorded entry/exit and returns it alone in a list.
         /// tipo picks the unit price: 0 sale price, 1 recorded unit cost, 2 product sale price plus
-        /// margem percent, 3 margem percent of product cost, 4 margem percent of recorded unit
+        /// margem percent, 3 product cost plus margem percent, 4 margem percent of recorded unit
         /// cost. Any other tipo leaves item prices and totals unset.
         /// </summary>
         public List<NFE> GetNFEByEntradaSaida(int idCupom, int idNaturezaOperacao, int idEmpresa, int idDestinatario, decimal margem, int tipo, long docConsumidor)
@@ -302,11 +302,11 @@ using SiLib;
                         else
                             if(tipo == 3)
                             {
-                                // Here margem is the full price as a percentage of cost, not an
-                                // increment. Example: cost 8.00, margem 150 gives 12.00.
+                                // Here margem percent of cost is added to the cost. Example:
+                                // cost 8.00, margem 50 gives 12.00.
                                 var val = decimal.Round(custo * margem / 100, 2);
-                                nitens.valorUnitarioComercial = val;
-                                nitens.valorUnitarioTributado = val;
+                                nitens.valorUnitarioComercial = custo + val;
+                                nitens.valorUnitarioTributado = custo + val;
 
                                 nitens.totalComercial = decimal.Round(item.quantidade * nitens.valorUnitarioComercial, 2);
                                 nitens.totalTributado = decimal.Round(item.quantidade * nitens.valorUnitarioTributado, 2);
@@ -314,9 +314,9 @@ using SiLib;
                             else
                                 if (tipo == 4)
                                 {
-                                    // Same as tipo 3 but on the recorded unit cost, and the unit
-                                    // price is not rounded; only the line total is rounded to
-                                    // cents.
+                                    // Margem percent of the recorded unit cost is the whole unit
+                                    // price, which is not rounded; only the line total is rounded
+                                    // to cents.
                                     var preco = item.custoUnitario * margem / 100;
                                     nitens.valorUnitarioComercial = preco;
                                     nitens.valorUnitarioTributado = preco;

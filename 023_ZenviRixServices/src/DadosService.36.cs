@@ -333,14 +333,13 @@ namespace ZenviRix.Services
                 }
                 else if (tipo == 3)
                 {
-                    // In this mode margem is a percentage of the rounded cost, and it is the whole
-                    // price, not an addition to it. A cost of 8.00 with margem 150 gives 12.00,
-                    // and margem 100 reproduces the cost. A tipo value outside 0 to 3 leaves the
-                    // prices and totals unset.
+                    // In this mode margem percent of the rounded cost is added to the cost. A
+                    // cost of 8.00 with margem 50 gives 12.00, and margem 0 reproduces the cost.
+                    // A tipo value outside 0 to 3 leaves the prices and totals unset.
                     var novoValor = Decimal.Round(custo * margem / 100, 2);
 
-                    itensNote.valorUnitarioComercial = novoValor;
-                    itensNote.valorUnitarioTributado = novoValor;
+                    itensNote.valorUnitarioComercial = custo + novoValor;
+                    itensNote.valorUnitarioTributado = custo + novoValor;
 
                     itensNote.totalComercial = Decimal.Round(itensReg.quantidade * itensNote.valorUnitarioComercial, 2);
                     itensNote.totalTributado = Decimal.Round(itensReg.quantidade * itensNote.valorUnitarioTributado, 2);
