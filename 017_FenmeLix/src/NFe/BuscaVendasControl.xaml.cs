@@ -282,6 +282,7 @@ namespace FenmeLix.NFe
                             // items after it are skipped.
                             if (MessageBox.Show("Item já existente na lista" + "\n" + item.codigoProduto + " - " + item.descricao + "\n\n" + "Incrementar quantidade ?", "Confirmação", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel)
                             {
+                                AtualizarTotal();
                                 return;
                             }
 
