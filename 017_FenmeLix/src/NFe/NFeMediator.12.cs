@@ -452,7 +452,7 @@ namespace FenmeLix.NFe
             }
             foreach (var item in itens)
             {
-                ItensNFE deleteme = _contexto.ItensNFEs.FirstOrDefault(i => i.idItensNFE == item.idItensNFE);
+                ItensNFE deleteme = _contexto.ItensNFEs.FirstOrDefault(i => i.idItensNFE == item.idItensNFE && (item.idItensNFE != 0 || i == item));
                 if (deleteme == null)
                 {
                     NfeCurrent.ItensNFE.Remove(item);
