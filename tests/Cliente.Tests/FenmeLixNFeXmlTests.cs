@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Globalization;
 using System.IO;
+using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Xml.Linq;
 using DraleRio.Models;
 using FenmeLix;
+using FenmeLix.ImpressaoNFe;
+using FentaNia.MyModels;
 using Xunit;
 using static Cliente.Tests.NotasDeTeste;
 
@@ -93,6 +98,25 @@ namespace Cliente.Tests
             // O leiaute confere; só falta a assinatura, que vem depois.
             string validacao = NFeUtil.ValidarXML(xml);
             Assert.Equal(new[] { "signature" }, validacao.Split('\n').Select(l => l.ToLower().Contains("signature") ? "signature" : l).Distinct());
+        }
+
+        [Fact]
+        public void DANFE_NotaSemReferenciadas_TrazOTotalAproximadoDeTributos()
+        {
+            // A forma de pagamento da nota (01, dinheiro), como o caixa a guarda.
+            IsolatedStorageSettings.ApplicationSettings["listaFormaPagamentoNFCe"] = new ObservableCollection<FormaPagamentoNFCe>
+            {
+                new FormaPagamentoNFCe { idFormaPagamentoNFCe = 1, descricao = "01 - Dinheiro" }
+            };
+            NFE nota = NotaComDoisItens();
+            nota.vTotTrib = 9.95m;
+            string xml = NFeUtil.GerarXML(nota, Emitente(), Destinatario(), null);
+
+            ImpresaoNFeCab cab = ImpressaoNFeUtil.GetImpressaoCabXML(new List<string> { xml }, new List<bool> { false }).Single();
+
+            // Sem documento referenciado, o total aproximado (vTotTrib) vai para o cabeçalho e para as observações.
+            Assert.Equal(9.95m, cab.totTributosNota);
+            Assert.Contains("Total aproximado de tributos federais, estaduais e municipais: " + 9.95m.ToString("n2"), cab.obs1);
         }
     }
 
