@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO.IsolatedStorage;
 using System.Linq;
 using DraleRio.Models;
+using DraleRio.MyModels;
 using FenmeLix;
 using FentaNia.Dicionarios;
 using Xunit;
@@ -59,6 +62,40 @@ namespace Cliente.Tests
             Assert.Equal(45m, nota.totalICMS);
             Assert.Equal(25m, nota.totalIPI);
             Assert.Equal(275m, nota.totalNota);
+        }
+
+        [Fact]
+        public void NotaDeProdutos_COFINSSTPorAliquotaPercentualSobreOTotal()
+        {
+            var empresa = new Empresas { idEmpresa = 10, serieNFE = 2, serieNFCE = 3, tipoAmbienteNFe = 2, versaoXMLNFe = "4.00" };
+            empresa.Pessoa = Emitente();
+            DicionariosCurrent.SetEmpresaCurrent(empresa);
+            // Natureza que aplica COFINS ST por alíquota (tipo 1) de 3%, e o catálogo com o produto, como o caixa os guarda.
+            var config = IsolatedStorageSettings.ApplicationSettings;
+            config["listaNaturezaOperacaoNFE"] = new ObservableCollection<NaturezaOperacaoNFE>
+            {
+                new NaturezaOperacaoNFE { idNaturezaOperacaoNFE = 7, modelo = "65", codigoCFOP = "5102", aplicarValores = true, tipoCalculoCOFINSST = 1, aliquotaCOFINSST = 3m }
+            };
+            config["listaMunicipios"] = new ObservableCollection<Municipios>();
+            var produto = new DraleRio.Models.Produtos { idProdutos = 1, idSituacoesProduto = 1, comercializavel = true };
+            produto.ProdutosBase = new ProdutosBase { codigo = "1001", descricao = "CANETA AZUL", codigoNCM = "96081000", unidadeEstoque = "UN" };
+            config["listaProdutos"] = new ObservableCollection<DraleRio.Models.Produtos> { produto };
+            config["listaProdutos.ProdutosICMS"] = new ObservableCollection<ProdutosICMS> { null };
+            config["listaProdutos.ProdutosISSQN"] = new ObservableCollection<ProdutosISSQN> { null };
+            config["listaProdutos.CategoriaPagamento"] = new ObservableCollection<CategoriaPagamento>();
+            config["listaProdutos.ProdutosIPI"] = new ObservableCollection<ProdutosIPI> { null };
+            config["listaProdutos.ProdutosFornecedorIPI"] = new ObservableCollection<ProdutosFornecedorIPI> { null };
+            config["listaProdutos.ProdutosBase"] = new ObservableCollection<ProdutosBase> { produto.ProdutosBase };
+            config["listaProdutos.ProdutosINFO"] = new ObservableCollection<ProdutosINFO> { null };
+            config["listaProdutos.ProdutosEstoque"] = new ObservableCollection<ProdutosEstoque> { null };
+            var vendidos = new List<ProdutoNotaDado> { new ProdutoNotaDado { idProdutos = 1, quantidade = 2m, valorAtacadoUnt = 100m, valorAtacado = 200m } };
+
+            NFE nota = new NFEGeracaoUtil().GetNFEByProdutos(vendidos, 7, null, new FormaPagamento());
+
+            // 3% sobre o total do item (200,00) = 6,00.
+            ItensNFE item = nota.ItensNFE.Single();
+            Assert.Equal(200m, item.baseCalculoCOFINSST);
+            Assert.Equal(6m, item.valorCOFINSST);
         }
 
         [Fact]
