@@ -67,17 +67,48 @@ namespace Cliente.Tests
         [Fact]
         public void NotaDeProdutos_COFINSSTPorAliquotaPercentualSobreOTotal()
         {
+            // Natureza que aplica COFINS ST por alíquota (tipo 1) de 3%.
+            EmpresaNaturezaEProduto(new NaturezaOperacaoNFE { idNaturezaOperacaoNFE = 7, modelo = "65", codigoCFOP = "5102", aplicarValores = true, tipoCalculoCOFINSST = 1, aliquotaCOFINSST = 3m }, 0m);
+            var vendidos = new List<ProdutoNotaDado> { new ProdutoNotaDado { idProdutos = 1, quantidade = 2m, valorAtacadoUnt = 100m, valorAtacado = 200m } };
+
+            NFE nota = new NFEGeracaoUtil().GetNFEByProdutos(vendidos, 7, null, new FormaPagamento());
+
+            // 3% sobre o total do item (200,00) = 6,00.
+            ItensNFE item = nota.ItensNFE.Single();
+            Assert.Equal(200m, item.baseCalculoCOFINSST);
+            Assert.Equal(6m, item.valorCOFINSST);
+        }
+
+        [Fact]
+        public void NotaDaEntradaSaida_CustoMedioMaisMargemSomaAMargemAoCusto()
+        {
+            EmpresaNaturezaEProduto(new NaturezaOperacaoNFE { idNaturezaOperacaoNFE = 7, modelo = "65", codigoCFOP = "5102" }, 10m);
+            var registro = new EntradaSaida { idu = "ES1" };
+            registro.itensEntradaSaida.Add(new itensEntradaSaida { idProdutos = 1, quantidade = 3m, valorUnitario = 15m });
+
+            // Tipo 3 ("Custo Médio + Margem") com margem de 20%.
+            NFE nota = new NFEGeracaoUtil().GetNFEByEntradaSaida(registro, 7, 0, null, 20m, 3, 0, 0);
+
+            // Custo 10,00 + 20% = 12,00 por unidade; 3 unidades = 36,00.
+            ItensNFE item = nota.ItensNFE.Single();
+            Assert.Equal(12m, item.valorUnitarioComercial);
+            Assert.Equal(12m, item.valorUnitarioTributado);
+            Assert.Equal(36m, item.totalComercial);
+        }
+
+        /// <summary>
+        /// A empresa atual, a natureza dada e o catálogo com um produto (id 1) do custo dado, como o caixa os guarda.
+        /// </summary>
+        static void EmpresaNaturezaEProduto(NaturezaOperacaoNFE natureza, decimal custo)
+        {
             var empresa = new Empresas { idEmpresa = 10, serieNFE = 2, serieNFCE = 3, tipoAmbienteNFe = 2, versaoXMLNFe = "4.00" };
             empresa.Pessoa = Emitente();
             DicionariosCurrent.SetEmpresaCurrent(empresa);
-            // Natureza que aplica COFINS ST por alíquota (tipo 1) de 3%, e o catálogo com o produto, como o caixa os guarda.
             var config = IsolatedStorageSettings.ApplicationSettings;
-            config["listaNaturezaOperacaoNFE"] = new ObservableCollection<NaturezaOperacaoNFE>
-            {
-                new NaturezaOperacaoNFE { idNaturezaOperacaoNFE = 7, modelo = "65", codigoCFOP = "5102", aplicarValores = true, tipoCalculoCOFINSST = 1, aliquotaCOFINSST = 3m }
-            };
+            config["listaNaturezaOperacaoNFE"] = new ObservableCollection<NaturezaOperacaoNFE> { natureza };
             config["listaMunicipios"] = new ObservableCollection<Municipios>();
-            var produto = new DraleRio.Models.Produtos { idProdutos = 1, idSituacoesProduto = 1, comercializavel = true };
+            config["listaFormasPagamento"] = new ObservableCollection<FormaPagamento>();
+            var produto = new DraleRio.Models.Produtos { idProdutos = 1, idSituacoesProduto = 1, comercializavel = true, valorCusto = custo };
             produto.ProdutosBase = new ProdutosBase { codigo = "1001", descricao = "CANETA AZUL", codigoNCM = "96081000", unidadeEstoque = "UN" };
             config["listaProdutos"] = new ObservableCollection<DraleRio.Models.Produtos> { produto };
             config["listaProdutos.ProdutosICMS"] = new ObservableCollection<ProdutosICMS> { null };
@@ -88,14 +119,6 @@ namespace Cliente.Tests
             config["listaProdutos.ProdutosBase"] = new ObservableCollection<ProdutosBase> { produto.ProdutosBase };
             config["listaProdutos.ProdutosINFO"] = new ObservableCollection<ProdutosINFO> { null };
             config["listaProdutos.ProdutosEstoque"] = new ObservableCollection<ProdutosEstoque> { null };
-            var vendidos = new List<ProdutoNotaDado> { new ProdutoNotaDado { idProdutos = 1, quantidade = 2m, valorAtacadoUnt = 100m, valorAtacado = 200m } };
-
-            NFE nota = new NFEGeracaoUtil().GetNFEByProdutos(vendidos, 7, null, new FormaPagamento());
-
-            // 3% sobre o total do item (200,00) = 6,00.
-            ItensNFE item = nota.ItensNFE.Single();
-            Assert.Equal(200m, item.baseCalculoCOFINSST);
-            Assert.Equal(6m, item.valorCOFINSST);
         }
 
         [Fact]
