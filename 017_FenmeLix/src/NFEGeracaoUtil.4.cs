@@ -545,7 +545,7 @@ namespace FenmeLix
                     iten.codigoModalidadeBaseCalculoICMS = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMS;
                     iten.codigoModalidadeBaseCalculoICMSST = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
                     iten.margemValorAdicionadoICMSST = produto.ProdutosICMS.margemValorAdicICMSST;
-                    iten.aliquotaAplicadaCalculoCreditoICMS = produto.ProdutosICMS.aliquotaAplicadaCalcCred;
+                    iten.aliquotaAplicadaCalculoCreditoICMS = produto.ProdutosICMS.aliquotaAplicadaCalcCred ?? iten.aliquotaAplicadaCalculoCreditoICMS;
 
                     // This runs after the ICMS fields are copied, since the MVA/ST calculation
                     // reads them from the item.

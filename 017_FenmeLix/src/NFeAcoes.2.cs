@@ -292,9 +292,9 @@ namespace FenmeLix
                     //SE FOR TIPO ST
                     itemnfe.codigoModalidadeBaseCalculoICMSST = prod.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
                     itemnfe.margemValorAdicionadoICMSST = prod.ProdutosICMS.margemValorAdicICMSST;
-                    // This line overwrites the credit rate taken from aliquota for three-character
+                    // When set, this overwrites the credit rate taken from aliquota for three-character
                     // codes above.
-                    itemnfe.aliquotaAplicadaCalculoCreditoICMS = prod.ProdutosICMS.aliquotaAplicadaCalcCred;
+                    itemnfe.aliquotaAplicadaCalculoCreditoICMS = prod.ProdutosICMS.aliquotaAplicadaCalcCred ?? itemnfe.aliquotaAplicadaCalculoCreditoICMS;
                     itemnfe.codigoModalidadeBaseCalculoICMS = prod.ProdutosICMS.codigoModalidadeBaseCalculoICMS;
                     itemnfe.codigoModalidadeBaseCalculoICMSST = prod.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
                 }

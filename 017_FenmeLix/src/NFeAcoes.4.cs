@@ -552,7 +552,7 @@ namespace FenmeLix
                             itensNfe.reducaoBaseCalcICMS = p.ProdutosICMS.reducaoBaseCalculo;
                             itensNfe.reducaoBaseCalcICMSST = p.ProdutosICMS.reducaoBaseCalculoST;
                             itensNfe.margemValorAdicionadoICMSST = p.ProdutosICMS.margemValorAdicICMSST;
-                            itensNfe.aliquotaAplicadaCalculoCreditoICMS = p.ProdutosICMS.aliquotaAplicadaCalcCred;
+                            itensNfe.aliquotaAplicadaCalculoCreditoICMS = p.ProdutosICMS.aliquotaAplicadaCalcCred ?? itensNfe.aliquotaAplicadaCalculoCreditoICMS;
                             itensNfe.codigoModalidadeBaseCalculoICMS = p.ProdutosICMS.codigoModalidadeBaseCalculoICMS;
                             itensNfe.codigoModalidadeBaseCalculoICMSST = p.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
                         }

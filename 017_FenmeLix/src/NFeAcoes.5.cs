@@ -524,7 +524,7 @@ namespace FenmeLix
                         itemNota.reducaoBaseCalcICMS = produto.ProdutosICMS.reducaoBaseCalculo;
                         itemNota.reducaoBaseCalcICMSST = produto.ProdutosICMS.reducaoBaseCalculoST;
                         itemNota.margemValorAdicionadoICMSST = produto.ProdutosICMS.margemValorAdicICMSST;
-                        itemNota.aliquotaAplicadaCalculoCreditoICMS = produto.ProdutosICMS.aliquotaAplicadaCalcCred;
+                        itemNota.aliquotaAplicadaCalculoCreditoICMS = produto.ProdutosICMS.aliquotaAplicadaCalcCred ?? itemNota.aliquotaAplicadaCalculoCreditoICMS;
                         itemNota.codigoModalidadeBaseCalculoICMS = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMS;
                         itemNota.codigoModalidadeBaseCalculoICMSST = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
                     }

@@ -384,8 +384,8 @@ namespace ZenviRix.Services
 										itens.margemValorAdicionadoICMSST = prod.ProdutosICMS.margemValorAdicICMSST;
 										// This runs after the three-character branch and
 										// overwrites the credit rate set there with the product's
-										// stored value.
-										itens.aliquotaAplicadaCalculoCreditoICMS = prod.ProdutosICMS.aliquotaAplicadaCalcCred;
+										// stored value, when it has one.
+										itens.aliquotaAplicadaCalculoCreditoICMS = prod.ProdutosICMS.aliquotaAplicadaCalcCred ?? itens.aliquotaAplicadaCalculoCreditoICMS;
 										itens.codigoModalidadeBaseCalculoICMS = prod.ProdutosICMS.codigoModalidadeBaseCalculoICMS;
 										itens.codigoModalidadeBaseCalculoICMSST = prod.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
 										NFELib.GerarMVAST(prod, itens);

@@ -677,7 +677,7 @@ namespace ZenviRix.Services
                 itemNFE.reducaoBaseCalcICMS = produto.ProdutosICMS.reducaoBaseCalculo;
                 itemNFE.reducaoBaseCalcICMSST = produto.ProdutosICMS.reducaoBaseCalculoST;
                 itemNFE.margemValorAdicionadoICMSST = produto.ProdutosICMS.margemValorAdicICMSST;
-                itemNFE.aliquotaAplicadaCalculoCreditoICMS = produto.ProdutosICMS.aliquotaAplicadaCalcCred;
+                itemNFE.aliquotaAplicadaCalculoCreditoICMS = produto.ProdutosICMS.aliquotaAplicadaCalcCred ?? itemNFE.aliquotaAplicadaCalculoCreditoICMS;
                 itemNFE.codigoModalidadeBaseCalculoICMS = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMS;
                 itemNFE.codigoModalidadeBaseCalculoICMSST = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
 

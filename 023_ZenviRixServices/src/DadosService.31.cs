@@ -524,7 +524,7 @@ namespace ZenviRix.Services
                     itNFe.reducaoBaseCalcICMSST = produto.ProdutosICMS.reducaoBaseCalculoST;
 
                     itNFe.margemValorAdicionadoICMSST = produto.ProdutosICMS.margemValorAdicICMSST;
-                    itNFe.aliquotaAplicadaCalculoCreditoICMS = produto.ProdutosICMS.aliquotaAplicadaCalcCred;
+                    itNFe.aliquotaAplicadaCalculoCreditoICMS = produto.ProdutosICMS.aliquotaAplicadaCalcCred ?? itNFe.aliquotaAplicadaCalculoCreditoICMS;
                     itNFe.codigoModalidadeBaseCalculoICMS = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMS;
                     itNFe.codigoModalidadeBaseCalculoICMSST = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
 

@@ -448,7 +448,7 @@ namespace ZenviRix.Services
                         item_.reducaoBaseCalcICMS = prod.ProdutosICMS.reducaoBaseCalculo;
                         item_.reducaoBaseCalcICMSST = prod.ProdutosICMS.reducaoBaseCalculoST;
                         item_.margemValorAdicionadoICMSST = prod.ProdutosICMS.margemValorAdicICMSST;
-                        item_.aliquotaAplicadaCalculoCreditoICMS = prod.ProdutosICMS.aliquotaAplicadaCalcCred;
+                        item_.aliquotaAplicadaCalculoCreditoICMS = prod.ProdutosICMS.aliquotaAplicadaCalcCred ?? item_.aliquotaAplicadaCalculoCreditoICMS;
                         item_.codigoModalidadeBaseCalculoICMS = prod.ProdutosICMS.codigoModalidadeBaseCalculoICMS;
                         item_.codigoModalidadeBaseCalculoICMSST = prod.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
 

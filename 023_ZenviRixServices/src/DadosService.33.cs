@@ -571,7 +571,7 @@ namespace ZenviRix.Services
                     itemNFE.codigoModalidadeBaseCalculoICMS = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMS;
                     itemNFE.codigoModalidadeBaseCalculoICMSST = produto.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
                     itemNFE.margemValorAdicionadoICMSST = produto.ProdutosICMS.margemValorAdicICMSST;
-                    itemNFE.aliquotaAplicadaCalculoCreditoICMS = produto.ProdutosICMS.aliquotaAplicadaCalcCred;
+                    itemNFE.aliquotaAplicadaCalculoCreditoICMS = produto.ProdutosICMS.aliquotaAplicadaCalcCred ?? itemNFE.aliquotaAplicadaCalculoCreditoICMS;
 
                     // Runs after every ICMS field is copied, since the MVA/ST calculation reads
                     // them from the item.

@@ -498,9 +498,9 @@ using SiLib;
                     nitens.codigoModalidadeBaseCalculoICMSST = prod.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
                     nitens.margemValorAdicionadoICMSST = prod.ProdutosICMS.margemValorAdicICMSST;
             
-                    // Overwrites the credit rate set above for three-character CSTs, even with
-                    // null.
-                    nitens.aliquotaAplicadaCalculoCreditoICMS = prod.ProdutosICMS.aliquotaAplicadaCalcCred;
+                    // Overwrites the credit rate set above for three-character CSTs, unless the
+                    // product's rate is null.
+                    nitens.aliquotaAplicadaCalculoCreditoICMS = prod.ProdutosICMS.aliquotaAplicadaCalcCred ?? nitens.aliquotaAplicadaCalculoCreditoICMS;
 
                     // Runs after all ICMS fields are filled, since it receives the item as built
                     // so far.

@@ -569,8 +569,8 @@ namespace ZenviRix.Services
                     itensNote.codigoModalidadeBaseCalculoICMSST = prodTemp.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
                     itensNote.margemValorAdicionadoICMSST = prodTemp.ProdutosICMS.margemValorAdicICMSST;
                     // This assignment runs after the three-character branch above, so
-                    // aliquotaAplicadaCalcCred is the value that remains on the item.
-                    itensNote.aliquotaAplicadaCalculoCreditoICMS = prodTemp.ProdutosICMS.aliquotaAplicadaCalcCred;
+                    // aliquotaAplicadaCalcCred, when set, is the value that remains on the item.
+                    itensNote.aliquotaAplicadaCalculoCreditoICMS = prodTemp.ProdutosICMS.aliquotaAplicadaCalcCred ?? itensNote.aliquotaAplicadaCalculoCreditoICMS;
                     NFELib.GerarMVAST(prodTemp, itensNote);
                 }
 

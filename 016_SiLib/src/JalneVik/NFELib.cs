@@ -290,8 +290,8 @@ namespace SiLib
                         newItem.codigoModalidadeBaseCalculoICMSST = p1.ProdutosICMS.codigoModalidadeBaseCalculoICMSST;
                         newItem.margemValorAdicionadoICMSST = p1.ProdutosICMS.margemValorAdicICMSST;
                         // This assignment runs after the three-character branch above, so the
-                        // product's own credit rate always replaces the rate set there.
-                        newItem.aliquotaAplicadaCalculoCreditoICMS = p1.ProdutosICMS.aliquotaAplicadaCalcCred;
+                        // product's own credit rate, when set, replaces the rate set there.
+                        newItem.aliquotaAplicadaCalculoCreditoICMS = p1.ProdutosICMS.aliquotaAplicadaCalcCred ?? newItem.aliquotaAplicadaCalculoCreditoICMS;
                     }
                     if (p1.ProdutosISSQN != null)
                     {
