@@ -169,10 +169,10 @@ namespace ZenviRix.Services
             decimal tempDescontoPreVenda = preVenda.desconto;
             decimal tempAcrescimoPreVenda = preVenda.acrescimo;
             // The pre-sale discount and surcharge become percentages of the subtotal, rounded to
-            // two places: a 10.00 discount on a 400.00 subtotal is 2.50. A zero subtotal throws a
-            // DivideByZeroException here, before any item is processed.
-            decimal tempDescontoPreVendaPerc = Math.Round((tempDescontoPreVenda * 100) / preVenda.subtotal, 2);
-            decimal tempAcrescimoPreVendaPerc = Math.Round((tempAcrescimoPreVenda * 100) / preVenda.subtotal, 2);
+            // two places: a 10.00 discount on a 400.00 subtotal is 2.50. A zero subtotal gives 0 for
+            // both percentages.
+            decimal tempDescontoPreVendaPerc = preVenda.subtotal != 0 ? Math.Round((tempDescontoPreVenda * 100) / preVenda.subtotal, 2) : 0;
+            decimal tempAcrescimoPreVendaPerc = preVenda.subtotal != 0 ? Math.Round((tempAcrescimoPreVenda * 100) / preVenda.subtotal, 2) : 0;
             decimal descontoTotalItens = 0;
             decimal acrescimoTotalItens = 0;
             int counter = 0;
