@@ -73,5 +73,68 @@ namespace Cliente.Tests
             Assert.Equal(transmissao.protocolo, Txt(proc, "protNFe/infProt/nProt"));
             Assert.Equal(nota.chaveAcesso, Txt(proc, "protNFe/infProt/chNFe"));
         }
+
+        [Fact]
+        public void NFCe_LoteComUmaNotaSemXML_SoANotaAssinadaRecebeTransmissao()
+        {
+            var empresa = new Empresas { idEmpresa = 10, idCSC = 1, csc = "CSC-DE-TESTE-0123456789", tipoAmbienteNFe = 2, versaoXMLNFe = "4.00" };
+            empresa.Pessoa = Emitente();
+            DicionariosCurrent.SetEmpresaCurrent(empresa);
+            NFE nota = NotaComDoisItens("65");
+            nota.numero = 78;
+            NFeUtil.MontaChaveNota(nota, Emitente());
+            FentaNia.Helpers.Util.SetXMLNota(nota, NFeUtil.GerarXML(nota, Emitente(), null, null));
+            var notas = new List<NFE> { nota };
+            Assert.Empty(NFeAcoes.AssinarNotas(Certificado, null, ref notas));
+            // Uma segunda nota selecionada que ainda não tem XML: fica fora do lote.
+            NFE semXML = NotaComDoisItens("65");
+            semXML.numero = 79;
+            NFeUtil.MontaChaveNota(semXML, Emitente());
+            notas.Add(semXML);
+            var erros = new List<string>();
+            var autorizadas = new List<string>();
+
+            Assert.True(NFeAcoes.TransmitirLoteNotas(Certificado, null, ref notas, ref erros, ref autorizadas));
+
+            Assert.Empty(erros);
+            Assert.Equal(100, nota.idStatusNFE);
+            Assert.Single(nota.TransmiteNFE);
+            // A nota que não foi enviada não ganha registro de transmissão nem o status da outra.
+            Assert.Empty(semXML.TransmiteNFE);
+            Assert.Equal(1, semXML.idStatusNFE);
+        }
+
+        [Fact]
+        public void NFe_DevolucaoComChaveDaNotaOriginal_ReferenciaANotaNoXML()
+        {
+            NFE nota = NotaComDoisItens();
+            nota.idFinalidadeNotaNFE = 4;
+            string chaveOriginal = "35240112345678000195550010000012001123456780";
+            nota.ArquivosNFE.Add(new ArquivosNFE { tipo = 2, chaveAcessoNFe = chaveOriginal });
+
+            string xml = NFeUtil.GerarXML(nota, Emitente(), Destinatario(), null);
+
+            XElement ide = XDocument.Parse(xml).Root.Element(Nfe + "infNFe").Element(Nfe + "ide");
+            Assert.Equal(chaveOriginal, Txt(ide, "NFref/refNFe"));
+        }
+
+        [Fact]
+        public void NFe_ItemCST70_LevaAModalidadeDaBaseDoItem()
+        {
+            NFE nota = NotaComDoisItens();
+            ItensNFE item = nota.ItensNFE.First();
+            item.codigoSituacaoTributariaICMS = "70";
+            item.codigoModalidadeBaseCalculoICMS = 3;
+            item.reducaoBaseCalcICMS = 10m;
+            item.codigoModalidadeBaseCalculoICMSST = 4;
+            item.baseCalculoICMSST = 30m;
+            item.aliquotaICMSST = 18m;
+            item.valorICMSST = 0.90m;
+
+            string xml = NFeUtil.GerarXML(nota, Emitente(), Destinatario(), null);
+
+            XElement det = XDocument.Parse(xml).Root.Element(Nfe + "infNFe").Elements(Nfe + "det").First();
+            Assert.Equal("3", Txt(det, "imposto/ICMS/ICMS70/modBC"));
+        }
     }
 }
