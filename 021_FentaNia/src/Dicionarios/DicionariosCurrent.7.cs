@@ -253,7 +253,7 @@ namespace FentaNia.Dicionarios
                         {
                             // If the backup has no complete set either, this returns null without
                             // touching the cache.
-                            return vendaCurrent;
+                            return null;
                         }
                     }
                     catch (Exception excc)
