@@ -132,7 +132,7 @@ namespace FenmeLix.PreVenda
                     {
                         // The check skips reassigning when the type is already right, so the
                         // control is not reset.
-                        if (buscaNaturezaOperacaoNFeAutoComplete1.IdNaturezaOperacao != parametrosCurrent.idNaturezaOpeVenda)
+                        if (parametrosCurrent.idNaturezaOpeVenda.HasValue && buscaNaturezaOperacaoNFeAutoComplete1.IdNaturezaOperacao != parametrosCurrent.idNaturezaOpeVenda)
                         {
                             buscaNaturezaOperacaoNFeAutoComplete1.IdNaturezaOperacao = parametrosCurrent.idNaturezaOpeVenda.Value;
                             labelTipoNat.Content = "PESSOA FÍSICA";
