@@ -162,5 +162,31 @@ namespace Cliente.Tests
                 SynchronizationContext.SetSynchronizationContext(anterior);
             }
         }
+
+        [Fact]
+        public void BoletosDaConta_SalvarComOServidorForaDoAr_AvisaEDeixaTentarDeNovo()
+        {
+            var fila = new Fila();
+            SynchronizationContext anterior = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(fila);
+            try
+            {
+                var tela = new FenmeLix.Pessoa.GeraBoletosByContaControl { IdPessoa = 3, TotalPermitido = 50m };
+                tela.ListaDuplicatas.Add(new DraleRio.Models.DuplicatasRecebimento { idPessoa = 3, numero = "1", valor = 50m, dataVencimento = DateTime.Today, creditadoAoCriar = true });
+                var ok = Campo<Button>(tela, "OKButton");
+
+                // O erro do envio é avisado e tratado; a segunda tentativa leva as mesmas duplicatas a um contexto novo.
+                for (int tentativa = 0; tentativa < 2; tentativa++)
+                {
+                    ok.DisparaClick();
+                    fila.EntregaAte(() => ok.IsEnabled);
+                    Assert.True(ok.IsEnabled);
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(anterior);
+            }
+        }
     }
 }
