@@ -188,5 +188,31 @@ namespace Cliente.Tests
                 SynchronizationContext.SetSynchronizationContext(anterior);
             }
         }
+
+        [Fact]
+        public void MovimentoManualDaConta_SalvarComOServidorForaDoAr_AvisaEDeixaAJanelaAberta()
+        {
+            var fila = new Fila();
+            SynchronizationContext anterior = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(fila);
+            try
+            {
+                var tela = new FenmeLix.Pessoa.ModificaValorContaPessoaControl { IdPessoaConta = 4 };
+                Campo<RadioButton>(tela, "radioCreditar").IsChecked = true;
+                Campo<TextBox>(tela, "textBoxValor").Text = "10";
+                Campo<TextBox>(tela, "textBoxObs").Text = "ACERTO";
+                var ok = Campo<Button>(tela, "OKButton");
+
+                ok.DisparaClick();
+                fila.EntregaAte(() => ok.IsEnabled);
+
+                Assert.True(ok.IsEnabled);
+                Assert.Null(tela.DialogResult);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(anterior);
+            }
+        }
     }
 }
