@@ -214,5 +214,20 @@ namespace Cliente.Tests
                 SynchronizationContext.SetSynchronizationContext(anterior);
             }
         }
+
+        [Fact]
+        public void NotaPorVendaEPorPreVenda_PessoaFisicaSemNaturezaDeVendaNosParametros_DeixaANatureza()
+        {
+            var parametros = new DraleRio.Models.ParametrosGerais { idNaturezaOpeVendaEmp = 2 };
+            object[] telas = { new FenmeLix.Venda.GeraNFeByVendaWindow { ParametrosCurrent = parametros }, new FenmeLix.PreVenda.BuscaPreVendasControl { ParametrosCurrent = parametros } };
+            foreach (var tela in telas)
+            {
+                var natureza = Campo<SiComponentes.Controls.NFe.BuscaNaturezaOperacaoNFeAutoComplete>(tela, "buscaNaturezaOperacaoNFeAutoComplete1");
+                int antes = natureza.IdNaturezaOperacao;
+                Campo<SiComponentes.Controls.Pessoa.BuscaPessoaAutoCompleteControl>(tela, "buscaPessoaAutoCompleteControl1").Current =
+                    new DraleRio.Models.Pessoa { PessoaFisica = new DraleRio.Models.PessoaFisica() };
+                Assert.Equal(antes, natureza.IdNaturezaOperacao);
+            }
+        }
     }
 }
