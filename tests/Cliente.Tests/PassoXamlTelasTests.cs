@@ -229,5 +229,24 @@ namespace Cliente.Tests
                 Assert.Equal(antes, natureza.IdNaturezaOperacao);
             }
         }
+
+        [Fact]
+        public void PreVendas_RemoverTodosOsItens_DeixaIncluirDeNovoAMesmaVenda()
+        {
+            var tela = new FenmeLix.PreVenda.BuscaPreVendasControl();
+            var venda = new DraleRio.Models.PreVendas { idPreVendas = 9, valorTotalLiquido = 30m };
+            venda.ItensPreVenda.Add(new DraleRio.Models.ItensPreVenda { idSituacoesItens = 1, codigoProduto = "10", quantidade = 1, valorUnitario = 30m });
+            Campo<DataGrid>(tela, "cupomFiscalVendaDataGrid").SelectedItems.Add(venda);
+            var itens = Campo<DataGrid>(tela, "dataGrid1");
+
+            Campo<Button>(tela, "btnIncluirVenda").DisparaClick();
+            Campo<Button>(tela, "button3").DisparaClick();
+            Assert.Empty((System.Collections.IEnumerable)itens.ItemsSource);
+
+            // A venda volta com os seus itens, e o total é o dela.
+            Campo<Button>(tela, "btnIncluirVenda").DisparaClick();
+            Assert.Single((System.Collections.IEnumerable)itens.ItemsSource);
+            Assert.Equal(30m.ToString("c2"), Campo<TextBox>(tela, "txtTot").Text);
+        }
     }
 }
