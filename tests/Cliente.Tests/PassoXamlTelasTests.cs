@@ -248,5 +248,33 @@ namespace Cliente.Tests
             Assert.Single((System.Collections.IEnumerable)itens.ItemsSource);
             Assert.Equal(30m.ToString("c2"), Campo<TextBox>(tela, "txtTot").Text);
         }
+
+        [Fact]
+        public void CustoEVenda_SalvarComProdutoSemCusto_EnviaAsMudancas()
+        {
+            var fila = new Fila();
+            SynchronizationContext anterior = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(fila);
+            try
+            {
+                var empresa = new DraleRio.Models.Empresas { Pessoa = new DraleRio.Models.Pessoa { PessoaJuridica = new DraleRio.Models.PessoaJuridica { cnpj = 27037406000103 } } };
+                DicionariosCurrent.SetEmpresaCurrent(empresa);
+                var tela = new FenmeLix.Produtos.CustoVendaProdutosControl();
+                var fonte = Campo<DomainDataSource>(tela, "produtosDomainDataSource");
+                // Um produto recém-criado ainda tem custo zero.
+                fonte.DataView.Add(new DraleRio.Models.Produtos { valorVenda = 12.9m, ProdutosBase = new DraleRio.Models.ProdutosBase { codigo = "10", descricao = "CAFÉ TORRADO 500G" } });
+                SubmittedChangesEventArgs envio = null;
+                fonte.SubmittedChanges += (s, e) => envio = e;
+
+                Campo<HyperlinkButton>(tela, "hyperlinkButtonSalvar").DisparaClick();
+                fila.EntregaAte(() => envio != null);
+
+                Assert.True(envio != null && envio.HasError && envio.IsErrorHandled);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(anterior);
+            }
+        }
     }
 }
