@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
@@ -63,6 +65,23 @@ namespace Cliente.Tests
             Util.AtualizarTotalPreVenda(pre);
             Assert.Equal(10M, pre.desconto);
             Assert.Equal(90M, pre.valorTotalLiquido);
+        }
+
+        [Fact]
+        public void VendaEmAndamento_GravadaNaPastaDoCaixa_VoltaDoDisco()
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), "Cliente.Tests", "pdv-xml");
+            DicionariosCurrent.SetPontoVendaCurrent(new PontoVenda { idPontoVenda = 3, pathApp = pasta, ECF = new ECF() });
+            var venda = new CupomFiscalVenda { idu = "2601011200000002", valorTotalLiquido = 10m };
+            venda.ItensCupomFiscal.Add(new ItensCupomFiscal { idProdutos = 7, codigoProduto = "10", quantidade = 1, valorUnitario = 10m, valorTotalLiquido = 10m });
+            venda.PagamentosCupomFiscal.Add(new PagamentosCupomFiscal { valorPago = 10m });
+            Assert.True(DicionariosCurrent.SetCupomFiscalVendaCurrent(venda));
+
+            // Os arquivos sitef<idu>.xml e tef<idu>.xml ficam lado a lado; cada um é lido como o que é.
+            CupomFiscalVenda lida = DicionariosCurrent.GetCupomFiscalVendaCurrent(true);
+            Assert.Equal("2601011200000002", lida.idu);
+            Assert.Equal(new[] { "10" }, lida.ItensCupomFiscal.Select(i => i.codigoProduto));
+            Assert.Equal(10m, lida.PagamentosCupomFiscal.Single().valorPago);
         }
     }
 }
