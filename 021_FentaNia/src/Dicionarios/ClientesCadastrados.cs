@@ -64,6 +64,7 @@ namespace FentaNia.Dicionarios {
 
         #region Propriedades        
         private DadosContext contexto = null;
+        private LoadOperation<Clientes> ultimaBusca = null;
         public ObservableCollection<Clientes> ListaClientes { get; set; }
         #endregion
 
@@ -103,7 +104,7 @@ namespace FentaNia.Dicionarios {
                 // Page size comes from DicionariosCurrent.GetTamanhoPaginas().
                 qClientes = qClientes.Take(DicionariosCurrent.GetTamanhoPaginas());
 
-                this.contexto.Load(qClientes, this.LoadClientesCompleto, null);
+                ultimaBusca = this.contexto.Load(qClientes, this.LoadClientesCompleto, null);
                 this.OnPropertyChanged("loadIniciado");
             } catch (Exception ex) {                
                 
@@ -113,7 +114,8 @@ namespace FentaNia.Dicionarios {
 
         /// <summary>
         /// Server results go into both lists. In ListaTodosClientes they replace entries by
-        /// idClientes. In ListaClientes they are added beside the local matches. "Pronto" follows
+        /// idClientes. In ListaClientes, once a search has started, only those of the latest
+        /// search are added beside the local matches. "Pronto" follows
         /// "loadErro" here as well.
         /// </summary>
         private void LoadClientesCompleto(LoadOperation<DraleRio.Models.Clientes> lo) {
@@ -132,6 +134,9 @@ namespace FentaNia.Dicionarios {
                 this.ListaTodosClientes.Add(item);
 
                 //adiciona na lista de busca
+                if (ultimaBusca != null && lo != ultimaBusca) {
+                    continue;
+                }
                 var its = ListaClientes.FirstOrDefault((Clientes it) => it.idClientes == item.idClientes);
                 if (its != null) {
                     ListaClientes.Remove(its);
