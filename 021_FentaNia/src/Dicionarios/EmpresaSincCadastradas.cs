@@ -44,7 +44,7 @@ namespace FentaNia.Dicionarios
         public ObservableCollection<EmpresaSinc> ListaEmpresaSinc { get; set; }
 
         /// <summary>
-        /// Only this constructor creates ListaEmpresaSinc; the other one leaves it null.
+        /// Both constructors create ListaEmpresaSinc.
         /// </summary>
         public EmpresaSincCadastradas()
         {
@@ -63,6 +63,7 @@ namespace FentaNia.Dicionarios
             try
             {
                 contexto = new DadosContext();
+                ListaEmpresaSinc = new ObservableCollection<EmpresaSinc>();
 
                 if (carregarLista) GetEmpresaSinc();
             }
