@@ -63,8 +63,8 @@ namespace FentaNia.Dicionarios
             try
             {
                 contexto = new DadosContext();
-                // The cache and the server load run only when carregarLista is true;
-                // ListaFormasPagamentoNFCe is not created by this overload.
+                ListaFormasPagamentoNFCe = new ObservableCollection<FormaPagamentoNFCe>();
+                // The cache and the server load run only when carregarLista is true.
                 if (carregarLista)
                 {
                     GetTodasFormasPagamentoNFCe();
