@@ -24,6 +24,7 @@ namespace FentaNia.Dicionarios
     public class EnderecosCadastrados : INotifyPropertyChanged
     {
         private DadosContext contexto;
+        private int? idPessoaBusca;
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected void OnPropertyChanged(String name) {
@@ -97,6 +98,7 @@ namespace FentaNia.Dicionarios
             // so such input searches for idPessoa 0.
             int valorInt = -1;
             int.TryParse(palavra, out valorInt);
+            idPessoaBusca = valorInt;
 
             string v1 = palavra;
 
@@ -152,6 +154,7 @@ namespace FentaNia.Dicionarios
                 if (e2 != null) ListaTodosEnderecos.Remove(e2);
                 ListaTodosEnderecos.Add(item);
 
+                if (item.idPessoa != idPessoaBusca) continue;
                 Enderecos element = this.ListaEnderecos.FirstOrDefault(it => it.idEnderecos == item.idEnderecos);
                 if (element != null) ListaEnderecos.Remove(element);
                 ListaEnderecos.Add(item);
