@@ -20,6 +20,7 @@ namespace FentaNia.Dicionarios
     public class NaturezaOperacaoNFECadastradas : INotifyPropertyChanged
     {
         private DadosContext contexto;
+        private LoadOperation<NaturezaOperacaoNFE> ultimaBusca;
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected void OnPropertyChanged(string name)
@@ -96,7 +97,7 @@ namespace FentaNia.Dicionarios
             try
             {
                 var query = contexto.GetNaturezaOperacaoNFEByValorQuery(palavra);
-                contexto.Load(query, LoadNaturezaOperacaoNFECompleto, null);
+                ultimaBusca = contexto.Load(query, LoadNaturezaOperacaoNFECompleto, null);
                 OnPropertyChanged("loadIniciado");
             }
             catch (Exception)
@@ -123,6 +124,8 @@ namespace FentaNia.Dicionarios
                 if (obj != null)
                     ListaTodasNaturezaOperacao.Remove(obj);
                 ListaTodasNaturezaOperacao.Add(item);
+                if (ultimaBusca != null && lo != ultimaBusca)
+                    continue;
                 var obj2 = ListaNaturezaOperacao.FirstOrDefault(it => it.idNaturezaOperacaoNFE == item1.idNaturezaOperacaoNFE);
                 if (obj2 != null)
                     ListaNaturezaOperacao.Remove(obj2);

@@ -19,6 +19,7 @@ namespace FentaNia.Dicionarios
     public class ObjetosProdCadastrados : INotifyPropertyChanged
     {
         private DadosContext contexto;
+        private LoadOperation<ObjetosProd> ultimaBusca;
         public event PropertyChangedEventHandler PropertyChanged;
 
 
@@ -108,7 +109,7 @@ namespace FentaNia.Dicionarios
                 var query = contexto.GetObjetosProdByValorQuery(palavra);
                 // The server query gets the raw palavra. Its results are merged by
                 // LoadObjetosProdCompleto whenever they arrive.
-                contexto.Load(query, LoadObjetosProdCompleto, null);
+                ultimaBusca = contexto.Load(query, LoadObjetosProdCompleto, null);
                 OnPropertyChanged("loadIniciado");
             }
             catch (Exception ex)
@@ -146,6 +147,8 @@ namespace FentaNia.Dicionarios
                 }
                 ListaTodosObjetosProd.Add(item);
 
+                if (lo != ultimaBusca)
+                    continue;
                 //Adaptado para Atualizar a  Lista de Objetos Exibidos
                 var oldItem1 = ListaObjetosProd.FirstOrDefault(it => it.idObjetosProd == item.idObjetosProd);
                 if (oldItem1 != null)

@@ -31,6 +31,7 @@ namespace FentaNia.Dicionarios
         public ObservableCollection<ServicosOS> ListaServicosOS { get; set; }
 
         private DadosContext contexto;
+        private LoadOperation<ServicosOS> ultimaBusca;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -99,7 +100,7 @@ namespace FentaNia.Dicionarios
                 // The load handler merges these server results into both the full list and
                 // ListaServicosOS.
                 EntityQuery<ServicosOS> query = contexto.GetServicosOSByValorQuery(palavra);
-                contexto.Load(query, LoadServicosOSCompleto, null);
+                ultimaBusca = contexto.Load(query, LoadServicosOSCompleto, null);
                 OnPropertyChanged("loadIniciado");
             }
             catch (System.Exception ex)
@@ -133,6 +134,8 @@ namespace FentaNia.Dicionarios
                     ListaTodosServicosOS.Remove(original);
                 }
                 ListaTodosServicosOS.Add(item);
+                if (lo != ultimaBusca)
+                    continue;
                 ServicosOS originalListaPesquisa = ListaServicosOS.FirstOrDefault(it => it.idServicosOS == item.idServicosOS);
                 if (originalListaPesquisa != null)
                 {

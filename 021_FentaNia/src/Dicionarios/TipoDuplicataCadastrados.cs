@@ -22,6 +22,7 @@ namespace FentaNia.Dicionarios
     public class TipoDuplicataCadastrados : INotifyPropertyChanged
     {
         private DadosContext contexto;
+        private LoadOperation<TipoDuplicata> ultimaBusca;
 
         #region Notificador
         public event PropertyChangedEventHandler PropertyChanged;
@@ -114,7 +115,7 @@ namespace FentaNia.Dicionarios
                 // Unlike the full load, this server search has no 50-entry limit.
                 var query = contexto.GetTipoDuplicataByValorQuery(palavra);
 
-                contexto.Load(query, LoadTipoDuplicataCompleto, null);
+                ultimaBusca = contexto.Load(query, LoadTipoDuplicataCompleto, null);
                 OnPropertyChanged("loadIniciado");
             }
             catch (Exception ee)
@@ -148,8 +149,10 @@ namespace FentaNia.Dicionarios
                 }
                 this.ListaTodosTipoDuplicata.Add(item);
 
-                // Every loaded entry is also merged into the search list, including on the full
-                // load.
+                // Loaded entries are also merged into the search list: those of the full load
+                // until a search starts, then only those of the latest search.
+                if (ultimaBusca != null && lo != ultimaBusca)
+                    continue;
                 antigo = this.ListaTipoDuplicata.FirstOrDefault(
                     it => it.idTipoDuplicata == item.idTipoDuplicata);
                 if (antigo != null)

@@ -19,6 +19,7 @@ namespace FentaNia.Dicionarios
     public class VeiculosCadastrados : INotifyPropertyChanged
     {
         private DadosContext contexto;
+        private LoadOperation<Veiculos> ultimaBusca;
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected void OnPropertyChanged(string name)
@@ -94,7 +95,7 @@ namespace FentaNia.Dicionarios
 
                 //BUSCA ONLINE
                 var query = contexto.GetVeiculosByValorQuery(palavra);
-                contexto.Load<Veiculos>(query, (e) => LoadVeiculosCompleto(e), null);
+                ultimaBusca = contexto.Load<Veiculos>(query, (e) => LoadVeiculosCompleto(e), null);
                 OnPropertyChanged("loadIniciado");
             }
             catch (Exception ex)
@@ -123,6 +124,8 @@ namespace FentaNia.Dicionarios
                     ListaTodosVeiculos.Remove(veiculosItem);
                 }
                 ListaTodosVeiculos.Add(item);
+                if (lo != ultimaBusca)
+                    continue;
                 var veiculosItem2 = ListaVeiculos.FirstOrDefault(it => it.idVeiculos == item.idVeiculos);
                 if (veiculosItem2 != null)
                 {
