@@ -82,7 +82,7 @@ namespace FentaNia.Dicionarios
         {
             long valorInt = -1;
             long.TryParse(palavra, out valorInt);
-            string valor = palavra;
+            string valor = palavra == null ? null : palavra.ToLower();
 
             var encontrados = ListaTodosServicosOS.Where(it => it.idServicosOS == valorInt || (it.descricao ?? "").ToLower().Contains(valor));
             try
