@@ -105,9 +105,10 @@ namespace FentaNia.Dicionarios
             // not recomputed when it finishes.
             try
             {
-                // Each search builds a new collection. The only event raised is temItens, and only
-                // when something matched.
-                this.ListaBandeiraNFCe = new ObservableCollection<BandeiraNFCe>();
+                // The first search builds the collection and later ones reuse it. The only event
+                // raised is temItens, and only when something matched.
+                if (this.ListaBandeiraNFCe == null)
+                    this.ListaBandeiraNFCe = new ObservableCollection<BandeiraNFCe>();
 
                 // Limpa os dados anteriores
                 this.ListaBandeiraNFCe.Clear();

@@ -97,9 +97,10 @@ namespace FentaNia.Dicionarios
                             select it;
             try
             {
-                // A fresh collection is assigned on every search without a change notification for
-                // the property. Listeners hear only "temItens", and only when something matched.
-                ListaEspecificacaoContas = new ObservableCollection<EspecificacaoContas>();
+                // The same collection is reused across searches. Listeners hear only "temItens",
+                // and only when something matched.
+                if (ListaEspecificacaoContas == null)
+                    ListaEspecificacaoContas = new ObservableCollection<EspecificacaoContas>();
                 ListaEspecificacaoContas.Clear();
                 foreach(var itemRetorno in filtrados)
                 {

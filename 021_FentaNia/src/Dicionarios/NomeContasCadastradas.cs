@@ -81,9 +81,10 @@ namespace FentaNia.Dicionarios
             var query = ListaTodosNomeContas.Where(it => (it.descricao??"").ToLower().Contains(valor) || it.idNomeContas == valorInt);
             try
             {
-                // Each search gets a new collection, so results never mix with the previous
-                // search.
-                ListaNomeContas = new ObservableCollection<NomeContas>();
+                // The same collection is reused and cleared, so results never mix with the
+                // previous search.
+                if (ListaNomeContas == null)
+                    ListaNomeContas = new ObservableCollection<NomeContas>();
                 ListaNomeContas.Clear();                
                 foreach (var item in query)
                 {

@@ -90,9 +90,10 @@ namespace FentaNia.Dicionarios
             var lista = ListaTodosRegimeEspecialTributacao.Where(it => (it.descricao??"").ToLower().Contains(valor) || it.idRegimeEspecialTributacao == valorInt);
             try
             {
-                // A new instance replaces the previous one on each call, so callers must read the
-                // property again after the search.
-                ListaRegimeEspecialTributacao = new ObservableCollection<RegimeEspecialTributacao>();
+                // The same instance is reused across calls, so a reference taken earlier sees the
+                // new results.
+                if (ListaRegimeEspecialTributacao == null)
+                    ListaRegimeEspecialTributacao = new ObservableCollection<RegimeEspecialTributacao>();
                 ListaRegimeEspecialTributacao.Clear();
 
                 // The Where query is lazy and is evaluated here against the current
