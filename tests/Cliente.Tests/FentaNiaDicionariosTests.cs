@@ -68,6 +68,21 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void MotoristasCadastrados_BuscaLocalPeloNomeComMaiusculas()
+        {
+            IsolatedStorageSettings.ApplicationSettings["listaMotoristas"] = new ObservableCollection<Motoristas>
+            {
+                new Motoristas { idMotoristas = 1, nome = "João da Silva", cpf = "11122233344" },
+                new Motoristas { idMotoristas = 2, nome = "Maria Souza", cpf = "55566677788" },
+            };
+            var motoristas = new MotoristasCadastrados(true);
+
+            motoristas.BuscaMotoristas("João");
+
+            Assert.Equal(1, motoristas.ListaMotoristas.Single().idMotoristas);
+        }
+
+        [Fact]
         public void TrataErros_GravaNoLogLocalComOTipoDoErro()
         {
             TrataErros.GravaErroLocal(new InvalidOperationException("Falhou a leitura", new Exception("arquivo em uso")));
