@@ -41,22 +41,31 @@ namespace FenmeLix.NFe
         public Boolean DoPDV
         {
             get { return doPDV; }
-            set { doPDV = value; if (doPDV) AplicaModoPDV(); }
+            set { doPDV = value; AplicaModoPDV(); }
         }
 
         private void AplicaModoPDV()
         {
             var usu = FentaNia.Dicionarios.DicionariosCurrent.GetUsuarioCurrent();
+            // The restricted menu applies only to users without the "administrador" role, compared
+            // case-insensitively, and only when doPDV is set.
             if (usu.Roles == null || usu.Roles.Count(it => it.ToLower() == "administrador") == 0)
             {
-                Empresas emp = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
-                if (emp != null)
-                    buscaPessoaAutoCompleteControl1.IdPessoa = emp.idEmpresa;
+                if (doPDV)
+                {
+                    Empresas emp = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
+                    if (emp != null)
+                    { 
+                        // In this mode the person filter is set to the current company's id.
+                        buscaPessoaAutoCompleteControl1.IdPessoa = emp.idEmpresa; 
+                    }
+                        
 
-                txtTot.Visibility = Visibility.Collapsed;
-                txtInfoTot.Visibility = Visibility.Collapsed;
-                scroolMenu.Visibility = Visibility.Collapsed;
-                stackMenuSimples.Visibility = Visibility.Visible;
+                    txtTot.Visibility = Visibility.Collapsed;
+                    txtInfoTot.Visibility = Visibility.Collapsed;
+                    scroolMenu.Visibility = Visibility.Collapsed;
+                    stackMenuSimples.Visibility = Visibility.Visible;
+                }
             }
         }
 
@@ -90,31 +99,6 @@ namespace FenmeLix.NFe
             VerificaNaoFinalizadas();
 
             stackMenuSimples.Visibility = Visibility.Collapsed;
-
-            var usu = FentaNia.Dicionarios.DicionariosCurrent.GetUsuarioCurrent();
-            // The restricted menu applies only to users without the "administrador" role, compared
-            // case-insensitively, and only when doPDV is set.
-            if (usu.Roles == null || usu.Roles.Count(it => it.ToLower() == "administrador") == 0)
-            {
-                // doPDV is read inside the constructor, before any caller can set DoPDV, so this
-                // branch runs only if the field is already true at this point; setting DoPDV
-                // later applies the same mode through AplicaModoPDV.
-                if (doPDV)
-                {
-                    Empresas emp = FentaNia.Dicionarios.DicionariosCurrent.GetEmpresaCurrent();
-                    if (emp != null)
-                    { 
-                        // In this mode the person filter is set to the current company's id.
-                        buscaPessoaAutoCompleteControl1.IdPessoa = emp.idEmpresa; 
-                    }
-                        
-
-                    txtTot.Visibility = Visibility.Collapsed;
-                    txtInfoTot.Visibility = Visibility.Collapsed;
-                    scroolMenu.Visibility = Visibility.Collapsed;
-                    stackMenuSimples.Visibility = Visibility.Visible;
-                }
-            }
         }
         
 
