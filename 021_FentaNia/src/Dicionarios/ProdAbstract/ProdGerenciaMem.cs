@@ -271,8 +271,21 @@ namespace FentaNia.Dicionarios.ProdAbstract
                             var Erro = ex;
                             OnPropertyChanged("erro");
                             TrataErros.GravaErroLocal(Erro);
+                            if (Application.Current.Resources.Contains("carregandoProdutos"))
+                            {
+                                Application.Current.Resources.Remove("carregandoProdutos");
+                            }
                             return;
                         }
+                    }
+                    else
+                    {
+                        OnPropertyChanged("erro");
+                        if (Application.Current.Resources.Contains("carregandoProdutos"))
+                        {
+                            Application.Current.Resources.Remove("carregandoProdutos");
+                        }
+                        return;
                     }
                     DicionariosCurrent.SetUltimaAtualizacaoProdutos(dataFim);
                     if (Application.Current.Resources.Contains("carregandoProdutos"))
