@@ -175,7 +175,7 @@ namespace FentaNia.Dicionarios
                         item.ProdutosISSQN = w[h];
                         // Categories are matched by id, not by position, so a null entry saved for
                         // a product without a category is simply never matched.
-                        var cat = y.FirstOrDefault(it => it.idCategoriasPagamento == item.idCategoriasPagamento);
+                        var cat = y.FirstOrDefault(it => it != null && it.idCategoriasPagamento == item.idCategoriasPagamento);
                         if (cat != null)
                         {
                             item.CategoriaPagamento = cat;
@@ -185,10 +185,10 @@ namespace FentaNia.Dicionarios
                         if (zb != null)
                         {
                             item.ProdutosBase = zb[h];
-                            if (item.ProdutosBase != null && item.ProdutosBase.ProdutosINFO != null)
+                            if (item.ProdutosBase != null)
                             {
-                                // INFO is only restored when the base object came back carrying
-                                // one. This mirrors the save side, which writes null into the INFO
+                                // INFO is restored whenever the base object came back. This
+                                // mirrors the save side, which writes null into the INFO
                                 // list whenever the base was null.
                                 item.ProdutosBase.ProdutosINFO = zi[h];
                             }
@@ -302,10 +302,14 @@ namespace FentaNia.Dicionarios
                     {
                         OnPropertyChanged("erro");
                         Erros.TrataErros.GravaErroLocal(ex);
+                        if (Application.Current.Resources.Contains("carregandoProdutos"))
+                        {
+                            Application.Current.Resources.Remove("carregandoProdutos");
+                        }
                         return;
                     }
+                    DicionariosCurrent.SetUltimaAtualizacaoProdutos(DateTime.Now);
                 }
-                DicionariosCurrent.SetUltimaAtualizacaoProdutos(DateTime.Now);
                 if (Application.Current.Resources.Contains("carregandoProdutos"))
                 {
                     Application.Current.Resources.Remove("carregandoProdutos");
