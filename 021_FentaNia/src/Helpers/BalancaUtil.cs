@@ -237,9 +237,10 @@ namespace FentaNia.Helpers
                          string res = objUtil.LePeso(porta);
 
                          // A reply made only of asterisks counts as "no reading". This returns 1,
-                         // and campo 3 then gives 0, because the stored reply is not overwritten.
+                         // and campo 3 then gives 0, because the stored reply is replaced by it.
                          if (res == "*****************************************************\r\n")
                          {
+                             pesoUrano = res;
                              return 1;
                          }
                          else
