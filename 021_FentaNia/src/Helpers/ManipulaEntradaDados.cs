@@ -26,10 +26,9 @@ namespace FentaNia.Helpers
                 // The cast throws InvalidCastException if the collection holds a UIElement that is
                 // not a FrameworkElement.
                 FrameworkElement fe = (FrameworkElement)item;
-                // An element with a non-null Tag whose ToString() contains "_h_" is only shown or
-                // hidden, never enabled or descended into; ToString() is the type name by default,
-                // not the Name.
-                if ((fe.Tag != null) && (item.ToString().Contains("_h_")))
+                // An element with a non-null Tag whose Name contains "_h_" is only shown or
+                // hidden, never enabled or descended into.
+                if ((fe.Tag != null) && ((fe.Name ?? "").Contains("_h_")))
                 {
                     item.Visibility = ((acao) ? (Visibility.Visible) : (Visibility.Collapsed));
                 }
