@@ -37,6 +37,7 @@ namespace FentaNia.Helpers
         private static acao acaoPedida;
         private static int posicaoAtual;
         private static object ultimo;
+        private static bool encontrado;
         /// <summary>
         /// permite ir na Ui até o anterior ao atual e definir
         /// anterior direto como foco
@@ -48,6 +49,8 @@ namespace FentaNia.Helpers
         {
             // Without a focused TextBox, posicaoAtual keeps the value from the previous call.
             acaoPedida = acao;
+            ultimo = null;
+            encontrado = false;
             var focoAtual = FocusManager.GetFocusedElement();
             if (focoAtual is TextBox)
             {
@@ -108,8 +111,8 @@ namespace FentaNia.Helpers
                 // Only tab stops count; a TextBox with IsTabStop false is skipped in every branch.
                 if ((tbxAtual.IsTabStop) && (tbxAtual.TabIndex < posicaoAtual))
                 {
-                    // ultimo is never cleared between calls, so a candidate from an earlier call
-                    // can still be focused here.
+                    // ultimo is cleared at the start of each call, so only a candidate from this
+                    // call can be focused here.
                     ultimo = item;
                 }
                 else if ((tbxAtual.IsTabStop) && (tbxAtual.TabIndex == posicaoAtual))
@@ -123,12 +126,12 @@ namespace FentaNia.Helpers
                 }
                 else if ((tbxAtual.IsTabStop) && (tbxAtual.TabIndex > posicaoAtual))
                 {
-                    // The walk does not stop at the first match, so every later TextBox with a
-                    // higher TabIndex takes focus in turn and the last one in tree order keeps it.
-                    // For example, with current index 2 and fields 3 and 5, focus ends on 5.
-                    if (acaoPedida == acao.proximo)
+                    // Only the first TextBox in tree order with a higher TabIndex takes focus.
+                    // For example, with current index 2 and fields 3 and 5, focus ends on 3.
+                    if ((acaoPedida == acao.proximo) && !encontrado)
                     {
                         (item as TextBox).Focus();
+                        encontrado = true;
                     }
                 }
             }
