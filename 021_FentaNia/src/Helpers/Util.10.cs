@@ -86,6 +86,7 @@ namespace FentaNia.Helpers
             {
                 _pre.desconto = 0M;
                 _pre.acrescimo = 0M;
+                _pre.valorTotalLiquido = subtotalLiquido + _pre.acrescimo - _pre.desconto;
             }
         }
 
@@ -140,6 +141,7 @@ namespace FentaNia.Helpers
             {
                 _pre.desconto = 0M;
                 _pre.acrescimo = 0M;
+                _pre.valorTotalLiquido = subtotalLiquido + _pre.acrescimo - _pre.desconto;
             }
         }
 
@@ -410,7 +412,7 @@ namespace FentaNia.Helpers
             }
 
             //caso a cor seja em hexadecimal
-            if ((cor ?? " ").Substring(0, 1) == "#")
+            if ((cor ?? " ").StartsWith("#"))
             {
                 try
                 {
@@ -542,12 +544,11 @@ namespace FentaNia.Helpers
 
             decimal totalComST = valorLiquido + (item.valorICMSST ?? 0) - valorTotalBoleto - FreteISSQN;
 
-            // Operator precedence makes this stock*valorCusto +
-            // (quantity*totalComST)/(stock+quantity), so the division applies only to the incoming
-            // part. Example: stock 10, cost 5, quantity 10, totalComST 100 gives 50 + 1000/20 =
-            // 100. A zero stock plus quantity throws DivideByZeroException here, because this
+            // This is (stock*valorCusto + totalComST)/(stock+quantity), the weighted average.
+            // Example: stock 10, cost 5, quantity 10, totalComST 100 gives 150/20 =
+            // 7.5. A zero stock plus quantity throws DivideByZeroException here, because this
             // overload has no guard.
-            decimal novoCustoMedio = p.ProdutosEstoque.estoque * p.valorCusto + (item.quantidadeComercial * totalComST) / (p.ProdutosEstoque.estoque + item.quantidadeComercial);
+            decimal novoCustoMedio = (p.ProdutosEstoque.estoque * p.valorCusto + totalComST) / (p.ProdutosEstoque.estoque + item.quantidadeComercial);
 
             return novoCustoMedio;
         }
@@ -569,10 +570,10 @@ namespace FentaNia.Helpers
 
             if (p.ProdutosEstoque.estoque + quantidadeComercial != 0)
             {
-                // Same grouping as the other overload: stock*cost +
-                // (quantity*total)/(stock+quantity). The != 0 check above lets a negative stock
+                // Same grouping as the other overload: (stock*cost +
+                // total)/(stock+quantity). The != 0 check above lets a negative stock
                 // that cancels the quantity return 0 instead of dividing by zero.
-                novoCustoMedio = p.ProdutosEstoque.estoque * p.valorCusto + ((quantidadeComercial * valorTotalCalculo) / (p.ProdutosEstoque.estoque + quantidadeComercial));
+                novoCustoMedio = (p.ProdutosEstoque.estoque * p.valorCusto + valorTotalCalculo) / (p.ProdutosEstoque.estoque + quantidadeComercial);
             }
 
             return novoCustoMedio;
