@@ -440,10 +440,13 @@ namespace FentaNia.Helpers
             {
                 var r = new Random();
                 int pre = 133;
-                // PadLeft never truncates, so a valor longer than 9 characters gives more than 12
-                // digits. The Substring(0, 12) then drops its tail, and with fim of 1 to 9 the
-                // code is 14 characters and the loop never ends. A non-digit in valor makes
-                // int.Parse throw.
+                // A valor longer than 9 characters does not fit the 12 digits before the check
+                // digit, so it is returned as it is, as the label callers do with longer codes.
+                // A non-digit in valor makes int.Parse throw.
+                if (valor.Length > 9)
+                {
+                    return valor;
+                }
                 var valor1 = valor.PadLeft(9, '0');
                 string ss = pre.ToString() + valor1;
                 int fim = 0;
