@@ -128,10 +128,9 @@ namespace FentaNia.Helpers
                     var metade = ordemCurrent.prazoRef1 / 2;
                     var quart = ordemCurrent.prazoRef1 / 2 / 2;
                     var metadePlusMetade3 = metade + quart;
-                    // Here the days for colouring are counted from dataRef1, not from the opening
-                    // date. When dataRef1 is null, the days are close to zero, so the box keeps
-                    // the status colour.
-                    var dias = (DateTime.Now - (ordemCurrent.dataRef1 ?? DateTime.Now)).TotalDays;
+                    // Here the days for colouring are counted from the opening date, like the
+                    // elapsed text.
+                    var dias = (DateTime.Now - (ordemCurrent.dataAbertura ?? DateTime.Now)).TotalDays;
 
                     if (dias > (ordemCurrent.prazoRef1 ?? 0))
                     {
@@ -189,9 +188,8 @@ namespace FentaNia.Helpers
                     var metade = ordemCurrent.prazoRef2 / 2;
                     var quart = ordemCurrent.prazoRef2 / 2 / 2;
                     var metadePlusMetade3 = metade + (metade / 2);
-                    // The colour days are counted from dataRef2, the next stage's date. A null
-                    // value gives close to zero days.
-                    var dias = (DateTime.Now - (ordemCurrent.dataRef2 ?? DateTime.Now)).TotalDays;
+                    // The colour days are counted from dataRef1, the stage's start date.
+                    var dias = (DateTime.Now - (ordemCurrent.dataRef1 ?? DateTime.Now)).TotalDays;
 
                     if (dias > (ordemCurrent.prazoRef2 ?? 0))
                     {
@@ -250,9 +248,8 @@ namespace FentaNia.Helpers
                     var metade = ordemCurrent.prazoRef3 / 2;
                     var quart = ordemCurrent.prazoRef3 / 2 / 2;
                     var metadePlusMetade3 = metade + quart;
-                    // The colour days are counted from dataRef3. A null value leaves the box in
-                    // the status colour.
-                    var dias = (DateTime.Now - (ordemCurrent.dataRef3 ?? DateTime.Now)).TotalDays;
+                    // The colour days are counted from dataRef2, the stage's start date.
+                    var dias = (DateTime.Now - (ordemCurrent.dataRef2 ?? DateTime.Now)).TotalDays;
 
                     if (dias > (ordemCurrent.prazoRef3 ?? 0))
                     {
