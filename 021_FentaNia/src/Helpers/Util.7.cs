@@ -214,11 +214,10 @@ namespace FentaNia.Helpers
             ParametrosGerais obj = DicionariosCurrent.GetParametrosGeraisPadraoLocal();
 
             string webService = "http://203.0.113.10:8080/";
-            // The condition tests endConsultaCNPJ but the address used is webServiceWelreRen, so a
-            // set endConsultaCNPJ with an empty webServiceWelreRen yields a relative address.
+            // A set endConsultaCNPJ replaces the default address; an empty one keeps the default.
             if (obj != null && !string.IsNullOrEmpty(obj.endConsultaCNPJ))
             {
-                webService = obj.webServiceWelreRen;
+                webService = obj.endConsultaCNPJ;
             }
 
             dynamic util = AutomationFactory.CreateObject("SellaLor.IxbeZa.Util");
