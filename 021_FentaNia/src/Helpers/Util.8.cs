@@ -255,10 +255,9 @@ namespace FentaNia.Helpers
                         if (File.Exists(path + "\\serie55.txt"))
                         {
                             var serieDisco = File.ReadAllText(path + "\\serie55.txt");
-                            // If the text does not parse, TryParse leaves serieDisco55 at 0, not
-                            // -2. Later calls then take the else-if branch and return 0 instead of
-                            // the configured series, because 0 is neither -1 nor -2.
-                            int.TryParse(serieDisco, out serieDisco55);
+                            // If the text does not parse, serieDisco55 is set to -2, as if there
+                            // were no usable file.
+                            if (!int.TryParse(serieDisco, out serieDisco55)) serieDisco55 = -2;
                             // Only a positive value from the file replaces the series chosen from
                             // the company or point of sale, and only on this first read.
                             if (serieDisco55 > 0)
@@ -287,7 +286,7 @@ namespace FentaNia.Helpers
             {
 
                 // Same three-state cache as model 55: -1 unread, -2 no file, other values from
-                // serie65.txt. A text that does not parse leaves 0, and later calls return 0.
+                // serie65.txt. A text that does not parse is treated as no usable file (-2).
                 if (serieDisco65 == -1)//Primeiro acesso!!!
                 {
                     try
@@ -296,7 +295,7 @@ namespace FentaNia.Helpers
                         if (File.Exists(path + "\\serie65.txt"))
                         {
                             var serieDisco = File.ReadAllText(path + "\\serie65.txt");
-                            int.TryParse(serieDisco, out serieDisco65);
+                            if (!int.TryParse(serieDisco, out serieDisco65)) serieDisco65 = -2;
                             if (serieDisco65 > 0)
                             {
                                 serie = serieDisco65;
