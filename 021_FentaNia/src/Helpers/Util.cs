@@ -41,6 +41,8 @@ namespace FentaNia.Helpers
         {
             Decimal parteDecimal = numero - (Decimal)Math.Floor((Double)numero);
             Int32 casasDecimais = QuantidadeCasasDecimais(parteDecimal);
+            while (casasDecimais > 0 && (Double)parteDecimal * Math.Pow(10, casasDecimais) >= Int32.MaxValue)
+                casasDecimais--;
             Int32 inteiro = Convert.ToInt32((Double)parteDecimal * Math.Pow(10, casasDecimais));
             return (inteiro);
         }
