@@ -37,8 +37,7 @@ namespace FentaNia.Helpers
                     pessoaJuridicaObj = cliente.Pessoa.PessoaJuridica;
                     contextoAtual.PessoaJuridicas.Detach(pessoaJuridicaObj);
                 }
-                // Situacao is detached but never reassigned, so it is not restored on the returned
-                // object.
+                // Situacao is detached here and reassigned once the customer has been detached.
                 if (cliente.Pessoa.Situacao != null)
                 {
                     situacaoObj = cliente.Pessoa.Situacao;
@@ -63,6 +62,9 @@ namespace FentaNia.Helpers
 
             if (pessoaJuridicaObj != null)
                 clienteObj.Pessoa.PessoaJuridica = pessoaJuridicaObj;
+
+            if (situacaoObj != null)
+                clienteObj.Pessoa.Situacao = situacaoObj;
 
 
             return clienteObj;
@@ -111,6 +113,9 @@ namespace FentaNia.Helpers
 
             if (pessoaJuridicaObj != null)
                 pessoaObj.PessoaJuridica = pessoaJuridicaObj;
+
+            if (situacaoObj != null)
+                pessoaObj.Situacao = situacaoObj;
 
             if (municipioObj != null)
             {
