@@ -311,7 +311,7 @@ namespace FentaNia.Helpers
                         {
                             // The order's own street address wins when it is present. Otherwise
                             // the address of the linked Pessoa is used. If the order has no street
-                            // and no Pessoa, no cell is written for this column.
+                            // and no Pessoa, an empty cell is written for this column.
                             if (!string.IsNullOrEmpty(os.logradouro))
                             {                                
                                 resultado += "<td>" + HttpUtility.HtmlEncode(os.logradouro + " - " + os.numero + " - " + os.complemento) + "</td> ";
@@ -323,12 +323,16 @@ namespace FentaNia.Helpers
                                     nm = os.Pessoa.nome;
                                     resultado += "<td>" + HttpUtility.HtmlEncode(os.Pessoa.logradouro + " - " + os.Pessoa.numero + " - " + os.Pessoa.complemento) + "</td> ";
                                 }
+                                else
+                                {
+                                    resultado += "<td></td> ";
+                                }
                             }
                         }
                         if (listaImprimir[16])
                         {
                             // Follows the same rule as the address: the order's own value first,
-                            // then the Pessoa's. No cell is written when both are missing.
+                            // then the Pessoa's. An empty cell is written when both are missing.
                             if (!string.IsNullOrEmpty(os.bairro))
                             {
                                 resultado += "<td>" + HttpUtility.HtmlEncode(os.bairro) + "</td> ";
@@ -340,6 +344,10 @@ namespace FentaNia.Helpers
                                 {
                                     nm = os.Pessoa.nome;
                                     resultado += "<td>" + HttpUtility.HtmlEncode(os.Pessoa.bairro) + "</td> ";
+                                }
+                                else
+                                {
+                                    resultado += "<td></td> ";
                                 }
                             }
                         }
