@@ -380,8 +380,8 @@ namespace FentaNia.Helpers
                     resultado += "<td>" + CodificaTextoHtml(item.telefone) + "</td> ";
                 }
                 // The order's own address wins when logradouro is set; otherwise the client's
-                // address is used. When there is no logradouro and no Pessoa, no cell is written
-                // at all, so the rest of that row shifts one column left under the headers.
+                // address is used. When there is no logradouro and no Pessoa, an empty cell is
+                // written so the rest of that row stays under its headers.
                 if (listaImprimir[19])
                 {
                     if (!String.IsNullOrEmpty(item.logradouro))
@@ -397,10 +397,14 @@ namespace FentaNia.Helpers
                             descOrdenado = item.Pessoa.nome;
                             resultado += "<td>" + CodificaTextoHtml(item.Pessoa.logradouro) + " - " + CodificaTextoHtml(item.Pessoa.numero) + " - " + CodificaTextoHtml(item.Pessoa.complemento) + "</td> ";
                         }
+                        else
+                        {
+                            resultado += "<td></td> ";
+                        }
                     }
                 }
-                // Same fallback as the address: order's bairro first, then the client's, and no
-                // cell at all when neither exists, which shifts the row's later cells.
+                // Same fallback as the address: order's bairro first, then the client's, and an
+                // empty cell when neither exists, so the row's later cells stay aligned.
                 if (listaImprimir[20])
                 {
                     if (!String.IsNullOrEmpty(item.bairro))
@@ -414,6 +418,10 @@ namespace FentaNia.Helpers
                         {
                             descOrdenado = item.Pessoa.nome;
                             resultado += "<td>" + CodificaTextoHtml(item.Pessoa.bairro) + "</td> ";
+                        }
+                        else
+                        {
+                            resultado += "<td></td> ";
                         }
                     }
                 }
@@ -671,11 +679,11 @@ namespace FentaNia.Helpers
                 if (listaImprimir[13])
                 {
                     resultado += "<td><table>  ";
-                    // Every instalment needs a due date: Value throws when dataVencimento is null.
+                    // An instalment without a due date prints an empty date cell.
                     foreach (DuplicatasNFE dNFE in item.DuplicatasNFE)
                     {
                         resultado += "<tr> ";
-                        resultado += "<td> " + dNFE.dataVencimento.Value.ToString("dd/MM/yy") + " </td>" +
+                        resultado += "<td> " + (dNFE.dataVencimento.HasValue ? dNFE.dataVencimento.Value.ToString("dd/MM/yy") : "") + " </td>" +
                                      "  <td> " + CodificaTextoHtml(dNFE.numero) +
                                      " </td> <td> " + dNFE.valor.ToString("c2") +
                                      " </td>";
