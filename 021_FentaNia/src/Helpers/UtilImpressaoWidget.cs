@@ -891,6 +891,10 @@ namespace FentaNia.Helpers
                         {
                             retornoHTML += "<td>" + TextoHtml(muni.nome) + "</td>";
                         }
+                        else
+                        {
+                            retornoHTML += "<td></td>";
+                        }
                     }
                     else
                     {
