@@ -698,7 +698,7 @@ namespace FentaNia.Helpers
             try
             {
                 // ProdutosBase is still unset at this point, so this branch does not run for a
-                // freshly built product. The bar codes are not copied to the new ProdutosBase
+                // freshly built product. The bar codes are copied to the new ProdutosBase
                 // below.
                 if (p.ProdutosBase != null)
                 {
@@ -747,7 +747,8 @@ namespace FentaNia.Helpers
                 iat = item.iat,
                 ippt = item.ippt,
                 casasDecimaisQuantidade = item.casasDecimaisQuantidade,
-                casasDecimaisValor = item.casasDecimaisValor
+                casasDecimaisValor = item.casasDecimaisValor,
+                codigosBarras = item.codigosBarras
             };
 
             p.ProdutosBase.ProdutosINFO = new ProdutosINFO()
@@ -1257,7 +1258,7 @@ namespace FentaNia.Helpers
                     strCodigos = strCodigos.Substring(0, strCodigos.Length - 1);
 
                     string strIdsForn = "";
-                    if (idsForn != null)
+                    if (idsForn != null && idsForn.Any())
                     {
                         foreach (var i in idsForn)
                         {
@@ -1268,7 +1269,7 @@ namespace FentaNia.Helpers
                     }
 
                     string strIdsEmitente = "";
-                    if (idsEmitente != null)
+                    if (idsEmitente != null && idsEmitente.Any())
                     {
                         foreach (var i in idsEmitente)
                         {
@@ -1279,7 +1280,7 @@ namespace FentaNia.Helpers
                     }
 
                     string strIdsDestinatario = "";
-                    if (idsDestinatario != null)
+                    if (idsDestinatario != null && idsDestinatario.Any())
                     {
                         foreach (var i in idsDestinatario)
                         {
@@ -1290,7 +1291,7 @@ namespace FentaNia.Helpers
                     }
 
                     string strOrigemCadastro = "";
-                    if (origemCadastro != null)
+                    if (origemCadastro != null && origemCadastro.Any())
                     {
                         foreach (var i in origemCadastro)
                         {
