@@ -199,8 +199,9 @@ namespace FentaNia.Helpers
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show("Dificuldade ao atualizar " + arq + "\n\nERRO: " + ex.Message);
                 }
 
                 quantBaixar = quantBaixar - 1;
@@ -208,6 +209,7 @@ namespace FentaNia.Helpers
                 if (quantBaixar <= 0)
                 {
                     tela.Close();
+                    tela = null;
                 }
             });
 
