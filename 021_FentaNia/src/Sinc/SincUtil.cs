@@ -35,8 +35,9 @@ namespace FentaNia.Sinc
             if (lo.HasError)
             {
                 // Marking the error handled stops RIA Services from throwing it as unhandled; the
-                // failure is otherwise discarded.
+                // failure is reported to the user instead.
                 lo.MarkErrorAsHandled();
+                MessageBox.Show("Erro ao registrar o histórico de sincronização: " + lo.Error.Message);
             }
         }
 
