@@ -42,11 +42,11 @@ namespace FentaNia.Sterling
                 .WithIndex<Produtos, string, string>("descricaoIndex", i => i.ProdutosBase.descricao)
                 .WithIndex<Produtos, string, string, String>("eanDescIndex", i => Tuple.Create(i.ProdutosBase.codigoEAN, i.ProdutosBase.descricao))
                 .WithIndex<Produtos, string, string, String>("codDescFornIndex", i => Tuple.Create(i.ProdutosBase.codigoFornecedor, i.ProdutosBase.descricaoFornecedor))
-                .WithIndex<Produtos, int, string, String>("idFornCodProdIndex", i => Tuple.Create(i.ProdutosBase.idFornecedores.Value, i.ProdutosBase.codigo))
-                .WithIndex<Produtos, int, string, String>("idFornDescProdIndex", i => Tuple.Create(i.ProdutosBase.idFornecedores.Value, i.ProdutosBase.descricao))
-                .WithIndex<Produtos, int, string, String>("idFornCodProdFornIndex", i => Tuple.Create(i.ProdutosBase.idFornecedores.Value, i.ProdutosBase.codigoFornecedor))
-                .WithIndex<Produtos, int, string, String>("idFornDescProdFornIndex", i => Tuple.Create(i.ProdutosBase.idFornecedores.Value, i.ProdutosBase.descricaoFornecedor))
-                .WithIndex<Produtos, int, string, String>("idFornCodEANIndex", i => Tuple.Create(i.ProdutosBase.idFornecedores.Value, i.ProdutosBase.codigoEAN))
+                .WithIndex<Produtos, int, string, String>("idFornCodProdIndex", i => Tuple.Create(i.ProdutosBase.idFornecedores.GetValueOrDefault(), i.ProdutosBase.codigo))
+                .WithIndex<Produtos, int, string, String>("idFornDescProdIndex", i => Tuple.Create(i.ProdutosBase.idFornecedores.GetValueOrDefault(), i.ProdutosBase.descricao))
+                .WithIndex<Produtos, int, string, String>("idFornCodProdFornIndex", i => Tuple.Create(i.ProdutosBase.idFornecedores.GetValueOrDefault(), i.ProdutosBase.codigoFornecedor))
+                .WithIndex<Produtos, int, string, String>("idFornDescProdFornIndex", i => Tuple.Create(i.ProdutosBase.idFornecedores.GetValueOrDefault(), i.ProdutosBase.descricaoFornecedor))
+                .WithIndex<Produtos, int, string, String>("idFornCodEANIndex", i => Tuple.Create(i.ProdutosBase.idFornecedores.GetValueOrDefault(), i.ProdutosBase.codigoEAN))
                 );
             return list;
         }
