@@ -783,6 +783,8 @@ namespace ZenviRix.Services
                     l2 = l2.Where(it => it.nome.Contains(valor));
                 } else if (tipo == 1) { //  matricula
                     l2 = l2.Where(it => it.matricula.Contains(valor));
+                } else if (tipo == 2) { //  responsavel
+                    l2 = l2.Where(it => false);
                 } else if (tipo == 3) { //  contato
                     l2 = l2.Where(it => it.fone1.Contains(valor) || it.fone2.Contains(valor) || it.email.Contains(valor) || it.celular1.Contains(valor) || it.celular2.Contains(valor));
                 } else if (tipo == 4) { //  endereco
@@ -881,6 +883,10 @@ namespace ZenviRix.Services
             {
                 if (tipo == 0) { // nome
                     l4 = l4.Where(it => it.nome.Contains(valor));
+                } else if (tipo == 1) { //  matricula
+                    l4 = l4.Where(it => it.matricula.Contains(valor));
+                } else if (tipo == 2 || tipo == 4) { //  responsavel, endereco
+                    l4 = l4.Where(it => false);
                 } else if (tipo == 3) { //  contato
                     l4 = l4.Where(it => it.fone1.Contains(valor) || it.fone2.Contains(valor) || it.celular1.Contains(valor) || it.celular2.Contains(valor));
                 }
@@ -1087,6 +1093,9 @@ namespace ZenviRix.Services
             foreach (var item in ObjectContext.DependentesSocioB)
             {
                 string descGrau = item.grau2;
+
+                if (descGrau == null)
+                    continue;
 
                 if (descGrau == "MAE")
                     descGrau = "MÃE";
@@ -1313,7 +1322,13 @@ namespace ZenviRix.Services
 
                 if (tipo == 0)
                 {
-                    l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Day >= diaI && it.dtNasc.Value.Month >= mesI && it.dtNasc.Value.Day <= diaF && it.dtNasc.Value.Month <= mesF));
+                    int mdI = mesI * 100 + diaI;
+                    int mdF = mesF * 100 + diaF;
+
+                    if (mdI <= mdF)
+                        l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day >= mdI && it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day <= mdF));
+                    else
+                        l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day >= mdI || it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day <= mdF));
                 }
                 else
                 {
@@ -1829,7 +1844,7 @@ namespace ZenviRix.Services
             if(l.Any()) {
                 foreach (DependentesSocioB item in l)
                 {
-                    Afins assocOrigem = ObjectContext.Afins.FirstOrDefault(it => it.codSocio == item.codSocio);
+                    SocioB assocOrigem = ObjectContext.SocioB.FirstOrDefault(it => it.codSocio == item.codSocio);
 
                     if(assocOrigem != null) {
                         item.enderecoOrigem = assocOrigem.endereco;
