@@ -83,7 +83,7 @@ namespace ZenviRix.Services
 
                     itensEntradaSaida.custoUnitario = p.valorCusto;
                     itensEntradaSaida.custoTotal = itensEntradaSaida.custoUnitario * itensEntradaSaida.quantidade;
-                    itensEntradaSaida.custoTotalBruto = itensEntradaSaida.custoTotalBruto;
+                    itensEntradaSaida.custoTotalBruto = itensEntradaSaida.custoUnitario * itensEntradaSaida.quantidade;
 
                     var custoTotalNovo = itensEntradaSaida.custoTotal;
                     var custoTotalBrutoNovo = itensEntradaSaida.custoTotalBruto;
