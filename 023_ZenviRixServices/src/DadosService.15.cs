@@ -84,14 +84,22 @@ namespace ZenviRix.Services
                 }
 
                 // The internal product code is always parsed, unlike the EAN. A code with no
-                // digits, such as one made only of letters, makes long.Parse throw.
+                // digits, such as one made only of letters, is matched as written.
                 var codPROD = Util.ExtraiNumeros(codProd);
-                codPROD = long.Parse(codPROD).ToString();
-                listaEAN.Add(codPROD);
-                for (int i = 0; i < 15 - codPROD.Length; i++)
+                long numPROD;
+                if (long.TryParse(codPROD, out numPROD))
                 {
-                    var cod = codPROD.PadLeft(codPROD.Length + i, '0');
-                    listaEAN.Add(cod);
+                    codPROD = numPROD.ToString();
+                    listaEAN.Add(codPROD);
+                    for (int i = 0; i < 15 - codPROD.Length; i++)
+                    {
+                        var cod = codPROD.PadLeft(codPROD.Length + i, '0');
+                        listaEAN.Add(cod);
+                    }
+                }
+                else
+                {
+                    listaEAN.Add(codProd);
                 }
 
                 if (listaEAN != null)
@@ -117,12 +125,20 @@ namespace ZenviRix.Services
                             // matches that stock code's zero-padded variants. This goes only one
                             // level deep; products found here are not expanded again.
                             var codPROD1 = Util.ExtraiNumeros(same.codigoProdutoEstoque);
-                            codPROD1 = long.Parse(codPROD1).ToString();
-                            listaEANMesc.Add(codPROD1);
-                            for (int i = 0; i < 15 - codPROD1.Length; i++)
+                            long numPROD1;
+                            if (long.TryParse(codPROD1, out numPROD1))
                             {
-                                var cod = codPROD1.PadLeft(codPROD1.Length + i, '0');
-                                listaEANMesc.Add(cod);
+                                codPROD1 = numPROD1.ToString();
+                                listaEANMesc.Add(codPROD1);
+                                for (int i = 0; i < 15 - codPROD1.Length; i++)
+                                {
+                                    var cod = codPROD1.PadLeft(codPROD1.Length + i, '0');
+                                    listaEANMesc.Add(cod);
+                                }
+                            }
+                            else
+                            {
+                                listaEANMesc.Add(same.codigoProdutoEstoque);
                             }
 
                             var sameProdListEST = this.ObjectContext.Produtos.Include("ProdutosBase").Where(it => listaEANMesc.Contains(it.ProdutosBase.codigo) || listaEANMesc.Contains(it.ProdutosBase.codigoEAN));
