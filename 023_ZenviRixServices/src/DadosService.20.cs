@@ -256,7 +256,7 @@ namespace ZenviRix.Services
 
         public IQueryable<MovimentoContaPessoa> GetMovimentoContaPessoaByIdPessoa(int idPessoa)
         {
-            var query = this.ObjectContext.MovimentoContaPessoa.Include("PessoaConta");
+            var query = this.ObjectContext.MovimentoContaPessoa.Include("PessoaConta").Where(it => it.PessoaConta.idPessoa == idPessoa);
             return query;
         }
 
