@@ -116,7 +116,7 @@ namespace ZenviRix.Services
                     //procurar itens seriais
                     if (ObjectContext.ItensCupomFiscalSeriais.Include("ProdutosSeriais").Include("ItensCupomFiscal").Include("ItensCupomFiscal.CupomFiscalVenda").Any(it => it.ProdutosSeriais.serial == valorBusca || it.ProdutosSeriais.EANSistema == valorBusca))
                     {
-                        IQueryable<int> listaIdsCupom = ObjectContext.ItensCupomFiscalSeriais.Include("ProdutosSeriais").Include("ItensCupomFiscal").Include("ItensCupomFiscal.CupomFiscalVenda").Where(it => it.ProdutosSeriais.serial == valorBusca).Select(it => it.ItensCupomFiscal.CupomFiscalVenda.idCupomFiscalVenda).Distinct();
+                        IQueryable<int> listaIdsCupom = ObjectContext.ItensCupomFiscalSeriais.Include("ProdutosSeriais").Include("ItensCupomFiscal").Include("ItensCupomFiscal.CupomFiscalVenda").Where(it => it.ProdutosSeriais.serial == valorBusca || it.ProdutosSeriais.EANSistema == valorBusca).Select(it => it.ItensCupomFiscal.CupomFiscalVenda.idCupomFiscalVenda).Distinct();
                         if (listaIdsCupom.Any())
                         {
                             listaDados = listaDados.Where(it => listaIdsCupom.Contains(it.idCupomFiscalVenda));
