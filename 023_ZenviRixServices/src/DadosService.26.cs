@@ -98,6 +98,7 @@ namespace ZenviRix.Services
                     impostoIBPT = itensOriginais.impostoIBPT,
                     vTotTrib = itensOriginais.vTotTrib,
                     aliquota = itensOriginais.aliquota,
+                    naoContabilizarNoAcrescimo = itensOriginais.naoContabilizarNoAcrescimo,
 
                 };
 
@@ -111,7 +112,7 @@ namespace ZenviRix.Services
               
                                        
                 pv.ItensPreVenda.Add(itemNovo);
-                itemNovo.numeroItem = itemNovo.numeroItem;
+                itemNovo.numeroItem = itensOriginais.numeroItem;
             }
 
             // Only items in situation 1 count toward subtotal, taxes and net. Items in other
