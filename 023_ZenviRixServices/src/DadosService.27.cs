@@ -133,9 +133,9 @@ namespace ZenviRix.Services
                     TotNFeInfoDado info = listInfo2.FirstOrDefault(it => it.codigoUF == item.codigoUF && it.data >= dataI && it.data <= dataF);
                     if (info == null)
                     {
-                        // quant starts at 1 and is then incremented below, so a bucket built from
-                        // one invoice reports quant = 2 and n invoices report n + 1.
-                        info = new TotNFeInfoDado() { codigoUF = item.codigoUF, data = item.data, dia = item.data.ToString("dd/MM/yy"), quant = 1, id = i };
+                        // quant starts at 0 and is then incremented below, so a bucket built from
+                        // one invoice reports quant = 1 and n invoices report n.
+                        info = new TotNFeInfoDado() { codigoUF = item.codigoUF, data = item.data, dia = item.data.ToString("dd/MM/yy"), quant = 0, id = i };
                         listInfo2.Add(info);
                         i++;
                     }
@@ -165,7 +165,7 @@ namespace ZenviRix.Services
                     TotNFeInfoDado info = listInfo.FirstOrDefault(it => it.codigoUF == item.codigoUF && it.data >= dataI && it.data <= dataF);
                     if (info == null)
                     {
-                        info = new TotNFeInfoDado() { codigoUF = item.codigoUF, data = item.data, dia = item.data.ToString("dd/MM/yy"), quant = 1, id = i };
+                        info = new TotNFeInfoDado() { codigoUF = item.codigoUF, data = item.data, dia = item.data.ToString("dd/MM/yy"), quant = 0, id = i };
                         listInfo.Add(info);
                         i++;
                     }
