@@ -71,7 +71,8 @@ namespace ZenviRix.Services
                         {
                             var prod = ObjectContext.Produtos.Include("ProdutosBase").FirstOrDefault(it => it.ProdutosBase.codigo == novoItem.codigoProduto);
 
-                            valorPautaP = prod.valorAtacado;
+                            if (prod != null)
+                                valorPautaP = prod.valorAtacado;
                         }
 
                         if (valorUnitario > 0)
@@ -124,7 +125,7 @@ namespace ZenviRix.Services
                         objRetorno.codigoUF = item.codigoUF;
                         objRetorno.data = item.data;
                         objRetorno.dia = item.data.ToString("dd/MM/yy");
-                        objRetorno.quant = 1;
+                        objRetorno.quant = 0;
                         // Ids are assigned from 1 in the order groups are first created, which
                         // follows newest-first order.
                         objRetorno.id = indice;
@@ -175,7 +176,7 @@ namespace ZenviRix.Services
                         objRetorno.codigoUF = item.codigoUF;
                         objRetorno.data = item.data;
                         objRetorno.dia = item.data.ToString("dd/MM/yy");
-                        objRetorno.quant = 1;
+                        objRetorno.quant = 0;
                         objRetorno.id = indice;
                         retorno.Add(objRetorno);
                         indice++;
