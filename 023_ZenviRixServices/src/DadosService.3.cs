@@ -26,27 +26,27 @@ namespace ZenviRix.Services
         {
             var list = new List<ListaDado>();
             int i = 1;
-            // Each query sorts ascending before Take(15), so it keeps the 15 oldest records of
-            // that kind for the person, not the most recent. The final sort only reorders the rows
+            // Each query sorts descending before Take(15), so it keeps the 15 most recent records
+            // of that kind for the person. The final sort only reorders the rows
             // already chosen.
             var pre =
-                from it in ObjectContext.PreVendas.Where(it => it.idClientes == idPessoa).OrderBy(it => it.dataInicioEmissao).Take(15)
+                from it in ObjectContext.PreVendas.Where(it => it.idClientes == idPessoa).OrderByDescending(it => it.dataInicioEmissao).Take(15)
                 select it;
-            var dav = from it in ObjectContext.DAV.Where(it => it.idClientes == idPessoa).OrderBy(it => it.dataInicioEmissao).Take(15)
+            var dav = from it in ObjectContext.DAV.Where(it => it.idClientes == idPessoa).OrderByDescending(it => it.dataInicioEmissao).Take(15)
                       select it;
-            var vendas = from it in ObjectContext.CupomFiscalVenda.Where(it => it.idClientes == idPessoa).OrderBy(it => it.dataInicioEmissao).Take(15)
+            var vendas = from it in ObjectContext.CupomFiscalVenda.Where(it => it.idClientes == idPessoa).OrderByDescending(it => it.dataInicioEmissao).Take(15)
                          select it;
-            var dev = from it in ObjectContext.Devolucoes.Where(it => it.idCliente == idPessoa).OrderBy(it => it.data).Take(15)
+            var dev = from it in ObjectContext.Devolucoes.Where(it => it.idCliente == idPessoa).OrderByDescending(it => it.data).Take(15)
                       select it;
-            var es = from it in ObjectContext.EntradaSaida.Where(it => it.idEntidade == idPessoa).OrderBy(it => it.dataAbertura).Take(15)
+            var es = from it in ObjectContext.EntradaSaida.Where(it => it.idEntidade == idPessoa).OrderByDescending(it => it.dataAbertura).Take(15)
                      select it;
-            var os = from it in ObjectContext.OrdemServico.Where(it => it.idDestinatario == idPessoa).OrderBy(it => it.dataAbertura).Take(15)
+            var os = from it in ObjectContext.OrdemServico.Where(it => it.idDestinatario == idPessoa).OrderByDescending(it => it.dataAbertura).Take(15)
                      select it;
-            var osg = from it in ObjectContext.OrdemServicoGenerica.Where(it => it.idDestinatario == idPessoa).OrderBy(it => it.dataAbertura).Take(15)
+            var osg = from it in ObjectContext.OrdemServicoGenerica.Where(it => it.idDestinatario == idPessoa).OrderByDescending(it => it.dataAbertura).Take(15)
                       select it;
             // An invoice counts for the person whether they are its issuer or its recipient. One
             // where the person is both appears once, because it is a single row.
-            var nfe = from it in ObjectContext.NFE.Where(it => it.idPessoaEmitente == idPessoa || it.idPessoaDestinatario == idPessoa).OrderBy(it => it.dataEmissao).Take(15)
+            var nfe = from it in ObjectContext.NFE.Where(it => it.idPessoaEmitente == idPessoa || it.idPessoaDestinatario == idPessoa).OrderByDescending(it => it.dataEmissao).Take(15)
                       select it;
 
             foreach (var item in pre)
