@@ -190,12 +190,18 @@ namespace ZenviRix.Services
             var diaF = dataF.Date.Day;
             var mesF = dataF.Date.Month;
 
+            var inicio = mesI * 100 + diaI;
+            var fim = mesF * 100 + diaF;
+            var virada = inicio > fim;
+
             if (tipo == 1)
             {
-                var lista = ObjectContext.Pessoa.Include("Funcionarios").Include("Situacao").Include("PessoaFisica").Where(it => it.PessoaFisica.diaNascimento >= diaI
-                    && it.PessoaFisica.diaNascimento <= diaF
-                    && it.PessoaFisica.mesNascimento >= mesI
-                    && it.PessoaFisica.mesNascimento <= mesF 
+                var lista = ObjectContext.Pessoa.Include("Funcionarios").Include("Situacao").Include("PessoaFisica").Where(it => ((!virada
+                    && it.PessoaFisica.mesNascimento * 100 + it.PessoaFisica.diaNascimento >= inicio
+                    && it.PessoaFisica.mesNascimento * 100 + it.PessoaFisica.diaNascimento <= fim)
+                    || (virada
+                    && (it.PessoaFisica.mesNascimento * 100 + it.PessoaFisica.diaNascimento >= inicio
+                    || it.PessoaFisica.mesNascimento * 100 + it.PessoaFisica.diaNascimento <= fim)))
                     && it.Funcionarios != null);
 
                 return lista;
@@ -203,10 +209,12 @@ namespace ZenviRix.Services
             }
             else if (tipo == 2)
             {
-                var lista = ObjectContext.Pessoa.Include("Funcionarios").Include("Situacao").Include("PessoaFisica").Where(it => it.PessoaFisica.diaNascimento >= diaI
-                    && it.PessoaFisica.diaNascimento <= diaF
-                    && it.PessoaFisica.mesNascimento >= mesI
-                    && it.PessoaFisica.mesNascimento <= mesF
+                var lista = ObjectContext.Pessoa.Include("Funcionarios").Include("Situacao").Include("PessoaFisica").Where(it => ((!virada
+                    && it.PessoaFisica.mesNascimento * 100 + it.PessoaFisica.diaNascimento >= inicio
+                    && it.PessoaFisica.mesNascimento * 100 + it.PessoaFisica.diaNascimento <= fim)
+                    || (virada
+                    && (it.PessoaFisica.mesNascimento * 100 + it.PessoaFisica.diaNascimento >= inicio
+                    || it.PessoaFisica.mesNascimento * 100 + it.PessoaFisica.diaNascimento <= fim)))
                     && it.Funcionarios == null);
 
                 return lista;
@@ -214,10 +222,12 @@ namespace ZenviRix.Services
             }
             else
             {
-                var lista = ObjectContext.Pessoa.Include("Situacao").Include("PessoaFisica").Where(it => it.PessoaFisica.diaNascimento >= diaI
-                    && it.PessoaFisica.diaNascimento <= diaF
-                    && it.PessoaFisica.mesNascimento >= mesI
-                    && it.PessoaFisica.mesNascimento <= mesF);
+                var lista = ObjectContext.Pessoa.Include("Situacao").Include("PessoaFisica").Where(it => (!virada
+                    && it.PessoaFisica.mesNascimento * 100 + it.PessoaFisica.diaNascimento >= inicio
+                    && it.PessoaFisica.mesNascimento * 100 + it.PessoaFisica.diaNascimento <= fim)
+                    || (virada
+                    && (it.PessoaFisica.mesNascimento * 100 + it.PessoaFisica.diaNascimento >= inicio
+                    || it.PessoaFisica.mesNascimento * 100 + it.PessoaFisica.diaNascimento <= fim)));
 
                 return lista;
             }
