@@ -192,13 +192,13 @@ namespace ZenviRix.Services
                 pv.dataPronta = null;
             }
 
-            if (statusPronta == 1 && !pv.dataEntregue.HasValue)
+            if (statusEntregue == 1 && !pv.dataEntregue.HasValue)
             {
-                pv.dataPronta = DateTime.Now;
+                pv.dataEntregue = DateTime.Now;
             }
             else
             {
-                pv.dataEntregue = DateTime.Now;
+                pv.dataEntregue = null;
             }
 
             this.ObjectContext.SaveChanges();
