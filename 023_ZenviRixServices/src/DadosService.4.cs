@@ -55,7 +55,7 @@ namespace ZenviRix.Services
                         Id2 = item.CupomFiscalVenda.idClientes.HasValue ? item.CupomFiscalVenda.idClientes.GetValueOrDefault() : 0 , 
                         Descricao = item.descricao,
                         Descricao2 = item.codigoProduto, 
-                        Descricao3 = item.CupomFiscalVenda.Pessoa.nome, 
+                        Descricao3 = item.CupomFiscalVenda.Pessoa != null ? item.CupomFiscalVenda.Pessoa.nome : null, 
                         Valor = item.quantidade
                     });
                 }
@@ -124,7 +124,7 @@ namespace ZenviRix.Services
                         data = item.OrdemServico.dataAbertura.Value.Date,
                         Descricao = item.OrdemServico.dataAbertura.Value.Date.ToString("dd/MM/yyyy"),
                         Descricao2 = item.codigoProduto,
-                        Descricao3 = item.OrdemServico.Pessoa1.nome,
+                        Descricao3 = item.OrdemServico.Pessoa1 != null ? item.OrdemServico.Pessoa1.nome : null,
                         Valor = item.quantidade
                     });
                 }
@@ -186,7 +186,7 @@ namespace ZenviRix.Services
                             Id2 = item.CupomFiscalVenda.idClientes.HasValue ? item.CupomFiscalVenda.idClientes.GetValueOrDefault() : 0,
                             Descricao = item.descricao,
                             Descricao2 = item.codigoProduto,
-                            Descricao3 = item.CupomFiscalVenda.Pessoa.nome,
+                            Descricao3 = item.CupomFiscalVenda.Pessoa != null ? item.CupomFiscalVenda.Pessoa.nome : null,
                             Valor = item.quantidade
                         });
                     }
@@ -241,7 +241,7 @@ namespace ZenviRix.Services
                             Id2 = item.OrdemServico.idDestinatario.HasValue ? item.OrdemServico.idDestinatario.GetValueOrDefault() : 0,
                             Descricao = item.descricaoProduto,
                             Descricao2 = item.codigoProduto,
-                            Descricao3 = item.OrdemServico.Pessoa1.nome,
+                            Descricao3 = item.OrdemServico.Pessoa1 != null ? item.OrdemServico.Pessoa1.nome : null,
                             Valor = item.quantidade
                         });
                     }
@@ -304,7 +304,7 @@ namespace ZenviRix.Services
                             data = item.CupomFiscalVenda.dataInicioEmissao.Date,
                             Descricao = item.CupomFiscalVenda.dataInicioEmissao.ToString("dd/MM/yyyy"),
                             Descricao2 = item.codigoProduto,
-                            Descricao3 = item.CupomFiscalVenda.Pessoa.nome,
+                            Descricao3 = item.CupomFiscalVenda.Pessoa != null ? item.CupomFiscalVenda.Pessoa.nome : null,
                             Valor = item.quantidade
                         });
                     }
@@ -356,7 +356,7 @@ namespace ZenviRix.Services
                             data = item.OrdemServico.dataAbertura.Value.Date,
                             Descricao = item.OrdemServico.dataAbertura.Value.Date.ToString("dd/MM/yyyy"),
                             Descricao2 = item.codigoProduto,
-                            Descricao3 = item.OrdemServico.Pessoa1.nome,
+                            Descricao3 = item.OrdemServico.Pessoa1 != null ? item.OrdemServico.Pessoa1.nome : null,
                             Valor = item.quantidade
                         });
                     }
