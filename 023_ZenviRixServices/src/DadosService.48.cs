@@ -297,9 +297,9 @@ namespace ZenviRix.Services
                         String pathMin = root + @"\os\min";
 
                         var foto = ImgUtil.GetMin(entidade.foto);
-                        File.WriteAllBytes(pathMin + @"\" + nome, foto);
+                        File.WriteAllBytes(CaminhoImagemNaPasta(pathMin, nome), foto);
                         
-                        File.WriteAllBytes(pathFull + @"\" + nome, entidade.foto);
+                        File.WriteAllBytes(CaminhoImagemNaPasta(pathFull, nome), entidade.foto);
 
                         entidade.foto = null;
                         entidade.pathFisico = nome;
