@@ -98,7 +98,7 @@ namespace ZenviRix.Services
                 throw new ValidationException("Malote não localizado");
             }
 
-            malote.observacoes = malote.observacoes + "[Data alterada de " + malote.dataFiscalFechamento.Value.ToString("dd/MM/yyyy") + " para " + dataMovimento.ToString("dd/MM/yyyy") + "]";
+            malote.observacoes = malote.observacoes + "[Data alterada de " + (malote.dataFiscalFechamento.HasValue ? malote.dataFiscalFechamento.Value.ToString("dd/MM/yyyy") : "") + " para " + dataMovimento.ToString("dd/MM/yyyy") + "]";
 
             foreach (var item in malote.CupomFiscalVenda)
             {
@@ -310,7 +310,7 @@ namespace ZenviRix.Services
 
         public IQueryable<Produtos> GetAtuComSemNotaProdVenda()
         {
-            var produtos = ObjectContext.Produtos.Include("ProdutosBase").Where(it => it.comNota);
+            var produtos = ObjectContext.Produtos.Include("ProdutosBase");
 
             foreach (var item in produtos)
             {
@@ -323,6 +323,11 @@ namespace ZenviRix.Services
                 if (ObjectContext.ItensNFE.Include("NFE").Any(it => it.codigoProduto == item.ProdutosBase.codigoFornecedor && it.NFE.idPessoaEmitente == item.ProdutosBase.idFornecedores))
                 {
                     item.comNota = true;
+                }
+
+                if (!item.comNota)
+                {
+                    continue;
                 }
 
                 var itens = ObjectContext.ItensCupomFiscal.Where(it => it.idProdutos == item.idProdutos);
