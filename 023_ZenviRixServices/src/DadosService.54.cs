@@ -144,6 +144,10 @@ namespace ZenviRix.Services
             {
                 string iduPreVenda = "0";
                 var venda = this.ObjectContext.CupomFiscalVenda.Include("PreVendas").FirstOrDefault(it => it.idu == idu);
+                if (venda == null)
+                {
+                    return this.ObjectContext.PedidosApp.Where(it => false);
+                }
                 if (venda.PreVendas != null)
                 {
                     iduPreVenda = venda.PreVendas.idu;
