@@ -109,6 +109,7 @@ namespace ZenviRix.Services
                 var empOrigem = lEmpsSinc.FirstOrDefault(it => it.idEmpresaSinc == item.idEmpresaSincOrigem);
                 var dbOrigem = new DadosEntities(empOrigem.stringConexao);
                 decimal totCOriUp = 0, totVOriUp = 0;
+                bool completo = true;
                 foreach (var itTransf in item.ItensTransferencia)
                 {
                     var itTransfOri = dbOrigem.ItensTransferencia.Include("Transferencias").FirstOrDefault(it => it.Transferencias.idu == item.idu && it.codigoProduto == itTransf.codigoProduto);
@@ -124,11 +125,15 @@ namespace ZenviRix.Services
                     }
                     else
                     {
+                        completo = false;
                         break;
                     }
                 }
-                item.totalCusto = totCOriUp;
-                item.total = totVOriUp;
+                if (completo)
+                {
+                    item.totalCusto = totCOriUp;
+                    item.total = totVOriUp;
+                }
             }
             ObjectContext.SaveChanges();
             return null;
