@@ -235,7 +235,7 @@ namespace ZenviRix.Services
             var produtos = this.ObjectContext.Produtos.Include("ProdutosBase");
             foreach (var produto in produtos)
             {
-                produto.valorCusto = decimal.Round(produto.valorCusto * (decimal)1.1, 2);
+                produto.valorVenda = decimal.Round(produto.valorVenda * (decimal)1.1, 2);
                 if (produto.valorCusto != 0)
                     produto.margemVenda = decimal.Round(produto.valorVenda / produto.valorCusto, 2);
                 ProdutosLib.GerarHistoricoProd(produto);
@@ -260,7 +260,7 @@ namespace ZenviRix.Services
         public List<ListaDado> GetPrimeiraCompra(int idFornecedor)
         {
             int idEmpresa = this.ObjectContext.Empresas.FirstOrDefault().idEmpresa;
-            foreach (var produto in this.ObjectContext.Produtos.Include("ProdutosBase"))
+            foreach (var produto in this.ObjectContext.Produtos.Include("ProdutosBase").Where(it => it.ProdutosBase.idFornecedores == idFornecedor))
             {
                 if (this.ObjectContext.Produtos.Include("ProdutosBase").Where(it => it.ProdutosBase.descricaoFornecedor == produto.ProdutosBase.descricaoFornecedor).Count() > 1)
                 {
