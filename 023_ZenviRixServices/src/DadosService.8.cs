@@ -332,11 +332,13 @@ namespace ZenviRix.Services
             {
                 MultiTransfDado dado = new MultiTransfDado();
                 lista.Add(dado);
+                dado.itens = new EntityCollection<ItensMultiTransf>();
                 dado.id = i;
                 dado.data = mult.dataGeracao ?? DateTime.Now;
                 dado.descricao = "TRANSFERÊNCIA";
-                foreach (ItensMultiTransf item in mult.ItensMultiTransf)
+                foreach (ItensMultiTransf item in mult.ItensMultiTransf.ToList())
                 {                    
+                    ObjectContext.Detach(item);
                     dado.itens.Add(item);
                 }
                 i++;
