@@ -44,9 +44,11 @@ namespace DadosLib.Erros
                         cMensagem = "Erro não previsto.";
                         if (ex.InnerException != null)
                         {
+                            try
+                            {
                             string m = ex.InnerException.Message;
-                            // The inner message is expected to be JSON; a non-JSON body makes the
-                            // parse throw out of this handler.
+                            // The inner message is expected to be JSON; a body that does not parse
+                            // keeps the generic detail.
                             dynamic a = JsonConvert.DeserializeObject(m);
                             if (a["InnerException"] != null && a["InnerException"]["ExceptionMessage"]!=null)
                             {
@@ -59,6 +61,8 @@ namespace DadosLib.Erros
                                     cMensagem = "Licença vencida";
                                 }
                             }
+                            }
+                            catch (Exception) { }
                         }
                     }
                 }
@@ -80,6 +84,8 @@ namespace DadosLib.Erros
             {
                 if (ex.InnerException != null)
                 {
+                    try
+                    {
                     string m = ex.InnerException.Message;
                     dynamic a = JsonConvert.DeserializeObject(m);
                     if (a["error"] != null)
@@ -96,6 +102,8 @@ namespace DadosLib.Erros
                             }
                         }
                     }
+                    }
+                    catch (Exception) { }
 
                 }
             }
