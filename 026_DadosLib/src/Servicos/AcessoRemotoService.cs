@@ -117,8 +117,11 @@ namespace DadosLib.Servicos
 			Lista.Clear();
 			foreach (EntityDescriptor entity in container.Entities)
 			{
-				// Entities that are not AcessoRemoto are added as null.
-				Lista.Add(entity.Entity as AcessoRemoto);
+				// Entities that are not AcessoRemoto are skipped.
+				if (entity.Entity is AcessoRemoto)
+				{
+					Lista.Add(entity.Entity as AcessoRemoto);
+				}
 			}
 			Paginacao.Count = (Lista).Count;
 			Alterado();
