@@ -1,5 +1,5 @@
 // Substitui o DataServiceContext do Microsoft.OData.Client: guarda o endereço raiz do serviço, rastreia as
-// entidades (adicionadas, lidas, alteradas, removidas) e grava as alterações com POST, PATCH e DELETE em JSON.
+// entidades (adicionadas, anexadas, lidas, alteradas, removidas) e grava as alterações com POST, PATCH e DELETE em JSON.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -69,6 +69,25 @@ namespace Microsoft.OData.Client
                 throw new InvalidOperationException("The context is already tracking the entity.");
             }
             entidades.Add(new EntityDescriptor { Entity = entity, ConjuntoEntidades = entitySetName, State = EntityStates.Added });
+        }
+
+        public void AttachTo(string entitySetName, object entity)
+        {
+            if (Descritor(entity) != null)
+            {
+                throw new InvalidOperationException("The context is already tracking the entity.");
+            }
+            entidades.Add(new EntityDescriptor { Entity = entity, ConjuntoEntidades = entitySetName, State = EntityStates.Unchanged });
+        }
+
+        /// <summary>Marca como alterada (PATCH na gravação) a entidade rastreada inalterada; a adicionada continua adicionada.</summary>
+        public void UpdateObject(object entity)
+        {
+            EntityDescriptor descritor = Rastreado(entity);
+            if (descritor.State == EntityStates.Unchanged)
+            {
+                descritor.State = EntityStates.Modified;
+            }
         }
 
         public void DeleteObject(object entity)

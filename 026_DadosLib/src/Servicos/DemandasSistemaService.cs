@@ -110,11 +110,12 @@ namespace DadosLib.Servicos
                 if (entyResource.State == EntityStates.Modified)
                 {
                     // Each modified entity is cloned, its tracked original detached and the clone
-                    // added, so the save below sends it as an insert of the copy.
+                    // attached and marked as updated, so the save below sends it as an update.
                     var myEnti = (DadosLib.VelbeVo.ApoioModels.DemandasSistema)Util.CloneObject(entyResource.Entity, typeof(DemandasSistema));
                         container.Detach(entyResource.Entity);
 
-                    container.AddToDemandasSistema(myEnti);
+                    container.AttachTo("DemandasSistema", myEnti);
+                    container.UpdateObject(myEnti);
                 }
             }
 
