@@ -104,12 +104,13 @@ namespace DadosLib.Servicos
             }
             await container.SaveChangesAsync();
 
-            // After saving, the list is rebuilt from every tracked entity, not only the current
+            // After saving, the list is rebuilt from every tracked OS entity, not only the current
             // search page.
             Lista.Clear();
             foreach (var item in container.Entities)
             {
-                Lista.Add(item.Entity as OS);
+                if (item.Entity is OS os)
+                    Lista.Add(os);
 
             }
             Paginacao.Count = Lista.Count;
