@@ -119,6 +119,7 @@ namespace SiConfig.Controls
             if (ecfEscolhida != null)
             {
                 ecfEscolhida.marcaECF = ecfPlugada.marcaECF;
+                ecfEscolhida.grandeTotalCriptografado = ecfPlugada.grandeTotalCriptografado;
                 ecfEscolhida.mfAdicional = ecfPlugada.mfAdicional;
                 ecfEscolhida.modeloECF = ecfPlugada.modeloECF;
                 ecfEscolhida.numeroFabricacaoCriptografado = ecfPlugada.numeroFabricacaoCriptografado;
