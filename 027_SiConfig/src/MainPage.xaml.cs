@@ -947,11 +947,16 @@ namespace SiConfig
 
         /// <summary>
         /// Opens an NF-e tab for the first returned entity only, then returns. An empty result
-        /// opens nothing. Errors are not checked here, so a failed load is neither marked handled
-        /// nor reported by this method.
+        /// opens nothing. A failed load is marked handled and its message is shown.
         /// </summary>
         private void LoadNFECompleto(LoadOperation<NFE> lo)
         {
+            if (lo.HasError)
+            {
+                lo.MarkErrorAsHandled();
+                MessageBox.Show(lo.Error.Message);
+                return;
+            }
             foreach (NFE n in lo.Entities)
             {
                 GerenciaAbas.ObtemGerenciaAbas().NovaAba("Gerar NF-e", "", new NFeControl(n, NFeMediator.ModoNFe.NFeECF));
