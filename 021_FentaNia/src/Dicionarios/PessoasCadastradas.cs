@@ -105,14 +105,14 @@ namespace FentaNia.Dicionarios
                         sqlLite = true;
                     }
                 }
+                ListaPessoas = new ObservableCollection<Pessoa>();
+                pGerencia = new PessoasGerencia();
+                pGerencia.PropertyChanged += pGerencia_PropertyChanged;
                 if (!sqlLite)
                 {
                     contexto = new DadosContext();
                     GetTodasPessoas();
                 }
-                ListaPessoas = new ObservableCollection<Pessoa>();
-                pGerencia = new PessoasGerencia();
-                pGerencia.PropertyChanged += pGerencia_PropertyChanged;
             }
             catch
             {
@@ -146,15 +146,15 @@ namespace FentaNia.Dicionarios
                         naoAtualizarAoBuscar = umaEmpresa.buscaProdEnter;
                     }
                 }
+                ListaPessoas = new ObservableCollection<Pessoa>();
+                pGerencia = new PessoasGerencia();
+                pGerencia.PropertyChanged += pGerencia_PropertyChanged;
                 if (!sqlLite)
                 {
                     contexto = new DadosContext();
                     if (carregarLista)
                         GetTodasPessoas();
                 }
-                ListaPessoas = new ObservableCollection<Pessoa>();
-                pGerencia = new PessoasGerencia();
-                pGerencia.PropertyChanged += pGerencia_PropertyChanged;
             }
             catch
             {
@@ -388,7 +388,7 @@ namespace FentaNia.Dicionarios
                 else if (tipoBusca == 2)
                     pessoa = ListaTodasPessoas.Where(it => ((it.telefone ?? "").ToLower().Contains(valor) || (it.telefone2 ?? "").ToLower().Contains(valor) || (it.fax ?? "").ToLower().Contains(valor) || (it.celular ?? "").ToLower().Contains(valor) || (it.email ?? "").ToLower().Contains(valor) || (it.facebook ?? "").ToLower().Contains(valor)));
                 else
-                    pessoa = ListaTodasPessoas.Where(it => (it.cartaoAcesso == valor || it.nome.Contains(valor)));
+                    pessoa = ListaTodasPessoas.Where(it => (it.cartaoAcesso == valor || (it.nome ?? "").ToLower().Contains(valor)));
 
                 // The role filter by onde applies only when the company does not show all people.
                 // Value 8 leaves the list unfiltered. Unlisted values keep people who are neither
