@@ -283,7 +283,7 @@ namespace FentaNia.Dicionarios
                         item.ProdutosISSQN = listaProdutosISSQNNova[n];
                         // The payment category is looked up by id rather than by index, and the
                         // product keeps whatever category it had when no stored entry matches.
-                        CategoriaPagamento temp1 = listaCategoriaPagamentoNova.FirstOrDefault(it => it.idCategoriasPagamento == item.idCategoriasPagamento);
+                        CategoriaPagamento temp1 = listaCategoriaPagamentoNova.FirstOrDefault(it => it != null && it.idCategoriasPagamento == item.idCategoriasPagamento);
                         if (temp1 != null)
                         {
                             item.CategoriaPagamento = temp1;
@@ -444,7 +444,7 @@ namespace FentaNia.Dicionarios
                     {
                         item.ProdutosICMS = listaProdutosICMSNova[n];
                         item.ProdutosISSQN = listaProdutosISSQNNova[n];
-                        CategoriaPagamento temp1 = listaCategoriaPagamentoNova.FirstOrDefault(it => it.idCategoriasPagamento == item.idCategoriasPagamento);
+                        CategoriaPagamento temp1 = listaCategoriaPagamentoNova.FirstOrDefault(it => it != null && it.idCategoriasPagamento == item.idCategoriasPagamento);
                         if (temp1 != null)
                         {
                             item.CategoriaPagamento = temp1;

@@ -136,7 +136,7 @@ namespace FentaNia.Dicionarios.ProdAbstract
                         item.ProdutosISSQN = lstPrISSQN[i];
                         // The payment category is matched by id, not by position, so that list
                         // does not need to be aligned.
-                        var catPg = lstCatPag.FirstOrDefault(it => it.idCategoriasPagamento == item.idCategoriasPagamento);
+                        var catPg = lstCatPag.FirstOrDefault(it => it != null && it.idCategoriasPagamento == item.idCategoriasPagamento);
                         if (catPg != null)
                         {
                             item.CategoriaPagamento = catPg;
