@@ -293,7 +293,7 @@ namespace FentaNia.Dicionarios
                         if (listaProdutosBaseNova != null)
                         {
                             item.ProdutosBase = listaProdutosBaseNova[n];
-                            if (item.ProdutosBase != null && item.ProdutosBase.ProdutosINFO != null)
+                            if (item.ProdutosBase != null)
                             {
                                 item.ProdutosBase.ProdutosINFO = listaProdutosINFONova[n];
                             }
@@ -454,7 +454,7 @@ namespace FentaNia.Dicionarios
                         if (listaProdutosBaseNova != null)
                         {
                             item.ProdutosBase = listaProdutosBaseNova[n];
-                            if (item.ProdutosBase != null && item.ProdutosBase.ProdutosINFO != null)
+                            if (item.ProdutosBase != null)
                             {
                                 item.ProdutosBase.ProdutosINFO = listaProdutosINFONova[n];
                             }

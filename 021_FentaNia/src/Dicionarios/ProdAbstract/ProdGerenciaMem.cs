@@ -148,10 +148,10 @@ namespace FentaNia.Dicionarios.ProdAbstract
                         if (lstProdBase != null)
                         {
                             item.ProdutosBase = lstProdBase[i];
-                            // ProdutosINFO is only replaced when the base already carries one.
+                            // ProdutosINFO comes from its own list, because the stored base does
+                            // not carry it.
                             if (item.ProdutosBase != null)
-                                if (item.ProdutosBase.ProdutosINFO != null)
-                                    item.ProdutosBase.ProdutosINFO = lstProdInfo[i];
+                                item.ProdutosBase.ProdutosINFO = lstProdInfo[i];
                         }
                         if (lstProdEstoque != null)
                         {
