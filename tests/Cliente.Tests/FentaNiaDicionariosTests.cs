@@ -68,6 +68,37 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void ProdutosCadastrados_CatalogoGuardadoComProdutoSemCategoriaEOINFONaListaPropria()
+        {
+            // Como o ProdGerenciaMem grava: uma entrada nula de categoria para o produto sem categoria, e o
+            // ProdutosINFO só na sua lista (a base gravada não o traz).
+            var produtos = new ObservableCollection<Produtos>
+            {
+                Produto(1, "10", "7891000315507", "CAFÉ TORRADO 500G"),
+                Produto(2, "20", "7896005800010", "AÇÚCAR CRISTAL"),
+            };
+            produtos[1].idCategoriasPagamento = 5;
+            var categoria = new CategoriaPagamento { idCategoriasPagamento = 5 };
+            var info = new ProdutosINFO { idProdutosINFO = 1 };
+            var config = IsolatedStorageSettings.ApplicationSettings;
+            config["listaProdutos"] = produtos;
+            config["listaProdutos.ProdutosICMS"] = new ObservableCollection<ProdutosICMS> { null, null };
+            config["listaProdutos.ProdutosISSQN"] = new ObservableCollection<ProdutosISSQN> { null, null };
+            config["listaProdutos.CategoriaPagamento"] = new ObservableCollection<CategoriaPagamento> { null, categoria };
+            config["listaProdutos.ProdutosIPI"] = new ObservableCollection<ProdutosIPI> { null, null };
+            config["listaProdutos.ProdutosFornecedorIPI"] = new ObservableCollection<ProdutosFornecedorIPI> { null, null };
+            config["listaProdutos.ProdutosBase"] = new ObservableCollection<ProdutosBase>(produtos.Select(p => p.ProdutosBase));
+            config["listaProdutos.ProdutosINFO"] = new ObservableCollection<ProdutosINFO> { info, null };
+            config["listaProdutos.ProdutosEstoque"] = new ObservableCollection<ProdutosEstoque> { null, null };
+
+            var cadastrados = new ProdutosCadastrados(true);
+
+            Assert.Equal(new[] { 1, 2 }, cadastrados.ListaTodosProdutos.Select(p => p.idProdutos));
+            Assert.Same(categoria, cadastrados.ListaTodosProdutos[1].CategoriaPagamento);
+            Assert.Same(info, cadastrados.ListaTodosProdutos[0].ProdutosBase.ProdutosINFO);
+        }
+
+        [Fact]
         public void MotoristasCadastrados_BuscaLocalPeloNomeComMaiusculas()
         {
             IsolatedStorageSettings.ApplicationSettings["listaMotoristas"] = new ObservableCollection<Motoristas>
