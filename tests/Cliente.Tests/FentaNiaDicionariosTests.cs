@@ -114,6 +114,31 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void PessoasCadastradas_CacheGuardadoIncompletoNaoImpedeABuscaPeloId()
+        {
+            // Pessoa guardada sem as listas relacionadas: a carga do cache no construtor lança.
+            DicionariosCurrent.SetNovaBuscaPessoa(1);
+            IsolatedStorageSettings.ApplicationSettings["listaPessoas"] = new ObservableCollection<Pessoa> { new Pessoa { idPessoa = 1, nome = "João da Silva" } };
+            // As respostas do servidor (fora do ar) ficam na fila, sem ser entregues.
+            SynchronizationContext anterior = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new PassoXamlTelasTests.Fila());
+            try
+            {
+                var pessoas = new PessoasCadastradas();
+
+                pessoas.BuscaPessoaById(1);
+
+                Assert.Empty(pessoas.ListaPessoas);
+                // A busca pede as pessoas mudadas ao servidor.
+                Assert.True(System.Windows.Application.Current.Resources.Contains("carregandoPessoas"));
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(anterior);
+            }
+        }
+
+        [Fact]
         public void TrataErros_GravaNoLogLocalComOTipoDoErro()
         {
             TrataErros.GravaErroLocal(new InvalidOperationException("Falhou a leitura", new Exception("arquivo em uso")));
