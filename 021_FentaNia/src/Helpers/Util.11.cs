@@ -485,6 +485,10 @@ namespace FentaNia.Helpers
                 int pre = 144;
                 // With the same input, this differs from GerarEAN13(string) only by the prefix
                 // 144. The same length and digit rules apply.
+                if (valor.Length > 9)
+                {
+                    return valor;
+                }
                 var valor1 = valor.PadLeft(9, '0');
                 string ss = pre.ToString() + valor1;
                 int fim = 0;
