@@ -119,10 +119,8 @@ namespace FentaNia.Helpers
                     var decorridoHalf = ordemCurrent.prazoRef1 / 2;
                     var decorridoQuarter = ordemCurrent.prazoRef1 / 2 / 2;
                     var alertPrazoNaoIniciado = decorridoHalf + decorridoQuarter;
-                    // The deadline here starts from dataAbertura, but urgency days are counted
-                    // from dataRef1. If dataRef1 is null, the elapsed days are about zero and no
-                    // urgency colour applies.
-                    var diasDecorridos = (DateTime.Now - (ordemCurrent.dataRef1 ?? DateTime.Now)).TotalDays;
+                    // Urgency days are counted from dataAbertura, where the deadline starts.
+                    var diasDecorridos = (DateTime.Now - (ordemCurrent.dataAbertura ?? DateTime.Now)).TotalDays;
 
                     if (diasDecorridos > (double?)ordemCurrent.prazoRef1)
                     {
@@ -183,9 +181,8 @@ namespace FentaNia.Helpers
                     var decorridoHalf = ordemCurrent.prazoRef2 / 2;
                     var decorridoQuarter = ordemCurrent.prazoRef2 / 2 / 2;
                     var alertPrazoNaoIniciado = decorridoHalf + decorridoQuarter;
-                    // Urgency days here are counted from dataRef2, not from dataRef1 where the
-                    // deadline starts.
-                    var diasDecorridos = (DateTime.Now - (ordemCurrent.dataRef2 ?? DateTime.Now)).TotalDays;
+                    // Urgency days are counted from dataRef1, where the deadline starts.
+                    var diasDecorridos = (DateTime.Now - (ordemCurrent.dataRef1 ?? DateTime.Now)).TotalDays;
 
                     if (diasDecorridos > (double?)ordemCurrent.prazoRef2)
                     {
@@ -229,8 +226,7 @@ namespace FentaNia.Helpers
 
             }
 
-            // Vistoria starts from the second reference date. Its urgency days are counted from
-            // dataRef3.
+            // Vistoria starts from the second reference date, and so do its urgency days.
             if (ordemCurrent.dataRef2 != null && ordemCurrent.prazoRef3 != null)
             {
 
@@ -246,7 +242,7 @@ namespace FentaNia.Helpers
                     var decorridoHalf = ordemCurrent.prazoRef3 / 2;
                     var decorridoQuarter = ordemCurrent.prazoRef3 / 2 / 2;
                     var alertPrazoNaoIniciado = decorridoHalf + decorridoQuarter;
-                    var diasDecorridos = (DateTime.Now - (ordemCurrent.dataRef3 ?? DateTime.Now)).TotalDays;
+                    var diasDecorridos = (DateTime.Now - (ordemCurrent.dataRef2 ?? DateTime.Now)).TotalDays;
 
                     if (diasDecorridos > (double?)ordemCurrent.prazoRef3)
                     {
