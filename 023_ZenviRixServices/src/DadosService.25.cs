@@ -434,6 +434,7 @@ namespace ZenviRix.Services
             {
                 preVenda.desconto=0;
                 preVenda.acrescimo=0;
+                preVenda.valorTotalLiquido = valTotLiquido + preVenda.acrescimo - preVenda.desconto;
             }
 
             this.ObjectContext.SaveChanges();
