@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Windows;
+using System.Windows.Media;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
@@ -65,6 +67,35 @@ namespace Cliente.Tests
             Util.AtualizarTotalPreVenda(pre);
             Assert.Equal(10M, pre.desconto);
             Assert.Equal(90M, pre.valorTotalLiquido);
+        }
+
+        [Fact]
+        public void TotalPreVenda_ViagemZeraDescontoERecalculaTotalLiquido()
+        {
+            DicionariosCurrent.SetEmpresaCurrent(new Empresas { acreDescAutomatico = 10M, Pessoa = new Pessoa() });
+            var pre = new PreVendas { nomeReferencia = "Viagem 2", desconto = 5M };
+            pre.ItensPreVenda.Add(new ItensPreVenda { idSituacoesItens = 1, quantidade = 1, valorUnitario = 100M, valorTotalLiquido = 100M });
+
+            Util.AtualizarTotalPreVenda(pre);
+
+            // O desconto de 5 é zerado, e o total líquido não pode continuar com ele.
+            Assert.Equal(0M, pre.desconto);
+            Assert.Equal(100M, pre.valorTotalLiquido);
+        }
+
+        [Fact]
+        public void CustoMedio_MediaPonderadaDoEstoqueComAEntrada()
+        {
+            var p = new Produtos { valorCusto = 5M, ProdutosEstoque = new ProdutosEstoque { estoque = 10M } };
+
+            // 10 em estoque a 5 e 10 entrando por 100 no total: (50 + 100) / 20 = 7,50.
+            Assert.Equal(7.5M, Util.CustoMedioNovo(100M, 10M, 0M, 0M, 0M, 0M, 0M, 0M, p));
+        }
+
+        [Fact]
+        public void ObtemCor_VaziaDaPreto()
+        {
+            Assert.Equal(Colors.Black, Util.ObtemCor(""));
         }
 
         [Fact]
