@@ -99,6 +99,13 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void EAN13_CodigoComMaisDeNoveDigitosVoltaComoEsta()
+        {
+            // Como fazem as etiquetas com códigos longos; não vira o código de outro produto.
+            Assert.Equal("1000000005", Util.GerarEAN13("1000000005"));
+        }
+
+        [Fact]
         public void VendaEmAndamento_GravadaNaPastaDoCaixa_VoltaDoDisco()
         {
             string pasta = Path.Combine(Path.GetTempPath(), "Cliente.Tests", "pdv-xml");
