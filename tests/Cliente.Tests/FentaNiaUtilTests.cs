@@ -106,6 +106,28 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void SerieNFe_ArquivoSemNumeroNaoViraSerieZero()
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), "Cliente.Tests", "serie-nfe");
+            Directory.CreateDirectory(pasta);
+            File.WriteAllText(Path.Combine(pasta, "serie55.txt"), "abc");
+            Application.Current.Resources.Add("dirCurrent", pasta);
+            DicionariosCurrent.SetEmpresaCurrent(new Empresas { serieNFE = 4, Pessoa = new Pessoa() });
+            Util.serieDisco55 = -1;
+            try
+            {
+                // O arquivo é lido só na primeira vez; as seguintes usam o que ficou guardado.
+                int primeira = Util.GetSerieNF("55");
+                Assert.NotEqual(0, primeira);
+                Assert.Equal(primeira, Util.GetSerieNF("55"));
+            }
+            finally
+            {
+                Util.serieDisco55 = -1;
+            }
+        }
+
+        [Fact]
         public void VendaEmAndamento_GravadaNaPastaDoCaixa_VoltaDoDisco()
         {
             string pasta = Path.Combine(Path.GetTempPath(), "Cliente.Tests", "pdv-xml");
