@@ -1,5 +1,6 @@
 // Substituto de Wintellect.Sterling.Database (BaseDatabaseInstance e as definições de tabela com índices):
-// cada tabela guarda os objetos pela chave que a definição extrai; nada consulta os índices, que não são guardados.
+// cada tabela guarda os objetos pela chave que a definição extrai; os índices são calculados a cada gravação, como o
+// Sterling faz, mas nada os consulta e eles não são guardados.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,6 +13,8 @@ namespace Wintellect.Sterling.Database
 
         object ChaveDe(object instancia);
 
+        void CalculaIndices(object instancia);
+
         ITableDefinition WithIndex<TInstance, TIndex, TKey>(string name, Func<TInstance, TIndex> indexer) where TInstance : class;
 
         ITableDefinition WithIndex<TInstance, TIndex1, TIndex2, TKey>(string name, Func<TInstance, Tuple<TIndex1, TIndex2>> indexer) where TInstance : class;
@@ -20,6 +23,7 @@ namespace Wintellect.Sterling.Database
     public class TableDefinition<T, TKey> : ITableDefinition where T : class
     {
         private readonly Func<T, TKey> chave;
+        private readonly List<Func<object, object>> indices = new List<Func<object, object>>();
 
         public TableDefinition(Func<T, TKey> chave)
         {
@@ -33,13 +37,23 @@ namespace Wintellect.Sterling.Database
             return chave((T)instancia);
         }
 
+        public void CalculaIndices(object instancia)
+        {
+            foreach (Func<object, object> indice in indices)
+            {
+                indice(instancia);
+            }
+        }
+
         public ITableDefinition WithIndex<TInstance, TIndex, TKey2>(string name, Func<TInstance, TIndex> indexer) where TInstance : class
         {
+            indices.Add(o => indexer((TInstance)o));
             return this;
         }
 
         public ITableDefinition WithIndex<TInstance, TIndex1, TIndex2, TKey2>(string name, Func<TInstance, Tuple<TIndex1, TIndex2>> indexer) where TInstance : class
         {
+            indices.Add(o => indexer((TInstance)o));
             return this;
         }
     }
@@ -77,6 +91,7 @@ namespace Wintellect.Sterling.Database
                 throw new InvalidOperationException("Tabela não registrada para o tipo " + typeof(T).FullName);
             }
             object chave = definicao.ChaveDe(instance);
+            definicao.CalculaIndices(instance);
             Dictionary<object, object> tabela;
             if (!tabelas.TryGetValue(typeof(T), out tabela))
             {
