@@ -79,5 +79,31 @@ namespace Cliente.Tests
             Assert.Contains("CAFÉ TORRADO", html);
             Assert.DoesNotContain("AÇÚCAR", html);
         }
+
+        [Fact]
+        public void ListaOS_SemBairroNemClienteAColunaFicaVaziaEAsSeguintesNoLugar()
+        {
+            var os = new OrdemServico { observacao = "TROCAR TELA" };
+            var campos = new List<bool>(new bool[25]);
+            campos[16] = true;
+            campos[18] = true;
+
+            string html = new UtilImpressao().GetListaOS(new List<OrdemServico> { os }, "MARÇO", "", campos, 0);
+
+            Assert.Contains("<tr><td></td> <td>TROCAR TELA</td> ", html);
+        }
+
+        [Fact]
+        public void ListaNotas_DuplicataSemVencimentoSaiComADataVazia()
+        {
+            var nota = new NFE();
+            nota.DuplicatasNFE.Add(new DuplicatasNFE { numero = "15/1", valor = 50M });
+            var campos = new List<bool>(new bool[14]);
+            campos[13] = true;
+
+            string html = new UtilImpressao().GetListaNotas(new List<NFE> { nota }, "MARÇO", "", campos);
+
+            Assert.Contains("<td>  </td>  <td> 15/1 </td> <td> " + 50M.ToString("c2") + " </td>", html);
+        }
     }
 }
