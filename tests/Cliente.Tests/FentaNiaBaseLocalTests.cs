@@ -3,6 +3,8 @@ using System.Linq;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
+using FentaNia.MyModels;
+using FentaNia.Sterling;
 using Xunit;
 
 namespace Cliente.Tests
@@ -34,6 +36,24 @@ namespace Cliente.Tests
             Assert.Equal("2601011200000001", guardada.idu);
             Assert.Equal(new[] { "10", "20" }, guardada.ItensCupomFiscal.Select(i => i.codigoProduto));
             Assert.Equal(15m, guardada.PagamentosCupomFiscal.Single().valorPago);
+        }
+
+        [Fact]
+        public void ProdutoDaBaseLocal_ConvertidoMantemOsCodigosDeBarras()
+        {
+            var local = new ProdutosLocal { codigo = "10", descricao = "CAFÉ TORRADO", codigosBarras = "7891000100103\n7891000100110\n" };
+
+            Produtos produto = UtilSQLite.GetProdutoByProdutoLocal(local);
+
+            Assert.Equal("7891000100103\n7891000100110\n", produto.ProdutosBase.codigosBarras);
+        }
+
+        [Fact]
+        public void ProdutoSemFornecedor_GravaNaBaseSterling()
+        {
+            var produto = new Produtos { ProdutosBase = new ProdutosBase { codigo = "10", descricao = "CAFÉ TORRADO", codigoEAN = "" } };
+
+            Assert.Equal("10", new UsaSterling().Database.SaveAs(produto));
         }
     }
 }
