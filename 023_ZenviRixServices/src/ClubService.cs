@@ -1332,7 +1332,13 @@ namespace ZenviRix.Services
                 }
                 else
                 {
-                    l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Day >= diaI && it.dtFiliacao.Value.Month >= mesI && it.dtFiliacao.Value.Day <= diaF && it.dtFiliacao.Value.Month <= mesF));
+                    int mdI = mesI * 100 + diaI;
+                    int mdF = mesF * 100 + diaF;
+
+                    if (mdI <= mdF)
+                        l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day >= mdI && it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day <= mdF));
+                    else
+                        l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day >= mdI || it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day <= mdF));
                 }
             }
 
@@ -1415,13 +1421,22 @@ namespace ZenviRix.Services
                 int diaF = dataF.Day;
                 int mesF = dataF.Month;
 
+                int mdI = mesI * 100 + diaI;
+                int mdF = mesF * 100 + diaF;
+
                 if (tipo == 0)
                 {
-                    l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Day >= diaI && it.dtNasc.Value.Month >= mesI && it.dtNasc.Value.Day <= diaF && it.dtNasc.Value.Month <= mesF));
+                    if (mdI <= mdF)
+                        l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day >= mdI && it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day <= mdF));
+                    else
+                        l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day >= mdI || it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day <= mdF));
                 }
                 else
                 {
-                    l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Day >= diaI && it.dtFiliacao.Value.Month >= mesI && it.dtFiliacao.Value.Day <= diaF && it.dtFiliacao.Value.Month <= mesF));
+                    if (mdI <= mdF)
+                        l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day >= mdI && it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day <= mdF));
+                    else
+                        l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day >= mdI || it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day <= mdF));
                 }
             }
 
@@ -1494,13 +1509,22 @@ namespace ZenviRix.Services
                 int diaF = dataF.Day;
                 int mesF = dataF.Month;
 
+                int mdI = mesI * 100 + diaI;
+                int mdF = mesF * 100 + diaF;
+
                 if (tipo == 0)
                 {
-                    l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Day >= diaI && it.dtNasc.Value.Month >= mesI && it.dtNasc.Value.Day <= diaF && it.dtNasc.Value.Month <= mesF));
+                    if (mdI <= mdF)
+                        l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day >= mdI && it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day <= mdF));
+                    else
+                        l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day >= mdI || it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day <= mdF));
                 }
                 else
                 {
-                    l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Day >= diaI && it.dtFiliacao.Value.Month >= mesI && it.dtFiliacao.Value.Day <= diaF && it.dtFiliacao.Value.Month <= mesF));
+                    if (mdI <= mdF)
+                        l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day >= mdI && it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day <= mdF));
+                    else
+                        l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day >= mdI || it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day <= mdF));
                 }
             }
 
@@ -1573,13 +1597,22 @@ namespace ZenviRix.Services
                 int diaF = dataF.Day;
                 int mesF = dataF.Month;
 
+                int mdI = mesI * 100 + diaI;
+                int mdF = mesF * 100 + diaF;
+
                 if (tipo == 0)
                 {
-                    l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Day >= diaI && it.dtNasc.Value.Month >= mesI && it.dtNasc.Value.Day <= diaF && it.dtNasc.Value.Month <= mesF));
+                    if (mdI <= mdF)
+                        l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day >= mdI && it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day <= mdF));
+                    else
+                        l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day >= mdI || it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day <= mdF));
                 }
                 else
                 {
-                    l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Day >= diaI && it.dtFiliacao.Value.Month >= mesI && it.dtFiliacao.Value.Day <= diaF && it.dtFiliacao.Value.Month <= mesF));
+                    if (mdI <= mdF)
+                        l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day >= mdI && it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day <= mdF));
+                    else
+                        l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day >= mdI || it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day <= mdF));
                 }
             }
 
@@ -1690,13 +1723,22 @@ namespace ZenviRix.Services
                 int diaF = dataF.Day;
                 int mesF = dataF.Month;
 
+                int mdI = mesI * 100 + diaI;
+                int mdF = mesF * 100 + diaF;
+
                 if (tipo == 0)
                 {
-                    l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Day >= diaI && it.dtNasc.Value.Month >= mesI && it.dtNasc.Value.Day <= diaF && it.dtNasc.Value.Month <= mesF));
+                    if (mdI <= mdF)
+                        l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day >= mdI && it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day <= mdF));
+                    else
+                        l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day >= mdI || it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day <= mdF));
                 }
                 else
                 {
-                    l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Day >= diaI && it.dtFiliacao.Value.Month >= mesI && it.dtFiliacao.Value.Day <= diaF && it.dtFiliacao.Value.Month <= mesF));
+                    if (mdI <= mdF)
+                        l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day >= mdI && it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day <= mdF));
+                    else
+                        l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day >= mdI || it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day <= mdF));
                 }
             }
 
@@ -1806,13 +1848,22 @@ namespace ZenviRix.Services
                 int diaF = dataF.Day;
                 int mesF = dataF.Month;
 
+                int mdI = mesI * 100 + diaI;
+                int mdF = mesF * 100 + diaF;
+
                 if (tipo == 0)
                 {
-                    l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Day >= diaI && it.dtNasc.Value.Month >= mesI && it.dtNasc.Value.Day <= diaF && it.dtNasc.Value.Month <= mesF));
+                    if (mdI <= mdF)
+                        l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day >= mdI && it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day <= mdF));
+                    else
+                        l = l.Where(it => it.dtNasc != null && (it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day >= mdI || it.dtNasc.Value.Month * 100 + it.dtNasc.Value.Day <= mdF));
                 }
                 else
                 {
-                    l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Day >= diaI && it.dtFiliacao.Value.Month >= mesI && it.dtFiliacao.Value.Day <= diaF && it.dtFiliacao.Value.Month <= mesF));
+                    if (mdI <= mdF)
+                        l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day >= mdI && it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day <= mdF));
+                    else
+                        l = l.Where(it => it.dtFiliacao != null && (it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day >= mdI || it.dtFiliacao.Value.Month * 100 + it.dtFiliacao.Value.Day <= mdF));
                 }
             }
 
