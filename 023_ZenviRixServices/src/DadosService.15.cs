@@ -63,11 +63,11 @@ namespace ZenviRix.Services
 
                 // The "SEM GTIN" marker is skipped in any letter case, so products without a
                 // barcode are not all merged together.
-                if (!string.IsNullOrEmpty(eanProd) && (eanProd ?? "").ToUpper() != "SEM GTIN")
+                if (!string.IsNullOrEmpty(eanProd) && (eanProd ?? "").ToUpper() != "SEM GTIN" && !string.IsNullOrEmpty(Util.ExtraiNumeros(eanProd)))
                 {
                     // Keeps only the digits, then long.Parse drops leading zeros. For example
-                    // "00789" becomes "789". This throws if no digits remain or the number exceeds
-                    // long.
+                    // "00789" becomes "789". An EAN with no digits is skipped; this throws only if
+                    // the number exceeds long.
                     var codEAN = Util.ExtraiNumeros(eanProd);
                     codEAN = long.Parse(codEAN).ToString();
                     listaEAN.Add(codEAN);
