@@ -241,10 +241,10 @@ namespace ZenviRix.Services
             if (venda.COO > 0)
             {
                 int numSeqNfce = 1;
-                // This takes the first ECF row, not the one that made the sale.
+                // This takes the ECF that made the sale.
                 // numeroSequencialECF defaults to 1 when it is null.
-                ECF ecf = ObjectContext.ECF.FirstOrDefault();
-                if (ecf.numeroSequencialECF != null)
+                ECF ecf = ObjectContext.ECF.FirstOrDefault(it => it.idECF == venda.idECF);
+                if (ecf != null && ecf.numeroSequencialECF != null)
                     numSeqNfce = ecf.numeroSequencialECF.Value;
 
                 nfe.ArquivosNFE.Add(new ArquivosNFE()
