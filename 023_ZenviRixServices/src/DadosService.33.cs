@@ -189,10 +189,10 @@ namespace ZenviRix.Services
             if (devolucao.cooVenda != null && (int)devolucao.cooVenda > 0)
             {
                 int numeroECF = 1;
-                // The first ECF row supplies the sequence number; with no row at all this
-                // dereference fails, and a null number keeps 1.
-                ECF ecfnumSeq = base.ObjectContext.ECF.FirstOrDefault();
-                if (ecfnumSeq.numeroSequencialECF != null)
+                // The return's ECF supplies the sequence number; with no such row or a null
+                // number it keeps 1.
+                ECF ecfnumSeq = base.ObjectContext.ECF.FirstOrDefault(it => it.idECF == devolucao.idECF);
+                if (ecfnumSeq != null && ecfnumSeq.numeroSequencialECF != null)
                     numeroECF = (int)ecfnumSeq.numeroSequencialECF;
 
                 novaNota.ArquivosNFE.Add(new ArquivosNFE()
