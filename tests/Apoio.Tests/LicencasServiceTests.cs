@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -6,6 +7,7 @@ using System.Text;
 using System.Threading.Tasks;
 using DadosLib.Helpers;
 using DadosLib.Servicos;
+using DadosLib.VelbeVo.ApoioModels;
 using Xunit;
 
 namespace Apoio.Tests
@@ -52,6 +54,58 @@ namespace Apoio.Tests
             Assert.Contains("$count=true", consulta);
             Assert.Equal("Loja Centro", lista.Single().NomeEmpresa);
             Assert.Equal(41, servico.Paginacao.Count);
+        }
+
+        /// <summary>
+        /// Abre um servidor OData em 127.0.0.1 que responde a cada pedido com a resposta dada (código e corpo JSON) e
+        /// anota "MÉTODO caminho" de cada pedido; aponta o DadosLib para ele.
+        /// </summary>
+        private static HttpListener AbreServidor(Func<HttpListenerRequest, Tuple<int, string>> responde, List<string> pedidos)
+        {
+            var porta = new TcpListener(IPAddress.Loopback, 0);
+            porta.Start();
+            string endereco = "http://127.0.0.1:" + ((IPEndPoint)porta.LocalEndpoint).Port;
+            porta.Stop();
+            var servidor = new HttpListener();
+            servidor.Prefixes.Add(endereco + "/");
+            servidor.Start();
+            Task.Run(async () =>
+            {
+                while (servidor.IsListening)
+                {
+                    HttpListenerContext ctx;
+                    try { ctx = await servidor.GetContextAsync(); } catch (Exception) { return; }
+                    lock (pedidos) pedidos.Add(ctx.Request.HttpMethod + " " + Uri.UnescapeDataString(ctx.Request.RawUrl));
+                    Tuple<int, string> resposta = responde(ctx.Request);
+                    ctx.Response.StatusCode = resposta.Item1;
+                    byte[] corpo = Encoding.UTF8.GetBytes(resposta.Item2);
+                    ctx.Response.ContentType = "application/json";
+                    ctx.Response.OutputStream.Write(corpo, 0, corpo.Length);
+                    ctx.Response.Close();
+                }
+            });
+            UtilConfig.EnderecoServico = endereco;
+            UtilConfig.TamanhoPagina = 20;
+            return servidor;
+        }
+
+        [Fact]
+        public async Task Salvar_DemandaAlteradaAtualizaORegistroEmVezDeInserirUmaCopia()
+        {
+            var pedidos = new List<string>();
+            HttpListener servidor = AbreServidor(pedido => pedido.HttpMethod == "GET"
+                ? Tuple.Create(200, "{\"@odata.count\":1,\"value\":[{\"idDemandasSistema\":5,\"descricao\":\"Erro no caixa\",\"resolvida\":false}]}")
+                : Tuple.Create(204, ""), pedidos);
+
+            var servico = new DemandasSistemaService();
+            DemandasSistema demanda = (await servico.GetAsync("")).Single();
+            servico.Modificar(demanda);
+            demanda.Resolvida = true;
+            await servico.Salvar();
+            servidor.Stop();
+
+            Assert.Contains("PATCH /odata/DemandasSistema(5)", pedidos);
+            Assert.DoesNotContain(pedidos, it => it.StartsWith("POST"));
         }
     }
 }
