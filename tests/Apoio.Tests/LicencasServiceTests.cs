@@ -107,5 +107,20 @@ namespace Apoio.Tests
             Assert.Contains("PATCH /odata/DemandasSistema(5)", pedidos);
             Assert.DoesNotContain(pedidos, it => it.StartsWith("POST"));
         }
+
+        [Fact]
+        public async Task Salvar_DepoisDaBuscaDeOSComOsUsuariosListaSoAsOS()
+        {
+            var pedidos = new List<string>();
+            HttpListener servidor = AbreServidor(pedido => Tuple.Create(200,
+                "{\"@odata.count\":1,\"value\":[{\"idOS\":3,\"dificuldade\":\"Sem NFC-e\",\"Usuarios\":{\"idUsuarios\":9}}]}"), pedidos);
+
+            var servico = new OSService();
+            await servico.GetAsync("");
+            await servico.Salvar();
+            servidor.Stop();
+
+            Assert.Equal(3, Assert.Single(servico.Lista).IdOS);
+        }
     }
 }
