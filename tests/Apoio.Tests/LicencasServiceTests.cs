@@ -5,9 +5,11 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
+using DadosLib.Erros;
 using DadosLib.Helpers;
 using DadosLib.Servicos;
 using DadosLib.VelbeVo.ApoioModels;
+using Microsoft.OData.Client;
 using Xunit;
 
 namespace Apoio.Tests
@@ -121,6 +123,21 @@ namespace Apoio.Tests
             servidor.Stop();
 
             Assert.Equal(3, Assert.Single(servico.Lista).IdOS);
+        }
+
+        [Fact]
+        public async Task TratarErroODataQuery_Erro500ComPaginaHtmlDaErroNaoPrevisto()
+        {
+            var pedidos = new List<string>();
+            HttpListener servidor = AbreServidor(pedido => Tuple.Create(500, "<html><body>Erro no servidor</body></html>"), pedidos);
+
+            var servico = new LicencasService();
+            Exception ex = await Assert.ThrowsAsync<DataServiceQueryException>(() => servico.GetAsync("Loja"));
+            servidor.Stop();
+
+            var erro = UtilErrosServico.TratarErroODataQuery(ex, "Dificuldade", "Dificuldade ao obter dados");
+            Assert.Equal(500, erro.codigoErro);
+            Assert.Equal("Dificuldade ao obter dados\nErro não previsto.", erro.mensagem);
         }
     }
 }
