@@ -76,6 +76,30 @@ namespace Cliente.Tests
             Assert.Contains("menus: habilitados", Roda("CaldeVex", "login", "admin", "1234"));
         }
 
+        [Fact]
+        public void Configuracao_sem_servidor_mostra_o_erro_do_Gerar_NFe_em_vez_do_erro_nao_previsto()
+        {
+            IsolatedStorageSettings.ApplicationSettings["listaUsuarios"] = new ObservableCollection<Usuario>
+            {
+                new Usuario { Nome = "ADMIN", senhaHash = FentaNia.Criptografia.Criptografia.GetSHA1("1234"), Roles = new[] { "administrador" } }
+            };
+
+            TextWriter console = Console.Out;
+            var saida = new StringWriter();
+            Console.SetOut(saida);
+            try
+            {
+                Hospedeiro.Roda("SiConfig", new[] { new[] { "login", "ADMIN", "1234" }, new[] { "menu", "Gerar NF-e" } }, saida);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+
+            Assert.Contains("[MessageBox] Falha na operação de carga da consulta 'GetNFEByCupom'", saida.ToString());
+            Assert.DoesNotContain("ERRO NÃO PREVISTO", saida.ToString());
+        }
+
         /// <summary>
         /// Roda o hospedeiro com as ações, como os comandos do README: numa cópia nova do armazenamento local do exemplo
         /// (a pasta do caixa, devolvida), na cultura pt-BR, com a ECF substituta gravando em caixa/tmp. O caixa que
