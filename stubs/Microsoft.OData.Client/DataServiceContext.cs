@@ -73,10 +73,6 @@ namespace Microsoft.OData.Client
 
         public void AttachTo(string entitySetName, object entity)
         {
-            if (Descritor(entity) != null)
-            {
-                throw new InvalidOperationException("The context is already tracking the entity.");
-            }
             entidades.Add(new EntityDescriptor { Entity = entity, ConjuntoEntidades = entitySetName, State = EntityStates.Unchanged });
         }
 

@@ -45,14 +45,14 @@ namespace Cliente.Tests
         }
 
         /// <summary>O hospedeiro roda a aplicação com as ações; devolve o que ele e as caixas de mensagem escreveram.</summary>
-        private static string Roda(string aplicacao, params string[] acao)
+        private static string Roda(string aplicacao, params string[][] acoes)
         {
             TextWriter console = Console.Out;
             var saida = new StringWriter();
             Console.SetOut(saida);
             try
             {
-                Hospedeiro.Roda(aplicacao, new[] { acao }, saida);
+                Hospedeiro.Roda(aplicacao, acoes, saida);
             }
             finally
             {
@@ -69,11 +69,11 @@ namespace Cliente.Tests
                 new Usuario { Nome = "ADMIN", senhaHash = FentaNia.Criptografia.Criptografia.GetSHA1("1234"), Roles = new[] { "administrador" } }
             };
 
-            string errada = Roda("CaldeVex", "login", "ADMIN", "9999");
+            string errada = Roda("CaldeVex", new[] { "login", "ADMIN", "9999" });
             Assert.Contains("Tentativa de login não teve êxito", errada);
             Assert.DoesNotContain("menus: habilitados", errada);
 
-            Assert.Contains("menus: habilitados", Roda("CaldeVex", "login", "admin", "1234"));
+            Assert.Contains("menus: habilitados", Roda("CaldeVex", new[] { "login", "admin", "1234" }));
         }
 
         [Fact]
@@ -84,20 +84,10 @@ namespace Cliente.Tests
                 new Usuario { Nome = "ADMIN", senhaHash = FentaNia.Criptografia.Criptografia.GetSHA1("1234"), Roles = new[] { "administrador" } }
             };
 
-            TextWriter console = Console.Out;
-            var saida = new StringWriter();
-            Console.SetOut(saida);
-            try
-            {
-                Hospedeiro.Roda("SiConfig", new[] { new[] { "login", "ADMIN", "1234" }, new[] { "menu", "Gerar NF-e" } }, saida);
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
+            string saida = Roda("SiConfig", new[] { "login", "ADMIN", "1234" }, new[] { "menu", "Gerar NF-e" });
 
-            Assert.Contains("[MessageBox] Falha na operação de carga da consulta 'GetNFEByCupom'", saida.ToString());
-            Assert.DoesNotContain("ERRO NÃO PREVISTO", saida.ToString());
+            Assert.Contains("[MessageBox] Falha na operação de carga da consulta 'GetNFEByCupom'", saida);
+            Assert.DoesNotContain("ERRO NÃO PREVISTO", saida);
         }
 
         /// <summary>

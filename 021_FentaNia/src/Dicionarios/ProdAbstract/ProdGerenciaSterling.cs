@@ -265,7 +265,7 @@ namespace FentaNia.Dicionarios.ProdAbstract
                 foreach (DraleRio.Models.Produtos item in pp.ObjLoad)
                 {
                     DraleRio.Models.Produtos item1 = this.Desatachar(item);
-                    // Sem ProdutosBase não há a chave da tabela (ProdutosBase.codigo) para o SaveAs.
+                    // Without ProdutosBase there is no table key (ProdutosBase.codigo) for SaveAs.
                     if (item1.ProdutosBase == null) continue;
 
                     if (this.listaAtuProd.ContainsKey(item1.ProdutosBase.codigo))
