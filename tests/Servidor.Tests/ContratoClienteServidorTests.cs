@@ -19,7 +19,7 @@ namespace Servidor.Tests
 {
     /// <summary>
     /// O cliente e o servidor não se referenciam: os contextos RIA do cliente (XContext do AcessoDados, lido do que o
-    /// build deixou em 015_DraleRio/bin) devem chamar só operações que o serviço de mesmo nome (XService) tem, com os
+    /// build deixou em AcessoDados/bin) devem chamar só operações que o serviço de mesmo nome (XService) tem, com os
     /// mesmos parâmetros, achadas como o host as acha (DomainServiceDescription); e as views construídas só nomeiam
     /// consultas que o contexto do DomainDataSource tem.
     /// </summary>
@@ -48,7 +48,7 @@ namespace Servidor.Tests
 
         private static string CaminhoAcessoDados()
         {
-            return Path.Combine(Raiz().FullName, "015_DraleRio", "bin", saida.Parent.Name, saida.Name, "AcessoDados.dll");
+            return Path.Combine(Raiz().FullName, "AcessoDados", "bin", saida.Parent.Name, saida.Name, "AcessoDados.dll");
         }
 
         // Nome da operação e parâmetros de cada consulta (XQuery -> X) e invocação do contexto.

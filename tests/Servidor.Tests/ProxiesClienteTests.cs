@@ -23,7 +23,7 @@ namespace Servidor.Tests
                 raiz = Path.GetDirectoryName(raiz);
             Assert.NotNull(raiz);
             string configuracao = Path.GetFileName(Path.GetDirectoryName(saida));
-            string dll = Path.Combine(raiz, "015_DraleRio", "bin", configuracao, Path.GetFileName(saida), "AcessoDados.dll");
+            string dll = Path.Combine(raiz, "AcessoDados", "bin", configuracao, Path.GetFileName(saida), "AcessoDados.dll");
             Assert.True(File.Exists(dll), "Construa a solução: falta " + dll);
 
             var servidor = new[] { typeof(DraleRio.Models.Produtos), typeof(SiAcadDal.AcadModels.TB_ALUNO), typeof(TallaTro.ClubModels.Associados) }
