@@ -287,8 +287,7 @@ using DraleRio.MyModels;
         {
             // Matches the text anywhere in descricao or nome. Contains is turned into a SQL LIKE,
             // so matching is done by the database.
-            var velho = ObjectContext.GruposPessoa.Where(it => it.descricao.Contains(valor) || it.nome.Contains(valor));
-            return velho;
+            return ObjectContext.GruposPessoa.Where(it => it.descricao.Contains(valor) || it.nome.Contains(valor));
         }
 
         public void InsertGruposPessoa(GruposPessoa entidade)
@@ -334,8 +333,7 @@ using DraleRio.MyModels;
         {
             // Works like the group search: a substring match on descricao or nome, done in the
             // database.
-            var velho = ObjectContext.Planos.Where((it) => it.descricao.Contains(valor) || it.nome.Contains(valor));
-            return velho;
+            return ObjectContext.Planos.Where((it) => it.descricao.Contains(valor) || it.nome.Contains(valor));
         }
 
         public void InsertPlanos(Planos entidade)
@@ -375,8 +373,7 @@ using DraleRio.MyModels;
         public IQueryable<ObjetosRemovidos> GetObjetosRemovidos()
         {
             // Newest removals come first.
-            var velho = ObjectContext.ObjetosRemovidos.OrderByDescending(it => it.dataRemocao);
-            return velho;
+            return ObjectContext.ObjetosRemovidos.OrderByDescending(it => it.dataRemocao);
         }
 
         public void InsertObjetosRemovidos(ObjetosRemovidos entidade)
@@ -422,8 +419,7 @@ using DraleRio.MyModels;
         {
             // Include("Planos") loads each row's plan in the same query, so the client gets the
             // plan with each PlanosPessoa of person id.
-            var velho = ObjectContext.PlanosPessoa.Include("Planos").Where(it => it.idPessoa == id);
-            return velho;
+            return ObjectContext.PlanosPessoa.Include("Planos").Where(it => it.idPessoa == id);
         }
 
         public void InsertPlanosPessoa(PlanosPessoa entidade)
@@ -506,8 +502,7 @@ using DraleRio.MyModels;
         public IQueryable<Bairros> GetBairrosByNome(string nome)
         {
             // Substring match on nome, sorted by name.
-            var velho = ObjectContext.Bairros.Where(it => it.nome.Contains(nome)).OrderBy(it => it.nome);
-            return velho;
+            return ObjectContext.Bairros.Where(it => it.nome.Contains(nome)).OrderBy(it => it.nome);
         }
 
         public IQueryable<Bairros> GetBairros()

@@ -283,8 +283,7 @@ namespace ZenviRix.Services
 
         public IQueryable<Composicao> GetComposicao()
         {
-            var retorno = this.ObjectContext.Composicao;
-            return retorno;
+            return this.ObjectContext.Composicao;
         }
 
         public void InsertComposicao(Composicao entidade)
@@ -327,8 +326,7 @@ namespace ZenviRix.Services
 
         public IQueryable<WhatsAppUser> GetWhatsAppUser()
         {
-            var retorno = this.ObjectContext.WhatsAppUser;
-            return retorno;
+            return this.ObjectContext.WhatsAppUser;
         }
 
         public void InsertWhatsAppUser(WhatsAppUser entidade)
@@ -362,8 +360,7 @@ namespace ZenviRix.Services
         }
         public IQueryable<InsumosPessoa> GetInsumosPessoa()
         {
-            var retorno = this.ObjectContext.InsumosPessoa;
-            return retorno;
+            return this.ObjectContext.InsumosPessoa;
         }
 
         public List<InsumosPessoa> GetModificarInsumosPessoa(int idPessoa, decimal insumo, decimal credito, string obs, string operador, bool opCredito)
@@ -413,8 +410,7 @@ namespace ZenviRix.Services
 
         public IQueryable<InsumosPessoa> GetInsumosPessoaByIdPessoa(int idPessoa)
         {
-            var retorno = this.ObjectContext.InsumosPessoa.Where(it => it.idPessoa == idPessoa);
-            return retorno;
+            return this.ObjectContext.InsumosPessoa.Where(it => it.idPessoa == idPessoa);
         }
 
     }

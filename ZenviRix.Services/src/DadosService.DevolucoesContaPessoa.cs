@@ -256,8 +256,7 @@ namespace ZenviRix.Services
 
         public IQueryable<MovimentoContaPessoa> GetMovimentoContaPessoaByIdPessoa(int idPessoa)
         {
-            var query = this.ObjectContext.MovimentoContaPessoa.Include("PessoaConta").Where(it => it.PessoaConta.idPessoa == idPessoa);
-            return query;
+            return this.ObjectContext.MovimentoContaPessoa.Include("PessoaConta").Where(it => it.PessoaConta.idPessoa == idPessoa);
         }
 
         public IQueryable<PessoaConta> GetContaPessoa(int idPessoa)

@@ -149,8 +149,7 @@ namespace ZenviRix.Services
 
         public List<ComissaoVendaDado> GetComissaoVendaDadoBy(DateTime dataI, DateTime dataF, int idVend, int idCli, int tipo)
         {
-            List<ComissaoVendaDado> res = ComissaoLib.GetComissaoVendaDadoByPeriodo(dataI, dataF, idVend, idCli, tipo, ObjectContext);
-            return res;
+            return ComissaoLib.GetComissaoVendaDadoByPeriodo(dataI, dataF, idVend, idCli, tipo, ObjectContext);
         }
         public IQueryable<DuplicatasNFE> GetDuplicatasNFEByBusca(DateTime dataInicio, DateTime dataFim, string valor, string valorLocal, int idStatus, int tipoData, bool naoLocal, int tipo, bool tipoTodos, int particular)
         {

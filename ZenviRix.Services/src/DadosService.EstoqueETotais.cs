@@ -285,8 +285,7 @@ namespace ZenviRix.Services
 
         public IQueryable<MultiTransf> GetUltimasMultiTransf()
         {
-            var lista = ObjectContext.MultiTransf.Include("ItensMultiTransf").Include("ItensNotaMultiTransf").OrderByDescending(it => it.idMultiTransf).Take(10);
-            return lista;
+            return ObjectContext.MultiTransf.Include("ItensMultiTransf").Include("ItensNotaMultiTransf").OrderByDescending(it => it.idMultiTransf).Take(10);
         }
         public List<MultiTransfDado> GetMultiTransfDado()
         {

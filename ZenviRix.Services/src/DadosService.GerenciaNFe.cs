@@ -377,8 +377,7 @@ namespace ZenviRix.Services
             DataF = DataF.AddSeconds(-1);
             _query = _query.Where(it => it.dataEmissao <= DataF);
 
-            List<NFE> _list = _query.OrderByDescending(it => it.dataEmissao).ToList();
-            return _list;
+            return _query.OrderByDescending(it => it.dataEmissao).ToList();
         }
 
         /// <summary>
@@ -415,8 +414,7 @@ namespace ZenviRix.Services
             // skip is a page index, not a row count: skip 2 with take 50 passes over 100 rows and
             // returns rows 101 to 150. The ordering by dataEmissao must stay before Skip/Take, or
             // the pages have no defined order.
-            List<NFE> _list = _query.OrderByDescending(it => it.dataEmissao).Skip(take * skip).Take(take).ToList();
-            return _list;
+            return _query.OrderByDescending(it => it.dataEmissao).Skip(take * skip).Take(take).ToList();
         }
 
         /// <summary>
@@ -424,8 +422,7 @@ namespace ZenviRix.Services
         /// </summary>
         public IQueryable<PessoaProdutos> GetPessoaProdutos()
         {
-           var _query = ObjectContext.PessoaProdutos;
-            return _query;
+            return ObjectContext.PessoaProdutos;
         }
     }
 }

@@ -151,8 +151,7 @@ namespace ZenviRix.Services
 
         public IQueryable<TipoOS> GetTipoOS()
         {
-            var where = this.ObjectContext.TipoOS.Where(it => it.ativo == true);
-            return where;
+            return this.ObjectContext.TipoOS.Where(it => it.ativo == true);
         }
 
         public void InsertTipoOS(TipoOS entidade)

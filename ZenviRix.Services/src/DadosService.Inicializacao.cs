@@ -161,8 +161,7 @@ namespace ZenviRix.Services
 #endregion
             // The corrections above run on every call, before the initialization data for the
             // module is read.
-            List<InicializacaoDado> regs = UtilLib.GetInicializacaoDado(modulo, this.ObjectContext);
-            return regs;
+            return UtilLib.GetInicializacaoDado(modulo, this.ObjectContext);
         }
 
         public List<Produtos> GetCorrigeSemNumero()

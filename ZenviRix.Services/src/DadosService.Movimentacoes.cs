@@ -230,8 +230,7 @@ namespace ZenviRix.Services
             // Each source contributes at most 15 rows, so the merged list holds at most 120
             // entries (8 x 15) before sorting. The sequential Id values assigned during the loops
             // no longer follow this newest-first order once sorted.
-            var orderedList = list.OrderByDescending(it => it.data).ToList();
-            return orderedList;
+            return list.OrderByDescending(it => it.data).ToList();
         }
 
         /// <summary>
@@ -448,8 +447,7 @@ namespace ZenviRix.Services
                     i++;
                 }
             }
-            var orderedList = list.OrderByDescending(it => it.data).ToList();
-            return orderedList;
+            return list.OrderByDescending(it => it.data).ToList();
         }
     }
 }

@@ -600,8 +600,7 @@ namespace ZenviRix.Services
             }
             // The single note is returned in a list, as the query operation's return type
             // requires.
-            var tempNNFE = new List<NFE> { nfe };
-            return tempNNFE;
+            return new List<NFE> { nfe };
         }
         #endregion
     }

@@ -542,19 +542,16 @@ namespace ZenviRix.Services
 
         public IQueryable<OrdemServico> GetOrdemServicoById(string id)
         {
-            var lista = OrdemServicoLib.GetOrdemServicoById(id, this.ObjectContext);
-            return lista;
+            return OrdemServicoLib.GetOrdemServicoById(id, this.ObjectContext);
         }
         public IQueryable<OrdemServico> GetOrdemServicoByIduPreVenda(string id)
         {
-            var lista = OrdemServicoLib.GetOrdemServicoByIduPreVenda(id, this.ObjectContext);
-            return lista;
+            return OrdemServicoLib.GetOrdemServicoByIduPreVenda(id, this.ObjectContext);
         }
 
         public IQueryable<OrdemServico> GetOrdemServicoByIdPessoa(int id)
         {
-            var lista = OrdemServicoLib.GetOrdemServicoByIdPessoa(id, this.ObjectContext);
-            return lista;
+            return OrdemServicoLib.GetOrdemServicoByIdPessoa(id, this.ObjectContext);
         }
     }
 }

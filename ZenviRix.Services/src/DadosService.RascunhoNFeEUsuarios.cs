@@ -108,8 +108,7 @@ namespace ZenviRix.Services
                 }
             }
             ObjectContext.SaveChanges();
-            List<Produtos> produto = null;
-            return produto;
+            return null;
         }
         public List<ProdEstoqueDado> GetProdEstoqueDado(string valor)
         {

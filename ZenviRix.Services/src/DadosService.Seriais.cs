@@ -21,8 +21,7 @@ namespace ZenviRix.Services
         /// </summary>
         public IQueryable<PessoaProdutos> GetPessoaProdutosByIdPessoa(int idPessoa)
         {
-            var tipos = this.ObjectContext.PessoaProdutos.Where(it => it.idPessoa == idPessoa).OrderBy(it => it.descricao);
-            return tipos;
+            return this.ObjectContext.PessoaProdutos.Where(it => it.idPessoa == idPessoa).OrderBy(it => it.descricao);
         }
 
         public void InsertPessoaProdutos(PessoaProdutos entidade)
@@ -96,8 +95,7 @@ namespace ZenviRix.Services
            
             // The Produtos, ProdutosBase and ProdutosEstoque relations are loaded with each serial
             // so the caller gets the product data without further round trips.
-            var tipos = this.ObjectContext.ProdutosSeriais.Include("Produtos").Include("Produtos.ProdutosBase").Include("Produtos.ProdutosEstoque").Where(it => it.idProdutos == idProdutos).OrderBy(it => it.serial);
-            return tipos;
+            return this.ObjectContext.ProdutosSeriais.Include("Produtos").Include("Produtos.ProdutosBase").Include("Produtos.ProdutosEstoque").Where(it => it.idProdutos == idProdutos).OrderBy(it => it.serial);
         }
 
         /// <summary>

@@ -182,26 +182,22 @@ namespace ZenviRix.Services
         }
         public List<ValoresUnitarioClienteDado> GetAnaliseValoresUnitarios(DateTime dataInicioEmissao, DateTime dataFinalEmissao, string codUF, int tipo)
         {
-            var retorno = SiLib.NFELib.GetAnaliseValoresUnitarios(dataInicioEmissao, dataFinalEmissao, codUF, tipo, ObjectContext);
-            return retorno;
+            return SiLib.NFELib.GetAnaliseValoresUnitarios(dataInicioEmissao, dataFinalEmissao, codUF, tipo, ObjectContext);
         }
 
         public List<ValoresUnitarioClienteDado> GetAnaliseDatas(DateTime dataInicioEmissao, DateTime dataFinalEmissao, string codUF, int tipo)
         {
-            var retorno = SiLib.NFELib.GetAnaliseDatas(dataInicioEmissao, dataFinalEmissao, codUF, tipo, ObjectContext);
-            return retorno;
+            return SiLib.NFELib.GetAnaliseDatas(dataInicioEmissao, dataFinalEmissao, codUF, tipo, ObjectContext);
         }
 
         public List<ValoresUnitarioClienteDado> GetValoresOutrasNaturezas(DateTime dataInicioEmissao, DateTime dataFinalEmissao, string codUF, int tipo)
         {
-            var retorno = SiLib.NFELib.GetValoresOutrasNaturezas(dataInicioEmissao, dataFinalEmissao, codUF, tipo, ObjectContext);
-            return retorno;
+            return SiLib.NFELib.GetValoresOutrasNaturezas(dataInicioEmissao, dataFinalEmissao, codUF, tipo, ObjectContext);
         }
 
         public List<TotNFeInfoDado> GetAnaliseNaturezas(DateTime dataInicioEmissao, DateTime dataFinalEmissao, string codUF, int tipo, string natureza)
         {
-            var retorno = SiLib.NFELib.GetAnaliseNaturezas(dataInicioEmissao, dataFinalEmissao, codUF, tipo, natureza, ObjectContext);
-            return retorno;
+            return SiLib.NFELib.GetAnaliseNaturezas(dataInicioEmissao, dataFinalEmissao, codUF, tipo, natureza, ObjectContext);
         }
     }
 }

@@ -56,8 +56,7 @@ namespace ZenviRix.Services
                     catch { }
                 }
             }
-            var retorno = lista.OrderByDescending(it => it.dataAbertura);
-            return retorno;
+            return lista.OrderByDescending(it => it.dataAbertura);
         }
         public IQueryable<Transferencias> GetTransferenciasById(string id)
         {

@@ -181,8 +181,7 @@ namespace ZenviRix.Services
                     ld.Add(li);
                     cont++;
                 }
-                List<ListaDado> lisRet = ld.OrderBy(it => it.Id3).ToList();
-                return lisRet;
+                return ld.OrderBy(it => it.Id3).ToList();
             }
 
             public List<ListaDado> GetConcluirCupons(int id, string idsCupons, string idsFideliza)
