@@ -342,7 +342,7 @@ namespace FentaNia.Dicionarios
             listaCopia.Clear();
             foreach (ParametrosGerais param in listaParametros)
             {
-                listaCopia.Add((ParametrosGerais)param);
+                listaCopia.Add(param);
             }
             ParametrosGerais paramPadrao = listaCopia.FirstOrDefault(param => param.padrao);
             if (paramPadrao != null)
@@ -617,7 +617,7 @@ namespace FentaNia.Dicionarios
                 if (pdv != null)
                 {
 
-                    PontoVenda pontoVendaEspec = GetPontoVendaEspecifico((int)pdv.idPontoVenda);
+                    PontoVenda pontoVendaEspec = GetPontoVendaEspecifico(pdv.idPontoVenda);
                     if (pontoVendaEspec != null)
                     {
                         SetPontoVendaCurrent(pontoVendaEspec);
@@ -715,7 +715,7 @@ namespace FentaNia.Dicionarios
             
             // CONFIGURA O DIRETORIO CURRENT PARA LOCAL DESEJADO POR TODA APLICAÇÃO-----------------//
             SetDiretorioCurrent(pontoVenda.pathApp);
-            SetIdPontoVenda((int)pontoVenda.idPontoVenda);
+            SetIdPontoVenda(pontoVenda.idPontoVenda);
 
             return true;
 
@@ -767,7 +767,7 @@ namespace FentaNia.Dicionarios
         {
             bool temVendasLocais = false;
             DraleRio.Models.PontoVenda pontoVenda =
-                (DraleRio.Models.PontoVenda)DicionariosCurrent.GetPontoVendaCurrent();
+                DicionariosCurrent.GetPontoVendaCurrent();
 
             // diciName is computed but never read here.
             string diciName = "";
