@@ -164,18 +164,14 @@ namespace FentaNia.Helpers
 		{
 			dynamic objecto = AutomationFactory.CreateObject("SellaLor.IxbeZa.Util");
 
-			string textoCompactado = objecto.CompactarTexto(texto);
-
-			return textoCompactado;
+			return objecto.CompactarTexto(texto);
 		}
 
 		public static string DescompactarTexto(string texto)
 		{
 			dynamic objecto = AutomationFactory.CreateObject("SellaLor.IxbeZa.Util");
 
-			string textoDescompactado = objecto.DescompactarTexto(texto);
-
-			return textoDescompactado;
+			return objecto.DescompactarTexto(texto);
 		}
 	}
 }

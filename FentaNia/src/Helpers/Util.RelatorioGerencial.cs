@@ -328,8 +328,7 @@ namespace FentaNia.Helpers
         {
             // A new automation object is created on every call.
             dynamic automationObject = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
-            string s = automationObject.DecodificarXMLBase64(xml);
-            return s;
+            return automationObject.DecodificarXMLBase64(xml);
         }
     }
 }

@@ -11,20 +11,17 @@ namespace FentaNia.Helpers
             // Each call creates a fresh automation object and needs COM automation to be available
             // to the application.
             dynamic sat = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
-            string result = sat.ConsultarSAT(numSessao, codAtivacao);
-            return result;
+            return sat.ConsultarSAT(numSessao, codAtivacao);
         }
         public static string EnviarDadosVendaSAT(int numSessao, string codAtivacao, string xml)
         {
             dynamic sat = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
-            string result = sat.EnviarDadosVendaSAT(numSessao, codAtivacao, xml);
-            return result;
+            return sat.EnviarDadosVendaSAT(numSessao, codAtivacao, xml);
         }
         public static string CancelarVendaSAT(int numSessao, string codAtivacao, string chave, string xmlCancelamento)
         {
             dynamic sat = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
-            string result = sat.CancelarVendaSAT(numSessao, codAtivacao, chave, xmlCancelamento);
-            return result;
+            return sat.CancelarVendaSAT(numSessao, codAtivacao, chave, xmlCancelamento);
         }
         public static void CopiarComposicao(List<ComposicaoProdutos> listaComposicao)
         {

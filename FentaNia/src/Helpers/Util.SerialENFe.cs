@@ -361,8 +361,7 @@ namespace FentaNia.Helpers
             // The field order is year, month, day, fraction of a second, second, minute, hour, not
             // a sortable timestamp. Two calls within the same 10,000th of a second return the same
             // value.
-            string idu = DateTime.Now.ToString("yyMMddffffssmmHH");
-            return idu;
+            return DateTime.Now.ToString("yyMMddffffssmmHH");
         }
 
         public static BitmapImage GetImagem(byte[] img)

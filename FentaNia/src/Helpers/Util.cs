@@ -104,8 +104,7 @@ namespace FentaNia.Helpers
             try
             {
                 string texto = Clipboard.GetText();
-                Usuario retorno = JsonConvert.DeserializeObject<Usuario>(texto);
-                return retorno;
+                return JsonConvert.DeserializeObject<Usuario>(texto);
             }
             catch (Exception e)
             {
@@ -216,8 +215,7 @@ namespace FentaNia.Helpers
 
         public static List<ComissaoVendaItemDado> GetListaComissaoVendaItemDado(string info)
         {
-            var retorno = JsonConvert.DeserializeObject<List<ComissaoVendaItemDado>>(info);
-            return retorno;
+            return JsonConvert.DeserializeObject<List<ComissaoVendaItemDado>>(info);
         }
 
         /// <summary>
@@ -267,8 +265,7 @@ namespace FentaNia.Helpers
             {
                 dynamic obj = AutomationFactory.CreateObject("SellaLor.IxbeZa.Util");
                 dadosCNPJ = obj.ConsultarCNPJ_ReceitaWS(cnpj);
-                var retorno = JsonConvert.DeserializeObject<ReceitaWSDado>(dadosCNPJ);
-                return retorno;
+                return JsonConvert.DeserializeObject<ReceitaWSDado>(dadosCNPJ);
             }
             catch (Exception)
             {
@@ -301,8 +298,7 @@ namespace FentaNia.Helpers
 
         public static byte[] GetQRCodeVenda(CupomFiscalVenda vendaCurrent)
         {
-            var dados = GetQRCode(GetCodigoVenda(vendaCurrent));
-            return dados;
+            return GetQRCode(GetCodigoVenda(vendaCurrent));
         }
 
         /// <summary>
@@ -328,8 +324,7 @@ namespace FentaNia.Helpers
 
         public static byte[] GetQRCodePreVenda(PreVendas preVenda)
         {
-            var dados = GetQRCode(GetCodigoPreVenda(preVenda));
-            return dados;
+            return GetQRCode(GetCodigoPreVenda(preVenda));
         }
 
         /// <summary>
@@ -471,8 +466,7 @@ namespace FentaNia.Helpers
 
         public static string SerializarListaDado(List<ListaDado> lista)
         {
-            var retorno = JsonConvert.SerializeObject(lista);
-            return retorno;
+            return JsonConvert.SerializeObject(lista);
         }
 
         /// <summary>
@@ -490,8 +484,7 @@ namespace FentaNia.Helpers
             string strBoleto = txt.Substring(txt.Length - 14, 4);
             int diasExtra = 0;
             Int32.TryParse(strBoleto, out diasExtra);
-            DateTime resultado = basebol.AddDays(diasExtra);
-            return resultado;
+            return basebol.AddDays(diasExtra);
         }
 
         /// <summary>
