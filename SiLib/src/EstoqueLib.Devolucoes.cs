@@ -46,7 +46,7 @@ namespace SiLib
                     var listaCompostos = ObjectContext.ComposicaoProdutos.Include("Produtos").Include("Produtos.ProdutosBase").Include("Produtos.ProdutosEstoque").Where(it => it.idProdutosOrigem == produto.idProdutos);
                     foreach (var compProd in listaCompostos)
                     {
-                        var qdeVendaProdComp = ((decimal)compProd.quantidade * qdeVenda);
+                        var qdeVendaProdComp = (compProd.quantidade * qdeVenda);
                         // The suffix names the kit code so the component's stock entry can be
                         // traced back to the kit it came from.
                         AlterarEstoqueDevolucoes(devolucoes, ObjectContext, soma, qdeVendaProdComp, compProd.Produtos," (COMPOSICAO " + produto.ProdutosBase.codigo + ")");

@@ -114,7 +114,7 @@ namespace SiLib
 						// reserved 5 with quantity 2 becomes 7.
 						prod.ProdutosEstoque.estoqueReservado += ProdutosOrdemGenerica.quantidade;
 						prodHist.estoqueReservado = prod.ProdutosEstoque.estoqueReservado;
-						prodHist.estoqueReservadoQuant = (decimal)ProdutosOrdemGenerica.quantidade;
+						prodHist.estoqueReservadoQuant = ProdutosOrdemGenerica.quantidade;
 						prodHist.estoqueFiscalAntes = prod.ProdutosEstoque.estoqueFiscal;
 						prodHist.estoqueFiscal = prod.ProdutosEstoque.estoqueFiscal;
 						prodHist.estoqueFiscalQuant = 0;
@@ -158,7 +158,7 @@ namespace SiLib
 							prodHist.estoqueFiscalAntes = prod.ProdutosEstoque.estoqueFiscal;
 							prodHist.estoqueReservado = prod.ProdutosEstoque.estoqueReservado;
 							prodHist.estoqueReservadoQuant = 0;
-							decimal add = (decimal) ProdutosOrdemGenerica.quantidade;
+							decimal add = ProdutosOrdemGenerica.quantidade;
 							// Only physical stock changes in this branch. Reserved and fiscal
 							// stock are logged with a change of zero.
 							prod.ProdutosEstoque.estoque += add;

@@ -115,7 +115,7 @@ namespace SiLib
           itemPreVenda.impostoIBPT = servOS.impostoIBPT;
           // IBPT is a percentage, so the estimate is quantity * unit price * rate / 100. With
           // quantity 1, value 250.00 and rate 13.45 the estimate is 33.625.
-          if (itemPreVenda.impostoIBPT != null) itemPreVenda.vTotTrib = (decimal?)(((decimal)itemPreVenda.quantidade * (decimal)itemPreVenda.valorUnitario) * (itemPreVenda.impostoIBPT / (decimal)cqo));
+          if (itemPreVenda.impostoIBPT != null) itemPreVenda.vTotTrib = (decimal?)((itemPreVenda.quantidade * itemPreVenda.valorUnitario) * (itemPreVenda.impostoIBPT / (decimal)cqo));
 
           preVeda.ItensPreVenda.Add(itemPreVenda);
 
@@ -271,7 +271,7 @@ namespace SiLib
           itemPreVenda.naoImprimirCupom = prod.naoImprimirCupom;
           itemPreVenda.prodComNota = prod.comNota;
           itemPreVenda.impostoIBPT = prod.impostoIBPT;
-          if (itemPreVenda.impostoIBPT != null) itemPreVenda.vTotTrib = (decimal?)(((decimal)itemPreVenda.quantidade * (decimal)itemPreVenda.valorUnitario) * (itemPreVenda.impostoIBPT / (decimal)cqo));
+          if (itemPreVenda.impostoIBPT != null) itemPreVenda.vTotTrib = (decimal?)((itemPreVenda.quantidade * itemPreVenda.valorUnitario) * (itemPreVenda.impostoIBPT / (decimal)cqo));
 
           if (item.ProdutosOrdemServicoGenericaSeriais.Any())
           {
@@ -361,7 +361,7 @@ namespace SiLib
               itemPreVenda.naoImprimirCupom = prod.naoImprimirCupom;
               itemPreVenda.prodComNota = prod.comNota;
               itemPreVenda.impostoIBPT = prod.impostoIBPT;
-              if (itemPreVenda.impostoIBPT != null) itemPreVenda.vTotTrib = (decimal?)(((decimal)itemPreVenda.quantidade * (decimal)itemPreVenda.valorUnitario) * (itemPreVenda.impostoIBPT / (decimal)cqo));
+              if (itemPreVenda.impostoIBPT != null) itemPreVenda.vTotTrib = (decimal?)((itemPreVenda.quantidade * itemPreVenda.valorUnitario) * (itemPreVenda.impostoIBPT / (decimal)cqo));
 
               preVeda.ItensPreVenda.Add(itemPreVenda);
               seqItem++;

@@ -481,7 +481,7 @@ namespace SiLib
         {
             decimal novoPreco = 0;
 
-            novoPreco = (decimal)produtoCurrent.margemVenda;
+            novoPreco = produtoCurrent.margemVenda;
             produtoCurrent.valorVenda = Math.Round(produtoCurrent.valorCusto * novoPreco, 2);
 
             //Ajustar Preço de venda
@@ -501,8 +501,8 @@ namespace SiLib
                 {
                     // Without rounding, the cents are replaced by ultimoDigitoVenda/100. Example:
                     // 18.47 with ultimoDigitoVenda 90 gives 18.90.
-                    decimal parteInteiraCusto = (decimal)Math.Truncate(produtoCurrent.valorVenda);
-                    produtoCurrent.valorVenda = (decimal)parteInteiraCusto + (Convert.ToDecimal(parametro.ultimoDigitoVenda) / 100);
+                    decimal parteInteiraCusto = Math.Truncate(produtoCurrent.valorVenda);
+                    produtoCurrent.valorVenda = parteInteiraCusto + (Convert.ToDecimal(parametro.ultimoDigitoVenda) / 100);
 
                 }
             }
@@ -517,7 +517,7 @@ namespace SiLib
             decimal novoPreco = 0;
 
             //Ajusta Preço de atacado
-            novoPreco = (decimal)produtoCurrent.margemAtacado;
+            novoPreco = produtoCurrent.margemAtacado;
             produtoCurrent.valorAtacado = Math.Round(produtoCurrent.valorCusto * novoPreco, 2);
 
             //Ajustar Preço de atacado
@@ -531,8 +531,8 @@ namespace SiLib
                 }
                 else
                 {
-                    decimal parteInteiraCusto = (decimal)Math.Truncate(produtoCurrent.valorAtacado);
-                    produtoCurrent.valorAtacado = (decimal)parteInteiraCusto + (Convert.ToDecimal(parametro.ultimoDigitoVenda) / 100);
+                    decimal parteInteiraCusto = Math.Truncate(produtoCurrent.valorAtacado);
+                    produtoCurrent.valorAtacado = parteInteiraCusto + (Convert.ToDecimal(parametro.ultimoDigitoVenda) / 100);
                 }
             }
         }
@@ -546,7 +546,7 @@ namespace SiLib
             decimal novoPreco = 0;
 
             //Ajusta Preço de promoção
-            novoPreco = (decimal)produtoCurrent.margemPromocao;
+            novoPreco = produtoCurrent.margemPromocao;
             produtoCurrent.valorPromocional = Math.Round(produtoCurrent.valorCusto * novoPreco, 2);
 
             //Ajustar Preço de Promocional
@@ -560,8 +560,8 @@ namespace SiLib
                 }
                 else
                 {
-                    decimal parteInteiraCusto = (decimal)Math.Truncate(produtoCurrent.valorPromocional);
-                    produtoCurrent.valorPromocional = (decimal)parteInteiraCusto + (Convert.ToDecimal(parametro.ultimoDigitoVenda) / 100);
+                    decimal parteInteiraCusto = Math.Truncate(produtoCurrent.valorPromocional);
+                    produtoCurrent.valorPromocional = parteInteiraCusto + (Convert.ToDecimal(parametro.ultimoDigitoVenda) / 100);
                 }
             }
         }
