@@ -310,8 +310,7 @@ namespace SiLib
                             {
                                 // May return null when no product has code "1006"; the caller
                                 // receives that null instead of the original component.
-                                Produtos selo = ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosEstoque").FirstOrDefault(it => it.ProdutosBase.codigo == "1006");
-                                return selo;
+                                return ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosEstoque").FirstOrDefault(it => it.ProdutosBase.codigo == "1006");
                             }
                         }
                     }

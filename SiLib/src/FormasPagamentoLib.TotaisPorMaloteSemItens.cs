@@ -337,9 +337,7 @@ namespace SiLib
             }
 
             // Newest receipts are listed first.
-            var listaRetorno = query.OrderByDescending(it => it.dataInicioEmissao);
-
-            return listaRetorno;
+            return query.OrderByDescending(it => it.dataInicioEmissao);
         }
     }
 

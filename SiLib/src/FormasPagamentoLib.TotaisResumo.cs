@@ -256,9 +256,7 @@ namespace SiLib
             }
 
             // Sorting by Id puts the cash line (Id 0) first.
-            var listDto = list.OrderBy(t => t.Id).ToList();
-
-            return listDto;
+            return list.OrderBy(t => t.Id).ToList();
         }
     }
 }

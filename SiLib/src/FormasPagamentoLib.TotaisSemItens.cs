@@ -193,9 +193,7 @@ namespace SiLib{
             }
 
             //recria ordenando por formaPagamento
-            var l = listaDados.OrderBy(t => t.Id).ToList();
-
-            return l;
+            return listaDados.OrderBy(t => t.Id).ToList();
         }
 
         /// <summary>
@@ -295,9 +293,7 @@ namespace SiLib{
              }
 
 
-            var formasPagamento = ObjectContext.FormaPagamento.Where(it => listaFP.Contains(it.idFormaPagamento));
-
-            return formasPagamento;
+            return ObjectContext.FormaPagamento.Where(it => listaFP.Contains(it.idFormaPagamento));
         }
     }
 }

@@ -72,8 +72,7 @@ namespace SiLib
             }
             // The id list is passed into the query, so the database filters FormaPagamento by
             // those ids when the result is enumerated.
-            var listaFormaPagamento = ObjectContext.FormaPagamento.Where(it => listaFP.Contains(it.idFormaPagamento));
-            return listaFormaPagamento;
+            return ObjectContext.FormaPagamento.Where(it => listaFP.Contains(it.idFormaPagamento));
         }
     }
 }

@@ -120,8 +120,7 @@ namespace SiLib
 
             // Only products flagged divergent are returned. A product found in just one store, or
             // with the same four prices everywhere, is never returned.
-            List<ProdDivergenteDado> prodDivLista = retorno.Where(it => it.divergente).ToList();
-            return prodDivLista;
+            return retorno.Where(it => it.divergente).ToList();
         }
 
         public static List<ProdEstoqueDado> GetProdEstoqueDado(string valor, DadosEntities ObjectContext)

@@ -276,8 +276,7 @@ namespace SiLib
 
             // The ascending price order is the only ordering callers get. Ids reflect first-seen
             // order and are not sequential in this sorted list.
-            List<ValoresUnitarioClienteDado> fin = lFin.OrderBy(it => it.valorUnitario).ToList();
-            return fin;
+            return lFin.OrderBy(it => it.valorUnitario).ToList();
         }
 
         /// <summary>
@@ -513,8 +512,7 @@ namespace SiLib
                 // Newest day first. All tipo 5 entries share the default dataRef, so their
                 // relative order comes from insertion, as OrderByDescending keeps equal keys in
                 // place.
-                var fin = lFin.OrderByDescending(it => it.dataRef).ToList();
-                return fin;
+                return lFin.OrderByDescending(it => it.dataRef).ToList();
             }
         }
 

@@ -68,8 +68,7 @@ namespace SiLib
             catch
             {
             }
-            int numero = proxNumero + 1;
-            return numero;
+            return proxNumero + 1;
         }
     }
 }

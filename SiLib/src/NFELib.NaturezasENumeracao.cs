@@ -157,8 +157,7 @@ namespace SiLib
 
             // Sorting is done in memory on the description text. Entries whose nature was not
             // found have a null info.
-            var queryT = lista.OrderBy(it => it.info).ToList();
-            return queryT;
+            return lista.OrderBy(it => it.info).ToList();
         }
 
 
@@ -260,8 +259,7 @@ namespace SiLib
 
             
             // The most recent day comes first. Groups of the same day keep their first-seen order.
-            var queryT = lista.OrderByDescending(it => it.data).ToList();
-            return queryT;
+            return lista.OrderByDescending(it => it.data).ToList();
         }
 
 
@@ -524,8 +522,7 @@ namespace SiLib
             catch
             {
             }
-            int proxN = maxN + 1;
-            return proxN;
+            return maxN + 1;
 
         }
 

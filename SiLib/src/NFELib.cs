@@ -92,8 +92,7 @@ namespace SiLib
             }
             ObjectContext.SaveChanges();
             // Callers get null, not a query; the method runs only for its side effects.
-            IQueryable<NFE> retorno = null;
-            return retorno;
+            return null;
         }
 
         public static IQueryable<NFE> GetAtualizaNFENaoContablizar(DadosEntities ObjectContext)
@@ -121,8 +120,7 @@ namespace SiLib
                 }
             }
             ObjectContext.SaveChanges();
-            IQueryable<NFE> retorno = null;
-            return retorno;
+            return null;
         }
 
         public static IQueryable<NFE> GetAtualizaDatasNotas(DadosEntities ObjectContext)
@@ -213,8 +211,7 @@ namespace SiLib
                 }
             }
             ObjectContext.SaveChanges();
-            IQueryable<NFE> retorno = null;
-            return retorno;
+            return null;
         }
         /// <summary>
         /// The notice is added only when the parameter is enabled and some item carries a credit

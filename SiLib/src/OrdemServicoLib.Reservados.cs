@@ -52,8 +52,7 @@ namespace SiLib
 
       // Example: sales 10, service orders 3, incremento-true notes 2, incremento-false notes 1,
       // returns 4 gives 10 - 3 + 2 - 1 - 4 = 4.
-      decimal total = totVendas - totOs + totReservadosS - totReservadosE - totDevolucoes;
-      return total;
+      return totVendas - totOs + totReservadosS - totReservadosE - totDevolucoes;
     }
 
 
@@ -90,8 +89,7 @@ namespace SiLib
       if (TodosItensDevolucao != null && TodosItensDevolucao.Any())
         totDevolucoes = TodosItensDevolucao.Sum(it => it.quantidade);
 
-      decimal total = totVendas - totOs + totReservadosS - totReservadosE - totDevolucoes;
-      return total;
+      return totVendas - totOs + totReservadosS - totReservadosE - totDevolucoes;
     }
 
 

@@ -241,8 +241,7 @@ namespace SiLib
             }
             // All orders built in the loop are saved together in one SaveChanges call.
             ObjectContext.SaveChanges();
-            List<OrdemServico> ordemServicoReturn = null;
-            return ordemServicoReturn;
+            return null;
         }
 
         public static IQueryable<OrdemServico> AbrirOSFechada(int id, DadosEntities ObjectContext)

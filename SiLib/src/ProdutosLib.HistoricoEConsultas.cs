@@ -445,8 +445,7 @@ namespace SiLib
         /// </summary>
         public static System.Linq.IQueryable<Produtos> GetProdutosByCodigo(string valor, DadosEntities ObjectContext)
         {
-            var returns = ObjectContext.Produtos.Include("ProdutosEstoque").Where(it => it.ProdutosBase.codigo == valor);
-            return returns;
+            return ObjectContext.Produtos.Include("ProdutosEstoque").Where(it => it.ProdutosBase.codigo == valor);
         }
 
         /// <summary>

@@ -461,8 +461,7 @@ namespace SiLib
 
 
             // Every report comes back sorted by Descricao, whatever order its rows were built in.
-            var listaOrdenada = listaDado.OrderBy(it => it.Descricao).ToList();
-            return listaOrdenada;
+            return listaDado.OrderBy(it => it.Descricao).ToList();
         }
 
         #region 38)
