@@ -439,12 +439,12 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
                     // debited one. Any other value adds to neither.
                     switch (fp.idTipoContaCliente)
                     {
-                        case 0:
+                        case TipoContaCliente.CONTA_A_VISTA:
                             break;
-                        case 1:
+                        case TipoContaCliente.CONTA_A_PRAZO:
                             vPagContaCliPAG = vPagContaCliPAG + item.valorPago;
                             break;
-                        case 2:
+                        case TipoContaCliente.CONTA_CARTAO:
                             vPagContaCliREC = vPagContaCliREC + item.valorPago;
                             break;
                     }

@@ -1369,7 +1369,7 @@ namespace SiComponentes.Views.PreVenda
             {
                 // Only items in situation 1 are listed. The marked total and the conclude checks
                 // use the same filter.
-                dataGridItens.ItemsSource = preVendaCurrent.ItensPreVenda.Where(it => it.idSituacoesItens == 1);
+                dataGridItens.ItemsSource = preVendaCurrent.ItensPreVenda.Where(it => it.idSituacoesItens == (int)StatusItemPreVenda.Aprovada);
                 txtTotPreVenda.Text = preVendaCurrent.valorTotalLiquido.ToString("c2");
                 txtNova.Visibility = Visibility.Visible;
                 txtNova.Text = "MODIFICAR";
@@ -1414,9 +1414,9 @@ namespace SiComponentes.Views.PreVenda
 
             // The total of the ticked items is appended on a second line, for example "R$ 80,00"
             // then "(R$ 25,00)".
-            if (preVendaCurrent != null && preVendaCurrent.ItensPreVenda.Any(it => it.idSituacoesItens == 1 && it.marcar))
+            if (preVendaCurrent != null && preVendaCurrent.ItensPreVenda.Any(it => it.idSituacoesItens == (int)StatusItemPreVenda.Aprovada && it.marcar))
             {
-                decimal marcarValor = preVendaCurrent.ItensPreVenda.Where(it => it.idSituacoesItens == 1 && it.marcar).Sum(it => it.valorTotalLiquido);
+                decimal marcarValor = preVendaCurrent.ItensPreVenda.Where(it => it.idSituacoesItens == (int)StatusItemPreVenda.Aprovada && it.marcar).Sum(it => it.valorTotalLiquido);
                 txtTotPreVenda.Text += "\n(" + marcarValor.ToString("c2") + ")";
             }
         }
@@ -2117,7 +2117,7 @@ namespace SiComponentes.Views.PreVenda
 
             // Checked against the screen copy here and again against the reloaded order in
             // LoadConcluirCompleto.
-            if(preVendaCurrent.ItensPreVenda != null && preVendaCurrent.ItensPreVenda.Where(it => it.idSituacoesItens == 1).Count() == 0)
+            if(preVendaCurrent.ItensPreVenda != null && preVendaCurrent.ItensPreVenda.Where(it => it.idSituacoesItens == (int)StatusItemPreVenda.Aprovada).Count() == 0)
             {
                 MessageBox.Show("Inclua ao menos um item na Pré-Venda");
                 DicionariosCurrent.RemoveConcluindoMesa();
@@ -2227,7 +2227,7 @@ namespace SiComponentes.Views.PreVenda
             {
                 preVendaCurrent = atual;
 
-                if(atual.ItensPreVenda != null && atual.ItensPreVenda.Where(it => it.idSituacoesItens == 1).Count() == 0)
+                if(atual.ItensPreVenda != null && atual.ItensPreVenda.Where(it => it.idSituacoesItens == (int)StatusItemPreVenda.Aprovada).Count() == 0)
                 {
                     MessageBox.Show("Inclua ao menos um item na Pré-Venda");
                     DicionariosCurrent.RemoveConcluindoMesa();
