@@ -386,8 +386,7 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
             // longer than maxPosicoes the difference is negative, PadLeft then gets a width below
             // the length, and the text comes back unchanged.
             int padLeft = tamText + (Convert.ToInt32((maxPosicoes - tamText)/2));
-            string retorno = textroRetorno.PadLeft(padLeft, ' ');
-            return retorno;
+            return textroRetorno.PadLeft(padLeft, ' ');
         }
 
         public static void ImprimirItemPreVendaCozinha(PreVendas pre, ItensPreVenda item)
