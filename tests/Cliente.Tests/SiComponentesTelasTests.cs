@@ -13,10 +13,10 @@ using Xunit;
 namespace Cliente.Tests
 {
     /// <summary>
-    /// Telas Silverlight escritas em src/LantaRel (namespace SiComponentes): a visualização de impressão da venda, as
+    /// Telas do SiComponentes: a visualização de impressão da venda, as
     /// categorias de produtos e a ordem dos códigos da pré-venda ágil.
     /// </summary>
-    public class SiComponentesLantaRelTests : FentaNiaTestes
+    public class SiComponentesTelasTests : FentaNiaTestes
     {
         private static CupomFiscalVenda Venda(int itens)
         {
