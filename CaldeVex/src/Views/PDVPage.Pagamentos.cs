@@ -4,7 +4,7 @@ namespace CaldeVex.Views
 {
     /// <summary>
     /// Como o caixa lê o pagamento de uma venda quanto à conta da pessoa (as regras de conclusão da venda em
-    /// PDVPage.3). O pagamento guarda as marcas da forma de pagamento escolhida (PagamentoCupomControl as copia).
+    /// PDVPage.ConclusaoVenda). O pagamento guarda as marcas da forma de pagamento escolhida (PagamentoCupomControl as copia).
     /// </summary>
     public partial class PDVPage
     {
