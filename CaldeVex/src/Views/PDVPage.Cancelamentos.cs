@@ -54,7 +54,7 @@ namespace CaldeVex.Views
                     produtosItemControl1.BuscaProd.PessoaAtual = pessoaEscolhida;
                     // Situation 1 is active; any other situation shows the warning, with the
                     // situation's description if loaded and any reason attached.
-                    if (pessoaEscolhida.idSituacao != 1)
+                    if (pessoaEscolhida.idSituacao != SituacaoPessoaAtiva)
                     {
                         string blockStr = "";
                         if (pessoaEscolhida.Situacao != null)
@@ -159,7 +159,7 @@ namespace CaldeVex.Views
 
             // Brand 100 is a non-fiscal emitter and is handled like having no printer: the sale is
             // only inactivated, with no ECF cancel command.
-            if (ImpressoraCurrent == null || (ImpressoraCurrent != null && ImpressoraCurrent.idMarcaECF == 100)) //100 = emissor não fiscal
+            if (ImpressoraCurrent == null || (ImpressoraCurrent != null && ImpressoraCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)) //100 = emissor não fiscal
             {
                 // With no items and no linked return there is nothing to cancel. A sale with only
                 // a return id still opens the window.

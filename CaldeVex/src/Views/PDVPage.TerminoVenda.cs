@@ -307,7 +307,7 @@ namespace CaldeVex.Views
             _cupomUtil.AtualizaCupom(CupomCurrent, listBox1.ActualWidth, incluindoItem);
             incluindoItem = false;
 
-            if (buscaClienteAutoCompleteBox1 != null && buscaClienteAutoCompleteBox1.Current != null && buscaClienteAutoCompleteBox1.Current.idSituacao != 1)
+            if (buscaClienteAutoCompleteBox1 != null && buscaClienteAutoCompleteBox1.Current != null && buscaClienteAutoCompleteBox1.Current.idSituacao != SituacaoPessoaAtiva)
             {
                 borderAvisoClienteBlock.Visibility = Visibility.Visible;
             }
@@ -343,7 +343,7 @@ namespace CaldeVex.Views
             var impressora = FentaNia.Dicionarios.DicionariosCurrent.GetImpressoraCurrent();
             // Once a non-100 ECF receipt has items, the customer is shown read-only and can no
             // longer be changed through the search box.
-            if (impressora != null && impressora.idMarcaECF != 100 && CupomCurrent.ItensCupomFiscal.Count > 0)
+            if (impressora != null && impressora.idMarcaECF != (int)DicionariosCurrent.MarcaECF.Sale && CupomCurrent.ItensCupomFiscal.Count > 0)
             {
                 textBlockCliCupom.Visibility = Visibility.Visible;
                 buscaClienteAutoCompleteBox1.Visibility = Visibility.Collapsed;
@@ -370,7 +370,7 @@ namespace CaldeVex.Views
             #region Pre Venda
             if (impressora != null)
             {
-                if (impressora.idMarcaECF == 100 && string.IsNullOrEmpty(CupomCurrent.chaveNFe))
+                if (impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale && string.IsNullOrEmpty(CupomCurrent.chaveNFe))
                 {
                     labelDoc.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Black);
                     labelInfoDoc.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Black);

@@ -54,14 +54,14 @@ namespace CaldeVex.Views
                     && mostraTela.radioTodos.IsChecked.Value)
                 {
                     //verifica se esta habilitado sqlite, para adc no cache
-                    var itemsCupom = CupomCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == 1); //ativo
+                    var itemsCupom = CupomCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo); //ativo
                     // When SQLite is in use, the products of the active items are loaded first,
                     // each id only once, so the lookup in ListaTodosProdutos below can find them.
                     if (prodCad.UsandoSQLite())
                         prodCad.GetProdutosByIdsSQLite(itemsCupom.Select(it => it.idProdutos).Distinct().ToList());
 
 
-                    foreach (var item in CupomCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == 1)) //ativo
+                    foreach (var item in CupomCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo)) //ativo
                     {
                                                 
                         // Items already on the chosen table are skipped, so they are neither
@@ -130,7 +130,7 @@ namespace CaldeVex.Views
                         if (itemSel.Tipo == ItemCupom.TipoItemCupom.ItemProduto)
                             idItemsSel.Add((itemSel.Objeto as DraleRio.Models.ItensCupomFiscal).numeroItem);
 
-                    var itemsCupom = CupomCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == 1); //ativo
+                    var itemsCupom = CupomCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo); //ativo
 
                         
                     // The whole set of active items is preloaded, not only the selected ones.
@@ -138,7 +138,7 @@ namespace CaldeVex.Views
                         prodCad.GetProdutosByIdsSQLite(itemsCupom.Select(it => it.idProdutos).Distinct().ToList());
 
                     //com id de produto, fazer novo calculo de valor e tabelaProd... 
-                    foreach (var item in CupomCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == 1)) //ativo
+                    foreach (var item in CupomCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo)) //ativo
                     {
                         //verifica se esta na lista de selecionados...
                         if (!idItemsSel.Any(it => it == item.numeroItem))

@@ -201,7 +201,7 @@ namespace CaldeVex.Views
                 else
                 {
                     ECF ecfCurrenttmp = DicionariosCurrent.GetImpressoraCurrent();
-                    ecfCurrenttmp.idMarcaECF = 100;
+                    ecfCurrenttmp.idMarcaECF = (int)DicionariosCurrent.MarcaECF.Sale;
                     DicionariosCurrent.SetImpressoraCurrent(ecfCurrenttmp);
                 }
             }

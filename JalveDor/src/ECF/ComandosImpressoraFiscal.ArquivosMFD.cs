@@ -27,17 +27,17 @@ namespace JalveDor.ECF
             }
             else
             {
-                if (_impressoraAutorizada.idMarcaECF == 100)
+                if (_impressoraAutorizada.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                 {
                     //arquivo de texto.. so retorne que ta ok
                     return true;
                 }
-                else if (_impressoraAutorizada.idMarcaECF == 1)
+                else if (_impressoraAutorizada.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
                 {
                     dynamic ecf = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                     retorno = ecf.Bematech_FI_EspelhoMFD(diretorioArquivo, valInicio, valFim, tipoDownload, idUsuario, chabePublica, chaveProvada);
                 }
-                else if (_impressoraAutorizada.idMarcaECF == 2)
+                else if (_impressoraAutorizada.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
                 {
                     dynamic ecf = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                     string intTipoDownload = "1";
@@ -56,7 +56,7 @@ namespace JalveDor.ECF
                         retorno = ecf.rGerarEspelhoMFD_ECF_Daruma(intTipoDownload, valInicio.Replace("/", ""), valFim.Replace("/", ""));
                     }
                 }
-	            else if (_impressoraAutorizada.idMarcaECF == 3)
+	            else if (_impressoraAutorizada.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
                 {
                     MessageBox.Show("FUNÇÃO NÃO IMPLEMENTADA PARA IMPRESSORA ELGIN. ALERTAR SUPORTE");
                     return false;
@@ -87,12 +87,12 @@ namespace JalveDor.ECF
             }
             else
             {
-                if (_impressoraAutorizada.idMarcaECF == 100)
+                if (_impressoraAutorizada.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                 {
                     //arquivo de texto.. so retorne que ta ok
                     return true;
                 }
-                else if (_impressoraAutorizada.idMarcaECF == 1)
+                else if (_impressoraAutorizada.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
                 {
                     dynamic ecf = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                     retorno = ecf.Bematech_FI_ArquivoMFD(diretorioArquivo,
@@ -105,7 +105,7 @@ namespace JalveDor.ECF
                                                                  chavePrivada,
                                                                  isUnicoArquivo);
                 }
-                else if (_impressoraAutorizada.idMarcaECF == 2)
+                else if (_impressoraAutorizada.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
                 {
                     dynamic ecf = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                     string tDown = "1";
@@ -132,7 +132,7 @@ namespace JalveDor.ECF
                     else if (tDown == "1")
                         retorno = ecf.rGerarRelatorio_ECF_Daruma(tTipo, "DATAM", valInicio.Replace("/", ""), valFim.Replace("/", ""));
                 }
-                else if (_impressoraAutorizada.idMarcaECF == 3)
+                else if (_impressoraAutorizada.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
                 {
                     MessageBox.Show("FUNÇÃO NÃO IMPLEMENTADA PARA IMPRESSORA ELGIN. ALERTAR SUPORTE");
                     return false;

@@ -28,27 +28,27 @@ namespace JalveDor.ECF
             }
 
             // Brand 100 skips the driver and reports 1, the same code a driver's 10 maps to.
-            if (Impressora.idMarcaECF == 100)
+            if (Impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return 1;
             }
 
 
-            if (Impressora.idMarcaECF == 1)
+            if (Impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 // A new automation object is created on every call, so nothing is kept between
                 // opening, printing and closing.
                 dynamic oBemaECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 iRetorno = oBemaECF.Bematech_FI_AbreComprovanteNaoFiscalVinculado(FormaPagamento, Valor, NumeroCupom);
             }
-            else if (Impressora.idMarcaECF == 2)
+            else if (Impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic oDarumaECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 // The Daruma call takes its arguments in a different order than the other brands,
                 // with Valor last and a fixed "00" second.
                 iRetorno = oDarumaECF.iCCDAbrirSimplificado_ECF_Daruma(FormaPagamento, "00", NumeroCupom, Valor);
             }
-            else if (Impressora.idMarcaECF == 3)
+            else if (Impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic oElginECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 iRetorno = oElginECF.Elgin_AbreComprovanteNaoFiscalVinculado(FormaPagamento, Valor, NumeroCupom);
@@ -81,23 +81,23 @@ namespace JalveDor.ECF
                 return 3;
             }
 
-            if (Impressora.idMarcaECF == 100)
+            if (Impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return 1;
             }
 
 
-            if (Impressora.idMarcaECF == 1)
+            if (Impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic oBemaECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 iRetorno = oBemaECF.Bematech_FI_UsaComprovanteNaoFiscalVinculado(Texto);
             }
-            else if (Impressora.idMarcaECF == 2)
+            else if (Impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic oDarumaECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 iRetorno = oDarumaECF.iCCDImprimirTexto_ECF_Daruma(Texto);
             }
-            else if (Impressora.idMarcaECF == 3)
+            else if (Impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic oElginECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 iRetorno = oElginECF.Elgin_UsaComprovanteNaoFiscalVinculado(Texto);
@@ -124,23 +124,23 @@ namespace JalveDor.ECF
                 return 3;
             }
 
-            if (Impressora.idMarcaECF == 100)
+            if (Impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return 1;
             }
 
 
-            if (Impressora.idMarcaECF == 1)
+            if (Impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic oBemaECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 iRetorno = oBemaECF.Bematech_FI_FechaComprovanteNaoFiscalVinculado();
             }
-            else if (Impressora.idMarcaECF == 2)
+            else if (Impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic oDarumaECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 iRetorno = oDarumaECF.iCCDFechar_ECF_Daruma();
             }
-            else if (Impressora.idMarcaECF == 3)
+            else if (Impressora.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic oElginECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 iRetorno = oElginECF.Elgin_FechaComprovanteNaoFiscalVinculado();

@@ -32,25 +32,25 @@ namespace JalveDor.ECF
             }
             // Brand 100 short-circuits before any COM object is created and reports success with a
             // zero counter.
-            if (ecfAtual.idMarcaECF == 100)
+            if (ecfAtual.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 NumeroGNF = 0;
                 return true;
             }
-            if (ecfAtual.idMarcaECF == 1)
+            if (ecfAtual.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 // A fresh COM object is created on every call and is not kept between calls.
                 dynamic bematch = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 result = bematch.Bematech_FI_NumeroOperacoesNaoFiscais(ref STR);
             }
-            else if (ecfAtual.idMarcaECF == 2)
+            else if (ecfAtual.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic daruma = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 // The Daruma driver has one generic query method; the string argument picks which
                 // counter is returned, and each method here passes a different one.
                 result = daruma.rRetornarInformacao_ECF_Daruma("28", ref STR);
             }
-            else if (ecfAtual.idMarcaECF == 3)
+            else if (ecfAtual.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic boaFe = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 result = boaFe.Elgin_NumeroOperacoesNaoFiscais(ref STR);
@@ -82,23 +82,23 @@ namespace JalveDor.ECF
                 MessageBox.Show(msgSemECF);
                 return false;
             }
-            if (ecfAtual.idMarcaECF == 100)
+            if (ecfAtual.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 NumeroCDC = 0;
                 return true;
             }
-            if (ecfAtual.idMarcaECF == 1)
+            if (ecfAtual.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic bematch = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 result = bematch.Bematech_FI_ContadorComprovantesCreditoMFD(ref STR);
             }
-            else if (ecfAtual.idMarcaECF == 2)
+            else if (ecfAtual.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic daruma = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 // Query selector for the credit voucher counter on Daruma.
                 result = daruma.rRetornarInformacao_ECF_Daruma("45", ref STR);
             }
-            else if (ecfAtual.idMarcaECF == 3)
+            else if (ecfAtual.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic boaFe = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 result = boaFe.Elgin_ContadorComprovantesCreditoMFD(ref STR);
@@ -137,23 +137,23 @@ namespace JalveDor.ECF
                 MessageBox.Show(msgSemECF);
                 return false;
             }
-            if (ecfAtual.idMarcaECF == 100)
+            if (ecfAtual.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 numeroCupom = 0;
                 return true;
             }
-            if (ecfAtual.idMarcaECF == 1)
+            if (ecfAtual.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic bematch = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 result = bematch.Bematech_FI_NumeroCupom(ref STR);
             }
-            else if (ecfAtual.idMarcaECF == 2)
+            else if (ecfAtual.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic daruma = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 // Query selector for the last receipt number on Daruma.
                 result = daruma.rRetornarInformacao_ECF_Daruma("26", ref STR);
             }
-            else if (ecfAtual.idMarcaECF == 3)
+            else if (ecfAtual.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic boaFe = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 result = boaFe.Elgin_NumeroCupom(ref STR);
@@ -190,7 +190,7 @@ namespace JalveDor.ECF
                 MessageBox.Show(msgSemECF);
                 return false;
             }
-            if (ecfAtual.idMarcaECF == 100)
+            if (ecfAtual.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 numeroCCF = 0;
                 return true;
@@ -199,16 +199,16 @@ namespace JalveDor.ECF
             // result at -1000.
             switch (ecfAtual.idMarcaECF)
             {
-                case 1:
+                case (int)DicionariosCurrent.MarcaECF.Bematech:
                     dynamic bematch = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                     result = bematch.Bematech_FI_ContadorCupomFiscalMFD(ref STR);
                     break;
-                case 2:
+                case (int)DicionariosCurrent.MarcaECF.Daruma:
                     dynamic daruma = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                     // Query selector for the receipt counter on Daruma.
                     result = daruma.rRetornarInformacao_ECF_Daruma("30", ref STR);
                     break;
-                case 3:
+                case (int)DicionariosCurrent.MarcaECF.Elgin:
                     dynamic boaFe = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                     result = boaFe.Elgin_ContadorCupomFiscalMFD(ref STR);
                     break;

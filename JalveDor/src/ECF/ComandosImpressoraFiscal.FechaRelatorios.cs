@@ -27,11 +27,11 @@ namespace JalveDor.ECF
                 return;
             }
 
-            if (ecf.idMarcaECF == 100)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
 
             }
-            else if (ecf.idMarcaECF == 1)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
 
@@ -49,7 +49,7 @@ namespace JalveDor.ECF
                     Application.Current.Resources.Add("cancelaErroTEF", 1);
                 }
             }
-            else if (ecf.idMarcaECF == 2)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
 
@@ -62,7 +62,7 @@ namespace JalveDor.ECF
                     Application.Current.Resources.Add("cancelaErroTEF", 1);
                 }
             }
-            else if (ecf.idMarcaECF == 3)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
 
@@ -89,23 +89,23 @@ namespace JalveDor.ECF
                 return;
             }
 
-            if (ecf.idMarcaECF == 100)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
 
             }
-            else if (ecf.idMarcaECF == 1)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
 
                 oImpr.FechaComprovantesTEF();
             }
-            else if (ecf.idMarcaECF == 2)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
 
                 oImpr.FechaComprovantesTEF();
             }
-            else if (ecf.idMarcaECF == 3)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
 
@@ -140,26 +140,26 @@ namespace JalveDor.ECF
                 return false;
             }
 
-            if (ecf.idMarcaECF == 100)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 NumeroSerie = retorno.Replace("\0", "");
                 return true;
             }
             else
             {
-                if (ecf.idMarcaECF == 1)
+                if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
                 {
                     dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
 
                     ret = oImpr.Bematech_FI_NumeroSerieMFD(out retorno);
                 }
-                else if (ecf.idMarcaECF == 2)
+                else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
                 {
                     dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
 
                     ret = oImpr.rRetornarInformacao_ECF_Daruma("77", ref retorno);
                 }
-                else if (ecf.idMarcaECF == 3)
+                else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
                 {
                     dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
 
@@ -188,7 +188,7 @@ namespace JalveDor.ECF
                 return false;
             }
 
-            if (ecf.idMarcaECF == 100)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 // The test brand reports a counter of 0 without touching hardware.
                 NumeroCFG = 0;
@@ -196,19 +196,19 @@ namespace JalveDor.ECF
             }
             else
             {
-                if (ecf.idMarcaECF == 1)
+                if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
                 {
                     dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
 
                     ret = oImpr.Bematech_FI_ContadorRelatoriosGerenciaisMFD(out retorno);
                 }
-                else if (ecf.idMarcaECF == 2)
+                else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
                 {
                     dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
 
                     ret = oImpr.rRetornarInformacao_ECF_Daruma("33", ref retorno);
                 }
-                else if (ecf.idMarcaECF == 3)
+                else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
                 {
                     dynamic oImpr = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
 

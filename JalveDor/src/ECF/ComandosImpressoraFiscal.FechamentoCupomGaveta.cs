@@ -36,19 +36,19 @@ namespace JalveDor.ECF
 
             // The web service brand has no receipt-closing step, so it reports success without
             // calling a printer.
-            if (ecf.idMarcaECF == 100) //WebService
+            if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Sale) //WebService
             {
                 return true;
             }
 
-            if (ecf.idMarcaECF == 1) //BEMATECH
+            if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Bematech) //BEMATECH
             {
                 // Each call creates a fresh COM object by its ProgID. This needs Silverlight
                 // elevated trust with the component registered on the machine.
                 dynamic ecfCmd = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 retorno = ecfCmd.Bematech_FI_IniciaFechamentoCupomMFD(ADX, tipoAD, valAcr, valDesc);
             }
-            else if (ecf.idMarcaECF == 2) //DARUMA
+            else if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Daruma) //DARUMA
             {
                 dynamic ecfCmd = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 // Convert.ToDecimal uses the current culture and throws on text it cannot parse.
@@ -78,7 +78,7 @@ namespace JalveDor.ECF
                 }
 
             }
-            else if (ecf.idMarcaECF == 3) //ELGIN
+            else if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Elgin) //ELGIN
             {
                 dynamic ecfCmd = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 decimal valorDesc = Convert.ToDecimal(valDesc);
@@ -136,22 +136,22 @@ namespace JalveDor.ECF
 
             // The web service brand has no receipt to cancel on a device, so it reports success at
             // once.
-            if (ecf.idMarcaECF == 100) //WebService
+            if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Sale) //WebService
             {
                 return true;
             }
 
-            if (ecf.idMarcaECF == 1) //BEMATECH
+            if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Bematech) //BEMATECH
             {
                 dynamic ecfCmd = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 retorno = ecfCmd.Bematech_FI_CancelaCupom();
             }
-            else if (ecf.idMarcaECF == 2) //DARUMA
+            else if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Daruma) //DARUMA
             {
                 dynamic ecfCmd = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 retorno = ecfCmd.iCFCancelar_ECF_Daruma();
             }
-            else if (ecf.idMarcaECF == 3) //ELGIN
+            else if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Elgin) //ELGIN
             {
                 dynamic ecfCmd = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 retorno = ecfCmd.Elgin_CancelaCupom();
@@ -217,22 +217,22 @@ namespace JalveDor.ECF
 
                 // The drawer is chosen by idMarcaECFPadrao, while the receipt methods use
                 // idMarcaECF.
-                if (ecf.idMarcaECFPadrao == 1) //BEMATECH
+                if (ecf.idMarcaECFPadrao == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Bematech) //BEMATECH
                 {
                     dynamic ecfCmd = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                     retorno = ecfCmd.Bematech_FI_AcionaGaveta();
                 }
-                else if (ecf.idMarcaECFPadrao == 2) //DARUMA
+                else if (ecf.idMarcaECFPadrao == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Daruma) //DARUMA
                 {
                     dynamic ecfCmd = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                     retorno = ecfCmd.eAbrirGaveta_ECF_Daruma();
                 }
-                else if (ecf.idMarcaECFPadrao == 3) //ELGIN
+                else if (ecf.idMarcaECFPadrao == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Elgin) //ELGIN
                 {
                     dynamic ecfCmd = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                     retorno = ecfCmd.Elgin_AcionaGaveta();
                 }
-                else if (ecf.idMarcaECFPadrao == 100) //WEBSERVICE
+                else if (ecf.idMarcaECFPadrao == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Sale) //WEBSERVICE
                 {
                     FentaNia.Helpers.Util.AbrirGaveta(avisarErro);
                     return true;

@@ -27,20 +27,20 @@ namespace JalveDor.ECF
                 return false;
             }
             //se não gerencia ecf
-            if (imp.idMarcaECF == 100) return true;
+            if (imp.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale) return true;
 
-            if (imp.idMarcaECF == 1)
+            if (imp.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic BemaObjeto = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 retornoFuncao = BemaObjeto.Bematech_FI_DataHoraImpressora(ref strTriggerData, ref strTriggerHora);
 
             }
-            if (imp.idMarcaECF == 2)
+            if (imp.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic DarumaObjeto = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 retornoFuncao = DarumaObjeto.rDataHoraImpressora_ECF_Daruma(ref strTriggerData, ref strTriggerHora);
             }
-            if (imp.idMarcaECF == 3)
+            if (imp.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic ElginObjeto = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 retornoFuncao = ElginObjeto.Elgin_DataHoraImpressora(ref strTriggerData, ref strTriggerHora);
@@ -79,10 +79,10 @@ namespace JalveDor.ECF
                 return respostaFlagsFiscais;
             }
             //se não gerencia ecf
-            if (imp.idMarcaECF == 100) return respostaFlagsFiscais;
+            if (imp.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale) return respostaFlagsFiscais;
 
 
-            if (imp.idMarcaECF == 1)
+            if (imp.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic BemaObjeto = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 retornoFuncao = BemaObjeto.Bematech_FI_FlagsFiscais(ref respostaGrupo1);
@@ -95,7 +95,7 @@ namespace JalveDor.ECF
                     return respostaFlagsFiscais;
                 }
             }
-            if (imp.idMarcaECF == 2)
+            if (imp.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic DarumaObjeto = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 string strRetorno = "0";
@@ -121,7 +121,7 @@ namespace JalveDor.ECF
                     return respostaFlagsFiscais;
                 }
             }
-            if (imp.idMarcaECF == 3)
+            if (imp.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic ElginObjeto = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 retornoFuncao = ElginObjeto.Elgin_FlagsFiscais(ref respostaGrupo1);
@@ -180,14 +180,14 @@ namespace JalveDor.ECF
                 return false;
             }
             //se não gerencia ecf
-            if (imp.idMarcaECF == 100) return true;
+            if (imp.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale) return true;
 
-            if (imp.idMarcaECF == 1)
+            if (imp.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic BemaObjeto = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                retornoFuncao = BemaObjeto.Bematech_FI_AbreDocumentoAuxiliarVenda(indice, titulo, numeroDAV, emitente, doc_emitente, destinatario, doc_destinatario);
             }
-            if (imp.idMarcaECF == 2)
+            if (imp.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 string TEXTO_DAV = "";
 
@@ -201,7 +201,7 @@ namespace JalveDor.ECF
                     retornoFuncao = DarumaObjeto.iRGImprimirTexto_ECF_Daruma(TEXTO_DAV);
                 }
             }
-            if (imp.idMarcaECF == 3)
+            if (imp.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 // Elgin is always refused with a message and false, without calling the printer.
                 MessageBox.Show("FUNÇÃO NÃO IMPLEMENTADA PARA IMPRESSORA ELGIN. ALERTAR SUPORTE");

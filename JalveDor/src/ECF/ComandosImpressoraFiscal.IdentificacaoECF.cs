@@ -31,7 +31,7 @@ namespace JalveDor.ECF
             }
             // A simulated printer (brand 100) skips the hardware and hands back the blank buffers
             // with no nulls removed.
-            if (ecf.idMarcaECF == 100)
+            if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Sale)
             {
                 marca = marca.Replace("\0", "");
                 modelo = modelo.Replace("\0", "");
@@ -40,12 +40,12 @@ namespace JalveDor.ECF
                 return true;
             }
 
-            if (ecf.idMarcaECF == 1)
+            if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic securityXML = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 resultado = securityXML.Bematech_FI_MarcaModeloTipoImpressoraMFD(ref marca, ref modelo, ref tipo);
             }
-            else if (ecf.idMarcaECF == 2)
+            else if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic comando = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 // Each Daruma call overwrites resultado, so only the last call ("79", type)
@@ -54,7 +54,7 @@ namespace JalveDor.ECF
                 resultado = comando.rRetornarInformacao_ECF_Daruma("81", ref modelo);
                 resultado = comando.rRetornarInformacao_ECF_Daruma("79", ref tipo);
             }
-            else if (ecf.idMarcaECF == 3)
+            else if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic securityXML = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 resultado = securityXML.Elgin_MarcaModeloTipoImpressoraMFD(ref marca, ref modelo, ref tipo);
@@ -90,23 +90,23 @@ namespace JalveDor.ECF
                 MessageBox.Show(msgSemECF);
                 return false;
             }
-            if (ecf.idMarcaECF == 100)
+            if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Sale)
             {
                 versao = versao.Replace("\0", "");
 
                 return true;
             }
-            if (ecf.idMarcaECF == 1)
+            if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic securityXML = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 resultado = securityXML.Bematech_FI_VersaoFirmware(ref versao);
             }
-            else if (ecf.idMarcaECF == 2)
+            else if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic comando2 = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 resultado = comando2.rRetornarInformacao_ECF_Daruma("83", ref versao);
             }
-            else if (ecf.idMarcaECF == 3)
+            else if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic securityXML = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 resultado = securityXML.Elgin_VersaoFirmware(ref versao);
@@ -133,21 +133,21 @@ namespace JalveDor.ECF
                 MessageBox.Show(msgSemECF);
                 return false;
             }
-            if (ecf.idMarcaECF == 100)
+            if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Sale)
             {
                 return true;
             }
-            if (ecf.idMarcaECF == 1)
+            if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic securityXML = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 resultado = securityXML.Bematech_FI_LeituraX();
             }
-            else if (ecf.idMarcaECF == 2)
+            else if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic comando2 = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 resultado = comando2.iLeituraX_ECF_Daruma();
             }
-            else if (ecf.idMarcaECF == 3)
+            else if (ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic securityXML = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 resultado = securityXML.Elgin_LeituraX();

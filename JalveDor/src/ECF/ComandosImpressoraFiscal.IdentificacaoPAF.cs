@@ -22,16 +22,16 @@ namespace JalveDor.ECF
 
             // -> teste para F1 NFCE
 
-            if (ecfAutorizada.idMarcaECF == 100)
+            if (ecfAutorizada.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Sale)
                 return true;
-            if (ecfAutorizada.idMarcaECF == 1) // Bematech
+            if (ecfAutorizada.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Bematech) // Bematech
             {
                var objDispatch = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
 
                retorno = objDispatch.Bematech_FI_IdentificacaoPAFECF(IndiceGerencial, NumeroLaudo, CNPJ, RazaoSocial, Endereco, Telefone, Contato, NomeComercial, Versao,
                   Path, MD5, DemaisArquivos, MD5DemaisArquivos, NumeroSerie);
             }
-            else if (ecfAutorizada.idMarcaECF == 2) //Daruma
+            else if (ecfAutorizada.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Daruma) //Daruma
             {
                var objDispatch = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                string tR = "Número Laudo: " + NumeroLaudo + "\n" + "CNPJ Emrpesa Desenvolvedora: " + CNPJ + "\n" + "Razão Social: " + RazaoSocial + "\n" + "Endereço: " + Endereco + "\n" + "Telefone: " + Telefone + "\n" + "Contato: " + Contato + "\n" + "Nome comercial: " + NomeComercial + "\n" + "Versão: " + Versao + "\n" + "Principal arquivo executável:" + Path + "\n" + "MD5: " + MD5 + "\n";
@@ -87,7 +87,7 @@ namespace JalveDor.ECF
                return false;
                   
             }
-            else if (ecfAutorizada.idMarcaECF == 3) //Elgin
+            else if (ecfAutorizada.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Elgin) //Elgin
             {
                 // Elgin returns false here and never reaches the final status check.
                 System.Windows.MessageBox.Show("FUNÇÃO NÃO IMPLEMENTADA PARA IMPRESSORA ELGIN. ALERTAR SUPORTE");
@@ -122,20 +122,20 @@ namespace JalveDor.ECF
 
             // -> teste para F1 NFCE
 
-            if (ecfAutorizada.idMarcaECF == 100)
+            if (ecfAutorizada.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Sale)
                 return true;
 
-            if (ecfAutorizada.idMarcaECF == 1) // Bematech
+            if (ecfAutorizada.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Bematech) // Bematech
             {
                var objDispatch = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 retorno = objDispatch.Bematech_FI_NomeiaRelatorioGerencialMFD(indice, descricao);
             }
-            else if (ecfAutorizada.idMarcaECF == 2) //Daruma
+            else if (ecfAutorizada.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Daruma) //Daruma
             {
                var objDispatch = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                        retorno = objDispatch.confCadastrarPadrao_ECF_Daruma("RG", descricao);
             }
-            else if (ecfAutorizada.idMarcaECF == 3) //Elgin
+            else if (ecfAutorizada.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Elgin) //Elgin
             {
                var objDispatch = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                retorno = objDispatch.Elgin_NomeiaRelatorioGerencialMFD( indice, descricao);

@@ -34,7 +34,7 @@ namespace JalveDor.ECF
                 return false;
             }
 
-            if (ecf.idMarcaECF == 100)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 // Brand 100 means no fiscal printer. The outputs become the blank buffers with any
                 // NUL characters stripped, and the call reports success.
@@ -45,12 +45,12 @@ namespace JalveDor.ECF
             }
 
 
-            if (ecf.idMarcaECF == 1)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic objBemaECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 ret = objBemaECF.Bematech_FI_DataHoraGravacaoUsuarioSWBasicoMFAdicional(ref dtUsuarioPtr, ref dtSwBasePtr, ref MFAdicionalVarPtr);
             }
-            else if (ecf.idMarcaECF == 2)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 // Brand 2 uses 16- and 21-character buffers instead of the defaults above.
                 dtSwBasePtr = "                ";
@@ -62,7 +62,7 @@ namespace JalveDor.ECF
 
                 ret = objDarumaECF.rRetornarInformacao_ECF_Daruma("78", ref MFAdicionalVarPtr);
             }
-            else if (ecf.idMarcaECF == 3)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 // Brand 3 is not supported for this read, so the user is alerted and false is
                 // returned.
@@ -98,27 +98,27 @@ namespace JalveDor.ECF
                 return false;
             }
 
-            if (ecf.idMarcaECF == 100)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 numeroCaixa = numeroCaixaPtr.Replace("\0", "");
                 return true;// se não tem ECF, não faz nada...
             }
 
-            if (ecf.idMarcaECF == 1)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 // Buffer width differs per vendor: four characters here, three for brand 2.
                 numeroCaixaPtr = "    ";
                 dynamic objBemaECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 ret = objBemaECF.Bematech_FI_NumeroCaixa(ref numeroCaixaPtr);
             }
-            else if (ecf.idMarcaECF == 2)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 numeroCaixaPtr = "   ";
                 dynamic objDarumaECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 ret = objDarumaECF.rRetornarInformacao_ECF_Daruma("107", ref numeroCaixaPtr);
 
             }
-            else if (ecf.idMarcaECF == 3)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 numeroCaixaPtr = "    ";
                 dynamic objElginECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
@@ -147,14 +147,14 @@ namespace JalveDor.ECF
                 MessageBox.Show(msgSemECF);
                 return;
             }
-            if (ecf.idMarcaECF == 100)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return;// se não tem ECF, não faz nada...
             }
 
             // Starts at 10 so an unknown brand sets no flag.
             int ret = 10;
-            if (ecf.idMarcaECF == 1)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic objBemaECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 ret = objBemaECF.FechaComprovantes();
@@ -168,7 +168,7 @@ namespace JalveDor.ECF
                     Application.Current.Resources.Add("cancelaErroTEF", 1);
                 }
             }
-            else if (ecf.idMarcaECF == 2)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic objDarumaECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 ret = objDarumaECF.FechaComprovantes();
@@ -179,7 +179,7 @@ namespace JalveDor.ECF
                     Application.Current.Resources.Add("cancelaErroTEF", 1);
                 }
             }
-            else if (ecf.idMarcaECF == 3)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic objElginECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 ret = objElginECF.FechaComprovantes();

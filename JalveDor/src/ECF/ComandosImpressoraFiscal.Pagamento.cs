@@ -18,13 +18,13 @@ namespace JalveDor.ECF{
 
             // Brand 100 is the test model: it returns success before any Automation object is
             // created, so it works even where COM Automation is unavailable.
-            if (objECF.idMarcaECF == 100)
+            if (objECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return true;
             }
 
             //BEMATECH ECF
-            if (objECF.idMarcaECF == 1)
+            if (objECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 // Each call creates a new Automation object, so no driver state is kept between
                 // calls.
@@ -33,14 +33,14 @@ namespace JalveDor.ECF{
             }
 
             //DARUMA
-            else if (objECF.idMarcaECF == 2)
+            else if (objECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic autoECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF"); 
                 iRetorno = autoECF.iCFEfetuarPagamentoFormatado_ECF_Daruma(FormaPagamento, ValorPagamento);
             }
 
             //ELGIN 
-            else if (objECF.idMarcaECF == 3)
+            else if (objECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic autoECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 iRetorno = autoECF.Elgin_EfetuaFormaPagamento(FormaPagamento, ValorPagamento);
@@ -59,20 +59,20 @@ namespace JalveDor.ECF{
             DraleRio.Models.ECF objECF = FentaNia.Dicionarios.DicionariosCurrent.GetImpressoraCurrent();
             if (objECF == null) { MessageBox.Show(ComandosImpressoraFiscal.msgSemECF); return false; }
             
-            if (objECF.idMarcaECF == 100)
+            if (objECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return true;
             }
 
             //BEMATECH ECF
-            if (objECF.idMarcaECF == 1)
+            if (objECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic autoECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 iRetorno = autoECF.Bematech_FI_EfetuaFormaPagamentoMFD(FormaPagamento, ValorPagamento, numParcelas, mensagem);
             }
 
             //DARUMA
-            else if (objECF.idMarcaECF == 2)
+            else if (objECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic autoECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 // The Daruma call takes no instalment count, so numParcelas is ignored for this
@@ -81,7 +81,7 @@ namespace JalveDor.ECF{
             }
 
             //ELGIN 
-            else if (objECF.idMarcaECF == 3)
+            else if (objECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic autoECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 iRetorno = autoECF.Elgin_EfetuaFormaPagamentoMFD(FormaPagamento, ValorPagamento, numParcelas, mensagem);
@@ -102,27 +102,27 @@ namespace JalveDor.ECF{
             DraleRio.Models.ECF objECF = FentaNia.Dicionarios.DicionariosCurrent.GetImpressoraCurrent();
             if (objECF == null) { MessageBox.Show(ComandosImpressoraFiscal.msgSemECF); return false; }
             
-            if (objECF.idMarcaECF == 100)
+            if (objECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return true;
             }
             
             //BEMATECH
-            if (objECF.idMarcaECF == 1)
+            if (objECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic autoECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 iRetorno = autoECF.Bematech_FI_TerminaFechamentoCupom(mensagemShell);
             }
 
             //DARUMA
-            else if (objECF.idMarcaECF == 2)
+            else if (objECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic autoECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 iRetorno = autoECF.iCFEncerrarConfigMsg_ECF_Daruma(mensagemShell);
             }
 
             //ELGIN 
-            else if (objECF.idMarcaECF == 3)
+            else if (objECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic autoECF = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 iRetorno = autoECF.Elgin_TerminaFechamentoCupom(mensagemShell);

@@ -30,23 +30,23 @@ namespace JalveDor.ECF
             }
 
             // Brand 100 skips the driver entirely and reports success.
-            if (lECF.idMarcaECF == 100)
+            if (lECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return true;
             }
-            if (lECF.idMarcaECF == 1)  //Bematech
+            if (lECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)  //Bematech
             {
                 // The COM object is created on every call, so this needs elevated out-of-browser
                 // trust for AutomationFactory.
                 dynamic ecfDriver = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 resp = ecfDriver.Bematech_FI_ReducaoZ(data, hora);
             }
-            else if (lECF.idMarcaECF == 2)   //Daruma
+            else if (lECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)   //Daruma
             {
                 dynamic ecfDriver = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 resp = ecfDriver.iReducaoZ_ECF_Daruma(data, hora);
             }
-            else if (lECF.idMarcaECF == 3)   //Elgin
+            else if (lECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)   //Elgin
             {
                 dynamic ecfDriver = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 resp = ecfDriver.Elgin_ReducaoZ(data, hora);
@@ -77,23 +77,23 @@ namespace JalveDor.ECF
                 return false;
             }
 
-            if (lECF.idMarcaECF == 100)
+            if (lECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return true;
             }
-            if (lECF.idMarcaECF == 1)  //Bematech
+            if (lECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)  //Bematech
             {
                 dynamic ecfDriver = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 resp = ecfDriver.Bematech_FI_LeituraMemoriaFiscalDataMFD(dIni, dFim, cs);
             }
-            else if (lECF.idMarcaECF == 2)   //Daruma
+            else if (lECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)   //Daruma
             {
                 dynamic ecfDriver = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 // The Daruma driver gets the dates with every "/" removed, so "01/02/2024" becomes
                 // "01022024". The other brands get them as given.
                 resp = ecfDriver.iMFLer_ECF_Daruma(dIni.Replace("/", ""), dFim.Replace("/", ""), cs);
             }
-            else if (lECF.idMarcaECF == 3)   //Elgin
+            else if (lECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)   //Elgin
             {
                 dynamic ecfDriver = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 resp = ecfDriver.Elgin_LeituraMemoriaFiscalDataMFD(dIni, dFim, cs);
@@ -122,23 +122,23 @@ namespace JalveDor.ECF
                 return false;
             }
 
-            if (lECF.idMarcaECF == 100)
+            if (lECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 return true;
             }
-            if (lECF.idMarcaECF == 1)  //Bematech
+            if (lECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)  //Bematech
             {
                 dynamic ecfDriver = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 resp = ecfDriver.Bematech_FI_LeituraMemoriaFiscalSerialDataMFD(dIni, dFim, cs);
             }
-            else if (lECF.idMarcaECF == 2)   //Daruma
+            else if (lECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)   //Daruma
             {
                 dynamic ecfDriver = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 // The slashes are stripped for Daruma here too, in the same way as the printed
                 // reading.
                 resp = ecfDriver.iMFLerSerial_ECF_Daruma(dIni.Replace("/", ""), dFim.Replace("/", ""), cs);
             }
-            else if (lECF.idMarcaECF == 3)   //Elgin
+            else if (lECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)   //Elgin
             {
                 dynamic ecfDriver = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 resp = ecfDriver.Elgin_LeituraMemoriaFiscalSerialDataMFD(dIni, dFim, cs);

@@ -24,23 +24,23 @@ namespace JalveDor.ECF
         return false;
       }
       // Brand 100 sends nothing to a printer and always reports success.
-      if (ecf.idMarcaECF == 100)
+      if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
       {
         return true;
       }
-      else if (ecf.idMarcaECF == 1)
+      else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
       {
         // A new COM object is made on every call. AutomationFactory only works when Silverlight
         // runs out of browser with elevated trust.
         dynamic rmb = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
         resultado = rmb.Bematech_FI_CancelaItemGenerico(numeroItem);
       }
-      else if (ecf.idMarcaECF == 2)
+      else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
       {
         dynamic rmb = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
         resultado = rmb.iCFCancelarItem_ECF_Daruma(numeroItem);
       }
-      else if (ecf.idMarcaECF == 3)
+      else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
       {
         dynamic rmb = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
         resultado = rmb.Elgin_CancelaItemGenerico(numeroItem);
@@ -66,21 +66,21 @@ namespace JalveDor.ECF
         // 3 is the common code for "no printer configured", shared by the report methods.
         return 3;
       }
-      if (ecf.idMarcaECF == 100)
+      if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
       {
         return 1;
       }
-      else if (ecf.idMarcaECF == 1)
+      else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
       {
         dynamic rmb = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
         resultado = rmb.Bematech_FI_FechaRelatorioGerencial();
       }
-      else if (ecf.idMarcaECF == 2)
+      else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
       {
         dynamic rmb = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
         resultado = rmb.iRGFechar_ECF_DarumaNotCheck();
       }
-      else if (ecf.idMarcaECF == 3)
+      else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
       {
         dynamic rmb = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
         resultado = rmb.Elgin_FechaRelatorioGerencial();
@@ -100,21 +100,21 @@ namespace JalveDor.ECF
         MessageBox.Show(msgSemECF);
         return 3;
       }
-      if (ecf.idMarcaECF == 100)
+      if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
       {
         return 1;
       }
-      else if (ecf.idMarcaECF == 1)
+      else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
       {
         dynamic rmb = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
         resultado = rmb.Bematech_FI_FechaRelatorioGerencial();
       }
-      else if (ecf.idMarcaECF == 2)
+      else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
       {
         dynamic rmb = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
         resultado = rmb.iRGFechar_ECF_Daruma();
       }
-      else if (ecf.idMarcaECF == 3)
+      else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
       {
         dynamic rmb = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
         resultado = rmb.Elgin_FechaRelatorioGerencial();
@@ -150,21 +150,21 @@ namespace JalveDor.ECF
         MessageBox.Show(msgSemECF);
         return 3;
       }
-      if (ecf.idMarcaECF == 100)
+      if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
       {
         return 1;
       }
-      else if (ecf.idMarcaECF == 1)
+      else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
       {
         dynamic rmb = AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
         resultado = rmb.Bematech_FI_RelatorioGerencial(linha);
       }
-      else if (ecf.idMarcaECF == 2)
+      else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
       {
         dynamic rmb = AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
         resultado = rmb.iRGImprimirTexto_ECF_Daruma(linha);
       }
-      else if (ecf.idMarcaECF == 3)
+      else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
       {
         dynamic rmb = AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
         resultado = rmb.Elgin_RelatorioGerencial(linha);

@@ -30,7 +30,7 @@ namespace JalveDor.ECF
 
             // Brand id 100 skips the printer and reports success, so no driver is created and
             // nothing is printed.
-            if (frenteCaixa.idMarcaECF == 100)
+            if (frenteCaixa.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                 return true;
 
             #region BEMATECH
@@ -132,7 +132,7 @@ namespace JalveDor.ECF
                 MessageBox.Show(msgSemECF);
                 return false;
             }
-            if (frenteCaixa.idMarcaECF == 100)
+            if (frenteCaixa.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                 return true;
 
             // Tax ids longer than 20 characters are cut to their first 20. A null id stays null

@@ -20,14 +20,14 @@ namespace JalveDor.ECF
                 MessageBox.Show(msgSemECF);
                 return false;
             }
-            if (ecf.idMarcaECF == 100)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 // Brand 100 skips the printer and always sets gt to an empty string.
                 gt = valor.Replace("\0", "");
                 return true;
             }
 
-            if (ecf.idMarcaECF == 1)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 // The buffer is preset to 14 spaces before being passed by reference to the brand
                 // call, which writes the value into it.
@@ -36,14 +36,14 @@ namespace JalveDor.ECF
                 retorno = ecfBematech.Bematech_FI_SubTotal(ref valor);
 
             }
-            else if (ecf.idMarcaECF == 2)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 valor = "              ";
                 dynamic ecfDaruma = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 retorno = ecfDaruma.rRetornarInformacao_ECF_Daruma("1", ref valor);
 
             }
-            else if (ecf.idMarcaECF == 3)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 valor = "              ";
                 dynamic ecfElgin = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
@@ -97,22 +97,22 @@ namespace JalveDor.ECF
                 MessageBox.Show(msgSemECF);
                 return false;
             }
-            if (ecf.idMarcaECF == 100)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                 return true;
 
-            if (ecf.idMarcaECF == 1)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic ecfBematech = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 retorno = ecfBematech.Bematech_FI_Sangria(strValor);
 
             }
-            else if (ecf.idMarcaECF == 2)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic ecfDaruma = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 retorno = ecfDaruma.iSangria_ECF_Daruma(strValor, "");
 
             }
-            else if (ecf.idMarcaECF == 3)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic ecfElgin = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 retorno = ecfElgin.Elgin_Sangria(strValor);
@@ -140,16 +140,16 @@ namespace JalveDor.ECF
                 MessageBox.Show(msgSemECF);
                 return false;
             }
-            if (ecf.idMarcaECF == 100)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                 return true;
 
-            if (ecf.idMarcaECF == 1)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
             {
                 dynamic ecfBematech = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                 retorno = ecfBematech.Bematech_FI_Suprimento(strValor, formaPagamento);
 
             }
-            else if (ecf.idMarcaECF == 2)
+            else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
             {
                 dynamic ecfDaruma = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.DarumaECF");
                 retorno = ecfDaruma.iSuprimento_ECF_Daruma(strValor, formaPagamento);
@@ -157,7 +157,7 @@ namespace JalveDor.ECF
             }
             // Unlike the chain above this is a separate if, but brands 1, 2 and 3 are distinct so
             // at most one call runs.
-            if (ecf.idMarcaECF == 3)
+            if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
             {
                 dynamic ecfElgin = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                 retorno = ecfElgin.Elgin_Suprimento(strValor, formaPagamento);
@@ -195,7 +195,7 @@ namespace JalveDor.ECF
                 // is swapped in for the check and brand 100 is restored afterwards; both steps go
                 // through SetImpressoraCurrent, so the stored printer changes for the duration of
                 // the call.
-                if (empresa != null && empresa.usaECF && ecf.idMarcaECF == 100)
+                if (empresa != null && empresa.usaECF && ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                 {
                     atualizarMarcaECFPadrao = true;
                     ecf.idMarcaECF = ecf.idMarcaECFPadrao;
@@ -203,13 +203,13 @@ namespace JalveDor.ECF
                 }
                 try
                 {
-                    if (ecf.idMarcaECF == 1)
+                    if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
                     {
                         dynamic ecfBematech = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.BemaECF");
                         retorno = ecfBematech.Bematech_ReducaoZPendente();
 
                     }
-                    else if (ecf.idMarcaECF == 3)
+                    else if (ecf.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Elgin)
                     {
                         dynamic ecfElgin = System.Runtime.InteropServices.Automation.AutomationFactory.CreateObject("SellaLor.IxbeZa.ElginECF");
                         retorno = ecfElgin.Elgin_ReducaoZPendente();
@@ -220,7 +220,7 @@ namespace JalveDor.ECF
                     if (empresa != null && empresa.usaECF && atualizarMarcaECFPadrao)
                     {
                         atualizarMarcaECFPadrao = false;
-                        ecf.idMarcaECF = 100;
+                        ecf.idMarcaECF = (int)DicionariosCurrent.MarcaECF.Sale;
                         DicionariosCurrent.SetImpressoraCurrent(ecf);
                     }
                 }
