@@ -307,7 +307,7 @@ namespace CaldeVex.Views
                     // is shown as the balance.
                     if (CupomCurrent.bonusDesconto.GetValueOrDefault() > CupomCurrent.desconto)
                     {
-                        descUsado = (decimal)CupomCurrent.desconto;
+                        descUsado = CupomCurrent.desconto;
                     }
                     else
                     {
@@ -451,7 +451,7 @@ namespace CaldeVex.Views
 
             if (DicionariosCurrent.GetRomaneioVenda())
             {
-                SiComponentes.Controls.ImpressaoPDF.ImpressaoRelatPDF.ImprimirRelatVenda((CupomFiscalVenda)CupomCurrent, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current, (Pessoa)null, new ProdutosCadastrados(), true, true, 1, null);
+                SiComponentes.Controls.ImpressaoPDF.ImpressaoRelatPDF.ImprimirRelatVenda(CupomCurrent, buscaClienteAutoCompleteBox1.Current, buscaVendedor.Current, (Pessoa)null, new ProdutosCadastrados(), true, true, 1, null);
             }
 
             // The end-of-issue time is stamped just before the fiscal message flow starts.

@@ -329,7 +329,7 @@ namespace CaldeVex.Views
                 // Items marked Excluido stay in the collection but are left out of the count. The
                 // sum is rounded to 3 decimals, so 1.2345 + 2 shows as 3.235 (rounding half to
                 // even). Any exception blanks both totals instead of breaking the refresh.
-                decimal totalQuantidade = CupomCurrent.ItensCupomFiscal.Where(cp => cp.idSituacoesItens != 0).Sum(bm => (decimal)bm.quantidade);
+                decimal totalQuantidade = CupomCurrent.ItensCupomFiscal.Where(cp => cp.idSituacoesItens != 0).Sum(bm => bm.quantidade);
                 totalQuantidade = decimal.Round(totalQuantidade, 3);
                 txtQunatidadeItens.Text = totalQuantidade.ToString("n3");
                 txtSubTotal.Text = CupomCurrent.subtotal.ToString("n2");
