@@ -297,7 +297,7 @@ namespace FenmeLix
                 {
                     if (pessoaDestinatario.PessoaJuridica != null && pessoaDestinatario.PessoaJuridica.cnpj >0)
                     {
-                        nota.idPessoaDestinatario = (int)pessoaDestinatario.idPessoa;
+                        nota.idPessoaDestinatario = pessoaDestinatario.idPessoa;
 
 
                         if (string.IsNullOrEmpty(pessoaDestinatario.codigoMunicipio))
@@ -337,7 +337,7 @@ namespace FenmeLix
                 }
                 else
                 {
-                    nota.idPessoaDestinatario = (int)pessoaDestinatario.idPessoa;
+                    nota.idPessoaDestinatario = pessoaDestinatario.idPessoa;
 
 
                     if (string.IsNullOrEmpty(pessoaDestinatario.codigoMunicipio))
@@ -937,7 +937,7 @@ namespace FenmeLix
                 if (produto.ProdutosICMS != null)
                 {
                     itemNFe.codigoRegimeTributarioProd = produto.ProdutosICMS.codigoRegimeTributarioProd;
-                    itemNFe.idOrigemICMS = (int)produto.ProdutosICMS.idOrigemICMS;
+                    itemNFe.idOrigemICMS = produto.ProdutosICMS.idOrigemICMS;
                     itemNFe.codigoSituacaoTributariaICMS = produto.ProdutosICMS.codigoSituacaoTributariaICMS;
 
                     // Own ICMS is computed only for two-character situation codes with a rate, and

@@ -568,8 +568,8 @@ namespace FenmeLix
                 if (item.acrescimo > 0)
                 {
                     decimal valAux = (item.quantidade * item.valorUnitario) + item.acrescimo;
-                    iNota.valorUnitarioComercial = Math.Round((decimal)(valAux / item.quantidade), 2);
-                    iNota.valorUnitarioTributado = Math.Round((decimal)(valAux / item.quantidade), 2);
+                    iNota.valorUnitarioComercial = Math.Round(valAux / item.quantidade, 2);
+                    iNota.valorUnitarioTributado = Math.Round(valAux / item.quantidade, 2);
                     iNota.totalComercial = valAux;
                     iNota.totalTributado = valAux;
                 }
@@ -577,8 +577,8 @@ namespace FenmeLix
                 {
                     iNota.valorUnitarioComercial = item.valorUnitario;
                     iNota.valorUnitarioTributado = item.valorUnitario;
-                    iNota.totalComercial = Math.Round((decimal)((item.quantidade * item.valorUnitario)), 2);
-                    iNota.totalTributado = Math.Round((decimal)((item.quantidade * item.valorUnitario)), 2);
+                    iNota.totalComercial = Math.Round(item.quantidade * item.valorUnitario, 2);
+                    iNota.totalTributado = Math.Round(item.quantidade * item.valorUnitario, 2);
                 }
                 if (totAcres > 0)
                 {
@@ -593,7 +593,7 @@ namespace FenmeLix
                     }
                     else
                     {
-                        decimal desc = Math.Round((decimal)((iNota.totalComercial) * percAcres / 100), 2);
+                        decimal desc = Math.Round(iNota.totalComercial * percAcres / 100, 2);
                         iNota.totalOutrasDespesas = desc;
                         totalOutrasD = totalOutrasD + desc;
                     }
@@ -614,7 +614,7 @@ namespace FenmeLix
                     }
                     else
                     {
-                        decimal desc = Math.Round((decimal)((iNota.totalComercial) * percDesc / 100), 2);
+                        decimal desc = Math.Round(iNota.totalComercial * percDesc / 100, 2);
                         iNota.totalDesconto = item.desconto + desc;
                         totalDescD = totalDescD + desc;
                     }

@@ -500,7 +500,7 @@ namespace FenmeLix
                     TNFeInfNFePagDetPag detpag = new TNFeInfNFePagDetPag();
 
                     detpag.tPag = MyConversor.GetTTNFeInfNFePagTPag(pagamento.idFormaPagamentoNFCe);
-                    detpag.vPag = ((decimal)pagamento.valorPago).ToString("f2", ci);
+                    detpag.vPag = pagamento.valorPago.ToString("f2", ci);
                     if (pagamento.aPrazo)
                     {
                         // indPag is still assigned for the "1.4.1" schema version, but it is not
@@ -621,7 +621,7 @@ namespace FenmeLix
                 // vDup is left unset for an instalment of zero or less.
                 if (item.valor > 0)
                 {
-                    tdup.vDup = ((Decimal)item.valor).ToString("f2", ci);
+                    tdup.vDup = item.valor.ToString("f2", ci);
                 }
                 ldups.Add(tdup );
                 contDups++;

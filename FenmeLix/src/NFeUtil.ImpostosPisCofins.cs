@@ -32,9 +32,9 @@ namespace FenmeLix
                         // decimal separator comes from ci. Each .Value throws
                         // InvalidOperationException when the field is null, so codes 01 and 02
                         // require base, rate and value to be filled.
-                        cofins.vBC = item.baseCalculoCOFINS.Value.ToString("f2", (System.IFormatProvider)ci);
-                        cofins.pCOFINS = item.aliquotaCOFINS.Value.ToString("f2", (System.IFormatProvider)ci);
-                        cofins.vCOFINS = item.valorCOFINS.Value.ToString("f2", (System.IFormatProvider)ci);
+                        cofins.vBC = item.baseCalculoCOFINS.Value.ToString("f2", ci);
+                        cofins.pCOFINS = item.aliquotaCOFINS.Value.ToString("f2", ci);
+                        cofins.vCOFINS = item.valorCOFINS.Value.ToString("f2", ci);
                         break;
                     }
                 case 03:
@@ -44,9 +44,9 @@ namespace FenmeLix
                         var cofins = new notaNFE3.TNFeInfNFeDetImpostoCOFINSCOFINSQtde();
                         cofinsDet.Item = cofins;
                         cofins.CST = MyConversor.GetTDetImpostoCOFINSCOFINSQtdeCST(item.codigoSituacaoTributariaCOFINS);
-                        cofins.qBCProd = item.quantidadeVendidaCOFINS.Value.ToString("f2", (System.IFormatProvider)ci);
-                        cofins.vAliqProd = item.aliquotaReiasCOFINS.Value.ToString("f2", (System.IFormatProvider)ci);
-                        cofins.vCOFINS = item.valorCOFINS.Value.ToString("f2", (System.IFormatProvider)ci);
+                        cofins.qBCProd = item.quantidadeVendidaCOFINS.Value.ToString("f2", ci);
+                        cofins.vAliqProd = item.aliquotaReiasCOFINS.Value.ToString("f2", ci);
+                        cofins.vCOFINS = item.valorCOFINS.Value.ToString("f2", ci);
                         break;
                     }
                 // These codes carry only the CST, with no base, rate or amount. Code 05 is absent
@@ -104,12 +104,12 @@ namespace FenmeLix
                             if (item.baseCalculoCOFINS.HasValue)
                             {
                                 choicesCOFINS.Add(notaNFE3.ItemsChoiceType3.vBC);
-                                itensCOFINS.Add(item.baseCalculoCOFINS.Value.ToString("f2", (System.IFormatProvider)ci));
+                                itensCOFINS.Add(item.baseCalculoCOFINS.Value.ToString("f2", ci));
                                 choicesCOFINS.Add(notaNFE3.ItemsChoiceType3.pCOFINS);
-                                itensCOFINS.Add(item.aliquotaCOFINS.Value.ToString("f2", (System.IFormatProvider)ci));
+                                itensCOFINS.Add(item.aliquotaCOFINS.Value.ToString("f2", ci));
                                 cofins.Items = itensCOFINS.ToArray();
                                 cofins.ItemsElementName = choicesCOFINS.ToArray();
-                                cofins.vCOFINS = item.valorCOFINS.Value.ToString("f2", (System.IFormatProvider)ci);
+                                cofins.vCOFINS = item.valorCOFINS.Value.ToString("f2", ci);
                             }
                         }
                         else if (item.tipoCalculoCOFINS == 1)
@@ -119,12 +119,12 @@ namespace FenmeLix
                                 choicesCOFINS.Add(notaNFE3.ItemsChoiceType3.qBCProd);
                                 // Quantity and per-unit rate are written with four decimals, e.g.
                                 // 2.5 becomes "2.5000", while monetary values use two.
-                                itensCOFINS.Add(item.quantidadeVendidaCOFINS.Value.ToString("f4", (System.IFormatProvider)ci));
+                                itensCOFINS.Add(item.quantidadeVendidaCOFINS.Value.ToString("f4", ci));
                                 choicesCOFINS.Add(notaNFE3.ItemsChoiceType3.vAliqProd);
-                                itensCOFINS.Add(item.aliquotaReiasCOFINS.Value.ToString("f4", (System.IFormatProvider)ci));
+                                itensCOFINS.Add(item.aliquotaReiasCOFINS.Value.ToString("f4", ci));
                                 cofins.Items = itensCOFINS.ToArray();
                                 cofins.ItemsElementName = choicesCOFINS.ToArray();
-                                cofins.vCOFINS = item.valorCOFINS.Value.ToString("f2", (System.IFormatProvider)ci);
+                                cofins.vCOFINS = item.valorCOFINS.Value.ToString("f2", ci);
                             }
                         }
                         break;
@@ -143,7 +143,7 @@ namespace FenmeLix
                 // The ST amount is emitted only when present, and it is independent of the
                 // calculation type.
                 if (item.valorCOFINSST.HasValue)
-                    cofinsST.vCOFINS = item.valorCOFINSST.Value.ToString("f2", (System.IFormatProvider)ci);
+                    cofinsST.vCOFINS = item.valorCOFINSST.Value.ToString("f2", ci);
 
                 List<notaNFE3.ItemsChoiceType4> choicesCOFINSST = new List<notaNFE3.ItemsChoiceType4>();
                 List<String> itensCOFINSST = new List<string>();
@@ -155,24 +155,24 @@ namespace FenmeLix
                     if (item.aliquotaCOFINSST.HasValue)
                     {
                         choicesCOFINSST.Add(notaNFE3.ItemsChoiceType4.pCOFINS);
-                        itensCOFINSST.Add(item.aliquotaCOFINSST.Value.ToString("f2", (System.IFormatProvider)ci));
+                        itensCOFINSST.Add(item.aliquotaCOFINSST.Value.ToString("f2", ci));
                     }
 
                     if (item.baseCalculoCOFINSST.HasValue)
                     {
                         choicesCOFINSST.Add(notaNFE3.ItemsChoiceType4.vBC);
-                        itensCOFINSST.Add(item.baseCalculoCOFINSST.Value.ToString("f2", (System.IFormatProvider)ci));
+                        itensCOFINSST.Add(item.baseCalculoCOFINSST.Value.ToString("f2", ci));
                     }
                 }
                 else if (item.tipoCalculoCOFINSST == 2)
                 {
                     choicesCOFINSST.Add(notaNFE3.ItemsChoiceType4.qBCProd);
                     if (item.quantidadeVendidaCOFINSST.HasValue)
-                        itensCOFINSST.Add(item.quantidadeVendidaCOFINSST.Value.ToString("f4", (System.IFormatProvider)ci));
+                        itensCOFINSST.Add(item.quantidadeVendidaCOFINSST.Value.ToString("f4", ci));
 
                     choicesCOFINSST.Add(notaNFE3.ItemsChoiceType4.vAliqProd);
                     if (item.aliquotaCOFINSST.HasValue)
-                        itensCOFINSST.Add(item.aliquotaCOFINSST.Value.ToString("f4", (System.IFormatProvider)ci));
+                        itensCOFINSST.Add(item.aliquotaCOFINSST.Value.ToString("f4", ci));
                 }
 
                 cofinsST.Items = itensCOFINSST.ToArray();
@@ -195,9 +195,9 @@ namespace FenmeLix
                         pis.CST = MyConversor.GetTDetImpostoPISPISAliqCST(item.codigoSituacaoTributariaPIS);
                         // Codes 01 and 02 require base, rate and value. A null in any of them
                         // throws at .Value.
-                        pis.vBC = item.baseCalculoPIS.Value.ToString("f2", (System.IFormatProvider)ci);
-                        pis.pPIS = item.aliquotaPIS.Value.ToString("f2", (System.IFormatProvider)ci);
-                        pis.vPIS = item.valorPIS.Value.ToString("f2", (System.IFormatProvider)ci);
+                        pis.vBC = item.baseCalculoPIS.Value.ToString("f2", ci);
+                        pis.pPIS = item.aliquotaPIS.Value.ToString("f2", ci);
+                        pis.vPIS = item.valorPIS.Value.ToString("f2", ci);
                         break;
                     }
                 case 03:
@@ -207,9 +207,9 @@ namespace FenmeLix
                         var pis = new notaNFE3.TNFeInfNFeDetImpostoPISPISQtde();
                         pisDet.Item = pis;
                         pis.CST = MyConversor.GetTDetImpostoPISPISQtdeCST(item.codigoSituacaoTributariaPIS);
-                        pis.qBCProd = item.quantidadeVendidaPIS.Value.ToString("f2", (System.IFormatProvider)ci);
-                        pis.vAliqProd = item.aliquotaReiasPIS.Value.ToString("f2", (System.IFormatProvider)ci);
-                        pis.vPIS = item.valorPIS.Value.ToString("f2", (System.IFormatProvider)ci);
+                        pis.qBCProd = item.quantidadeVendidaPIS.Value.ToString("f2", ci);
+                        pis.vAliqProd = item.aliquotaReiasPIS.Value.ToString("f2", ci);
+                        pis.vPIS = item.valorPIS.Value.ToString("f2", ci);
                         break;
                     }
                 // Codes carrying only a CST. Code 05 is not listed and ends in the exception
@@ -266,13 +266,13 @@ namespace FenmeLix
                             if (item.baseCalculoPIS.HasValue)
                             {
                                 choicesPIS.Add(notaNFE3.ItemsChoiceType1.vBC);
-                                itensPIS.Add(item.baseCalculoPIS.Value.ToString("f2", (System.IFormatProvider)ci));
+                                itensPIS.Add(item.baseCalculoPIS.Value.ToString("f2", ci));
                                 choicesPIS.Add(notaNFE3.ItemsChoiceType1.pPIS);
-                                itensPIS.Add(item.aliquotaPIS.Value.ToString("f2", (System.IFormatProvider)ci));
-                                pis.vPIS = item.valorPIS.Value.ToString("f2", (System.IFormatProvider)ci);
+                                itensPIS.Add(item.aliquotaPIS.Value.ToString("f2", ci));
+                                pis.vPIS = item.valorPIS.Value.ToString("f2", ci);
                                 pis.Items = itensPIS.ToArray();
                                 pis.ItemsElementName = choicesPIS.ToArray();
-                                pis.vPIS = item.valorPIS.Value.ToString("f2", (System.IFormatProvider)ci);
+                                pis.vPIS = item.valorPIS.Value.ToString("f2", ci);
                             }
                         }
                         else if (item.tipoCalculoPIS == 1)
@@ -280,12 +280,12 @@ namespace FenmeLix
                             if (item.quantidadeVendidaPIS.HasValue && item.aliquotaReiasPIS.HasValue)
                             {
                                 choicesPIS.Add(notaNFE3.ItemsChoiceType1.qBCProd);
-                                itensPIS.Add(item.quantidadeVendidaPIS.Value.ToString("f4", (System.IFormatProvider)ci));
+                                itensPIS.Add(item.quantidadeVendidaPIS.Value.ToString("f4", ci));
                                 choicesPIS.Add(notaNFE3.ItemsChoiceType1.vAliqProd);
-                                itensPIS.Add(item.aliquotaReiasPIS.Value.ToString("f4", (System.IFormatProvider)ci));
+                                itensPIS.Add(item.aliquotaReiasPIS.Value.ToString("f4", ci));
                                 pis.Items = itensPIS.ToArray();
                                 pis.ItemsElementName = choicesPIS.ToArray();
-                                pis.vPIS = item.valorPIS.Value.ToString("f2", (System.IFormatProvider)ci);
+                                pis.vPIS = item.valorPIS.Value.ToString("f2", ci);
                             }
                         }
                         break;
@@ -301,7 +301,7 @@ namespace FenmeLix
                 impostos.PISST = pisST;
 
                 if (item.valorPISST.HasValue)
-                    pisST.vPIS = item.valorPISST.Value.ToString("f2", (System.IFormatProvider)ci);
+                    pisST.vPIS = item.valorPISST.Value.ToString("f2", ci);
 
                 List<notaNFE3.ItemsChoiceType2> choicesPISST = new List<notaNFE3.ItemsChoiceType2>();
                 List<String> itensPISST = new List<string>();
@@ -310,24 +310,24 @@ namespace FenmeLix
                     if (item.aliquotaPISST.HasValue)
                     {
                         choicesPISST.Add(notaNFE3.ItemsChoiceType2.pPIS);
-                        itensPISST.Add(item.aliquotaPISST.Value.ToString("f2", (System.IFormatProvider)ci));
+                        itensPISST.Add(item.aliquotaPISST.Value.ToString("f2", ci));
                     }
 
                     if (item.baseCalculoPISST.HasValue)
                     {
                         choicesPISST.Add(notaNFE3.ItemsChoiceType2.vBC);
-                        itensPISST.Add(item.baseCalculoPISST.Value.ToString("f2", (System.IFormatProvider)ci));
+                        itensPISST.Add(item.baseCalculoPISST.Value.ToString("f2", ci));
                     }
                 }
                 else if (item.tipoCalculoPISST == 2)
                 {
                     choicesPISST.Add(notaNFE3.ItemsChoiceType2.qBCProd);
                     if (item.quantidadeVendidaPISST.HasValue)
-                        itensPISST.Add(item.quantidadeVendidaPISST.Value.ToString("f4", (System.IFormatProvider)ci));
+                        itensPISST.Add(item.quantidadeVendidaPISST.Value.ToString("f4", ci));
 
                     choicesPISST.Add(notaNFE3.ItemsChoiceType2.vAliqProd);
                     if (item.aliquotaReiasPISST.HasValue)
-                        itensPISST.Add(item.aliquotaReiasPISST.Value.ToString("f4", (System.IFormatProvider)ci));
+                        itensPISST.Add(item.aliquotaReiasPISST.Value.ToString("f4", ci));
                 }
                 pisST.Items = itensPISST.ToArray();
                 pisST.ItemsElementName = choicesPISST.ToArray();
@@ -349,13 +349,13 @@ namespace FenmeLix
                 // object reference, the values set afterwards are seen by the caller.
                 listaImpostos.Add(iiDet);
                 if (item.baseCalculoImportacao.HasValue)
-                    iiDet.vBC = item.baseCalculoImportacao.Value.ToString("f2", (System.IFormatProvider)ci);
+                    iiDet.vBC = item.baseCalculoImportacao.Value.ToString("f2", ci);
                 if (item.despesasAduaneirasImportacao.HasValue)
-                    iiDet.vDespAdu = item.despesasAduaneirasImportacao.Value.ToString("f2", (System.IFormatProvider)ci);
+                    iiDet.vDespAdu = item.despesasAduaneirasImportacao.Value.ToString("f2", ci);
                 if (item.valorImportacao.HasValue)
-                    iiDet.vII = item.valorImportacao.Value.ToString("f2", (System.IFormatProvider)ci);
+                    iiDet.vII = item.valorImportacao.Value.ToString("f2", ci);
                 if (item.iofImportacao.HasValue)
-                    iiDet.vIOF = item.iofImportacao.Value.ToString("f2", (System.IFormatProvider)ci);
+                    iiDet.vIOF = item.iofImportacao.Value.ToString("f2", ci);
             }
         }
 
@@ -374,9 +374,9 @@ namespace FenmeLix
                 issqnDet.cListServ = MyConversor.GetTCListServ(item.codigoServicosISSQN.Value);
                 // The municipality code is copied as is, without formatting.
                 issqnDet.cMunFG = item.codigoMunicipio;
-                issqnDet.vAliq = item.aliquotaISSQN.Value.ToString("f2", (System.IFormatProvider)ci);
-                issqnDet.vBC = item.baseCalculoISSQN.Value.ToString("f2", (System.IFormatProvider)ci);
-                issqnDet.vISSQN = item.valorISSQN.Value.ToString("f2", (System.IFormatProvider)ci);
+                issqnDet.vAliq = item.aliquotaISSQN.Value.ToString("f2", ci);
+                issqnDet.vBC = item.baseCalculoISSQN.Value.ToString("f2", ci);
+                issqnDet.vISSQN = item.valorISSQN.Value.ToString("f2", ci);
             }
         }
         #endregion

@@ -224,7 +224,7 @@ namespace FenmeLix
             infNFe.transp = new TNFeInfNFeTransp();
             // modFrete is always set, before any early return, so codigoModalidadeFrete must have
             // a value or .Value throws.
-            infNFe.transp.modFrete = ((int)notaFiscal.codigoModalidadeFrete.Value).GetTNFeInfNFeTranspModFrete();
+            infNFe.transp.modFrete = notaFiscal.codigoModalidadeFrete.Value.GetTNFeInfNFeTranspModFrete();
 
             // Returns early with only the freight mode when there is no carrier record, no id
             // greater than zero and no typed name. With a null id the comparison is false, so this

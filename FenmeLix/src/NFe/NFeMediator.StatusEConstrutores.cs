@@ -274,7 +274,7 @@ namespace FenmeLix.NFe
             // password, the window below is shown without blocking. _certificado and
             // senhaCertificado stay unset until tela_Closed runs, so anything needing the
             // certificate must not assume it exists right after construction.
-            Empresas eCurrent = (Empresas)DicionariosCurrent.GetEmpresaCurrent();
+            Empresas eCurrent = DicionariosCurrent.GetEmpresaCurrent();
             if (eCurrent != null)
             {
                 if (eCurrent.pedirSenhaCertificado)
@@ -369,7 +369,7 @@ namespace FenmeLix.NFe
 
                     // The certificate is asked for only after the invoice has been found. A
                     // missing invoice never prompts for the password.
-                    Empresas eAtual = (Empresas)DicionariosCurrent.GetEmpresaCurrent();
+                    Empresas eAtual = DicionariosCurrent.GetEmpresaCurrent();
                     if (eAtual != null)
                     {
                         if (eAtual.pedirSenhaCertificado)
