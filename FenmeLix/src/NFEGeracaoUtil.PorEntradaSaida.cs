@@ -118,7 +118,7 @@ namespace FenmeLix
             {
                 nota.modelo = naturezaOperacao.modelo;
             }
-            nota.idStatusNFE = 1;//Nova
+            nota.idStatusNFE = (int)NFeStatus.Digitada;//Nova
             if (entradaSaida != null)
             {
                 nota.observacao = "Gerado da entrada/saída de IDU:" + entradaSaida.idu;
@@ -203,7 +203,7 @@ namespace FenmeLix
             }
             else
             {
-                nota.codigoModalidadeFrete = 9;//Sem Frete
+                nota.codigoModalidadeFrete = (int)CodigoModalidadeFrete.SemFrete;//Sem Frete
             }
 
 

@@ -73,7 +73,7 @@ namespace FenmeLix
                 nfe.modelo = naturezaOperacao.modelo;
             }
 
-            nfe.idStatusNFE = 1;  //1 =  Pendente de envio
+            nfe.idStatusNFE = (int)NFeStatus.Digitada;  //1 =  Pendente de envio
             DraleRio.Models.Pessoa pessoaDestinatario = null;
             if (objDestinatario != null)
             {
@@ -148,7 +148,7 @@ namespace FenmeLix
             nfe.idFinalidadeNotaNFE = 1;
 
             nfe.idFormaEmissaoNFE = 1;
-            nfe.codigoModalidadeFrete = 9;
+            nfe.codigoModalidadeFrete = (int)CodigoModalidadeFrete.SemFrete;
 
             nfe.dataEmissao = DateTime.Now;
             // A model 65 note leaves dataHora unset, while dataEmissao is always stamped with

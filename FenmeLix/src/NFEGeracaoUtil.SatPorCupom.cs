@@ -118,7 +118,7 @@ namespace FenmeLix
             // This always overwrites whatever model the branches above chose, so every note built
             // here uses model 59. Later checks for "65" or "55" therefore never match.
             Nota.modelo = "59";
-            Nota.idStatusNFE = 1;
+            Nota.idStatusNFE = (int)NFeStatus.Digitada;
 
             DraleRio.Models.Pessoa pessoaDestinatario = null;
             if (objDestinatario != null)
@@ -255,7 +255,7 @@ namespace FenmeLix
 
             Nota.idFinalidadeNotaNFE = 1;
             Nota.idFormaEmissaoNFE = 1;
-            Nota.codigoModalidadeFrete = 9;
+            Nota.codigoModalidadeFrete = (int)CodigoModalidadeFrete.SemFrete;
             Nota.dataEmissao = DateTime.Now;
             // With model 59 this condition is always true, so dataHora is always set.
             if (Nota.modelo != "65")

@@ -85,7 +85,7 @@ namespace FenmeLix
                 nfe.idTipoDocumentoNFE = (int)TipoDocumento.Saida;
             nfe.idFinalidadeNotaNFE = (int)TipoFinalidadeDocumentoFiscalEletronico.Normal;
             nfe.idFormaEmissaoNFE = (int)FormaEmissao.NormalEmissaoPropriaContribuinte;
-            nfe.codigoModalidadeFrete = 9; //frete Nota
+            nfe.codigoModalidadeFrete = (int)CodigoModalidadeFrete.SemFrete; //frete Nota
             nfe.dataEmissao = DateTime.Now;
    
             // dataHora is set only for models other than "65".

@@ -22,7 +22,7 @@ namespace FenmeLix
             nota.exibeMultiTransf = true;
             nota.finalizada = true;
             nota.naoFinalizar = true;
-            nota.idStatusNFE = 1;//nova
+            nota.idStatusNFE = (int)NFeStatus.Digitada;//nova
 
             #region "Definição do Modelo e Serie"
             // An empty model on the operation falls back to 65, the consumer receipt model.
@@ -115,7 +115,7 @@ namespace FenmeLix
             }
             nota.idFinalidadeNotaNFE = 1;
             nota.idFormaEmissaoNFE = 1;
-            nota.codigoModalidadeFrete = 9;//Sem frete;
+            nota.codigoModalidadeFrete = (int)CodigoModalidadeFrete.SemFrete;//Sem frete;
             nota.dataEmissao = DateTime.Now; // Módulo novo já envia a data e hora da emissão da nota, para o XML.
             // For model 65 dataHora is left unset; only other models get it here.
             if (nota.modelo != "65")

@@ -53,7 +53,7 @@ namespace FenmeLix
             {
                 objNFE.modelo = naturezaOperacao.modelo;
             }
-            objNFE.idStatusNFE = 1;
+            objNFE.idStatusNFE = (int)NFeStatus.Digitada;
 
             pessoaDestinatario = null;
             if (objDestinatario != null)
@@ -136,7 +136,7 @@ namespace FenmeLix
 
             objNFE.idFinalidadeNotaNFE = 1; //1=Normal
             objNFE.idFormaEmissaoNFE = 1; //1=Emissão Normal
-            objNFE.codigoModalidadeFrete = 9; //9 - Sem Frete	
+            objNFE.codigoModalidadeFrete = (int)CodigoModalidadeFrete.SemFrete; //9 - Sem Frete	
             objNFE.dataEmissao = DateTime.Now;
 
             // dataHora is only filled for models other than 65.

@@ -62,7 +62,7 @@ namespace FenmeLix
             }
 
             // pendente
-            nfe.idStatusNFE = 1;
+            nfe.idStatusNFE = (int)NFeStatus.Digitada;
 
             // pega a pessoa destinatario             
             pessoaDestinatario = null;
@@ -150,7 +150,7 @@ namespace FenmeLix
             }
             nfe.idFinalidadeNotaNFE = 1;                    // Normal
             nfe.idFormaEmissaoNFE = 1;                      // Tipo de Emissao: 1 – Normal 
-            nfe.codigoModalidadeFrete = 9;                  // Transportadora 9 – Sem frete
+            nfe.codigoModalidadeFrete = (int)CodigoModalidadeFrete.SemFrete;                  // Transportadora 9 – Sem frete
 
             // Data de emissao
             nfe.dataEmissao = DateTime.Now;

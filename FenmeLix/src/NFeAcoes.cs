@@ -69,7 +69,7 @@ namespace FenmeLix
             // with no dataFinalizada. PermitirFinalizarNFe can therefore release it.
             n.finalizada = true;
             n.naoFinalizar = true;
-            n.idStatusNFE = 1;
+            n.idStatusNFE = (int)NFeStatus.Digitada;
             if (String.IsNullOrEmpty(naturezaOperacao.modelo))
             {
                 // An empty or null model on the operation falls back to "65". The series is looked
@@ -143,7 +143,7 @@ namespace FenmeLix
             }
             n.idFinalidadeNotaNFE = 1;
             n.idFormaEmissaoNFE = 1;
-            n.codigoModalidadeFrete = 9;
+            n.codigoModalidadeFrete = (int)CodigoModalidadeFrete.SemFrete;
             n.dataEmissao = DateTime.Now;
             // dataHora is set only when the model is not "65".
             if (n.modelo != "65") { n.dataHora = DateTime.Now; }

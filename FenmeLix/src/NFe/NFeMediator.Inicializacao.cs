@@ -263,7 +263,7 @@ namespace FenmeLix.NFe
             // padroes
             nfe.modelo = "55";
             // Status 1 is the editable state. Modificar sets the same value to reopen an invoice.
-            nfe.idStatusNFE = 1;
+            nfe.idStatusNFE = (int)NFeStatus.Digitada;
 
             Empresas empresaSelecionada = DicionariosCurrent.GetEmpresaCurrent();
 
@@ -319,7 +319,7 @@ namespace FenmeLix.NFe
             nfe.idTipoDANFE = 1;
             nfe.idFormaEmissaoNFE = 1;
             // The freight modality defaults to code 9.
-            nfe.codigoModalidadeFrete = 9;
+            nfe.codigoModalidadeFrete = (int)CodigoModalidadeFrete.SemFrete;
             nfe.idTipoPagamentoNFE = 0;
             nfe.idIdentificaPresencialNFE = 0;
             nfe.idDestinoNFE = 1;
@@ -534,7 +534,7 @@ namespace FenmeLix.NFe
         /// </summary>
         internal void Modificar()
         {
-            NfeCurrent.idStatusNFE = 1;
+            NfeCurrent.idStatusNFE = (int)NFeStatus.Digitada;
         }
     }
 }
