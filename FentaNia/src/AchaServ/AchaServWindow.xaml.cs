@@ -57,7 +57,7 @@ namespace FentaNia.AchaServ
         private void Wb_DownloadStringCompleted2(object sender, DownloadStringCompletedEventArgs e)
         {
             // Any error from the saved address falls back to probing the full range.
-            if ((e as System.ComponentModel.AsyncCompletedEventArgs).Error != null)
+            if (e.Error != null)
             {
                 for (int i = 2; i < 253; i++)
                 {
@@ -110,7 +110,7 @@ namespace FentaNia.AchaServ
         {
             resp++;
             txtResp.Text = resp.ToString("000");
-            if ((e as System.ComponentModel.AsyncCompletedEventArgs).Error != null)
+            if (e.Error != null)
             {
                 txtInfo.Text += "Servidor não encontrado.\n";
                 // The failure message appears only once every issued request has answered and none

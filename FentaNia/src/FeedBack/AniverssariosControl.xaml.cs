@@ -33,7 +33,7 @@ namespace FentaNia.FeedBack
                 tipo = 2;
             }
 
-            ((Parameter)(this.aniverssariosDomainDataSource.QueryParameters[0])).Value = tipo;
+            this.aniverssariosDomainDataSource.QueryParameters[0].Value = tipo;
 
             // AutoLoad is off in the markup, so nothing loads until this call.
             this.aniverssariosDomainDataSource.Load();

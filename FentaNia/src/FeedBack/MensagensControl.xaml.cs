@@ -31,7 +31,7 @@ namespace FentaNia.FeedBack {
             DraleRio.Models.ParametrosGerais pg = DicionariosCurrent.GetParametrosGeraisPadraoLocal();
             if (pg != null && pg.verificarSinalizacao) {
                 int idFuncionario = DicionariosCurrent.GetIdFuncionario();
-                ((Parameter)(this.mensagensDomainDataSource.QueryParameters[0])).Value = idFuncionario;
+                this.mensagensDomainDataSource.QueryParameters[0].Value = idFuncionario;
 
                 this.mensagensDomainDataSource.Load();
             } else {

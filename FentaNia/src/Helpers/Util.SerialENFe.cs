@@ -536,7 +536,7 @@ namespace FentaNia.Helpers
                 int tmp = c;
                 // Each char is written as its code in at least two hex digits. Codes above 0xFF
                 // take more digits, so the output length per character is not fixed.
-                hex += String.Format("{0:x2}", (uint)System.Convert.ToUInt32(tmp.ToString()));
+                hex += String.Format("{0:x2}", System.Convert.ToUInt32(tmp.ToString()));
             }
             return hex;
         }

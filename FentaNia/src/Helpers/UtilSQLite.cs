@@ -712,7 +712,7 @@ namespace FentaNia.Helpers
                 p.usaPromo = item.usaPromo;
                 p.balancaUnitaria = item.balancaUnitaria;
                 // A null cfopPadrao becomes 0 rather than staying null.
-                p.estoqueReservadoN = (decimal)(item.cfopPadrao.HasValue ? item.cfopPadrao.Value : decimal.Zero);
+                p.estoqueReservadoN = item.cfopPadrao.HasValue ? item.cfopPadrao.Value : decimal.Zero;
             }
             catch (Exception ex)
             {
