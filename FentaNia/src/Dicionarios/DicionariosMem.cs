@@ -2432,9 +2432,7 @@ namespace FentaNia.Dicionarios
         /// </summary>
         public static List<ListaDado> GetCNAE()
         {
-            List<ListaDado> temp = new List<ListaDado>();
-
-            return temp;
+            return new List<ListaDado>();
         }
     }
 }

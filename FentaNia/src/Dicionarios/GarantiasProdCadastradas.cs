@@ -96,8 +96,7 @@ namespace FentaNia.Dicionarios
                      where it.idGarantiasProd == idProd
                      select it;
 
-            GarantiasProd res = tl.FirstOrDefault();
-            return res;
+            return tl.FirstOrDefault();
         }
 
         #endregion ......................BUSCAS

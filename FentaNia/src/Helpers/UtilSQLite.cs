@@ -1071,8 +1071,7 @@ namespace FentaNia.Helpers
 
             dynamic siutil = AutomationFactory.CreateObject("SellaLor.IxbeZa.Util");
             {
-                int i = siutil.GetTotalProdutos();
-                return i;
+                return siutil.GetTotalProdutos();
             }
         }
 
@@ -1483,8 +1482,7 @@ namespace FentaNia.Helpers
         {
             dynamic siutil = AutomationFactory.CreateObject("SellaLor.IxbeZa.Util");
             {
-                string str = siutil.GetObjeto(idObjeto);
-                return str;
+                return siutil.GetObjeto(idObjeto);
             }
         }
     }

@@ -59,9 +59,7 @@ namespace FentaNia.Helpers
             // decided by the component.
             string itemStr = JsonConvert.SerializeObject(item);
 
-            bool ok = automationObj.DeleteItemBalanco(caminho, itemStr);
-
-            return ok;
+            return automationObj.DeleteItemBalanco(caminho, itemStr);
         }
         #endregion
 
@@ -69,25 +67,19 @@ namespace FentaNia.Helpers
         public static bool TemVendasTempPendentes(string caminho) {
             dynamic automationObj = AutomationFactory.CreateObject("SellaLor.IxbeZa.Util");
 
-            bool temVendasTempPendentes = automationObj.TemVendasTempPendentes(caminho);
-
-            return temVendasTempPendentes;
+            return automationObj.TemVendasTempPendentes(caminho);
         }
 
         public static bool TemVendasPendentes(string caminho) {
             dynamic automationObj = AutomationFactory.CreateObject("SellaLor.IxbeZa.Util");
 
-            bool temVendasPendentes = automationObj.TemVendasPendentes(caminho);
-
-            return temVendasPendentes;
+            return automationObj.TemVendasPendentes(caminho);
         }
 
         public static bool TemNotasPendentes(string caminho) {
             dynamic automationObj = AutomationFactory.CreateObject("SellaLor.IxbeZa.Util");
 
-            bool temVendasPendentes = automationObj.TemNotasPendentes(caminho);
-
-            return temVendasPendentes;
+            return automationObj.TemNotasPendentes(caminho);
         }
 
         public static CupomFiscalVenda GetCupomFiscalVendaCurrent(string caminho)
@@ -107,9 +99,7 @@ namespace FentaNia.Helpers
 
             int id = 0;
 
-            CupomFiscalVenda cupom = UtilSQLiteDic.GetCupomObj(cupomFiscalVendaStr, cupomFiscalItensStr, cupomFiscalPgmtosStr, cupomFiscalSITEFsStr, cupomFiscalTEFsStr, cupomFiscalItensSeriaisStr, ref id);
-
-            return cupom;
+            return UtilSQLiteDic.GetCupomObj(cupomFiscalVendaStr, cupomFiscalItensStr, cupomFiscalPgmtosStr, cupomFiscalSITEFsStr, cupomFiscalTEFsStr, cupomFiscalItensSeriaisStr, ref id);
         }
         /// <summary>
         /// This rebuilds a receipt from the separately stored JSON parts. It returns null when the
@@ -357,9 +347,7 @@ namespace FentaNia.Helpers
         public static bool RemoveTodosCupomFiscalVendas(string caminho, string ids) {
             dynamic automationObj = AutomationFactory.CreateObject("SellaLor.IxbeZa.Util");
 
-            bool removed = automationObj.RemoveTodosCupomFiscalVendas(caminho, ids);
-
-            return removed;
+            return automationObj.RemoveTodosCupomFiscalVendas(caminho, ids);
         }
 
         #endregion
@@ -435,9 +423,7 @@ namespace FentaNia.Helpers
         {
             dynamic automationObj = AutomationFactory.CreateObject("SellaLor.IxbeZa.Util");
 
-            bool removed = automationObj.RemoveTodasNFeAutorizadas(caminho, ids);
-
-            return removed;
+            return automationObj.RemoveTodasNFeAutorizadas(caminho, ids);
         }
 
         /// <summary>

@@ -110,21 +110,18 @@ namespace FentaNia.Helpers.MDFe
         public static String DeserializarMDFeRet(String xml)
         {
             dynamic nfe = ObterInstanciaNFE();
-            String retorno = nfe.DeserializarMDFeRet(xml);
-            return retorno;
+            return nfe.DeserializarMDFeRet(xml);
         }
         public static String DeserializarEventoMDFeRet(String xml)
         {
             dynamic nfe = ObterInstanciaNFE();
-            String retorno = nfe.DeserializarEventoMDFeRet(xml);
-            return retorno;
+            return nfe.DeserializarEventoMDFeRet(xml);
         }
 
         public static String ConverterXMLElement(String info)
         {
             dynamic nfe = ObterInstanciaNFE();
-            String retorno = nfe.ConverterXMLElementMDFe(info);
-            return retorno;
+            return nfe.ConverterXMLElementMDFe(info);
         }
 
         /// <summary>
@@ -151,15 +148,13 @@ namespace FentaNia.Helpers.MDFe
         public static String ValidarXMLMDFe(String xml)
         {
             dynamic nfe = ObterInstanciaNFE();
-            String retorno = nfe.ValidarXMLMDFe(xml);
-            return retorno;
+            return nfe.ValidarXMLMDFe(xml);
         }
 
         public static String AssinarXMLMDFe(byte[] oX509Cert, String senhaCertificado, String xmlNota, String chaveAcesso)
         {
             dynamic nfe = ObterInstanciaNFE();
-            String retorno = nfe.AssinarXMLMDFe(oX509Cert, senhaCertificado, xmlNota, chaveAcesso);
-            return retorno;
+            return nfe.AssinarXMLMDFe(oX509Cert, senhaCertificado, xmlNota, chaveAcesso);
         }
 
 
