@@ -166,27 +166,27 @@ namespace FentaNia.Dicionarios
         {
             string key = "listaBancos";
 
-            ObservableCollection<Bancos> listaAutomoveisRecentes = null;
+            ObservableCollection<Bancos> listaGuardada = null;
 
             // Verificamos se a lista existe no dicionario
             if (Application.Current.Resources.Contains(key) == true)
             {
                 // The lookup order is Resources, then isolated storage, then an empty list. A
                 // value of another type under this key throws on the cast.
-                listaAutomoveisRecentes = (ObservableCollection<Bancos>)Application.Current.Resources[key];
+                listaGuardada = (ObservableCollection<Bancos>)Application.Current.Resources[key];
             }
             else
                 // Verificamos se a lista existe no isolated storage
                 if (IsolatedStorageSettings.ApplicationSettings.Contains(key) == true)
                 {
-                    listaAutomoveisRecentes = (ObservableCollection<Bancos>)IsolatedStorageSettings.ApplicationSettings[key];
+                    listaGuardada = (ObservableCollection<Bancos>)IsolatedStorageSettings.ApplicationSettings[key];
                 }
                 else
                 {
-                    listaAutomoveisRecentes = new ObservableCollection<Bancos>();
+                    listaGuardada = new ObservableCollection<Bancos>();
                 }
 
-            List<Bancos> copia = listaAutomoveisRecentes.ToList();
+            List<Bancos> copia = listaGuardada.ToList();
             // Irá limpar todos os itens atuais da lista e atualizaremos com 
             // os itens da lista local armazenada no isolated storage
             this.ListaTodosBancos.Clear();

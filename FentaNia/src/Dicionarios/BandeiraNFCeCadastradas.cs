@@ -94,11 +94,11 @@ namespace FentaNia.Dicionarios
             string valor = (palavra == null ? "" : palavra).ToLower();
 
             // Percorre a lista de todas as bandeiras e busca pelo índice aproximado
-            var q = from bco in this.ListaTodosBandeiraNFCe
+            var q = from bandeira in this.ListaTodosBandeiraNFCe
                     where
-                    (bco.descricao ?? "").ToLower().Contains(valor) ||
-                    bco.idBandeiraNFCe == valorInt                    
-                    select bco;
+                    (bandeira.descricao ?? "").ToLower().Contains(valor) ||
+                    bandeira.idBandeiraNFCe == valorInt                    
+                    select bandeira;
 
             // The filter runs over the cached list. The server load that follows asks for up to
             // 250 rows and merges only into ListaTodosBandeiraNFCe, so these search results are
@@ -113,9 +113,9 @@ namespace FentaNia.Dicionarios
                 // Limpa os dados anteriores
                 this.ListaBandeiraNFCe.Clear();
 
-                foreach (BandeiraNFCe bco in q)
+                foreach (BandeiraNFCe bandeira in q)
                 {
-                    this.ListaBandeiraNFCe.Add(bco);
+                    this.ListaBandeiraNFCe.Add(bandeira);
                 }
 
                 if (this.ListaBandeiraNFCe.Count > 0)
@@ -233,27 +233,27 @@ namespace FentaNia.Dicionarios
         {
             string key = "listaBandeiraNFE";
 
-            ObservableCollection<BandeiraNFCe> listaAutomoveisRecentes = null;
+            ObservableCollection<BandeiraNFCe> listaGuardada = null;
 
             // Verificamos se a lista existe no dicionario
             if (Application.Current.Resources.Contains(key) == true)
             {
                 // The lookup order is Resources, then isolated storage, then an empty list. A
                 // value of another type under this key throws on the cast.
-                listaAutomoveisRecentes = (ObservableCollection<BandeiraNFCe>)Application.Current.Resources[key];
+                listaGuardada = (ObservableCollection<BandeiraNFCe>)Application.Current.Resources[key];
             }
             else
                 // Verificamos se a lista existe no isolated storage
                 if (IsolatedStorageSettings.ApplicationSettings.Contains(key) == true)
                 {
-                    listaAutomoveisRecentes = (ObservableCollection<BandeiraNFCe>)IsolatedStorageSettings.ApplicationSettings[key];
+                    listaGuardada = (ObservableCollection<BandeiraNFCe>)IsolatedStorageSettings.ApplicationSettings[key];
                 }
                 else
                 {
-                    listaAutomoveisRecentes = new ObservableCollection<BandeiraNFCe>();
+                    listaGuardada = new ObservableCollection<BandeiraNFCe>();
                 }
 
-            SetLista(listaAutomoveisRecentes);
+            SetLista(listaGuardada);
 
             // Only the first 50 rows are requested here. A null contexto throws and is swallowed,
             // so loadIniciado is not raised.

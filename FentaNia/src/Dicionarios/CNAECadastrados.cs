@@ -164,27 +164,27 @@ namespace FentaNia.Dicionarios
         {
             string key = "listaCNAE";
 
-            ObservableCollection<CNAE> listaAutomoveisRecentes = null;
+            ObservableCollection<CNAE> listaGuardada = null;
 
             // Verificamos se a lista existe no dicionario
             if (Application.Current.Resources.Contains(key) == true)
             {
                 // The lookup order is Resources, then isolated storage, then an empty list. A
                 // value of another type under this key throws on the cast.
-                listaAutomoveisRecentes = (ObservableCollection<CNAE>)Application.Current.Resources[key];
+                listaGuardada = (ObservableCollection<CNAE>)Application.Current.Resources[key];
             }
             else
                 // Verificamos se a lista existe no isolated storage
                 if (IsolatedStorageSettings.ApplicationSettings.Contains(key) == true)
                 {
-                    listaAutomoveisRecentes = (ObservableCollection<CNAE>)IsolatedStorageSettings.ApplicationSettings[key];
+                    listaGuardada = (ObservableCollection<CNAE>)IsolatedStorageSettings.ApplicationSettings[key];
                 }
                 else
                 {
-                    listaAutomoveisRecentes = new ObservableCollection<CNAE>();
+                    listaGuardada = new ObservableCollection<CNAE>();
                 }
 
-            SetLista(listaAutomoveisRecentes);
+            SetLista(listaGuardada);
 
             // Only the first 50 rows are requested. A null contexto throws here and is swallowed,
             // so loadIniciado is not raised.

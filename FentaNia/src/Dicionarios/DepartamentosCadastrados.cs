@@ -94,10 +94,10 @@ namespace FentaNia.Dicionarios
             {
                 // A matching idDepartamentos is removed and re-added, so a refreshed item moves to
                 // the end of the list.
-                Departamentos prod = ListaTodosDepartamentos.FirstOrDefault(it =>
+                Departamentos existente = ListaTodosDepartamentos.FirstOrDefault(it =>
                     it.idDepartamentos == item.idDepartamentos);
-                if (prod != null)
-                    ListaTodosDepartamentos.Remove(prod);
+                if (existente != null)
+                    ListaTodosDepartamentos.Remove(existente);
 
                 ListaTodosDepartamentos.Add(item);
 

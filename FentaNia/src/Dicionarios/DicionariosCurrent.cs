@@ -619,8 +619,8 @@ namespace FentaNia.Dicionarios
 
     public static bool SetItensEtiquetaAvulsa(ObservableCollection<MyModels.ProdGera> lista)
     {
-      var itensVelhos = JsonConvert.SerializeObject(lista);
-      UtilSQLite.SetObjeto("itensEtiquetaAvulsa", itensVelhos);
+      var itensJson = JsonConvert.SerializeObject(lista);
+      UtilSQLite.SetObjeto("itensEtiquetaAvulsa", itensJson);
       return true;
     }
 

@@ -164,10 +164,10 @@ namespace FentaNia.Dicionarios
             // Adiciona nova lista de empresas.
             foreach (EmpresaSinc item in lo.Entities)
             {
-                EmpresaSinc prod = ListaTodasEmpresaSinc.FirstOrDefault(it =>
+                EmpresaSinc existente = ListaTodasEmpresaSinc.FirstOrDefault(it =>
                     it.idEmpresaSinc == item.idEmpresaSinc);
-                if (prod != null)
-                    ListaTodasEmpresaSinc.Remove(prod);
+                if (existente != null)
+                    ListaTodasEmpresaSinc.Remove(existente);
 
                 ListaTodasEmpresaSinc.Add(item);
 

@@ -117,10 +117,10 @@ namespace FentaNia.Dicionarios
                 }
                 if (ListaEnderecos.Count > 0) OnPropertyChanged("temItens");
 
-                var contatitos = from c in contexto.GetEnderecosByIdPessoaQuery(valorInt)
+                var consulta = from c in contexto.GetEnderecosByIdPessoaQuery(valorInt)
                                  select c;
                 // The server returns at most 200 addresses per owner.
-                var results = contatitos.Take(200);
+                var results = consulta.Take(200);
 
                 contexto.Load(results, LoadEnderecosCompleto, null);
                 OnPropertyChanged("loadIniciado");
@@ -213,11 +213,11 @@ namespace FentaNia.Dicionarios
             if (ListaTodosEnderecos != null && ListaTodosEnderecos.Count > 0) OnPropertyChanged("temItens");
             try
             {
-                var contatitos = from c in contexto.GetEnderecosQuery()
+                var consulta = from c in contexto.GetEnderecosQuery()
                                  select c;
                 // Only the first 50 addresses are refreshed from the server; any others keep their
                 // cached copy.
-                var results = contatitos.Take(50);
+                var results = consulta.Take(50);
 
                 contexto.Load(results, LoadEnderecosCompleto, null);
                 OnPropertyChanged("loadIniciado");

@@ -152,10 +152,10 @@ namespace FentaNia.Dicionarios
             if (ListaTodosEspecieDocumentoCedentes != null && ListaTodosEspecieDocumentoCedentes.Count > 0) OnPropertyChanged("temItens");
             try
             {
-                var contatitos = from c in contexto.GetEspecieDocumentoCedentesQuery()
+                var consulta = from c in contexto.GetEspecieDocumentoCedentesQuery()
                                  select c;
                 // At most 50 rows are refreshed; cached rows beyond that remain unchanged.
-                var results = contatitos.Take(50);
+                var results = consulta.Take(50);
 
                 contexto.Load(results, LoadEspecieDocumentoCedentesCompleto, null);
                 OnPropertyChanged("loadIniciado");

@@ -147,10 +147,10 @@ namespace FentaNia.Dicionarios
             {
                 // Unlike the other caches, this query has no row limit, so the whole manufacturer
                 // table is requested.
-                var contatitos = from c in contexto.GetFabricantesQuery()
+                var consulta = from c in contexto.GetFabricantesQuery()
                                  select c;
 
-                contexto.Load(contatitos, LoadFabricantesCompleto, null);
+                contexto.Load(consulta, LoadFabricantesCompleto, null);
                 OnPropertyChanged("loadIniciado");
             }
             catch (Exception) { }

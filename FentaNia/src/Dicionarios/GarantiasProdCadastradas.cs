@@ -172,10 +172,10 @@ namespace FentaNia.Dicionarios
             this.SetLista(listaTods);
             try
             {
-                var contatitos = from c in contexto.GetGarantiasProdQuery()
+                var consulta = from c in contexto.GetGarantiasProdQuery()
                                  select c;
                 // Only the first 50 warranties are refreshed; the rest keep their cached copy.
-                var results = contatitos.Take(50);
+                var results = consulta.Take(50);
 
                 contexto.Load(results, LoadGarantiasProdCompleto, null);
                 OnPropertyChanged("loadIniciado");

@@ -195,10 +195,10 @@ namespace FentaNia.Dicionarios
             {
                 // At most 50 rows per request. The cached list can still exceed 50, since the
                 // merge never drops entries.
-                var qryGrRed = contexto.GetModalidadeBaseCalculoICMSQuery().Take(50);
+                var consulta = contexto.GetModalidadeBaseCalculoICMSQuery().Take(50);
                 // Asynchronous: the callback runs later, so loadIniciado is raised before any
                 // result arrives.
-                contexto.Load<ModalidadeBaseCalculoICMS>(qryGrRed, LoadModalidadeBaseCalculoICMSCompleto, null);
+                contexto.Load<ModalidadeBaseCalculoICMS>(consulta, LoadModalidadeBaseCalculoICMSCompleto, null);
                 OnPropertyChanged("loadIniciado");
             }
             catch (Exception)

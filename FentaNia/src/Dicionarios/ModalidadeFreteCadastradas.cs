@@ -190,9 +190,9 @@ namespace FentaNia.Dicionarios
             {
                 // At most 50 rows per request. The merged list can hold more, since nothing is
                 // removed.
-                var qryGrRed = contexto.GetModalidadeFreteQuery().Take(50);
+                var consulta = contexto.GetModalidadeFreteQuery().Take(50);
                 // Asynchronous; loadIniciado is raised before the callback runs.
-                contexto.Load<ModalidadeFrete>(qryGrRed, LoadModalidadeFreteCompleto, null);
+                contexto.Load<ModalidadeFrete>(consulta, LoadModalidadeFreteCompleto, null);
                 OnPropertyChanged("loadIniciado");
             }
             catch (Exception)

@@ -105,10 +105,10 @@ namespace FentaNia.Dicionarios
 
                 // Results merge into ListaTodasModalidadePagamento only; ListaModalidadePagamento
                 // is not rebuilt when the load completes.
-                EntityQuery<ModalidadePagamento> q_instituicao = contexto.GetModalidadePagamentoQuery();
+                EntityQuery<ModalidadePagamento> q_modalidade = contexto.GetModalidadePagamentoQuery();
                 // At most 50 rows per load, added to the cache rather than replacing it.
-                q_instituicao = q_instituicao.Take(50);
-                this.contexto.Load<ModalidadePagamento>(q_instituicao, LoadModalidadeCompleto, null);
+                q_modalidade = q_modalidade.Take(50);
+                this.contexto.Load<ModalidadePagamento>(q_modalidade, LoadModalidadeCompleto, null);
 
                 OnPropertyChanged("loadIniciado");
             }
@@ -131,9 +131,9 @@ namespace FentaNia.Dicionarios
                     ListaModalidadePagamento.Add(item);
                 }
 
-                EntityQuery<ModalidadePagamento> q_instituicao = contexto.GetModalidadePagamentoQuery();
-                q_instituicao = q_instituicao.Take(50);
-                this.contexto.Load<ModalidadePagamento>(q_instituicao, LoadModalidadeCompleto, null);
+                EntityQuery<ModalidadePagamento> q_modalidade = contexto.GetModalidadePagamentoQuery();
+                q_modalidade = q_modalidade.Take(50);
+                this.contexto.Load<ModalidadePagamento>(q_modalidade, LoadModalidadeCompleto, null);
 
                 OnPropertyChanged("loadIniciado");
             }
@@ -154,9 +154,9 @@ namespace FentaNia.Dicionarios
                     ListaModalidadePagamento.Add(item);
                 }
 
-                EntityQuery<ModalidadePagamento> q_instituicao = contexto.GetModalidadePagamentoQuery();
-                q_instituicao = q_instituicao.Take(50);
-                this.contexto.Load<ModalidadePagamento>(q_instituicao, LoadModalidadeCompleto, null);
+                EntityQuery<ModalidadePagamento> q_modalidade = contexto.GetModalidadePagamentoQuery();
+                q_modalidade = q_modalidade.Take(50);
+                this.contexto.Load<ModalidadePagamento>(q_modalidade, LoadModalidadeCompleto, null);
 
                 OnPropertyChanged("loadIniciado");
             }
@@ -258,9 +258,9 @@ namespace FentaNia.Dicionarios
             // Cached items are shown first, and this load refreshes them asynchronously.
             try
             {
-                EntityQuery<ModalidadePagamento> q_instituicao = contexto.GetModalidadePagamentoQuery();
-                q_instituicao = q_instituicao.Take(50);
-                this.contexto.Load<ModalidadePagamento>(q_instituicao, LoadModalidadeCompleto, null);
+                EntityQuery<ModalidadePagamento> q_modalidade = contexto.GetModalidadePagamentoQuery();
+                q_modalidade = q_modalidade.Take(50);
+                this.contexto.Load<ModalidadePagamento>(q_modalidade, LoadModalidadeCompleto, null);
             }
             catch (Exception)
             {

@@ -93,8 +93,8 @@ namespace FentaNia.Dicionarios
                 }
 
                 // The whole UF is always requested, even when the cache already answered.
-                EntityQuery<Municipios> q_pessoa = contexto.GetMunicipiosByUFQuery(uf);
-                this.contexto.Load<Municipios>(q_pessoa, LoadMunicipiosCompleto, null);
+                EntityQuery<Municipios> q_municipios = contexto.GetMunicipiosByUFQuery(uf);
+                this.contexto.Load<Municipios>(q_municipios, LoadMunicipiosCompleto, null);
 
                 OnPropertyChanged("loadIniciado");
             }
@@ -116,8 +116,8 @@ namespace FentaNia.Dicionarios
                 {
                     valores = valores + item + ";";
                 }
-                EntityQuery<Municipios> q_pessoa = contexto.GetMunicipiosByVariasUFQuery(valores);
-                this.contexto.Load<Municipios>(q_pessoa, LoadMunicipiosCompleto, null);
+                EntityQuery<Municipios> q_municipios = contexto.GetMunicipiosByVariasUFQuery(valores);
+                this.contexto.Load<Municipios>(q_municipios, LoadMunicipiosCompleto, null);
 
                 OnPropertyChanged("loadIniciado");
             }
@@ -155,8 +155,8 @@ namespace FentaNia.Dicionarios
                     }
                     else
                     {
-                        EntityQuery<Municipios> q_pessoa = contexto.GetMunicipiosByCodigoMunicipioQuery(codigoMunicipio);
-                        this.contexto.Load<Municipios>(q_pessoa, LoadMunicipiosCompleto, null);
+                        EntityQuery<Municipios> q_municipios = contexto.GetMunicipiosByCodigoMunicipioQuery(codigoMunicipio);
+                        this.contexto.Load<Municipios>(q_municipios, LoadMunicipiosCompleto, null);
 
                         OnPropertyChanged("loadIniciado");
                     }

@@ -102,10 +102,10 @@ namespace FentaNia.Dicionarios {
             SetLista(lista);
 
             try {
-                EntityQuery<TipoPagamentoNFE> articles1View = contexto.GetTipoPagamentoNFEQuery();
+                EntityQuery<TipoPagamentoNFE> consulta = contexto.GetTipoPagamentoNFEQuery();
                 // Only the first 50 server entries are requested.
-                articles1View = articles1View.Take(50);
-                contexto.Load(articles1View, LoadTipoPagamentoNFECompleto, null);
+                consulta = consulta.Take(50);
+                contexto.Load(consulta, LoadTipoPagamentoNFECompleto, null);
                 OnPropertyChanged("loadIniciado");
             }
             catch (Exception) {

@@ -72,9 +72,9 @@ namespace FentaNia.Dicionarios {
 
                 if (ListaTipoProduto.Count > 0) OnPropertyChanged("temItens");
 
-                EntityQuery<TipoProduto> articles1View = contexto.GetTipoProdutoQuery();
-                articles1View = articles1View.Take(50);
-                contexto.Load(articles1View, LoadTipoProdutoCompleto, null);
+                EntityQuery<TipoProduto> consulta = contexto.GetTipoProdutoQuery();
+                consulta = consulta.Take(50);
+                contexto.Load(consulta, LoadTipoProdutoCompleto, null);
                 OnPropertyChanged("loadIniciado");
             } catch(Exception) {
             }
@@ -126,10 +126,10 @@ namespace FentaNia.Dicionarios {
             SetLista(lista);
 
             try {
-                EntityQuery<TipoProduto> articles1View = contexto.GetTipoProdutoQuery();
+                EntityQuery<TipoProduto> consulta = contexto.GetTipoProdutoQuery();
                 // Only the first 50 entries come from the server.
-                articles1View = articles1View.Take(50);
-                contexto.Load(articles1View, LoadTipoProdutoCompleto, null);
+                consulta = consulta.Take(50);
+                contexto.Load(consulta, LoadTipoProdutoCompleto, null);
                 OnPropertyChanged("loadIniciado");
             } catch (Exception) {
             }

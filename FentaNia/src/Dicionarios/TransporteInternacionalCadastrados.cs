@@ -103,10 +103,10 @@ namespace FentaNia.Dicionarios {
             SetLista(lista);
 
             try {
-                EntityQuery<TransporteInternacional> articles1View = contexto.GetTransporteInternacionalQuery();
+                EntityQuery<TransporteInternacional> consulta = contexto.GetTransporteInternacionalQuery();
                 // At most 50 entries are requested.
-                articles1View = articles1View.Take(50);
-                contexto.Load(articles1View, LoadTransporteInternacionalCompleto, null);
+                consulta = consulta.Take(50);
+                contexto.Load(consulta, LoadTransporteInternacionalCompleto, null);
                 OnPropertyChanged("loadIniciado");
             } catch (Exception) {
             }

@@ -101,10 +101,10 @@ namespace FentaNia.Dicionarios {
             SetLista(lista);
 
             try {
-                EntityQuery<TributacaoISSQN> articles1View = contexto.GetTributacaoISSQNQuery();
+                EntityQuery<TributacaoISSQN> consulta = contexto.GetTributacaoISSQNQuery();
                 // Only the first 50 entries are requested.
-                articles1View = articles1View.Take(50);
-                contexto.Load(articles1View, LoadTributacaoISSQNCompleto, null);
+                consulta = consulta.Take(50);
+                contexto.Load(consulta, LoadTributacaoISSQNCompleto, null);
                 OnPropertyChanged("loadIniciado");
             } catch (Exception) {
             }

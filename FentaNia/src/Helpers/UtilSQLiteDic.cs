@@ -132,10 +132,10 @@ namespace FentaNia.Helpers
                         // A serial is attached to the first item whose idInfo matches. A serial
                         // with no matching item is silently dropped, so items must be loaded
                         // before serials.
-                        var avr = venda.ItensCupomFiscal.FirstOrDefault(it => it.idInfo == item2.idItensCupomFiscal);
-                        if (avr != null)
+                        var itemCupom = venda.ItensCupomFiscal.FirstOrDefault(it => it.idInfo == item2.idItensCupomFiscal);
+                        if (itemCupom != null)
                         {
-                            avr.ItensCupomFiscalSeriais.Add(item2);
+                            itemCupom.ItensCupomFiscalSeriais.Add(item2);
                         }
                     }
                 }
