@@ -427,7 +427,7 @@ namespace SiComponentes.Controls.Excursao
                 return; 
             }
 
-            FormaPagamento formaP = BuscaFormaPag.Current as FormaPagamento;
+            FormaPagamento formaP = BuscaFormaPag.Current;
             // One installment is the default when the payment form neither takes a date nor allows
             // more than one installment.
             int numeroParcelas = 1;
@@ -561,7 +561,7 @@ namespace SiComponentes.Controls.Excursao
                     textBoxParcelas.IsEnabled = false;
                     return; 
                 }
-                FormaPagamento fp = BuscaFormaPag.Current as FormaPagamento;
+                FormaPagamento fp = BuscaFormaPag.Current;
                 // A form that takes a date forces a single installment. An installment form clears
                 // any date that was picked before.
                 if (fp.capturaData)

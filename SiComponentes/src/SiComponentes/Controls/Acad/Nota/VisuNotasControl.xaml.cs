@@ -26,7 +26,7 @@ namespace SiComponentes.Controls.Acad.Nota
             ////*****
             riaDominio.DomainContext = contexto;
             comboSituacao.ItemsSource = DicionariosUtil.GetSituacoes();
-            dataPager1.PageSize = (int)DicionariosCurrent.GetTamanhoPaginas();
+            dataPager1.PageSize = DicionariosCurrent.GetTamanhoPaginas();
             // LoadSize equals the page size, so each load fetches exactly one pager page.
             riaDominio.LoadSize = dataPager1.PageSize;
             txtCarregando.Visibility = Visibility.Collapsed;

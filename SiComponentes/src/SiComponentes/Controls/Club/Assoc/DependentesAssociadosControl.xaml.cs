@@ -22,7 +22,7 @@ namespace SiComponentes.Controls.Club.Assoc {
             get { return _matricula; }
             set { _matricula = value;
 
-            ((Parameter)riaDominio.QueryParameters[0]).Value = this._matricula;
+            riaDominio.QueryParameters[0].Value = this._matricula;
 
                 // The parameter is always updated, but a load already in progress is not restarted
                 // for the new value.

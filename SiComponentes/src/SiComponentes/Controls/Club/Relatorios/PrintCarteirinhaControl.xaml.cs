@@ -31,7 +31,7 @@ namespace SiComponentes.Controls.Club.Relatorios
         {
             // PrintedPageCount is zero-based for the page being printed, so it indexes the page
             // list directly; an empty list throws here.
-            e.PageVisual = (UserControl)listaPaginas[docPrint.PrintedPageCount];
+            e.PageVisual = listaPaginas[docPrint.PrintedPageCount];
 
             // HasMorePages stays false on the last page, ending the job after listaPaginas.Count
             // pages.

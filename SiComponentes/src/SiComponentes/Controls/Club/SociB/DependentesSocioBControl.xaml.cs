@@ -36,7 +36,7 @@ namespace SiComponentes.Controls.Club.SociB
             set
             {
                 _codigoSocio = value;
-                ((Parameter)this.riaDominio.QueryParameters[0]).Value = _codigoSocio;
+                this.riaDominio.QueryParameters[0].Value = _codigoSocio;
                 //*** atualiza grade
                 if (this.riaDominio.CanLoad && !this.riaDominio.IsLoadingData)
                 { this.riaDominio.Load(); }

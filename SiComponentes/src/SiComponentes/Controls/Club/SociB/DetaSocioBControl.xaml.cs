@@ -31,7 +31,7 @@ namespace SiComponentes.Controls.Club.SociB
             set
             {
                 _id = value;
-                ((Parameter)this.riaDominio.QueryParameters[0]).Value = id;
+                this.riaDominio.QueryParameters[0].Value = id;
                 //*** atualiza grade
                 if (this.riaDominio.CanLoad && !this.riaDominio.IsLoadingData)
                 { this.riaDominio.Load(); }
