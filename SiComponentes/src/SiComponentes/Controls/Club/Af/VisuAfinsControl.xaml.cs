@@ -40,7 +40,7 @@ namespace SiComponentes.Controls.Club.Af
             txtAviso.Text = "";
             busyIndicator1.IsBusy = true;
             // Situação sem escolha (-1) traz todas.
-            var consulta = contexto.GetAfinsByBuscaQuery(comboTipoBusca.SelectedIndex < 0 ? 4 : comboTipoBusca.SelectedIndex, txtBusca.Text, (string)null, (string)null, comboSituacao.SelectedIndex).Take(200);
+            var consulta = contexto.GetAfinsByBuscaQuery(comboTipoBusca.SelectedIndex < 0 ? 4 : comboTipoBusca.SelectedIndex, txtBusca.Text, null, null, comboSituacao.SelectedIndex).Take(200);
             contexto.Load(consulta, LoadOk, null);
         }
 

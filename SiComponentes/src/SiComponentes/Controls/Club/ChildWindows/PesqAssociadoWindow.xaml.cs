@@ -62,7 +62,7 @@ namespace SiComponentes.Controls.Club.ChildWindows
         /// </summary>
         public void Pesquisar()
         {
-            var contexto1 = contexto.GetAssociadosByBuscaQuery(4, txtBusca.Text, (string)null, (string)null, -1);
+            var contexto1 = contexto.GetAssociadosByBuscaQuery(4, txtBusca.Text, null, null, -1);
             // At most 50 rows are requested, so a broad search text returns only part of the
             // matches.
             contexto1 = contexto1.Take(50);

@@ -61,7 +61,7 @@ namespace SiComponentes.Controls.Club.ChildWindows
         /// </summary>
         public void Pesquisar()
         {
-            var contexto1 = contexto.GetTodosByBuscaQuery(0, txtBusca.Text, (string)null, (string)null, -1);
+            var contexto1 = contexto.GetTodosByBuscaQuery(0, txtBusca.Text, null, null, -1);
             contexto1 = contexto1.Take(100);
             txtAviso.Text = "";
             contexto.Load(contexto1, LoadOk, null);
