@@ -519,15 +519,15 @@ namespace SiComponentes.Controls.Contas
         private void hyperlinkButton3_Click(object sender, RoutedEventArgs e)
         {
             if (arquivoContasPagarDataGrid.SelectedItem == null) return;
-            var gg = (ArquivoContasPagar)arquivoContasPagarDataGrid.SelectedItem;
-            byte[] bytes = gg.arquivo;
+            var arquivoSelecionado = (ArquivoContasPagar)arquivoContasPagarDataGrid.SelectedItem;
+            byte[] bytes = arquivoSelecionado.arquivo;
             var file = new SaveFileDialog();
 
             try
             {
                 // The extension is taken as the text after the first dot. If the name has no dot,
                 // the index throws, and the dialog opens without a filter.
-                string ext = gg.nome.Split('.')[1];
+                string ext = arquivoSelecionado.nome.Split('.')[1];
                 file.Filter = ext + "|*." + ext;
             }
             catch (Exception)

@@ -312,20 +312,20 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
 
                 if (it.desconto > 0 || it.acrescimo > 0)
                 {
-                    var derecfinali = it.valorTotalLiquido.ToString("c2");
-                    var dequant = it.quantidade.ToString("n3") + " " + cUnid;
-                    retorno += dequant;
+                    var totalLiquido = it.valorTotalLiquido.ToString("c2");
+                    var quantidadeUnidade = it.quantidade.ToString("n3") + " " + cUnid;
+                    retorno += quantidadeUnidade;
                     // Right-aligns the total so that the line fills maxPosicoes. When the left
                     // part is already wider, PadLeft adds nothing and the line runs past the
                     // column width.
-                    retorno += derecfinali.PadLeft(maxPosicoes - dequant.Length, ' ');
+                    retorno += totalLiquido.PadLeft(maxPosicoes - quantidadeUnidade.Length, ' ');
                 }
                 else
                 {
-                    string accpreco = it.valorTotalLiquido.ToString("c2");
-                    string acci = it.quantidade.ToString("n3") + " " + cUnid + " x " + it.valorUnitario.ToString("c2");
-                    retorno += acci;
-                    retorno += (accpreco.PadLeft(maxPosicoes - acci.Length, ' '));
+                    string totalLiquido = it.valorTotalLiquido.ToString("c2");
+                    string quantidadeXUnitario = it.quantidade.ToString("n3") + " " + cUnid + " x " + it.valorUnitario.ToString("c2");
+                    retorno += quantidadeXUnitario;
+                    retorno += (totalLiquido.PadLeft(maxPosicoes - quantidadeXUnitario.Length, ' '));
                 }
             }
             else
@@ -350,9 +350,9 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
 
                 if (it.desconto > 0 || it.acrescimo > 0)
                 {
-                    var derecfinali = it.valorTotalLiquido.ToString("c2");
-                    string desdetqua = aliqicms + "  " + it.quantidade.ToString("n3") + " " + cUnid + "\n";
-                    retorno += desdetqua;
+                    var totalLiquido = it.valorTotalLiquido.ToString("c2");
+                    string linhaAliquotaQuantidade = aliqicms + "  " + it.quantidade.ToString("n3") + " " + cUnid + "\n";
+                    retorno += linhaAliquotaQuantidade;
                     string decomp = (it.valorUnitario*it.quantidade).ToString("n2");
                     if (it.acrescimo > 0)
                         decomp += " + " + it.acrescimo.ToString("n2");
@@ -361,14 +361,14 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
                     // The label "Desc./Acré.:" is 12 characters long, so the breakdown is
                     // right-aligned within the remaining columns.
                     retorno += "Desc./Acré.:" + decomp.PadLeft(maxPosicoes - 12, ' ') + "\n";
-                    retorno += (derecfinali.PadLeft(maxPosicoes, ' '));
+                    retorno += (totalLiquido.PadLeft(maxPosicoes, ' '));
                 }
                 else
                 {
-                    string accpreco = it.valorTotalLiquido.ToString("c2");
-                    string accicm = aliqicms + "  " + it.quantidade.ToString("n3") + " " + cUnid + " x " +
+                    string totalLiquido = it.valorTotalLiquido.ToString("c2");
+                    string linhaAliquotaQuantidade = aliqicms + "  " + it.quantidade.ToString("n3") + " " + cUnid + " x " +
                                     it.valorUnitario.ToString("c2") + "\n";
-                    retorno += accicm;
+                    retorno += linhaAliquotaQuantidade;
                     retorno += (it.valorTotalLiquido.ToString("c2").PadLeft(maxPosicoes, ' '));
                 }
             }

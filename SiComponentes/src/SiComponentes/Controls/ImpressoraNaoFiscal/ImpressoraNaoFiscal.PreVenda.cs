@@ -247,8 +247,8 @@ namespace SiComponentes.Controls.ImpressoraNaoFiscal
                     catch { }
                 }
 
-                string cpmanencia = "Ref.: " + dav.nomeReferencia + "\n";
-                idt += cpmanencia + permanencia + "\n";
+                string linhaReferencia = "Ref.: " + dav.nomeReferencia + "\n";
+                idt += linhaReferencia + permanencia + "\n";
             }
             else if (!string.IsNullOrEmpty(dav.nomeReferencia))
             {

@@ -633,9 +633,9 @@ namespace SiComponentes.Controls.Entrada.Etiquetas
                 // In this format string "mm" is minutes in both places, so the date part holds day
                 // and minutes, not month.
                 System.IO.File.WriteAllText(pathPdf + "\\etq_" + DateTime.Now.ToString("dd_mm_yy_HH_mm_ss") + ".xml", FenmeLix.Helpers.Util.Serializar(lista2));
-                var wAler = new TesteEtiquetasControl();
-                wAler.dataGrid.ItemsSource = lista2;
-                FentaNia.Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Verifica Dados Argox", wAler, 0);
+                var verificaDadosControl = new TesteEtiquetasControl();
+                verificaDadosControl.dataGrid.ItemsSource = lista2;
+                FentaNia.Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Verifica Dados Argox", verificaDadosControl, 0);
                 return;
             }
 
