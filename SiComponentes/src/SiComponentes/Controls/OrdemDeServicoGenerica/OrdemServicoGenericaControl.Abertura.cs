@@ -97,9 +97,9 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
         {
             
             InitializeComponent();
-            ((Border)borderAviso).Visibility = Visibility.Collapsed;
-            ((Border)borderSatisfacao).Visibility = Visibility.Collapsed;
-            ((Grid)gridBoleto).Visibility = Visibility.Collapsed;
+            borderAviso.Visibility = Visibility.Collapsed;
+            borderSatisfacao.Visibility = Visibility.Collapsed;
+            gridBoleto.Visibility = Visibility.Collapsed;
             // The info panel follows this lookup control, which has to be assigned before the
             // order is bound.
             this.infoPessoaControl1.BuscaPessoaAuto = this.buscaPessoaAutoCompleteControl1_n_;
@@ -119,9 +119,9 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
         public OrdemServicoGenericaControl(OrdemServicoGenerica ordem)
         {
             InitializeComponent();
-            ((Border)borderAviso).Visibility = Visibility.Collapsed;
-            ((Border)borderSatisfacao).Visibility = Visibility.Collapsed;
-            ((Grid)gridBoleto).Visibility = Visibility.Collapsed;
+            borderAviso.Visibility = Visibility.Collapsed;
+            borderSatisfacao.Visibility = Visibility.Collapsed;
+            gridBoleto.Visibility = Visibility.Collapsed;
             this.infoPessoaControl1.BuscaPessoaAuto = this.buscaPessoaAutoCompleteControl1_n_;
             CarregaParametrosGeraisPadrao();
             CarregaConteudo();
@@ -132,9 +132,9 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
         public OrdemServicoGenericaControl(int idOrdemServico)
         {
             InitializeComponent();
-            ((Border)borderAviso).Visibility = Visibility.Collapsed;
-            ((Border)borderSatisfacao).Visibility = Visibility.Collapsed;
-            ((Grid)gridBoleto).Visibility = Visibility.Collapsed;
+            borderAviso.Visibility = Visibility.Collapsed;
+            borderSatisfacao.Visibility = Visibility.Collapsed;
+            gridBoleto.Visibility = Visibility.Collapsed;
             this.infoPessoaControl1.BuscaPessoaAuto = this.buscaPessoaAutoCompleteControl1_n_;
             CarregaParametrosGeraisPadrao();
             CarregaConteudo();

@@ -304,7 +304,7 @@ namespace SiComponentes.Controls.PreVenda
                                                       where i.idSituacoesItens == 1
                                                       select (i.quantidade * i.valorUnitario)).Sum(), 2);
             preVendaCurrent.vTotTrib =
-                (Decimal?)Decimal.Round((decimal)(from i in preVendaCurrent.ItensPreVenda
+                (Decimal?)Decimal.Round((from i in preVendaCurrent.ItensPreVenda
                                                  where i.idSituacoesItens == 1
                                                  select (i.vTotTrib ?? 0)).Sum(), 2);
         }

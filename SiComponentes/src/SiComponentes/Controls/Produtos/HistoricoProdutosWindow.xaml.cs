@@ -38,7 +38,7 @@ namespace SiComponentes.Controls.Produtos
             set
             {
                 idProduto = value;
-                ((Parameter) produtosHistDomainDataSource.QueryParameters[0]).Value = idProduto;
+                produtosHistDomainDataSource.QueryParameters[0].Value = idProduto;
                 produtosHistDomainDataSource.Load();
             }
         }

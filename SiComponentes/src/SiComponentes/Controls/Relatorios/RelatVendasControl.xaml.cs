@@ -297,9 +297,9 @@ namespace SiComponentes.Controls.Relatorios
                 valorStr += parametroLoop.ValorParametro+";";
             }
 
-            ((Parameter)(this.relatVendaDomainDataSource.QueryParameters[2])).Value = filtroStr;
-            ((Parameter)(this.relatVendaDomainDataSource.QueryParameters[3])).Value = valorStr;
-            ((Parameter)(this.relatVendaDomainDataSource.QueryParameters[6])).Value = comboFiltroAcreDesc.SelectedIndex; 
+            this.relatVendaDomainDataSource.QueryParameters[2].Value = filtroStr;
+            this.relatVendaDomainDataSource.QueryParameters[3].Value = valorStr;
+            this.relatVendaDomainDataSource.QueryParameters[6].Value = comboFiltroAcreDesc.SelectedIndex; 
 
             if (relatVendaDomainDataSource.CanLoad)
                 relatVendaDomainDataSource.Load();

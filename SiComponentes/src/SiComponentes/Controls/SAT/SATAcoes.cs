@@ -152,7 +152,7 @@ namespace SiComponentes.Controls.SAT
             {
                 pgto.Add(new XElement("MP",
                     new XElement("cMP", pagamento.idFormaPagamentoNFCe.ToString().PadLeft(2, '0')),
-                    new XElement("vMP", ((decimal)pagamento.valorPago).ToString("f2", ci))));
+                    new XElement("vMP", pagamento.valorPago.ToString("f2", ci))));
             }
             infCFe.Add(pgto);
             return new XElement("CFe", infCFe).ToString(SaveOptions.DisableFormatting);

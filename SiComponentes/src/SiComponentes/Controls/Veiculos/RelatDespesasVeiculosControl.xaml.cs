@@ -67,7 +67,7 @@ namespace SiComponentes.Controls.Veiculos
             List<DespesasVeiculos> listaDespesasVeiculos = new List<DespesasVeiculos>();
             foreach (DespesasVeiculos item in despesasVeiculosDomainDataSource.DataView)
             {
-                listaDespesasVeiculos.Add((DespesasVeiculos)item);
+                listaDespesasVeiculos.Add(item);
             }
 
             // The print window is not opened when the view is empty.
