@@ -350,8 +350,7 @@ namespace SiComponentes.Controls.RPS
         public static string AssinarXML(byte[] oX509Cert, string senhaCertificado, string xmlNota, string chaveAcesso)
         {
             dynamic rpsCallBack = ObterInstanciaRPS();
-            string xmlSigned = rpsCallBack.AssinarXMLNFSe(oX509Cert, senhaCertificado, xmlNota, chaveAcesso);
-            return xmlSigned;
+            return rpsCallBack.AssinarXMLNFSe(oX509Cert, senhaCertificado, xmlNota, chaveAcesso);
         }
 
         /// <summary>
@@ -361,36 +360,31 @@ namespace SiComponentes.Controls.RPS
         public static string TransmitirXML(byte[] certificado, string senhaCertificado, string[] listaXMLNotas, int tipoAmbiente, int codigoMunicipio, string versaoXML, string doc, string inscricaoMunicipal, ref string lote)
         {
             dynamic rpsCallBack = ObterInstanciaRPS();
-            string xmlRetorno = rpsCallBack.TransmitirNFSe(certificado, senhaCertificado, listaXMLNotas, tipoAmbiente, codigoMunicipio, versaoXML, doc, inscricaoMunicipal, ref lote);
-            return xmlRetorno;
+            return rpsCallBack.TransmitirNFSe(certificado, senhaCertificado, listaXMLNotas, tipoAmbiente, codigoMunicipio, versaoXML, doc, inscricaoMunicipal, ref lote);
         }
 
         public static string ConsultarNFSeByLote(byte[] certificado, string senhaCertificado, int tipoAmbiente, string versaoXML, string protocolo, int codigoMunicipio, string doc, string inscricaoMunicipal)
         {
             dynamic rpsCallBack = ObterInstanciaRPS();
-            string xmlRetorno = rpsCallBack.ConsultarNFSeByLote(certificado, senhaCertificado, tipoAmbiente, versaoXML, protocolo, codigoMunicipio, doc, inscricaoMunicipal);
-            return xmlRetorno;
+            return rpsCallBack.ConsultarNFSeByLote(certificado, senhaCertificado, tipoAmbiente, versaoXML, protocolo, codigoMunicipio, doc, inscricaoMunicipal);
         }
 
         public static string ConsultarSituacaoLoteRps(byte[] certificado, string senhaCertificado, int tipoAmbiente, string versaoXML, string protocolo, int codigoMunicipio, string doc, string inscricaoMunicipal)
         {
             dynamic rpsCallBack = ObterInstanciaRPS();
-            string xmlRetorno = rpsCallBack.ConsultarSituacaoLoteRps(certificado, senhaCertificado, tipoAmbiente, versaoXML, protocolo, codigoMunicipio, doc, inscricaoMunicipal);
-            return xmlRetorno;
+            return rpsCallBack.ConsultarSituacaoLoteRps(certificado, senhaCertificado, tipoAmbiente, versaoXML, protocolo, codigoMunicipio, doc, inscricaoMunicipal);
         }
 
         public static string ConsultarNFSe(byte[] certificado, string senhaCertificado, int tipoAmbiente, string versaoXML, int codigoMunicipio, string doc, string inscricaoMunicipal, string numero, string serie, sbyte tipo)
         {
             dynamic rpsCallBack = ObterInstanciaRPS();
-            string xmlRetorno = rpsCallBack.ConsultarNFSe(certificado, senhaCertificado, tipoAmbiente, versaoXML, codigoMunicipio, doc, inscricaoMunicipal, numero, serie, tipo);
-            return xmlRetorno;
+            return rpsCallBack.ConsultarNFSe(certificado, senhaCertificado, tipoAmbiente, versaoXML, codigoMunicipio, doc, inscricaoMunicipal, numero, serie, tipo);
         }
 
         public static string CancelarNFSe(byte[] certificado, string senhaCertificado, int tipoAmbiente, string versaoXML, int codigoMunicipio, string doc, string chaveAcesso, string numero)
         {
             dynamic rpsCallBack = ObterInstanciaRPS();
-            string xmlRetorno = rpsCallBack.CancelarNFSe(certificado, senhaCertificado, tipoAmbiente, versaoXML, codigoMunicipio, doc, chaveAcesso, numero);
-            return xmlRetorno;
+            return rpsCallBack.CancelarNFSe(certificado, senhaCertificado, tipoAmbiente, versaoXML, codigoMunicipio, doc, chaveAcesso, numero);
         }
     }
 }
