@@ -301,11 +301,11 @@ namespace SiComponentes.Controls.PreVenda
             // Only items in situation 1 count toward the order subtotal and tax. Subtotal is gross
             // (qty x price), without discounts or surcharges.
             preVendaCurrent.subtotal = Decimal.Round((from i in preVendaCurrent.ItensPreVenda
-                                                      where i.idSituacoesItens == 1
+                                                      where i.idSituacoesItens == (int)StatusItemPreVenda.Aprovada
                                                       select (i.quantidade * i.valorUnitario)).Sum(), 2);
             preVendaCurrent.vTotTrib =
                 (Decimal?)Decimal.Round((from i in preVendaCurrent.ItensPreVenda
-                                                 where i.idSituacoesItens == 1
+                                                 where i.idSituacoesItens == (int)StatusItemPreVenda.Aprovada
                                                  select (i.vTotTrib ?? 0)).Sum(), 2);
         }
 
@@ -480,10 +480,10 @@ namespace SiComponentes.Controls.PreVenda
             if (Decimal.TryParse(buscaProdutosAutoCompleteControl1.EstoqueReal.Text, out eAux2))
             {
                 decimal prodOutros = 0;
-                if (preVendaCurrent.ItensPreVenda.Any(i => i.codigoProduto == it.codigoProduto && i.idSituacoesItens == 1))
+                if (preVendaCurrent.ItensPreVenda.Any(i => i.codigoProduto == it.codigoProduto && i.idSituacoesItens == (int)StatusItemPreVenda.Aprovada))
                 {
                     prodOutros = (from i in preVendaCurrent.ItensPreVenda
-                                                                  where i.codigoProduto == it.codigoProduto && i.idSituacoesItens == 1
+                                                                  where i.codigoProduto == it.codigoProduto && i.idSituacoesItens == (int)StatusItemPreVenda.Aprovada
                                                                   select i.quantidade).Sum();
                 }
                 // Exceeding stock either requires permission (naoVenderSemEstoque) or a
@@ -626,7 +626,7 @@ namespace SiComponentes.Controls.PreVenda
             // it. The item starts in situation 1 with totalizer "a".
             LayoutRoot.DataContext = _itens = new ItensPreVenda
             {
-                idSituacoesItens = 1,
+                idSituacoesItens = (int)StatusItemPreVenda.Aprovada,
                 totalizadorParcial = "a",
             };
             // Unsubscribing first prevents duplicate handlers if this instance is ever rewired.
@@ -739,10 +739,10 @@ namespace SiComponentes.Controls.PreVenda
                         decimal prodOutros = 0;
                         // The displayed stock is reduced by the quantities of the same product
                         // already on active order lines.
-                        if (preVendaCurrent.ItensPreVenda.Any(it => it.codigoProduto == buscaProdutosAutoCompleteControl1.Current.ProdutosBase.codigo && it.idSituacoesItens == 1))
+                        if (preVendaCurrent.ItensPreVenda.Any(it => it.codigoProduto == buscaProdutosAutoCompleteControl1.Current.ProdutosBase.codigo && it.idSituacoesItens == (int)StatusItemPreVenda.Aprovada))
                         {
                             prodOutros = (from i in preVendaCurrent.ItensPreVenda
-                                            where i.codigoProduto == buscaProdutosAutoCompleteControl1.Current.ProdutosBase.codigo && i.idSituacoesItens == 1
+                                            where i.codigoProduto == buscaProdutosAutoCompleteControl1.Current.ProdutosBase.codigo && i.idSituacoesItens == (int)StatusItemPreVenda.Aprovada
                                             select i.quantidade).Sum();
                         }
                         buscaProdutosAutoCompleteControl1.EstoqueReal.Text = (eAux - prodOutros).ToString("f3");

@@ -62,7 +62,7 @@ namespace SiComponentes.Controls.Vendas
 
             // Brand marker 100 hides both fiscal printer buttons; this is checked once at
             // construction against the default brand, not against the current brand.
-            if (ecfCurrent.idMarcaECFPadrao == 100)
+            if (ecfCurrent.idMarcaECFPadrao == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 btnPrintCupom.Visibility = System.Windows.Visibility.Collapsed;
                 btnGetCupom.Visibility = System.Windows.Visibility.Collapsed;
@@ -272,7 +272,7 @@ namespace SiComponentes.Controls.Vendas
                 // When the current printer is marked 100 but the company uses a fiscal printer,
                 // the default brand is swapped in for the duration of the read and restored
                 // afterwards; operaECFCompleto records that the swap happened.
-                if (ecfCurrent.idMarcaECF == 100)
+                if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                 {
                     operaECFCompleto = true;
                     ecfCurrent.idMarcaECF = ecfCurrent.idMarcaECFPadrao;
@@ -323,7 +323,7 @@ namespace SiComponentes.Controls.Vendas
             if (empresa != null && empresa.usaECF && operaECFCompleto)
             {
                 operaECFCompleto = false;
-                ecfCurrent.idMarcaECF = 100;
+                ecfCurrent.idMarcaECF = (int)DicionariosCurrent.MarcaECF.Sale;
                 DicionariosCurrent.SetImpressoraCurrent(ecfCurrent);
             }
 
