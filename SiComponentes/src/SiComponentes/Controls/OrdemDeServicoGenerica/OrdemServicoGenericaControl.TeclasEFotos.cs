@@ -597,8 +597,8 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
 
         private void tela_Closed(object sender, EventArgs e)
         {
-            var nome = sender as ImagemOSWindow;
-            if (nome.DialogResult == true)
+            var janela = sender as ImagemOSWindow;
+            if (janela.DialogResult == true)
             {
                 VerificaDBImagens();
                 // Each new image is tied to the order both by its numeric id and by its idu; for
@@ -606,10 +606,10 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                 // query uses.
                 dbImagens.ImagensOS.Add(new ImagensOS
                 {
-                    dataFoto = nome.comboDataFoto.SelectedDate,
-                    descricao = nome.txtDescricaoFoto.Text,
-                    observacao = nome.txtOBS.Text,
-                    foto = nome.Foto,
+                    dataFoto = janela.comboDataFoto.SelectedDate,
+                    descricao = janela.txtDescricaoFoto.Text,
+                    observacao = janela.txtOBS.Text,
+                    foto = janela.Foto,
                     idOSGenerica = ordemCurrent.idOrdemServicoGenerica,
                     iduOSGenerica = ordemCurrent.idu
                 });

@@ -69,29 +69,29 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                     {
                         // Linear search per person per order; people are matched by idPessoa only,
                         // so the name and sector kept are those seen first.
-                        TotPessoaDado tjto = listaTotPessoaDado.FirstOrDefault(it => it.idPessoa == itemPess.idPessoa);
+                        TotPessoaDado totPessoa = listaTotPessoaDado.FirstOrDefault(it => it.idPessoa == itemPess.idPessoa);
 
-                        if (tjto == null)
+                        if (totPessoa == null)
                         {
-                            tjto = new TotPessoaDado();
-                            tjto.idPessoa = itemPess.idPessoa;
-                            tjto.nome = itemPess.nome;
-                            tjto.setor = itemPess.setor;
+                            totPessoa = new TotPessoaDado();
+                            totPessoa.idPessoa = itemPess.idPessoa;
+                            totPessoa.nome = itemPess.nome;
+                            totPessoa.setor = itemPess.setor;
                             // A null percentual counts as 0, so that person still adds to quant
                             // and total but earns no commission.
                             decimal auxPer = (itemPess.percentual != null ? itemPess.percentual.Value : 0);
                             // percentuais is a newline-separated list of the distinct rates seen,
                             // each formatted n2 and ending in "\n", so the summary grid shows one
                             // rate per line.
-                            tjto.percentuais = auxPer.ToString("n2") + "\n";
-                            tjto.quant = 1;
-                            tjto.total = osg.valor;
+                            totPessoa.percentuais = auxPer.ToString("n2") + "\n";
+                            totPessoa.quant = 1;
+                            totPessoa.total = osg.valor;
 
                             // Commission is rounded per order before summing, e.g. 333.33 at 7.5%
                             // gives 25.00 (from 24.99975), and the person's total is the sum of
                             // these rounded values.
-                            tjto.comissao = decimal.Round(osg.valor * (auxPer / 100), 2);
-                            listaTotPessoaDado.Add(tjto);
+                            totPessoa.comissao = decimal.Round(osg.valor * (auxPer / 100), 2);
+                            listaTotPessoaDado.Add(totPessoa);
                         }
                         else
                         {
@@ -100,7 +100,7 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
 
                             // The trailing "\n" leaves an empty last element, which never equals a
                             // formatted rate, so only real rates are compared.
-                            string[] auxPerPalavra = tjto.percentuais.Split('\n');
+                            string[] auxPerPalavra = totPessoa.percentuais.Split('\n');
                             bool encontrado = false;
                             foreach (var itemPerc in auxPerPalavra)
                             {
@@ -112,12 +112,12 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                             if (!encontrado)
                             {
                                 string auxPerLinha = auxPer.ToString("n2") + "\n";
-                                tjto.percentuais += auxPerLinha;
+                                totPessoa.percentuais += auxPerLinha;
                             }
 
-                            tjto.quant += 1;
-                            tjto.total += osg.valor;
-                            tjto.comissao += decimal.Round(osg.valor * (auxPer / 100), 2);
+                            totPessoa.quant += 1;
+                            totPessoa.total += osg.valor;
+                            totPessoa.comissao += decimal.Round(osg.valor * (auxPer / 100), 2);
                         }
 
                         // A missing opening date falls back to the current moment, so such orders
@@ -126,11 +126,11 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                         {
                             data = osg.dataAbertura != null ? osg.dataAbertura.Value : DateTime.Now,
                             idOS = osg.idOrdemServicoGenerica,
-                            nome = tjto.nome,
+                            nome = totPessoa.nome,
                             percentual = (itemPess.percentual != null ? itemPess.percentual.Value : 0),
-                            setor = tjto.setor,
+                            setor = totPessoa.setor,
                             total = osg.valor,
-                            idPessoa = tjto.idPessoa
+                            idPessoa = totPessoa.idPessoa
                         };
 
                         // Same formula and rounding as the summary, so per-person detail sums
@@ -206,16 +206,16 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
 
         private void Button_Click_2(object sender, RoutedEventArgs e)
         {
-            ChildWindow siIs = new ChildWindow();
-            siIs.Title = "Imprimir Pessoas Detalhado";
-            siIs.Width = 800;
-            siIs.Height = 480;
+            ChildWindow janela = new ChildWindow();
+            janela.Title = "Imprimir Pessoas Detalhado";
+            janela.Width = 800;
+            janela.Height = 480;
 
-            NavegadorWebControl nawe = new NavegadorWebControl();
-            nawe.EscondeEndereco();
-            siIs.Content = nawe;
+            NavegadorWebControl navegador = new NavegadorWebControl();
+            navegador.EscondeEndereco();
+            janela.Content = navegador;
 
-            siIs.Show();
+            janela.Show();
 
             String auxPeri = txtPerido.Text;
 
@@ -227,16 +227,16 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
 
         private void Button_Click_3(object sender, RoutedEventArgs e)
         {
-            ChildWindow siIs = new ChildWindow();
-            siIs.Title = "Imprimir Totais Pessoas";
-            siIs.Width = 800;
-            siIs.Height = 480;
+            ChildWindow janela = new ChildWindow();
+            janela.Title = "Imprimir Totais Pessoas";
+            janela.Width = 800;
+            janela.Height = 480;
 
-            NavegadorWebControl nawe = new NavegadorWebControl();
-            nawe.EscondeEndereco();
-            siIs.Content = nawe;
+            NavegadorWebControl navegador = new NavegadorWebControl();
+            navegador.EscondeEndereco();
+            janela.Content = navegador;
 
-            siIs.Show();
+            janela.Show();
 
             String auxPeri = txtPerido.Text; 
 

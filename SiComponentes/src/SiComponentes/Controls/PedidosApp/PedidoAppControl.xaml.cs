@@ -14,8 +14,8 @@ namespace SiComponentes.Controls.PedidosApp {
             this.InitializeComponent();
             this.contexto = new ZenviRix.Services.DadosContext();
 
-            var ajj = contexto.GetPedidosAppByIDUQuery(idu, origem);
-            this.contexto.Load(ajj, LoadOk, null);
+            var consulta = contexto.GetPedidosAppByIDUQuery(idu, origem);
+            this.contexto.Load(consulta, LoadOk, null);
 
 
         }

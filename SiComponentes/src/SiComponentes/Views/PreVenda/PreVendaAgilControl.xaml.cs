@@ -2404,9 +2404,9 @@ namespace SiComponentes.Views.PreVenda
                 }
                 else
                 {
-                    Pessoa valor = pVendAtu;
+                    Pessoa vendedor = pVendAtu;
 
-                    var loadOperation = contextoAtuVend.GetAtuVendPreVendaQuery(preVendaCurrent.idPreVendas, valor.idPessoa);
+                    var loadOperation = contextoAtuVend.GetAtuVendPreVendaQuery(preVendaCurrent.idPreVendas, vendedor.idPessoa);
                     contextoAtuVend.Load<PreVendas>(loadOperation, LoadAtuVend, null);
                 }
                     
