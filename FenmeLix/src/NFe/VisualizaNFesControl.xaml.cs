@@ -548,7 +548,7 @@ namespace FenmeLix.NFe
                 if (MessageBox.Show("Duplicar nota agora ?", "Confirmação", MessageBoxButton.OKCancel) == System.Windows.MessageBoxResult.Cancel)
                     return;
 
-                var nf = FentaNia.Dicionarios.Dicionarios.DuplicarNFe(nota as NFE);
+                var nf = FentaNia.Dicionarios.Dicionarios.DuplicarNFe(nota);
 
 
                 NFeControl nfeControl1 = new NFeControl(nf, NFeMediator.ModoNFe.Modificar);
