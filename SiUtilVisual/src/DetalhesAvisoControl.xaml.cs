@@ -215,7 +215,6 @@ namespace SiUtilVisual
         /// </summary>
         private static TipoMensagen DomainExcecaoIcone(Object erro)
         {
-            TipoMensagen icone;
             if (!(erro is System.ServiceModel.DomainServices.Client.DomainOperationException))
             {
                 return TipoMensagen.Erro;
@@ -251,8 +250,7 @@ namespace SiUtilVisual
             {
                 icone2 = TipoMensagen.Erro;
             }
-            icone = icone2;
-            return icone;
+            return icone2;
         }
         /// <summary>
         /// Maps a failure status to a numeric code from 1 to 7. Both non-domain exceptions and
