@@ -697,10 +697,10 @@ namespace FenmeLix
                     tCancel.idEvento = retEvento.infEvento.Id;
                     tCancel.docAutorEvento = retEvento.infEvento.Item;
 
-                    int ssName = -1;
-                    if (int.TryParse(retEvento.infEvento.nSeqEvento, out ssName))
+                    int seqEvento = -1;
+                    if (int.TryParse(retEvento.infEvento.nSeqEvento, out seqEvento))
                     {
-                        tCancel.nSeqEvento = ssName;
+                        tCancel.nSeqEvento = seqEvento;
                     }
                     tCancel.descricaoEvento = "Cancelamento NF-e";
                     tCancel.tipoEvento = retEvento.infEvento.tpEvento;

@@ -16,9 +16,9 @@ namespace FenmeLix
         /// </summary>
         public static NFE GerarNFeUsandoPreVendas(int idDestinatario, DraleRio.Models.Pessoa objDestinatario, NaturezaOperacaoNFE naturezaOperacao, List<PreVendas> listaVendas, List<DraleRio.Models.Produtos> listaProdutos, FormaPagamento fPag)
         {
-            // abu is the divisor that turns percentage rates into fractions in every tax
+            // divisorPercentual is the divisor that turns percentage rates into fractions in every tax
             // calculation below.
-            var abu = 100;
+            var divisorPercentual = 100;
             DraleRio.Models.Pessoa pessoaDestinatario;
             PessoasCadastradas dicPessoas = null;
             FormasPagamentoCadastradas dicFormasPagamento = new FormasPagamentoCadastradas();
@@ -459,29 +459,29 @@ namespace FenmeLix
                     if (itemNota.tipoCalculoCOFINS == 0) //Operação Aritmética / Alíquota
                     {
                         itemNota.baseCalculoCOFINS = itemNota.totalComercial - itemNota.totalDesconto;
-                        // abu is 100, so rates are percentages. Example: base 90.00 at 7.6 gives
+                        // divisorPercentual is 100, so rates are percentages. Example: base 90.00 at 7.6 gives
                         // 6.84.
-                        decimal valorCOFINS = ((itemNota.baseCalculoCOFINS * itemNota.aliquotaCOFINS) / abu) ?? 0;
+                        decimal valorCOFINS = ((itemNota.baseCalculoCOFINS * itemNota.aliquotaCOFINS) / divisorPercentual) ?? 0;
                         itemNota.valorCOFINS = decimal.Round(valorCOFINS, 2);
                     }
 
                     if (itemNota.tipoCalculoCOFINSST == 1) //Operação Aritmética / Alíquota
                     {
                         itemNota.baseCalculoCOFINSST = itemNota.totalComercial;
-                        itemNota.valorCOFINSST = (itemNota.baseCalculoCOFINSST * itemNota.aliquotaCOFINSST) / abu;
+                        itemNota.valorCOFINSST = (itemNota.baseCalculoCOFINSST * itemNota.aliquotaCOFINSST) / divisorPercentual;
                     }
 
                     if (itemNota.tipoCalculoPIS == 0) //Operação Aritmética / Alíquota
                     {
                         itemNota.baseCalculoPIS = itemNota.totalComercial - itemNota.totalDesconto;
-                        decimal valorPIS = ((itemNota.baseCalculoPIS * itemNota.aliquotaPIS) / abu) ?? 0;
+                        decimal valorPIS = ((itemNota.baseCalculoPIS * itemNota.aliquotaPIS) / divisorPercentual) ?? 0;
                         itemNota.valorPIS = decimal.Round(valorPIS, 2);
                     }
 
                     if (itemNota.tipoCalculoPISST == 1) //Operação Aritmética / Alíquota
                     {
                         itemNota.baseCalculoPISST = itemNota.totalComercial;
-                        itemNota.valorPISST = (itemNota.baseCalculoPISST * itemNota.aliquotaPISST) / abu;
+                        itemNota.valorPISST = (itemNota.baseCalculoPISST * itemNota.aliquotaPISST) / divisorPercentual;
                     }
 
                     itemNota.EXTIPI = produto.EXTIPI;
@@ -506,7 +506,7 @@ namespace FenmeLix
                                 itemNota.aliquotaICMS = produto.ProdutosICMS.aliquota;
                                 // The casts throw if totalComercial minus totalDesconto is null,
                                 // and this is only reached when aliquota is non-null.
-                                decimal valorICMS = ((decimal)itemNota.aliquotaICMS * (decimal)itemNota.baseCalculoICMS) / abu;
+                                decimal valorICMS = ((decimal)itemNota.aliquotaICMS * (decimal)itemNota.baseCalculoICMS) / divisorPercentual;
                                 itemNota.valorICMS = decimal.Round(valorICMS, 2);
                             }                             
                         }
@@ -535,7 +535,7 @@ namespace FenmeLix
                         itemNota.baseCalculoISSQN = itemNota.totalComercial;
                         itemNota.aliquotaISSQN = produto.ProdutosISSQN.aliquota;
                         // ISSQN uses the gross total and is not rounded.
-                        decimal? valorISSQN = (itemNota.baseCalculoISSQN * itemNota.aliquotaISSQN) / abu;
+                        decimal? valorISSQN = (itemNota.baseCalculoISSQN * itemNota.aliquotaISSQN) / divisorPercentual;
                         itemNota.valorISSQN = valorISSQN;
 
                         itemNota.codigoTributacaoISSQN = produto.ProdutosISSQN.codigoTributacaoISSQN;

@@ -20,7 +20,7 @@ namespace FenmeLix
             NaturezaOperacaoNFE naturezaOperacao, List<CupomFiscalVenda> listaVendas, List<DraleRio.Models.Produtos> listaProdutos, FormaPagamento fPag)
         {
             // Divisor that turns the percentage rates below into fractions.
-            int acm = 100;
+            int divisorPercentual = 100;
 
             PessoasCadastradas listaPessoas = null;
 
@@ -479,7 +479,7 @@ namespace FenmeLix
                             // example, a base of 96.67 at a rate of 7.6 gives 7.35.
                             itensNfe.baseCalculoCOFINS = itensNfe.totalComercial - itensNfe.totalDesconto;
 
-                            vc12 = (itensNfe.baseCalculoCOFINS * itensNfe.aliquotaCOFINS) / acm;
+                            vc12 = (itensNfe.baseCalculoCOFINS * itensNfe.aliquotaCOFINS) / divisorPercentual;
 
                             sbc = vc12 ?? 0;
                             itensNfe.valorCOFINS = Decimal.Round(sbc, 2);
@@ -491,7 +491,7 @@ namespace FenmeLix
                             itensNfe.baseCalculoCOFINSST = itensNfe.totalComercial;
                             // Unlike COFINS, this ST value is not rounded, and its base is the
                             // gross line total without the discount.
-                            itensNfe.valorCOFINSST = (itensNfe.baseCalculoCOFINSST * itensNfe.aliquotaCOFINSST) / acm;
+                            itensNfe.valorCOFINSST = (itensNfe.baseCalculoCOFINSST * itensNfe.aliquotaCOFINSST) / divisorPercentual;
                         }
 
                         // PIS
@@ -499,7 +499,7 @@ namespace FenmeLix
                         {
                             itensNfe.baseCalculoPIS = itensNfe.totalComercial - itensNfe.totalDesconto;
 
-                            vc12 = (itensNfe.baseCalculoPIS * itensNfe.aliquotaPIS) / acm;
+                            vc12 = (itensNfe.baseCalculoPIS * itensNfe.aliquotaPIS) / divisorPercentual;
                             sbc = vc12 ?? 0;
                             itensNfe.valorPIS = Decimal.Round(sbc, 2);
                         }
@@ -509,7 +509,7 @@ namespace FenmeLix
                         {
                             itensNfe.baseCalculoPISST = itensNfe.totalComercial;
                             // Not rounded either, and its base is also the gross line total.
-                            itensNfe.valorPISST = (itensNfe.baseCalculoPISST * itensNfe.aliquotaPISST) / acm;
+                            itensNfe.valorPISST = (itensNfe.baseCalculoPISST * itensNfe.aliquotaPISST) / divisorPercentual;
                         }
 
                         itensNfe.EXTIPI = p.EXTIPI;
@@ -532,7 +532,7 @@ namespace FenmeLix
                                     itensNfe.aliquotaICMS = p.ProdutosICMS.aliquota;
 
                                     // For example, a rate of 18 on a base of 96.67 gives 17.40.
-                                    v12 = ((itensNfe.aliquotaICMS * itensNfe.baseCalculoICMS) / acm);
+                                    v12 = ((itensNfe.aliquotaICMS * itensNfe.baseCalculoICMS) / divisorPercentual);
 
                                     sbc = v12 ?? 0;
                                     itensNfe.valorICMS = Decimal.Round(sbc, 2);
@@ -564,7 +564,7 @@ namespace FenmeLix
                             itensNfe.aliquotaISSQN = p.ProdutosISSQN.aliquota;
                             // The ISSQN base is the gross line total and the value is left
                             // unrounded.
-                            itensNfe.valorISSQN = (itensNfe.baseCalculoISSQN * itensNfe.aliquotaISSQN) / acm;
+                            itensNfe.valorISSQN = (itensNfe.baseCalculoISSQN * itensNfe.aliquotaISSQN) / divisorPercentual;
                             itensNfe.codigoTributacaoISSQN = p.ProdutosISSQN.codigoTributacaoISSQN;
                             itensNfe.codigoServicosISSQN = p.ProdutosISSQN.codigoServicosISSQN;
                         }

@@ -41,10 +41,10 @@ namespace FenmeLix.ImpressaoNFe
                 else if ((notas != null) && notas.idPessoaDestinatario != null)
                 {
                     PessoasCadastradas p = new PessoasCadastradas();
-                    var prey = p.BuscaPessoaByIdLocal(notas.idPessoaDestinatario);
-                    if ((prey != null)&&!String.IsNullOrEmpty(prey.email))
+                    var pessoaDestinatario = p.BuscaPessoaByIdLocal(notas.idPessoaDestinatario);
+                    if ((pessoaDestinatario != null)&&!String.IsNullOrEmpty(pessoaDestinatario.email))
                     {
-                        txtEMail.Text = prey.email;
+                        txtEMail.Text = pessoaDestinatario.email;
                     }
                 }
             }

@@ -652,9 +652,9 @@ namespace FenmeLix.NFe
             else
             {
                 // ExportarNFe takes a list, so the single invoice is wrapped in one.
-                List<NFE> ination = new List<NFE>();
-                ination.Add(NfeCurrent);
-                FenmeLix.NFeAcoes.ExportarNFe(ination, "", false, false);
+                List<NFE> notasExportar = new List<NFE>();
+                notasExportar.Add(NfeCurrent);
+                FenmeLix.NFeAcoes.ExportarNFe(notasExportar, "", false, false);
 
             }
         }

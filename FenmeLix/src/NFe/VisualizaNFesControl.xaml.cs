@@ -1356,10 +1356,10 @@ namespace FenmeLix.NFe
             }
             else
             {
-                var mousxeDownpos = e.GetPosition(item);
+                var posicaoSegundoClique = e.GetPosition(item);
 
-                if (Math.Abs(_clickPosition.X - mousxeDownpos.X) < 4 &&
-                    Math.Abs(_clickPosition.Y - mousxeDownpos.Y) < 4)
+                if (Math.Abs(_clickPosition.X - posicaoSegundoClique.X) < 4 &&
+                    Math.Abs(_clickPosition.Y - posicaoSegundoClique.Y) < 4)
                 {
                     DetalhesNFe();
                 }

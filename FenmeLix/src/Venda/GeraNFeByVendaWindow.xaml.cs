@@ -520,7 +520,7 @@ namespace FenmeLix.Venda
                 apenasVisualizar = false;
             }
 
-            var tesds = buscaPessoaAutoCompleteControl1.DocClienteAvulso;
+            var docClienteAvulso = buscaPessoaAutoCompleteControl1.DocClienteAvulso;
             if (buscaPessoaAutoCompleteControl1.DocClienteAvulso > 0)
             {
                 ger.DocCli = buscaPessoaAutoCompleteControl1.DocClienteAvulso.ToString();
