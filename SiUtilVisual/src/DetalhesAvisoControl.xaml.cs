@@ -220,37 +220,37 @@ namespace SiUtilVisual
                 return TipoMensagen.Erro;
             }
 
-            TipoMensagen icone2;
+            TipoMensagen icone;
             DomainOperationException domainException = erro as DomainOperationException;
             if (domainException.Status == OperationErrorStatus.Conflicts)
             {
-                icone2 = TipoMensagen.Alerta;
+                icone = TipoMensagen.Alerta;
             }
             else if (domainException.Status == OperationErrorStatus.NotFound)
             {
-                icone2 = TipoMensagen.Alerta;
+                icone = TipoMensagen.Alerta;
             }
             else if (domainException.Status == OperationErrorStatus.NotSupported)
             {
-                icone2 = TipoMensagen.Erro;
+                icone = TipoMensagen.Erro;
             }
             else if (domainException.Status == OperationErrorStatus.ServerError)
             {
-                icone2 = TipoMensagen.Erro;
+                icone = TipoMensagen.Erro;
             }
             else if (domainException.Status == OperationErrorStatus.Unauthorized)
             {
-                icone2 = TipoMensagen.Alerta;
+                icone = TipoMensagen.Alerta;
             }
             else if (domainException.Status == OperationErrorStatus.ValidationFailed)
             {
-                icone2 = TipoMensagen.Alerta;
+                icone = TipoMensagen.Alerta;
             }
             else
             {
-                icone2 = TipoMensagen.Erro;
+                icone = TipoMensagen.Erro;
             }
-            return icone2;
+            return icone;
         }
         /// <summary>
         /// Maps a failure status to a numeric code from 1 to 7. Both non-domain exceptions and

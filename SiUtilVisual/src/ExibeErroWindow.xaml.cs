@@ -418,8 +418,8 @@ namespace SiUtilVisual
 
             // Show returns at once, so callers go on running while the dialog is open. Several
             // calls can open several windows at the same time.
-            var exceptionErroBitr = new ExibeErroWindow(mensagem, detalhesErro, strStackTraceAExibir, iconeAlerta);
-            exceptionErroBitr.Show();
+            var janelaErro = new ExibeErroWindow(mensagem, detalhesErro, strStackTraceAExibir, iconeAlerta);
+            janelaErro.Show();
         }
 
 
