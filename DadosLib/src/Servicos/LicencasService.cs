@@ -56,7 +56,7 @@ namespace DadosLib.Servicos
             // An null or empty search returns all licences.
             if (valorBusca == null || valorBusca == "")
             {
-                query = (DataServiceQuery<Licencas>)container.Licencas;
+                query = container.Licencas;
             }
             else
             {
@@ -73,7 +73,7 @@ namespace DadosLib.Servicos
             {
                 // Lista accumulates across calls and is never cleared here, so each page is
                 // appended to earlier results; only the returned list holds this page alone.
-                Lista.Add(c as Licencas);
+                Lista.Add(c);
                 listaRetorno.Add(c);
             }
             // Count is first set to the loaded list size so Alterado sees it, then replaced with
@@ -105,7 +105,7 @@ namespace DadosLib.Servicos
             List<Licencas> listaRetorno = new List<Licencas>();
             foreach (var c in response)
             {
-                Lista.Add(c as Licencas);
+                Lista.Add(c);
                 listaRetorno.Add(c);
             }
             Paginacao.Count = Lista.Count;

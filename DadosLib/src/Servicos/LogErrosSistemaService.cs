@@ -87,7 +87,7 @@ namespace DadosLib.Servicos
             // rows, not just those loaded.
             Paginacao.Count = (retorno as QueryOperationResponse<LogErrosSistema>).TotalCount;
             ocupado = false;
-            return retorno2 as IEnumerable<LogErrosSistema>;
+            return retorno2;
         }
 
 

@@ -92,7 +92,7 @@ namespace DadosLib.Servicos
 
             if (valorBusca == null || valorBusca == "")
 
-                query = (DataServiceQuery<Usuarios>)container.Usuarios;
+                query = container.Usuarios;
 
             else
 
