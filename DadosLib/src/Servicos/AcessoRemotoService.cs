@@ -130,8 +130,7 @@ namespace DadosLib.Servicos
 
 		public string Validar(AcessoRemoto entidade)
 		{
-			string text = "";
-			return text;
+			return "";
 		}
 	}
 }

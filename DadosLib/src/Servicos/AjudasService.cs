@@ -112,8 +112,7 @@ namespace DadosLib.Servicos
 
         public string Validar(Ajudas entidade)
         {
-            var erro = "";
-            return erro;
+            return "";
         }      
     }
 }

@@ -126,8 +126,7 @@ namespace DadosLib.Servicos
 
         public string Validar(Atividades entidade)
         {
-            string erros = "";
-            return erros;
+            return "";
         }
     }
 }

@@ -138,9 +138,7 @@ namespace DadosLib.Servicos
         // VALIDAR
         public String Validar(AtualizacaoModulos entidade)
         {
-            String retorno = "";
-
-            return retorno;
+            return "";
         }
 
     }

@@ -137,9 +137,7 @@ namespace DadosLib.Servicos
 
         public string Validar(DemandasSistema entidade)
         {
-            string msgValida = "";
-
-            return msgValida;
+            return "";
         }
     }
 }

@@ -145,9 +145,7 @@ namespace DadosLib.Servicos
         }
         public string Validar(Licencas entidade)
         {
-            string sRetorno = "";
-
-            return sRetorno;
+            return "";
 
 
         }

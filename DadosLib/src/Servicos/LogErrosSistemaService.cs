@@ -123,8 +123,7 @@ namespace DadosLib.Servicos
 
         public string Validar(LogErrosSistema entidade)
         {
-            string retorno = "";                       
-            return retorno;
+            return "";
         }
     }
 }

@@ -126,9 +126,7 @@ namespace DadosLib.Servicos
 
         public string Validar(Modulos entidade)
         {
-            var retorno = "";
-
-            return retorno;
+            return "";
         }
 
     }

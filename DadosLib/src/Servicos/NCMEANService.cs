@@ -105,8 +105,7 @@ namespace DadosLib.Servicos
         }
         public string Validar(NCMEAN entidade)
         {
-            string s = "";
-            return s;
+            return "";
         }
     }
 }

@@ -121,8 +121,7 @@ namespace DadosLib.Servicos
         }
         public string Validar(OS entidade)
         {
-            string texto = "";
-            return texto;
+            return "";
         }
 
     }

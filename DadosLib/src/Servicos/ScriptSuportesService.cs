@@ -162,9 +162,7 @@ namespace DadosLib.Servicos
 
         public string Validar(  ScriptSuportes entidade)
         {
-            string valida = "";
-
-            return valida;
+            return "";
         }
     }
 }

@@ -110,9 +110,7 @@ namespace DadosLib.Servicos
 
         public string Validar(Suporte entidade)
         {
-            string retorno = "";
-
-            return retorno;
+            return "";
         }
     }
 }

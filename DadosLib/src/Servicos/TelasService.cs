@@ -110,8 +110,7 @@ namespace DadosLib.Servicos
 
         public string Validar(Telas entidade)
         {
-            string erro = "";
-            return erro;
+            return "";
         }
     }
 }

@@ -205,9 +205,7 @@ namespace DadosLib.Servicos
 
         {
 
-            var ret = "";
-
-            return ret;
+            return "";
 
         }
 

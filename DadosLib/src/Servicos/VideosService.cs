@@ -119,8 +119,7 @@ namespace DadosLib.Servicos
 
         public string Validar(Videos entidade)
         {
-            var m = "";
-            return m;
+            return "";
         }
     }
 }
