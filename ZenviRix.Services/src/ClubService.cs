@@ -113,8 +113,7 @@ namespace ZenviRix.Services
 
             this.ObjectContext.ExecuteStoreCommand("update associados set matricula={0} where matricula={1}", codigo, matriculaAtual);
 
-            IQueryable<ListaDado> retorno = null;
-            return retorno;
+            return null;
         }
 
         // Associados
@@ -257,14 +256,12 @@ namespace ZenviRix.Services
         public IQueryable<Dependentes> GetDependentes(string matricula)
         {
             string codigoIntStr = (matricula ?? "").PadLeft(4, '0');
-            IQueryable<Dependentes> l = this.ObjectContext.Dependentes.Where(it => it.matricula == matricula || it.matricula == codigoIntStr);
-            return l;
+            return this.ObjectContext.Dependentes.Where(it => it.matricula == matricula || it.matricula == codigoIntStr);
         }
 
         public IQueryable<Dependentes> GetDependentesById(int id)
         {
-            IQueryable<Dependentes> l = this.ObjectContext.Dependentes.Where(it => it.id == id);
-            return l;
+            return this.ObjectContext.Dependentes.Where(it => it.id == id);
         }
 
         public void InsertDependentes(Dependentes entidade)
@@ -461,14 +458,12 @@ namespace ZenviRix.Services
         public IQueryable<DependentesAfins> GetDependentesAfins(string codigoSocio)
         {
             string codigoIntStr = (codigoSocio ?? "").PadLeft(4, '0');
-            IQueryable<DependentesAfins> l = this.ObjectContext.DependentesAfins.Where(it => it.codSocio == codigoSocio || it.codSocio == codigoIntStr);
-            return l;
+            return this.ObjectContext.DependentesAfins.Where(it => it.codSocio == codigoSocio || it.codSocio == codigoIntStr);
         }
 
         public IQueryable<DependentesAfins> GetDependentesAfinsById(int id)
         {
-            IQueryable<DependentesAfins> l = this.ObjectContext.DependentesAfins.Where(it => it.id == id);
-            return l;
+            return this.ObjectContext.DependentesAfins.Where(it => it.id == id);
         }
 
         public void InsertDependentesAfins(DependentesAfins entidade)
@@ -665,14 +660,12 @@ namespace ZenviRix.Services
         public IQueryable<DependentesSocioB> GetDependentesSocioB(string codigoSocio)
         {
             string codigoIntStr = (codigoSocio ?? "").PadLeft(8, '0');
-            IQueryable<DependentesSocioB> l = this.ObjectContext.DependentesSocioB.Where(it => it.codSocio == codigoSocio || it.codSocio == codigoIntStr);
-            return l;
+            return this.ObjectContext.DependentesSocioB.Where(it => it.codSocio == codigoSocio || it.codSocio == codigoIntStr);
         }
 
         public IQueryable<DependentesSocioB> GetDependentesSocioBById(int id)
         {
-            IQueryable<DependentesSocioB> l = this.ObjectContext.DependentesSocioB.Where(it => it.id == id);
-            return l;
+            return this.ObjectContext.DependentesSocioB.Where(it => it.id == id);
         }
 
         public void InsertDependentesSocioB(DependentesSocioB entidade)
@@ -1021,9 +1014,7 @@ namespace ZenviRix.Services
 
             this.ObjectContext.SaveChanges();
 
-            List<ListaDado> retorno = null;
-
-            return retorno;
+            return null;
         }
 
         public IQueryable<Cargo> GetCargo()
@@ -1208,9 +1199,7 @@ namespace ZenviRix.Services
 
             this.ObjectContext.SaveChanges();
 
-            List<ListaDado> retorno = null;
-
-            return retorno;
+            return null;
         }
 
         // imagens
@@ -2023,9 +2012,7 @@ namespace ZenviRix.Services
 
         public IQueryable<Duplicatas> GetDuplicatasById(int id)
         {
-            IQueryable<Duplicatas> l = this.ObjectContext.Duplicatas.Where(it => it.id == id);
-
-            return l;
+            return this.ObjectContext.Duplicatas.Where(it => it.id == id);
         }
 
         public void InsertDuplicatas(Duplicatas entidade)
@@ -2107,8 +2094,7 @@ namespace ZenviRix.Services
         public IQueryable<Academia> GetAcademiaById(int id)
         {
            
-            IQueryable<Academia> l = this.ObjectContext.Academia.Where(it => it.id == id);
-            return l;
+            return this.ObjectContext.Academia.Where(it => it.id == id);
            
         }
 
