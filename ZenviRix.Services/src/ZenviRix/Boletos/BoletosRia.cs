@@ -44,8 +44,7 @@ namespace ZenviRix.Boletos
 
         public static object GeraBoletoHTMLObj(int idCedente, int idDuplicatasRecebimento)
         {
-            object oBoleto = BoletoNetLib.GeraBoletoHTMLObj(idCedente, idDuplicatasRecebimento);
-            return oBoleto;
+            return BoletoNetLib.GeraBoletoHTMLObj(idCedente, idDuplicatasRecebimento);
         }
 
         /// <summary>
