@@ -293,11 +293,11 @@ namespace ZenviRix.Services
                     {
                         prh2.estoqueAntes = 0M;
                         prh2.estoqueReservadoAntes = 0M;
-                        prh2.estoqueQuant = (decimal)item.ProdutosEstoque.estoque;
-                        prh2.estoqueReservadoQuant = (decimal)item.ProdutosEstoque.estoqueReservado;
+                        prh2.estoqueQuant = item.ProdutosEstoque.estoque;
+                        prh2.estoqueReservadoQuant = item.ProdutosEstoque.estoqueReservado;
 
-                        prh2.estoque =  (decimal)item.ProdutosEstoque.estoque;
-                        prh2.estoqueReservado = (decimal)item.ProdutosEstoque.estoqueReservado;
+                        prh2.estoque =  item.ProdutosEstoque.estoque;
+                        prh2.estoqueReservado = item.ProdutosEstoque.estoqueReservado;
                     }                    
                     if (item.ProdutosBase != null)
                     {
@@ -392,11 +392,11 @@ namespace ZenviRix.Services
                             {
                                 prh3.estoqueAntes = 0M;
                                 prh3.estoqueReservadoAntes = 0M;
-                                prh3.estoqueQuant = (decimal)item.ProdutosEstoque.estoque;
-                                prh3.estoqueReservadoQuant = (decimal)item.ProdutosEstoque.estoqueReservado;
+                                prh3.estoqueQuant = item.ProdutosEstoque.estoque;
+                                prh3.estoqueReservadoQuant = item.ProdutosEstoque.estoqueReservado;
 
-                                prh3.estoque = (decimal)item.ProdutosEstoque.estoque;
-                                prh3.estoqueReservado = (decimal)item.ProdutosEstoque.estoqueReservado;
+                                prh3.estoque = item.ProdutosEstoque.estoque;
+                                prh3.estoqueReservado = item.ProdutosEstoque.estoqueReservado;
                             }
 
                         }

@@ -94,7 +94,7 @@ namespace ZenviRix.Services
                 newnad.numero = itn.numero.ToString("000000000");
                 newnad.serie = itn.serie.ToString("000");
                 newnad.tipo = "NORMAL";
-                ListaDado vld = SiLib.Helpers.UtilDicMem.GetStatusNFE().FirstOrDefault(it => it.Id == (Int32)itn.idStatusNFE);
+                ListaDado vld = SiLib.Helpers.UtilDicMem.GetStatusNFE().FirstOrDefault(it => it.Id == itn.idStatusNFE);
                 newnad.status = vld.Descricao;
                 newnad.idStatus = itn.idStatusNFE;
 
@@ -265,7 +265,7 @@ namespace ZenviRix.Services
                 newnad.numero = itn.numero.ToString("000000000");
                 newnad.serie = itn.serie.ToString("000");
                 newnad.tipo = "NORMAL";
-                ListaDado vld = SiLib.Helpers.UtilDicMem.GetStatusNFE().FirstOrDefault(it => it.Id == (Int32)itn.idStatusNFE);
+                ListaDado vld = SiLib.Helpers.UtilDicMem.GetStatusNFE().FirstOrDefault(it => it.Id == itn.idStatusNFE);
                 newnad.status = vld.Descricao;
                 newnad.idStatus = itn.idStatusNFE;
                 newnad.totCOFINS = itn.totalCOFINS;

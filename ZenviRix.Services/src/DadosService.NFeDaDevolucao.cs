@@ -609,7 +609,7 @@ namespace ZenviRix.Services
                 {
                     // impostoIBPT is a percent of the commercial total. Example: 4.00 at 13.45
                     // gives 0.538, rounded to 0.54.
-                    decimal p1 = ((decimal?)produto.impostoIBPT).Value / 100;
+                    decimal p1 = produto.impostoIBPT.Value / 100;
                     decimal p2 = itemNFE.totalComercial * p1;
                     itemNFE.vTotTrib = decimal.Round(p2, 2);
                 }

@@ -335,7 +335,7 @@ namespace ZenviRix.Services
 								if (prod.ProdutosICMS != null)
 								{
 										itens.codigoRegimeTributarioProd = prod.ProdutosICMS.codigoRegimeTributarioProd;
-										itens.idOrigemICMS = (int) prod.ProdutosICMS.idOrigemICMS;
+										itens.idOrigemICMS = prod.ProdutosICMS.idOrigemICMS;
 										itens.codigoSituacaoTributariaICMS = prod.ProdutosICMS.codigoSituacaoTributariaICMS; //cst                    
 										// aplicando base e aliquotas
 										if (prod.ProdutosICMS.codigoSituacaoTributariaICMS.Length == 2)

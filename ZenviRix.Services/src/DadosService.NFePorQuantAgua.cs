@@ -338,7 +338,7 @@ namespace ZenviRix.Services
                     {
                         item_.baseCalculoCOFINS = item_.totalComercial;
                         parcial = ((item_.baseCalculoCOFINS * item_.aliquotaCOFINS) / agc_) ?? 0;
-                        item_.valorCOFINS = decimal.Round((decimal)parcial, 2);
+                        item_.valorCOFINS = decimal.Round(parcial, 2);
                     }
 
                     if(item_.tipoCalculoCOFINSST == (int)TipoCalculoCOFINSST.ADvalorem)
@@ -352,7 +352,7 @@ namespace ZenviRix.Services
                     {
                         item_.baseCalculoPIS = item_.totalComercial;
                         parcial = ((item_.baseCalculoPIS * item_.aliquotaPIS) / agc_) ?? 0;
-                        item_.valorPIS = decimal.Round((decimal)parcial, 2);
+                        item_.valorPIS = decimal.Round(parcial, 2);
                     }
 
                     if (item_.tipoCalculoPISST == (int)TipoCalculoPISST.ADvalorem)
@@ -428,9 +428,9 @@ namespace ZenviRix.Services
                                     
                                     aliq = (decimal)item_.aliquotaICMS * (decimal)item_.baseCalculoICMS;
                                     
-                                    parcial = (decimal)aliq / agc_;
+                                    parcial = aliq / agc_;
 
-                                    item_.valorICMS = decimal.Round((decimal)parcial, 2);
+                                    item_.valorICMS = decimal.Round(parcial, 2);
 
                                 }
                                 

@@ -105,7 +105,7 @@ namespace ZenviRix.Services
 
                 // The item net is recomputed here, not copied. For example, 2.5 × 3.00 + 0.50 −
                 // 1.00 = 7.00.
-                decimal valorTotalLiquido = decimal.Round(itemNovo.valorUnitario * (decimal)itemNovo.quantidade + itemNovo.acrescimo - itemNovo.desconto, 2);
+                decimal valorTotalLiquido = decimal.Round(itemNovo.valorUnitario * itemNovo.quantidade + itemNovo.acrescimo - itemNovo.desconto, 2);
 
                 itemNovo.valorTotalLiquido = valorTotalLiquido;
                 itemNovo.tagImp = itensOriginais.tagImp;
@@ -117,7 +117,7 @@ namespace ZenviRix.Services
 
             // Only items in situation 1 count toward subtotal, taxes and net. Items in other
             // situations are copied with their situation but add nothing.
-            pv.subtotal = decimal.Round(pv.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => (decimal)d.quantidade * d.valorUnitario), 2);
+            pv.subtotal = decimal.Round(pv.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => d.quantidade * d.valorUnitario), 2);
 
             pv.vTotTrib = decimal.Round(pv.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => d.vTotTrib ?? 0), 2);
            
@@ -142,7 +142,7 @@ namespace ZenviRix.Services
                     {
                         if (!p.delivery)
                         {
-                            pv.subtotal = decimal.Round(pv.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => (decimal)d.quantidade * d.valorUnitario), 2);
+                            pv.subtotal = decimal.Round(pv.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => d.quantidade * d.valorUnitario), 2);
 
                             // When tipoAcreDesc is false the percentage is a discount, and when
                             // true it is a surcharge. For example, 5% of a 120.00 subtotal is
@@ -211,7 +211,7 @@ namespace ZenviRix.Services
             // The source totals are recomputed from p.ItensPreVenda after the deletes. This
             // assumes the deleted items have left that collection. The source keeps its own
             // surcharge and discount unless the automatic rule below resets them.
-            p.subtotal = decimal.Round(p.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => (decimal)d.quantidade * d.valorUnitario), 2);
+            p.subtotal = decimal.Round(p.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => d.quantidade * d.valorUnitario), 2);
             p.vTotTrib = decimal.Round(p.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => d.vTotTrib ?? 0), 2);
 
 
@@ -231,7 +231,7 @@ namespace ZenviRix.Services
                     {
                         if (!p.delivery)
                         {
-                            p.subtotal = decimal.Round(p.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => (decimal)d.quantidade * d.valorUnitario), 2);
+                            p.subtotal = decimal.Round(p.ItensPreVenda.Where(i => i.idSituacoesItens == 1).Sum(d => d.quantidade * d.valorUnitario), 2);
 
                             if (!emp.tipoAcreDesc)
                             {
