@@ -62,7 +62,7 @@ namespace LantaRel.Controls.Core
             // The collection is created first because the service instance comes from it; each
             // page loads 20 items.
             Lista = new IncrementalLoadingCollection<VideosService, DadosLib.VelbeVo.NormeVan.Videos>(20);
-            servico = (VideosService)Lista.Servico;
+            servico = Lista.Servico;
             this.servico.PropertyChanged += Servico_PropertyChanged;
             Lista.Busy = busy;
             organizarControl.ListView = listView;
