@@ -112,10 +112,10 @@ namespace DadosLib.Servicos
                 {
                     // Each added entity is copied, detached and added again through
                     // AddToAtualizacaoModulos so it is queued for that entity set before saving.
-                    var key = (AtualizacaoModulos)Util.CloneObject(entityattach.Entity, typeof(AtualizacaoModulos));
+                    var copia = (AtualizacaoModulos)Util.CloneObject(entityattach.Entity, typeof(AtualizacaoModulos));
                     container.Detach(entityattach.Entity);
-                    container.AddToAtualizacaoModulos(key);
-                    key = null;
+                    container.AddToAtualizacaoModulos(copia);
+                    copia = null;
                 }
             }
 

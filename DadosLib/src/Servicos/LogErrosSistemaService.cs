@@ -70,24 +70,24 @@ namespace DadosLib.Servicos
             // Skip uses a zero-based page index, e.g. page 2 with size 20 skips 40 rows and takes
             // the next 20.
             IEnumerable<LogErrosSistema> items = await ((DataServiceQuery<LogErrosSistema>)query.Skip(Paginacao.CurrentPage * Paginacao.PageSize).Take(Paginacao.PageSize)).IncludeTotalCount().ExecuteAsync();
-            IEnumerable<LogErrosSistema> retorno = items;
+            IEnumerable<LogErrosSistema> resposta = items;
             items = null;
-            List<LogErrosSistema> retorno2 = new List<LogErrosSistema>();
-            foreach (var item in retorno)
+            List<LogErrosSistema> retorno = new List<LogErrosSistema>();
+            foreach (var item in resposta)
             {
                 // Results are appended to the shared list without clearing it, so successive calls
                 // accumulate pages; the returned list holds only this page.
                 Lista.Add(item);
-                retorno2.Add(item);
+                retorno.Add(item);
             }
             Paginacao.Count = Lista.Count;
             Alterado();
             // The page count shown to the UI is only the accumulated list size until here; the
             // server's total from IncludeTotalCount replaces it so paging reflects all matching
             // rows, not just those loaded.
-            Paginacao.Count = (retorno as QueryOperationResponse<LogErrosSistema>).TotalCount;
+            Paginacao.Count = (resposta as QueryOperationResponse<LogErrosSistema>).TotalCount;
             ocupado = false;
-            return retorno2;
+            return retorno;
         }
 
 

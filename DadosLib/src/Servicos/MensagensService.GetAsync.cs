@@ -27,13 +27,13 @@ namespace DadosLib.Servicos
 			// and takes the next 20. IncludeTotalCount asks the service for the full filtered
 			// count.
 			var Itens = await ((DataServiceQuery<Mensagens>)query.Skip(Paginacao.CurrentPage * Paginacao.PageSize).Take(Paginacao.PageSize)).IncludeTotalCount().ExecuteAsync();
-			var Lista = new List<Mensagens>();
+			var retorno = new List<Mensagens>();
 			foreach (var item in Itens)
 			{
 				// The shared Lista accumulates across calls, while the local list returns only
 				// this page.
 				this.Lista.Add(item);
-				Lista.Add(item);
+				retorno.Add(item);
 			}
 			this.Paginacao.Count = this.Lista.Count;
 			Alterado();
@@ -41,7 +41,7 @@ namespace DadosLib.Servicos
 			// all pages.
 			this.Paginacao.Count = ((QueryOperationResponse<Mensagens>)Itens).TotalCount;
 			this.ocupado = false;
-			return Lista;
+			return retorno;
 		}
 	}
 }

@@ -104,9 +104,9 @@ namespace DadosLib.Servicos
                 {
                     // Only Added entries are cloned, detached and re-added through AddToModulos,
                     // so each new record is saved under the Modulos set.
-                    var teste = (Modulos)Util.CloneObject(serv.Entity, typeof(Modulos));
+                    var copia = (Modulos)Util.CloneObject(serv.Entity, typeof(Modulos));
                     this.container.Detach(serv.Entity);
-                    this.container.AddToModulos(teste);
+                    this.container.AddToModulos(copia);
                     
                 }    
             }

@@ -140,9 +140,9 @@ namespace DadosLib.Servicos
                 {
                     // Each added entity is replaced by a clone registered through
                     // AddToScriptSuportes, so the clone is what SaveChangesAsync sends.
-                    var gAdd = Util.CloneObject(entity.Entity, typeof(ScriptSuportes)) as ScriptSuportes;
+                    var copia = Util.CloneObject(entity.Entity, typeof(ScriptSuportes)) as ScriptSuportes;
                     container.Detach(entity.Entity);
-                    container.AddToScriptSuportes(gAdd);
+                    container.AddToScriptSuportes(copia);
                 }
             }
 

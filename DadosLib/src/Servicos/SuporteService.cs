@@ -89,9 +89,9 @@ namespace DadosLib.Servicos
                 {
                     // Each added entity is replaced by a copy that is detached and added again, so
                     // it is saved through the Suporte set.
-                    Suporte data = (Suporte)Helpers.Util.CloneObject(ed.Entity, typeof(Suporte));
+                    Suporte copia = (Suporte)Helpers.Util.CloneObject(ed.Entity, typeof(Suporte));
                     container.Detach(ed.Entity);
-                    container.AddToSuporte(data);
+                    container.AddToSuporte(copia);
                 }
             }
 
