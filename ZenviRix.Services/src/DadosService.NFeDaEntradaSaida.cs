@@ -65,7 +65,7 @@ using SiLib;
             if(novaNFE.modelo == "59")
                 throw new ValidationException("NÃO É POSSÍVEL GERAR NOTA MODELO 59 (SAT) NESSA OPÇÃO\n\nUSAR OPÇÃO AUTORIZAR DIRETO");
 
-            novaNFE.idStatusNFE = 1;
+            novaNFE.idStatusNFE = (int)DraleRio.Models.Base.eStatusNFE.naoTransmitida;
             
             if(entraSaida != null)
                 novaNFE.observacao = ("Gerado da entrada/saída de IDU:" + entraSaida.idu); 

@@ -67,7 +67,7 @@ namespace ZenviRix.Services
                 throw new ValidationException("NÃO É POSSÍVEL GERAR NOTA MODELO 59 (SAT) NESSA OPÇÃO\n\nUSAR OPÇÃO AUTORIZAR DIRETO");
             }
 
-            nota.idStatusNFE = 1;              
+            nota.idStatusNFE = (int)DraleRio.Models.Base.eStatusNFE.naoTransmitida;              
             if (reg != null)
             {
                 nota.observacao = "Gerado da entrada/saída de IDU:" + reg.idu;

@@ -62,7 +62,7 @@ namespace ZenviRix.Services
                 throw new ValidationException("NÃO É POSSÍVEL GERAR NOTA MODELO 59 (SAT) NESSA OPÇÃO\n\n" +
                                               "USAR OPÇÃO AUTORIZAR DIRETO");
 
-            nfe.idStatusNFE = 1; //Novo
+            nfe.idStatusNFE = (int)DraleRio.Models.Base.eStatusNFE.naoTransmitida; //Novo
 
             //Retorna referencia da pre-venda na observação
             if (preVenda != null)

@@ -83,7 +83,7 @@ namespace ZenviRix.Services
                 throw new ValidationException("NÃO É POSSÍVEL GERAR NOTA MODELO 59 (SAT) NESSA OPÇÃO\n\nUSAR OPÇÃO AUTORIZAR DIRETO");
             }
 
-            notaFiscal.idStatusNFE = 1;
+            notaFiscal.idStatusNFE = (int)DraleRio.Models.Base.eStatusNFE.naoTransmitida;
             if (transferencia != null)
             {
                 notaFiscal.observacao = "Gerado da transferência de IDU:" + transferencia.idu;
