@@ -205,7 +205,7 @@ namespace ZenviRix.Services
                 dtAux = DateTime.Now;
                 dtAux = dtAux.Date;
                 DateTime dataMaxDev = dtAux.AddDays(param.maxGarantiaProd *-1);
-                if (!this.ObjectContext.ItensCupomFiscal.Any(it => it.idSituacoesItens == 1 && it.CupomFiscalVenda.idSituacoesItens == 1 && it.idProdutos == devolucoesProdutos.idProdutos &&
+                if (!this.ObjectContext.ItensCupomFiscal.Any(it => it.idSituacoesItens == (int)DraleRio.Models.Base.eSituacoesItensCupomFiscal.VendaConfirmada && it.CupomFiscalVenda.idSituacoesItens == 1 && it.idProdutos == devolucoesProdutos.idProdutos &&
                     it.CupomFiscalVenda.dataInicioEmissao >= dataI && it.CupomFiscalVenda.dataInicioEmissao <= dataF && it.CupomFiscalVenda.dataInicioEmissao > dataMaxDev))
                 {
                     throw new ValidationException("Produto: " + devolucoesProdutos.codigoProduto + " - " + devolucoesProdutos.descricaoProduto + "\nnão foi vendido na data informada ou não esta na garantia de " + param.maxGarantiaProd.ToString() + " dia(s)");

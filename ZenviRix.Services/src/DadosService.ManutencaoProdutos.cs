@@ -198,7 +198,7 @@ namespace ZenviRix.Services
             {
                 if (sale.custoTotalLiquido == null || sale.custoTotalLiquido <= 0)
                 {
-                    if (sale.ItensCupomFiscal.Any(it => it.idSituacoesItens == 1))
+                    if (sale.ItensCupomFiscal.Any(it => it.idSituacoesItens == (int)DraleRio.Models.Base.eSituacoesItensCupomFiscal.VendaConfirmada))
                     {
                         foreach (var it in sale.ItensCupomFiscal)
                         {
@@ -207,7 +207,7 @@ namespace ZenviRix.Services
                                 it.custoTotalLiquido = decimal.Round((it.valorCusto ?? 0) * it.quantidade, 2);
                             }
                         }
-                        sale.custoTotalLiquido = decimal.Round(sale.ItensCupomFiscal.Where(it => it.idSituacoesItens == 1).Sum(it => it.custoTotalLiquido), 2);
+                        sale.custoTotalLiquido = decimal.Round(sale.ItensCupomFiscal.Where(it => it.idSituacoesItens == (int)DraleRio.Models.Base.eSituacoesItensCupomFiscal.VendaConfirmada).Sum(it => it.custoTotalLiquido), 2);
 
                         foreach (var pagamentosCupomFiscal in sale.PagamentosCupomFiscal)
                         {

@@ -242,7 +242,7 @@ namespace ZenviRix.Services
             IQueryable<Produtos> prods;
             // Only active items (idSituacoesItens 1) on active receipts are counted as sold. The
             // result stays a query and is translated into the SQL of the filters below.
-            var listaIdsItens = ObjectContext.ItensCupomFiscal.Include("CupomFiscalVenda").Where(it => it.CupomFiscalVenda.dataInicioEmissao >= dataI && it.CupomFiscalVenda.dataInicioEmissao <= dataF && it.idSituacoesItens == 1 && it.CupomFiscalVenda.idSituacoesItens == 1).Select(it => it.idProdutos);
+            var listaIdsItens = ObjectContext.ItensCupomFiscal.Include("CupomFiscalVenda").Where(it => it.CupomFiscalVenda.dataInicioEmissao >= dataI && it.CupomFiscalVenda.dataInicioEmissao <= dataF && it.idSituacoesItens == (int)DraleRio.Models.Base.eSituacoesItensCupomFiscal.VendaConfirmada && it.CupomFiscalVenda.idSituacoesItens == 1).Select(it => it.idProdutos);
             
             prods = ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosEstoque").Include("ProdutosBase.Fornecedores").Include("ProdutosBase.Fornecedores.Pessoa").Include("ProdutosBase.ProdutosVideos").Include("ProdutosBase.ProdutosINFO").Include("Departamentos").Include("Categorias").Include("ProdutosICMS").Include("ProdutosICMS.SituacaoTributariaICMS").Include("ProdutosISSQN").Include("ProdutosFornecedorIPI").Include("ProdutosIPI").Include("ProdutosBase.UnidadeMedida").Include("SituacoesProdutos").Include("ComposicaoProdutos2").Include("ComposicaoProdutos2.Produtos.ProdutosBase");
             

@@ -166,7 +166,7 @@ namespace ZenviRix.Services
 
                 // Only items and receipts whose idSituacoesItens is 1 count here. The service
                 // order branch applies no such status filter.
-                var qry = this.ObjectContext.ItensCupomFiscal.Include("CupomFiscalVenda").Include("CupomFiscalVenda.Pessoa").Where(it => it.CupomFiscalVenda.dataInicioEmissao >= dI && it.CupomFiscalVenda.dataInicioEmissao <= dF && it.idSituacoesItens == 1 && it.CupomFiscalVenda.idSituacoesItens == 1);
+                var qry = this.ObjectContext.ItensCupomFiscal.Include("CupomFiscalVenda").Include("CupomFiscalVenda.Pessoa").Where(it => it.CupomFiscalVenda.dataInicioEmissao >= dI && it.CupomFiscalVenda.dataInicioEmissao <= dF && it.idSituacoesItens == (int)DraleRio.Models.Base.eSituacoesItensCupomFiscal.VendaConfirmada && it.CupomFiscalVenda.idSituacoesItens == 1);
 
                 if (idCliente > 0)
                     qry = qry.Where(it => it.CupomFiscalVenda.idClientes == idCliente);
@@ -281,7 +281,7 @@ namespace ZenviRix.Services
 
                 // This uses the same status 1 filter on item and receipt as the non-daily receipt
                 // branch, so both report the same rows.
-                var qry = this.ObjectContext.ItensCupomFiscal.Include("CupomFiscalVenda").Include("CupomFiscalVenda.Pessoa").Where(it => it.CupomFiscalVenda.dataInicioEmissao >= dI && it.CupomFiscalVenda.dataInicioEmissao <= dF && it.idSituacoesItens == 1 && it.CupomFiscalVenda.idSituacoesItens == 1);
+                var qry = this.ObjectContext.ItensCupomFiscal.Include("CupomFiscalVenda").Include("CupomFiscalVenda.Pessoa").Where(it => it.CupomFiscalVenda.dataInicioEmissao >= dI && it.CupomFiscalVenda.dataInicioEmissao <= dF && it.idSituacoesItens == (int)DraleRio.Models.Base.eSituacoesItensCupomFiscal.VendaConfirmada && it.CupomFiscalVenda.idSituacoesItens == 1);
 
                 if (idCliente > 0)
                     qry = qry.Where(it => it.CupomFiscalVenda.idClientes == idCliente);
