@@ -215,10 +215,10 @@ namespace LantaRel.Controls.Core
                 // ToList copies the selection first, since removing items from Lista changes
                 // SelectedItems during the loop. Each entry is marked for removal in the service
                 // and dropped from the visible list.
-                foreach (LogErrosSistema usu in listView.SelectedItems.ToList())
+                foreach (LogErrosSistema logErro in listView.SelectedItems.ToList())
                 {
-                    servico.Remover(usu);
-                    Lista.Remove(usu);
+                    servico.Remover(logErro);
+                    Lista.Remove(logErro);
                 }
             }
         }
@@ -263,17 +263,17 @@ namespace LantaRel.Controls.Core
 
         private void appButtonAdd_Click(object sender, RoutedEventArgs e)
         {
-            LogErrosSistema usu = new LogErrosSistema
+            LogErrosSistema logErro = new LogErrosSistema
             {
                 DataErro = DateTimeOffset.Now
             };
-            servico.Adicionar(usu);
+            servico.Adicionar(logErro);
 
             // The new entry is added to the service before the list, then selected and made
             // Current so the details pane opens on it.
-            Lista.Add(usu);
-            listView.SelectedItem = usu;
-            Current = usu;
+            Lista.Add(logErro);
+            listView.SelectedItem = logErro;
+            Current = logErro;
         }
     }
 }

@@ -183,10 +183,10 @@ namespace LantaRel.Controls.Core
             var enumerable = this.listView.SelectedItems.ToList().GetEnumerator();
             while (enumerable.MoveNext())
             {
-                var produto = enumerable.Current as Suporte;
-                this.servico.Remover(produto);
-                this.Lista.Remove(produto);
-                produto = null;
+                var suporte = enumerable.Current as Suporte;
+                this.servico.Remover(suporte);
+                this.Lista.Remove(suporte);
+                suporte = null;
             }
         }
 
