@@ -122,8 +122,8 @@ namespace SiAdm.Web
                                 BoletoBancario1.MostrarComprovanteEntrega = false;
 
                                 html += "<div class=\"folha\">" + BoletoBancario1.MontaHtmlEmbedded(false, false) + "</div>";
-                                byte[] toReturn = BoletoBancario1.MontaBytesPDF(false);
-                                ListaPDFByte.Add(toReturn);
+                                byte[] pdfBoleto = BoletoBancario1.MontaBytesPDF(false);
+                                ListaPDFByte.Add(pdfBoleto);
                                 
                             }
                         }
