@@ -158,7 +158,7 @@ namespace SiLib
                                     }
                                     else
                                     {
-                                        decimal desconto = totItem * ((decimal)descPorItem / 100);
+                                        decimal desconto = totItem * (descPorItem / 100);
                                         totalAplicadoDesc += desconto;
 
                                         totItem -= desconto;
@@ -176,14 +176,14 @@ namespace SiLib
                                     }
                                     else
                                     {
-                                        decimal acrescimo = totItem * ((decimal)acreDescPorItem / 100);
+                                        decimal acrescimo = totItem * (acreDescPorItem / 100);
                                         totalAplicadoAcre += acrescimo;
 
                                         totItem += acrescimo;
                                     }
                                 }
 
-                                decimal totalPercentualItem = totItem * ((decimal)percentualDoTotal / 100);
+                                decimal totalPercentualItem = totItem * (percentualDoTotal / 100);
 
                                 // Items are grouped per supplier within this entry, so one
                                 // supplier line holds the sum of all that supplier's items.
@@ -336,7 +336,7 @@ namespace SiLib
                             // a supplier line with id 0 named "DUPLICATA AVULSA".
                             int idFornecedor = 0;
 
-                            decimal totalPercentualItem = d.valor * ((decimal)percentualDoTotal / 100);
+                            decimal totalPercentualItem = d.valor * (percentualDoTotal / 100);
 
                             ComissaoVendaItemDado item = cDado.listaItens.FirstOrDefault(it => it.idForn == idFornecedor);
 
@@ -392,7 +392,7 @@ namespace SiLib
                                 // Item values here are used as stored. The receipt's discount and
                                 // surcharge are not spread over them as they are for cash and card
                                 // payments.
-                                decimal totalPercentualItem = totItem * ((decimal)percentualDoTotal / 100);
+                                decimal totalPercentualItem = totItem * (percentualDoTotal / 100);
 
                                 ComissaoVendaItemDado item = cDado.listaItens.FirstOrDefault(it => it.idForn == idFornecedor);
 

@@ -915,7 +915,7 @@ namespace SiLib
                     produto.AliqICMS = 0.ToString("f2");
                     produto.AliqIPI = 0.ToString("f2");
                     produto.ValorIPI = 0.ToString("f2");
-                    foreach (var item in (object[])det.imposto.Items)
+                    foreach (var item in det.imposto.Items)
                     {
 
                         if (item is notaNFE4.TNFeInfNFeDetImpostoICMS)

@@ -1475,7 +1475,7 @@ namespace SiLib
             // ICMS groups in any order, so each branch is picked by runtime type rather than by
             // position. ICMS and ISSQN both write usaICMS and idTipoProduto, so whichever of them
             // comes later in the array decides those two fields.
-            foreach (object impostoItemNFeItem in (object[])item.imposto.Items)
+            foreach (object impostoItemNFeItem in item.imposto.Items)
             {
                 if (impostoItemNFeItem is TIpi)
                 {

@@ -245,7 +245,7 @@ namespace SiLib.ImpressoraNaoFiscal
                 }
                 else
                 {
-                    int retorno = CalviDex.Util.ImprimirTexto(saidaImpressora, impressora.idModelo, impressora.portaCom, (float)impressora.tamFonte, impressora.caminhoImpressora, "", "");
+                    int retorno = CalviDex.Util.ImprimirTexto(saidaImpressora, impressora.idModelo, impressora.portaCom, impressora.tamFonte, impressora.caminhoImpressora, "", "");
                 }
             }
         }

@@ -34,7 +34,7 @@ namespace SiLib
                 cupomFiscalVenda.acrescimo = 0;//acrescimos > 1.000.000 provavelmente e erro de importacao
             }
 
-            ParametrosGerais parametrosGerais = ObjectContext.ParametrosGerais.FirstOrDefault(it => (bool)it.padrao);
+            ParametrosGerais parametrosGerais = ObjectContext.ParametrosGerais.FirstOrDefault(it => it.padrao);
 
             if (parametrosGerais != null) {
 
@@ -226,7 +226,7 @@ namespace SiLib
 
             // An SMS is sent only when some WhatsAppUser row has enviarSMS set and the sale has
             // both area code and phone.
-            var smsInfo = ObjectContext.WhatsAppUser.FirstOrDefault(it => (bool)it.enviarSMS);
+            var smsInfo = ObjectContext.WhatsAppUser.FirstOrDefault(it => it.enviarSMS);
             if (smsInfo != null && !string.IsNullOrEmpty(cupomFiscalVenda.dddTel) && !string.IsNullOrEmpty(cupomFiscalVenda.tel)) {
                 SMSUtil.EnviarSMSVenda(cupomFiscalVenda.dddTel, cupomFiscalVenda.tel, cupomFiscalVenda.idu, ObjectContext);
             }
