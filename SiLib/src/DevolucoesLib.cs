@@ -86,8 +86,7 @@ namespace SiLib
             // This single save persists the return's status change, the new movement with its
             // lines and the stock changes from both updates together.
             ObjectContext.SaveChanges();
-            IQueryable<DraleRio.Models.Devolucoes> es2 = null;
-            return es2;
+            return null;
         }
         
         /// <summary>

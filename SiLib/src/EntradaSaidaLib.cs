@@ -66,8 +66,7 @@ namespace SiLib
             if (idFornProd > 0) { var listaIdsFornProd = ObjectContext.itensEntradaSaida.Include("Produtos").Include("Produtos.ProdutosBase").Where(it => it.Produtos.ProdutosBase.idFornecedores == idFornProd).Select(it => it.idEntradaSaida).Distinct().ToList(); if (listaIdsFornProd != null) { query = query.Where(it => listaIdsFornProd.Contains(it.idEntradaSaida)); } }
             if (tipo == 1) { query = query.Where(it => it.entrada == true); }
             else if (tipo == 2) { query = query.Where(it => it.entrada == false); }
-            var queryFinal = query.OrderByDescending(it => it.dataAbertura);
-            return queryFinal;
+            return query.OrderByDescending(it => it.dataAbertura);
         }
 
         public static IQueryable<EntradaSaida> GetEntradaSaidaById(int id, DadosEntities ObjectContext)

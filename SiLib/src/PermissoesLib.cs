@@ -9,8 +9,7 @@ namespace SiLib
     {
         public static ValidationResult Valida_Permissao(object property, ValidationContext context)
         {
-            var valorRetorno = ValidationResult.Success;
-            return valorRetorno;
+            return ValidationResult.Success;
         }
 
 

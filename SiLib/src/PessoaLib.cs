@@ -133,18 +133,16 @@ namespace SiLib
 
         public static IQueryable<Pessoa> GetPessoa(DadosEntities ObjectContext)
         {
-            IQueryable<Pessoa> query = ObjectContext.Pessoa.Include("Situacao").Include("Municipios").Include("PessoaFisica").Include("PessoaJuridica");
-            return query;
+            return ObjectContext.Pessoa.Include("Situacao").Include("Municipios").Include("PessoaFisica").Include("PessoaJuridica");
         }
 
         public static IQueryable<Pessoa> GetPessoaById(int idPessoa, DadosEntities ObjectContext)
         {
-            IQueryable<Pessoa> query = ObjectContext.Pessoa.Include("Situacao").Include("Municipios")
+            return ObjectContext.Pessoa.Include("Situacao").Include("Municipios")
                 .Include("PessoaFisica").Include("PessoaJuridica")
                 .Include("Clientes").Include("Fornecedores").Include("Transportadoras")
                 .Include("Funcionarios").Include("Empresas").Include("Contador").Include("PessoaConta").Include("Animais")
                 .Where(it => it.idPessoa == idPessoa);
-            return query;
         }
 
         public static IQueryable<Pessoa> GetPessoaByAniverssario(int tipoPessoa, DadosEntities ObjectContext)
@@ -593,11 +591,10 @@ namespace SiLib
             Int64.TryParse(Validacoes.ExtraiNumeros(cpf), out valorInt);
             if (valorInt == 0)
                 return null;
-            var query = ObjectContext.Pessoa.Include("PessoaFisica").Include("PessoaJuridica")
+            return ObjectContext.Pessoa.Include("PessoaFisica").Include("PessoaJuridica")
                 .Include("Clientes").Include("Fornecedores").Include("Transportadoras")
                 .Include("Funcionarios").Include("Empresas").Include("Contador").Include("PessoaConta")
                 .Where(it => it.PessoaFisica.cpf == valorInt);
-            return query;
         }
 
         public static IQueryable<Pessoa> GetPessoaByCNPJ(string cnpj, DadosEntities ObjectContext)
@@ -606,11 +603,10 @@ namespace SiLib
             Int64.TryParse(Validacoes.ExtraiNumeros(cnpj), out valorInt);
             if (valorInt == 0)
                 return null;
-            var query = ObjectContext.Pessoa.Include("PessoaFisica").Include("PessoaJuridica")
+            return ObjectContext.Pessoa.Include("PessoaFisica").Include("PessoaJuridica")
                 .Include("Clientes").Include("Fornecedores").Include("Transportadoras")
                 .Include("Funcionarios").Include("Empresas").Include("Contador").Include("PessoaConta")
                 .Where(it => it.PessoaJuridica.cnpj == valorInt);
-            return query;
         }
 
     }

@@ -1399,18 +1399,16 @@ namespace SiLib
 
         public static IQueryable<PreVendas> GetPreVendasById(long idPreVendas, DadosEntities ObjectContext)
         {
-            var listaAux = from it in ObjectContext.PreVendas.Include("ItensPreVenda").Include("ItensPreVenda.SituacoesItens").Include("Pessoa1").Include("Pessoa").Include("Pessoa.PessoaJuridica").Include("Pessoa.PessoaFisica").Include("Funcionarios").Include("Funcionarios.Pessoa").Include("FormaPagamento").Include("SituacoesItens").Include("ItensPreVenda.ItensPreVendaSeriais")
+            return from it in ObjectContext.PreVendas.Include("ItensPreVenda").Include("ItensPreVenda.SituacoesItens").Include("Pessoa1").Include("Pessoa").Include("Pessoa.PessoaJuridica").Include("Pessoa.PessoaFisica").Include("Funcionarios").Include("Funcionarios.Pessoa").Include("FormaPagamento").Include("SituacoesItens").Include("ItensPreVenda.ItensPreVendaSeriais")
                            where it.idPreVendas == idPreVendas
                            select it;
-            return listaAux;
         }
 
         public static IQueryable<PreVendas> GetPreVendasRestauranteById(long idPreVendas, DadosEntities ObjectContext)
         {
-            var listaAux = from it in ObjectContext.PreVendas.Include("ItensPreVenda")
+            return from it in ObjectContext.PreVendas.Include("ItensPreVenda")
                            where it.idPreVendas == idPreVendas
                            select it;
-            return listaAux;
         }
 
         /// <summary>

@@ -21,8 +21,7 @@ namespace SiLib.Helpers
             // A missing parameter row behaves like duplicate handling turned off.
             if (parametro == null || !parametro.tratarDuplicidadeCodProd)
             {
-                var p = ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosICMS").Include("ProdutosEstoque").Include("ProdutosFornecedorIPI").FirstOrDefault(it => it.ProdutosBase.codigoFornecedor == codigoProdForn && it.ProdutosBase.idFornecedores == idForn);
-                return p;
+                return ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosICMS").Include("ProdutosEstoque").Include("ProdutosFornecedorIPI").FirstOrDefault(it => it.ProdutosBase.codigoFornecedor == codigoProdForn && it.ProdutosBase.idFornecedores == idForn);
             }
             else
             {
@@ -179,13 +178,11 @@ namespace SiLib.Helpers
             {
                 if (!string.IsNullOrEmpty(codigoProduto))
                 {
-                    var p = ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosBase.ProdutosINFO").Include("ProdutosICMS").Include("ProdutosEstoque").Include("ProdutosFornecedorIPI").FirstOrDefault(it => it.ProdutosBase.codigo == codigoProduto);
-                    return p;
+                    return ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosBase.ProdutosINFO").Include("ProdutosICMS").Include("ProdutosEstoque").Include("ProdutosFornecedorIPI").FirstOrDefault(it => it.ProdutosBase.codigo == codigoProduto);
                 }
                 else if (idProduto > 0)
                 {
-                    var p = ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosBase.ProdutosINFO").Include("ProdutosICMS").Include("ProdutosEstoque").Include("ProdutosFornecedorIPI").FirstOrDefault(it => it.idProdutos == idProduto);
-                    return p;
+                    return ObjectContext.Produtos.Include("ProdutosBase").Include("ProdutosBase.ProdutosINFO").Include("ProdutosICMS").Include("ProdutosEstoque").Include("ProdutosFornecedorIPI").FirstOrDefault(it => it.idProdutos == idProduto);
                 }
             }
 

@@ -19,8 +19,7 @@ namespace SiLib.Helpers
 
         public static DateTime GetDataInicio(DateTime data)
         {
-            DateTime data1 = data.Date;
-            return data1;
+            return data.Date;
         }
 
         public static DateTime GetDataFim(DateTime data)
@@ -34,21 +33,16 @@ namespace SiLib.Helpers
 
         public static DateTime GetPrimeiroDiaMes()
         {
-            DateTime dataPrimeira;
-            dataPrimeira = DateTime.Parse(DateTime.Now.Year.ToString() + "/" + DateTime.Now.Month.ToString("00") + "/01");
-            return dataPrimeira;
+            return DateTime.Parse(DateTime.Now.Year.ToString() + "/" + DateTime.Now.Month.ToString("00") + "/01");
         }
         public static DateTime GetDiaHojeMes()
         {
-            DateTime dataPrimeira;
-            dataPrimeira = DateTime.Parse(DateTime.Now.Year.ToString() + "/" + DateTime.Now.Month.ToString("00") + "/" + DateTime.Now.Day.ToString("00"));
-            return dataPrimeira;
+            return DateTime.Parse(DateTime.Now.Year.ToString() + "/" + DateTime.Now.Month.ToString("00") + "/" + DateTime.Now.Day.ToString("00"));
         }
 
         public static DateTime GetDataMinima()
         {
-            DateTime _dataMinuma = new DateTime(1930, 12, 23, 0, 0, 0);
-            return _dataMinuma;
+            return new DateTime(1930, 12, 23, 0, 0, 0);
         }
 
         /// <summary>
