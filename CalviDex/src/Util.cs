@@ -10,9 +10,7 @@ namespace CalviDex
     {        
         public static int ImprimirTextoDiebold(string texto, int modelo, string porta, int miliSeconds)
         {
-            int retorno;
-            retorno = ImpNaoFiscal.ImprimirTextoDiebold(texto, modelo, porta, miliSeconds);
-            return retorno;
+            return ImpNaoFiscal.ImprimirTextoDiebold(texto, modelo, porta, miliSeconds);
         }
 
         public static int ImprimirTextoCozinha(string texto, int modelo, string porta, float fonte = 14, string caminhoImpressora = "")
