@@ -28,29 +28,29 @@ namespace SiLib
         {
             List<CupomIntegra> retorno = new List<CupomIntegra>();
 
-            AcessoCuponsAju acForaindex = null;
+            AcessoCuponsAju acesso = null;
 
             // An id of zero or below takes the first access row found instead of a specific one,
             // so with several rows the choice depends on database order.
             if (id <= 0)
             {
-                acForaindex = contexto.AcessoCuponsAju.FirstOrDefault();                
+                acesso = contexto.AcessoCuponsAju.FirstOrDefault();                
             }
             else
             {
-                acForaindex = contexto.AcessoCuponsAju.FirstOrDefault(it => it.idAcessoCuponsAju == id);
+                acesso = contexto.AcessoCuponsAju.FirstOrDefault(it => it.idAcessoCuponsAju == id);
             }
             
-            if (acForaindex == null)
+            if (acesso == null)
             {                
                 throw new ValidationException("ACESSO CUPONSAJU NÃO CONFIGURADO");
             }
 
-            if (!string.IsNullOrEmpty(acForaindex.enderecoApi))
+            if (!string.IsNullOrEmpty(acesso.enderecoApi))
             {
                 // Credentials are only required when the coupon API address is set; a loyalty-only
                 // setup needs neither user nor password.
-                if (string.IsNullOrEmpty(acForaindex.usuario) || string.IsNullOrEmpty(acForaindex.senha))
+                if (string.IsNullOrEmpty(acesso.usuario) || string.IsNullOrEmpty(acesso.senha))
                 {
                     throw new ValidationException("USUÁRIO OU SENHA DO CUPONSAJU NÃO CONFIGURADO");
                 }
@@ -58,14 +58,14 @@ namespace SiLib
                 List<CupomIntegra> result = null;
 
                 var httpClient = new HttpClient();
-                httpClient.BaseAddress = new Uri(acForaindex.enderecoApi);
+                httpClient.BaseAddress = new Uri(acesso.enderecoApi);
                 
                 try
                 {
                     // Blocking on Result keeps the method synchronous. Credentials travel in the
                     // query string unescaped, so characters such as '&' or '#' in them would split
                     // the query. At most 1000 coupons are asked for.
-                    var response = httpClient.GetAsync($"api/integra/getcupons?usuario={acForaindex.usuario}&senha={acForaindex.senha}&take=1000").Result;
+                    var response = httpClient.GetAsync($"api/integra/getcupons?usuario={acesso.usuario}&senha={acesso.senha}&take=1000").Result;
                     
                     if (response.IsSuccessStatusCode)
                     {
@@ -132,11 +132,11 @@ namespace SiLib
                 }
             }
 
-            if (!string.IsNullOrEmpty(acForaindex.enderecoFidelizaAju))
+            if (!string.IsNullOrEmpty(acesso.enderecoFidelizaAju))
             {
                 // An idGlobal of zero counts as not configured, so the loyalty call is only made
                 // with a non-zero id.
-                if (acForaindex.idGlobal == 0)
+                if (acesso.idGlobal == 0)
                 {
                     throw new ValidationException("IDGLOBAL DO FIDELIZAAJU NÃO CONFIGURADO");
                 }
@@ -144,13 +144,13 @@ namespace SiLib
                 List<CupomIntegra> result = null;
 
                 var httpClient = new HttpClient();
-                httpClient.BaseAddress = new Uri(acForaindex.enderecoFidelizaAju);
+                httpClient.BaseAddress = new Uri(acesso.enderecoFidelizaAju);
 
                 try
                 {
                     // Same error-in-body protocol as the coupon call above; loyalty rewards are
                     // appended after the coupons already in the list.
-                    var response = httpClient.GetAsync($"api/integra/getfideliza?idglobal={acForaindex.idGlobal}&token=TOKEN_PLACEHOLDER&take=1000").Result;
+                    var response = httpClient.GetAsync($"api/integra/getfideliza?idglobal={acesso.idGlobal}&token=TOKEN_PLACEHOLDER&take=1000").Result;
 
                     if (response.IsSuccessStatusCode)
                     {
@@ -212,18 +212,18 @@ namespace SiLib
         /// </summary>
         public static List<ListaDado> ConcluirCupons(int id, string idsCupons, string idsFideliza, DadosEntities contexto)
         {
-            AcessoCuponsAju acForaindex = null;
+            AcessoCuponsAju acesso = null;
 
             if (id <= 0)
             {
-                acForaindex = contexto.AcessoCuponsAju.FirstOrDefault();
+                acesso = contexto.AcessoCuponsAju.FirstOrDefault();
             }
             else
             {
-                acForaindex = contexto.AcessoCuponsAju.FirstOrDefault(it => it.idAcessoCuponsAju == id);
+                acesso = contexto.AcessoCuponsAju.FirstOrDefault(it => it.idAcessoCuponsAju == id);
             }
 
-            if (acForaindex == null)
+            if (acesso == null)
             {
                 throw new ValidationException("ACESSO CUPONSAJU NÃO CONFIGURADO");
             }
@@ -245,7 +245,7 @@ namespace SiLib
                 // set; an empty address makes the Uri constructor throw, which reaches the caller
                 // as a ValidationException.
                 var httpClient = new HttpClient();
-                httpClient.BaseAddress = new Uri(acForaindex.enderecoApi);
+                httpClient.BaseAddress = new Uri(acesso.enderecoApi);
 
                 try
                 {
@@ -254,7 +254,7 @@ namespace SiLib
                     var content = JsonConvert.SerializeObject(idsCupons);
 
                     var httpContent = new StringContent(content, Encoding.UTF8, "application/json");
-                    var response = httpClient.PostAsync($"api/integra/ConcluirVariosCupons?usuario={acForaindex.usuario}&senha={acForaindex.senha}", httpContent).Result;                    
+                    var response = httpClient.PostAsync($"api/integra/ConcluirVariosCupons?usuario={acesso.usuario}&senha={acesso.senha}", httpContent).Result;                    
 
                     if (response.IsSuccessStatusCode)
                     {
@@ -307,14 +307,14 @@ namespace SiLib
             if(idsFidelizaExtraidos != null && idsFidelizaExtraidos.Any())
             {
                 var httpClient = new HttpClient();
-                httpClient.BaseAddress = new Uri(acForaindex.enderecoFidelizaAju);
+                httpClient.BaseAddress = new Uri(acesso.enderecoFidelizaAju);
 
                 try
                 {
                     var content = JsonConvert.SerializeObject(idsFideliza);
 
                     var httpContent = new StringContent(content, Encoding.UTF8, "application/json");
-                    var response = httpClient.PostAsync($"api/integra/ConcluirVariosFideliza?idglobal={acForaindex.idGlobal}&token=TOKEN_PLACEHOLDER", httpContent).Result;
+                    var response = httpClient.PostAsync($"api/integra/ConcluirVariosFideliza?idglobal={acesso.idGlobal}&token=TOKEN_PLACEHOLDER", httpContent).Result;
 
                     if (response.IsSuccessStatusCode)
                     {
@@ -376,18 +376,18 @@ namespace SiLib
         /// </summary>
         public static List<ListaDado> ConcluirCuponsValor(int id, string idsCupons, string idsFideliza, decimal descontoUsado, DadosEntities contexto)
         {
-            AcessoCuponsAju acForaindex = null;
+            AcessoCuponsAju acesso = null;
 
             if (id <= 0)
             {
-                acForaindex = contexto.AcessoCuponsAju.FirstOrDefault();
+                acesso = contexto.AcessoCuponsAju.FirstOrDefault();
             }
             else
             {
-                acForaindex = contexto.AcessoCuponsAju.FirstOrDefault(it => it.idAcessoCuponsAju == id);
+                acesso = contexto.AcessoCuponsAju.FirstOrDefault(it => it.idAcessoCuponsAju == id);
             }
 
-            if (acForaindex == null)
+            if (acesso == null)
             {
                 throw new ValidationException("ACESSO CUPONSAJU NÃO CONFIGURADO");
             }
@@ -404,14 +404,14 @@ namespace SiLib
             if (idsCuponsExtraidos != null && idsCuponsExtraidos.Any())
             {
                 var httpClient = new HttpClient();
-                httpClient.BaseAddress = new Uri(acForaindex.enderecoApi);
+                httpClient.BaseAddress = new Uri(acesso.enderecoApi);
 
                 try
                 {
                     var content = JsonConvert.SerializeObject(idsCupons);
 
                     var httpContent = new StringContent(content, Encoding.UTF8, "application/json");
-                    var response = httpClient.PostAsync($"api/integra/ConcluirVariosCupons?usuario={acForaindex.usuario}&senha={acForaindex.senha}", httpContent).Result;
+                    var response = httpClient.PostAsync($"api/integra/ConcluirVariosCupons?usuario={acesso.usuario}&senha={acesso.senha}", httpContent).Result;
 
                     if (response.IsSuccessStatusCode)
                     {
@@ -463,7 +463,7 @@ namespace SiLib
             if (idsFidelizaExtraidos != null && idsFidelizaExtraidos.Any())
             {
                 var httpClient = new HttpClient();
-                httpClient.BaseAddress = new Uri(acForaindex.enderecoFidelizaAju);
+                httpClient.BaseAddress = new Uri(acesso.enderecoFidelizaAju);
 
                 try
                 {
@@ -476,7 +476,7 @@ namespace SiLib
                     // to the service as they are.
                     var strValorInserido = descontoUsado.ToString("n2");
 
-                    var response = httpClient.PostAsync($"api/integra/ConcluirVariosFideliza?idglobal={acForaindex.idGlobal}&token=TOKEN_PLACEHOLDER&descontoUsado={strValorInserido}", httpContent).Result;
+                    var response = httpClient.PostAsync($"api/integra/ConcluirVariosFideliza?idglobal={acesso.idGlobal}&token=TOKEN_PLACEHOLDER&descontoUsado={strValorInserido}", httpContent).Result;
 
                     if (response.IsSuccessStatusCode)
                     {

@@ -70,7 +70,7 @@ namespace SiLib
             
             // Decimal fields in the XML use a dot separator, so every parse uses en-US regardless
             // of machine culture.
-            var before = new System.Globalization.CultureInfo("en-US");
+            var culturaEnUs = new System.Globalization.CultureInfo("en-US");
 
             int i = 1;
             int indCancel = 0;
@@ -483,14 +483,14 @@ namespace SiLib
                 {
                     if (notaNFeProc.NFe.infNFe.total.ICMSTot.vTotTrib != null)
                     {
-                        string tot = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vTotTrib, before).ToString("c2");
+                        string tot = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vTotTrib, culturaEnUs).ToString("c2");
 
-                        impressao.totTributosNota = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vTotTrib, before);
+                        impressao.totTributosNota = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vTotTrib, culturaEnUs);
 
-                        if (decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vTotTrib, before) > 0)
+                        if (decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vTotTrib, culturaEnUs) > 0)
                         {
-                            decimal aliqInterna = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vTotTrib, before);
-                            decimal valorNota = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vNF, before);
+                            decimal aliqInterna = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vTotTrib, culturaEnUs);
+                            decimal valorNota = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vNF, culturaEnUs);
                             // vNF must be non-zero here, or the division throws.
                             decimal valor = decimal.Round((aliqInterna * 100) / valorNota, 2);
                             impressao.obs1 += "Total aproximado de tributos federais, estaduais e municipais: " + tot + " (" + valor.ToString("n2") + "%). Fonte: IBPT.\n";
@@ -516,8 +516,8 @@ namespace SiLib
                         foreach (var vol in notaNFeProc.NFe.infNFe.transp.vol)
                         {
                             impressao.obs1 += "Esp.: " + vol.esp + " Marca.: " + vol.marca + " Num.: " + vol.nVol + "\n";
-                            if (vol.pesoB != null && vol.pesoB != string.Empty) pesoB += Convert.ToDecimal(vol.pesoB, before);
-                            if (vol.pesoL != null && vol.pesoL != string.Empty) pesoL += Convert.ToDecimal(vol.pesoL, before);
+                            if (vol.pesoB != null && vol.pesoB != string.Empty) pesoB += Convert.ToDecimal(vol.pesoB, culturaEnUs);
+                            if (vol.pesoL != null && vol.pesoL != string.Empty) pesoL += Convert.ToDecimal(vol.pesoL, culturaEnUs);
                             if (vol.qVol != null && vol.qVol != string.Empty) qVol += Convert.ToInt32(vol.qVol);
                         }
                         impressao.Peso_Bruto = pesoB.ToString();
@@ -534,12 +534,12 @@ namespace SiLib
 
                         if (notaNFeProc.NFe.infNFe.transp.vol.First().pesoB != null && notaNFeProc.NFe.infNFe.transp.vol.First().pesoB != string.Empty)
                         {
-                            impressao.Peso_Bruto = decimal.Parse(notaNFeProc.NFe.infNFe.transp.vol.First().pesoB, before).ToString();
+                            impressao.Peso_Bruto = decimal.Parse(notaNFeProc.NFe.infNFe.transp.vol.First().pesoB, culturaEnUs).ToString();
                         }
 
                         if (notaNFeProc.NFe.infNFe.transp.vol.First().pesoL != null && notaNFeProc.NFe.infNFe.transp.vol.First().pesoL != string.Empty)
                         {
-                            impressao.Peso_Liquido = decimal.Parse(notaNFeProc.NFe.infNFe.transp.vol.First().pesoL, before).ToString();
+                            impressao.Peso_Liquido = decimal.Parse(notaNFeProc.NFe.infNFe.transp.vol.First().pesoL, culturaEnUs).ToString();
                         }
 
                         if (notaNFeProc.NFe.infNFe.transp.vol.First().qVol != null && notaNFeProc.NFe.infNFe.transp.vol.First().qVol != string.Empty)
@@ -557,20 +557,20 @@ namespace SiLib
                 if (notaNFeProc.NFe.infNFe.total.ISSQNtot != null)
                     impressao.ISSQNTotais_Servicos = notaNFeProc.NFe.infNFe.total.ISSQNtot.vServ;
 
-                impressao.Base_calc_ICMS = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vBC, before).ToString("n2");
-                impressao.Valor_ICMS = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vICMS, before).ToString("n2");
-                impressao.totICMS = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vICMS, before);
-                impressao.Valor_bc_ICMS_st = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vBCST, before).ToString("n2");
-                impressao.Valor_ICMS_st1 = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vST, before).ToString("n2");
-                impressao.totProd = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vProd, before);
+                impressao.Base_calc_ICMS = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vBC, culturaEnUs).ToString("n2");
+                impressao.Valor_ICMS = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vICMS, culturaEnUs).ToString("n2");
+                impressao.totICMS = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vICMS, culturaEnUs);
+                impressao.Valor_bc_ICMS_st = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vBCST, culturaEnUs).ToString("n2");
+                impressao.Valor_ICMS_st1 = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vST, culturaEnUs).ToString("n2");
+                impressao.totProd = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vProd, culturaEnUs);
                 impressao.Valor_total_prods = impressao.totProd.ToString("n2");
-                impressao.Valor_Seguro1 = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vSeg, before).ToString("n2");
-                impressao.Valor_desconto1 = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vDesc, before).ToString("n2");
-                impressao.Outras_despesas = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vOutro, before).ToString("n2");
-                impressao.Valor_frete = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vFrete, before).ToString("n2");
-                impressao.Valor_ipi = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vIPI, before).ToString("n2");
+                impressao.Valor_Seguro1 = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vSeg, culturaEnUs).ToString("n2");
+                impressao.Valor_desconto1 = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vDesc, culturaEnUs).ToString("n2");
+                impressao.Outras_despesas = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vOutro, culturaEnUs).ToString("n2");
+                impressao.Valor_frete = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vFrete, culturaEnUs).ToString("n2");
+                impressao.Valor_ipi = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vIPI, culturaEnUs).ToString("n2");
 
-                impressao.totNota = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vNF, before);
+                impressao.totNota = decimal.Parse(notaNFeProc.NFe.infNFe.total.ICMSTot.vNF, culturaEnUs);
                 impressao.Valor_total_nota = impressao.totNota.ToString("n2");
 
                 impressao.modelo = Util.ExtraiNumeros(notaNFeProc.NFe.infNFe.ide.mod.ToString());
@@ -599,7 +599,7 @@ namespace SiLib
 
                         if (!string.IsNullOrEmpty(pag.vPag))
                         {
-                            impressaoPag.valorPago = decimal.Parse(pag.vPag, before);
+                            impressaoPag.valorPago = decimal.Parse(pag.vPag, culturaEnUs);
                         }
 
                         var tPag = pag.tPag;
@@ -761,7 +761,7 @@ namespace SiLib
                     }
                 }
 
-                var before = new System.Globalization.CultureInfo("en-US");
+                var culturaEnUs = new System.Globalization.CultureInfo("en-US");
                 var index = 0;
 
                 if (notaNFeProc.NFe.infNFe.cobr != null)
@@ -801,7 +801,7 @@ namespace SiLib
                             {
                                 try
                                 {
-                                    vDup = decimal.Parse(duplic.vDup, before).ToString("n2");
+                                    vDup = decimal.Parse(duplic.vDup, culturaEnUs).ToString("n2");
                                 }
                                 catch
                                 {
@@ -845,7 +845,7 @@ namespace SiLib
 
         public static List<ModelDANFE.ProdutosNFeCAB> GetListaProdutosXML(List<string> listaXML)
         {
-            var before = new System.Globalization.CultureInfo("en-US");
+            var culturaEnUs = new System.Globalization.CultureInfo("en-US");
             var newListaProdutos = new List<ModelDANFE.ProdutosNFeCAB>();
 
             int i = 1;
@@ -890,12 +890,12 @@ namespace SiLib
 
                     if (!string.IsNullOrEmpty(det.imposto.vTotTrib))
                     {
-                        string tot = decimal.Parse(det.imposto.vTotTrib, before).ToString("c2");
+                        string tot = decimal.Parse(det.imposto.vTotTrib, culturaEnUs).ToString("c2");
 
-                        if (decimal.Parse(det.imposto.vTotTrib, before) != 0)
+                        if (decimal.Parse(det.imposto.vTotTrib, culturaEnUs) != 0)
                         {
-                            decimal aliqInterna = decimal.Parse(det.imposto.vTotTrib, before);
-                            decimal val = decimal.Parse(det.prod.vProd, before);
+                            decimal aliqInterna = decimal.Parse(det.imposto.vTotTrib, culturaEnUs);
+                            decimal val = decimal.Parse(det.prod.vProd, culturaEnUs);
                             decimal valorPerc = decimal.Round((aliqInterna * 100) / val, 2);
                             produto.Info_adicional += "Total aproximado de tributos federais, estaduais, e municipais: " + tot + " (" + valorPerc + "%)\n";
                         }
@@ -927,9 +927,9 @@ namespace SiLib
                                 notaNFE4.TNFeInfNFeDetImpostoICMSICMS00 icmsCase = (notaNFE4.TNFeInfNFeDetImpostoICMSICMS00)imposto.Item;
                                 if (!string.IsNullOrEmpty(icmsCase.vBC))
                                 {
-                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, before).ToString();
-                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, before).ToString("f2");
-                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, before).ToString("f2");
+                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, culturaEnUs).ToString();
+                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, culturaEnUs).ToString("f2");
+                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, culturaEnUs).ToString("f2");
                                 }
                                 produto.origemProd = Util.ExtraiNumeros(icmsCase.orig.ToString());
 
@@ -944,9 +944,9 @@ namespace SiLib
                                 notaNFE4.TNFeInfNFeDetImpostoICMSICMS10 icmsCase = (notaNFE4.TNFeInfNFeDetImpostoICMSICMS10)imposto.Item;
                                 if (!string.IsNullOrEmpty(icmsCase.vBC))
                                 {
-                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, before).ToString();
-                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, before).ToString("f2");
-                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, before).ToString("f2");
+                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, culturaEnUs).ToString();
+                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, culturaEnUs).ToString("f2");
+                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, culturaEnUs).ToString("f2");
                                 }
                                 produto.origemProd = Util.ExtraiNumeros(icmsCase.orig.ToString());
                                 string cst = Util.ExtraiNumeros(icmsCase.CST.ToString());
@@ -957,9 +957,9 @@ namespace SiLib
                                 notaNFE4.TNFeInfNFeDetImpostoICMSICMS20 icmsCase = (notaNFE4.TNFeInfNFeDetImpostoICMSICMS20)imposto.Item;
                                 if (!string.IsNullOrEmpty(icmsCase.vBC))
                                 {
-                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, before).ToString();
-                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, before).ToString("f2");
-                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, before).ToString("f2");
+                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, culturaEnUs).ToString();
+                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, culturaEnUs).ToString("f2");
+                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, culturaEnUs).ToString("f2");
                                 }
                                 produto.origemProd = Util.ExtraiNumeros(icmsCase.orig.ToString());
                                 string cst = Util.ExtraiNumeros(icmsCase.CST.ToString());
@@ -988,9 +988,9 @@ namespace SiLib
 
                                 if (!string.IsNullOrEmpty(icmsCase.vBC))
                                 {
-                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, before).ToString();
-                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, before).ToString("f2");
-                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, before).ToString("f2");
+                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, culturaEnUs).ToString();
+                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, culturaEnUs).ToString("f2");
+                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, culturaEnUs).ToString("f2");
                                 }
                             }
                             else if (imposto.Item is notaNFE4.TNFeInfNFeDetImpostoICMSICMS51)
@@ -998,9 +998,9 @@ namespace SiLib
                                 notaNFE4.TNFeInfNFeDetImpostoICMSICMS51 icmsCase = (notaNFE4.TNFeInfNFeDetImpostoICMSICMS51)imposto.Item;
                                 if (!string.IsNullOrEmpty(icmsCase.vBC))
                                 {
-                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, before).ToString();
-                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, before).ToString("f2");
-                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, before).ToString("f2");
+                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, culturaEnUs).ToString();
+                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, culturaEnUs).ToString("f2");
+                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, culturaEnUs).ToString("f2");
                                 }
                                 produto.origemProd = Util.ExtraiNumeros(icmsCase.orig.ToString());
                                 string cst = Util.ExtraiNumeros(icmsCase.CST.ToString());
@@ -1019,9 +1019,9 @@ namespace SiLib
                                 notaNFE4.TNFeInfNFeDetImpostoICMSICMS70 icmsCase = (notaNFE4.TNFeInfNFeDetImpostoICMSICMS70)imposto.Item;
                                 if (!string.IsNullOrEmpty(icmsCase.vBC))
                                 {
-                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, before).ToString();
-                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, before).ToString("f2");
-                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, before).ToString("f2");
+                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, culturaEnUs).ToString();
+                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, culturaEnUs).ToString("f2");
+                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, culturaEnUs).ToString("f2");
                                 }
                                 produto.origemProd = Util.ExtraiNumeros(icmsCase.orig.ToString());
                                 string cst = Util.ExtraiNumeros(icmsCase.CST.ToString());
@@ -1033,9 +1033,9 @@ namespace SiLib
                                 notaNFE4.TNFeInfNFeDetImpostoICMSICMS90 icmsCase = (notaNFE4.TNFeInfNFeDetImpostoICMSICMS90)imposto.Item;
                                 if (!string.IsNullOrEmpty(icmsCase.vBC))
                                 {
-                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, before).ToString();
-                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, before).ToString("f2");
-                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, before).ToString("f2");
+                                    produto.BCICMS = decimal.Parse(icmsCase.vBC, culturaEnUs).ToString();
+                                    produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, culturaEnUs).ToString("f2");
+                                    produto.AliqICMS = decimal.Parse(icmsCase.pICMS, culturaEnUs).ToString("f2");
                                 }
                                 produto.origemProd = Util.ExtraiNumeros(icmsCase.orig.ToString());
                                 string cst = Util.ExtraiNumeros(icmsCase.CST.ToString());
@@ -1103,7 +1103,7 @@ namespace SiLib
                             if (imp.Item is notaNFE4.TIpiIPITrib)
                             {
                                 notaNFE4.TIpiIPITrib ipiTrib = (notaNFE4.TIpiIPITrib)imp.Item;
-                                produto.ValorIPI = decimal.Parse(ipiTrib.vIPI, before).ToString("f2");
+                                produto.ValorIPI = decimal.Parse(ipiTrib.vIPI, culturaEnUs).ToString("f2");
                                 int i2 = 0;
                                 // The IPI rate is found by position. ItemsElementName and Items
                                 // are parallel arrays, so the index i2 matches a name to its
@@ -1112,7 +1112,7 @@ namespace SiLib
                                 {
                                     if (itemTipo.ToString() == "pIPI")
                                     {
-                                        produto.AliqIPI = decimal.Parse(ipiTrib.Items[i2], before).ToString("f2");
+                                        produto.AliqIPI = decimal.Parse(ipiTrib.Items[i2], culturaEnUs).ToString("f2");
                                     }
                                     i2++;
                                 }
@@ -1131,23 +1131,23 @@ namespace SiLib
                     produto.CFOP = Util.ExtraiNumeros(det.prod.CFOP.ToString());
                     produto.Unidade = det.prod.uCom;
 
-                    produto.quant = decimal.Parse(det.prod.qCom, before);
+                    produto.quant = decimal.Parse(det.prod.qCom, culturaEnUs);
                     produto.Quantidade = produto.quant.ToString("f4");
 
                     // The unit price is rounded to two places and then re-parsed with the current
                     // culture. Example: 1.2345 becomes "1.23" and then 1.23, assuming a culture
                     // whose decimal separator matches.
-                    var valor = decimal.Parse(det.prod.vUnCom.ToString(), before);
+                    var valor = decimal.Parse(det.prod.vUnCom.ToString(), culturaEnUs);
                     string valConvertido = valor.ToString("f2");
                     produto.ValUnit = decimal.Parse(valConvertido);
 
-                    produto.ValTotal = decimal.Parse(det.prod.vProd, before);
+                    produto.ValTotal = decimal.Parse(det.prod.vProd, culturaEnUs);
 
                     // The tax unit and quantity are printed only when they differ from the
                     // commercial ones.
                     if (det.prod.uTrib != det.prod.uCom)
                     {
-                        produto.Quantidade_trib = decimal.Parse(det.prod.qTrib, before).ToString("f4");
+                        produto.Quantidade_trib = decimal.Parse(det.prod.qTrib, culturaEnUs).ToString("f4");
                     }
                     if (det.prod.uTrib != det.prod.uCom)
                     {
@@ -1155,7 +1155,7 @@ namespace SiLib
                     }
                     if (det.prod.vUnCom != det.prod.vUnTrib)
                     {
-                        produto.ValUnit_trib = decimal.Parse(det.prod.vUnTrib.ToString(), before).ToString("f2");
+                        produto.ValUnit_trib = decimal.Parse(det.prod.vUnTrib.ToString(), culturaEnUs).ToString("f2");
                     }
 
                     id++;
@@ -1174,7 +1174,7 @@ namespace SiLib
         {
             var newListaImpressao = new List<ModelDANFE.ImpresaoNFeCab>();
 
-            var before = new System.Globalization.CultureInfo("en-US");
+            var culturaEnUs = new System.Globalization.CultureInfo("en-US");
 
             int i = 1;
             int indCancel = 0;
@@ -1321,19 +1321,19 @@ namespace SiLib
                     impressao.inf_complementarNFCe = notaSatProc.infCFe.infAdic.infCpl;
                 }
 
-                impressao.Valor_ICMS = decimal.Parse(notaSatProc.infCFe.total.ICMSTot.vICMS, before).ToString("n2");
-                impressao.totICMS = decimal.Parse(notaSatProc.infCFe.total.ICMSTot.vICMS, before);
+                impressao.Valor_ICMS = decimal.Parse(notaSatProc.infCFe.total.ICMSTot.vICMS, culturaEnUs).ToString("n2");
+                impressao.totICMS = decimal.Parse(notaSatProc.infCFe.total.ICMSTot.vICMS, culturaEnUs);
 
-                impressao.totProd = decimal.Parse(notaSatProc.infCFe.total.ICMSTot.vProd, before);
+                impressao.totProd = decimal.Parse(notaSatProc.infCFe.total.ICMSTot.vProd, culturaEnUs);
                 impressao.Valor_total_prods = impressao.totProd.ToString("n2");
 
-                impressao.Valor_desconto1 = decimal.Parse(notaSatProc.infCFe.total.ICMSTot.vDesc, before).ToString("n2");
+                impressao.Valor_desconto1 = decimal.Parse(notaSatProc.infCFe.total.ICMSTot.vDesc, culturaEnUs).ToString("n2");
 
-                impressao.Outras_despesas = decimal.Parse(notaSatProc.infCFe.total.ICMSTot.vOutro, before).ToString("n2");
+                impressao.Outras_despesas = decimal.Parse(notaSatProc.infCFe.total.ICMSTot.vOutro, culturaEnUs).ToString("n2");
 
 
 
-                impressao.totNota = decimal.Parse(notaSatProc.infCFe.total.vCFe, before);
+                impressao.totNota = decimal.Parse(notaSatProc.infCFe.total.vCFe, culturaEnUs);
                 impressao.Valor_total_nota = impressao.totNota.ToString("n2");
 
                 impressao.modelo = Util.ExtraiNumeros(notaSatProc.infCFe.ide.mod.ToString());
@@ -1343,7 +1343,7 @@ namespace SiLib
                 if (notaSatProc.infCFe.pgto != null && notaSatProc.infCFe.pgto.MP != null)
                 {
                     // Change is parsed whenever payments exist, so a missing vTroco throws.
-                    impressao.troco = decimal.Parse(notaSatProc.infCFe.pgto.vTroco, before);
+                    impressao.troco = decimal.Parse(notaSatProc.infCFe.pgto.vTroco, culturaEnUs);
 
                     foreach (var pag in notaSatProc.infCFe.pgto.MP)
                     {
@@ -1351,7 +1351,7 @@ namespace SiLib
 
                         if (!string.IsNullOrEmpty(pag.vMP))
                         {
-                            impressaoPag.valorPago = decimal.Parse(pag.vMP, before);
+                            impressaoPag.valorPago = decimal.Parse(pag.vMP, culturaEnUs);
                         }
 
                         // Payment codes not listed here leave the description empty, but the
@@ -1414,7 +1414,7 @@ namespace SiLib
 
         public static List<ModelDANFE.ProdutosNFeCAB> GetListaProdutosXMLSAT(List<string> listaXML)
         {
-            var before = new System.Globalization.CultureInfo("en-US");
+            var culturaEnUs = new System.Globalization.CultureInfo("en-US");
             var newListaProdutos = new List<ModelDANFE.ProdutosNFeCAB>();
 
             int i = 1;
@@ -1468,8 +1468,8 @@ namespace SiLib
                         if (imposto.Item is notaSAT.envCFeCFeInfCFeDetImpostoICMSICMS00)
                         {
                             notaSAT.envCFeCFeInfCFeDetImpostoICMSICMS00 icmsCase = (notaSAT.envCFeCFeInfCFeDetImpostoICMSICMS00)imposto.Item;
-                            produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, before).ToString("f2");
-                            produto.AliqICMS = decimal.Parse(icmsCase.pICMS, before).ToString("f2");
+                            produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, culturaEnUs).ToString("f2");
+                            produto.AliqICMS = decimal.Parse(icmsCase.pICMS, culturaEnUs).ToString("f2");
                             string cst = Util.ExtraiNumeros(icmsCase.CST.ToString());
                             // origemProd is never set in this method, so CST holds only the tax
                             // code digits.
@@ -1493,8 +1493,8 @@ namespace SiLib
                         else if (imposto.Item is notaSAT.envCFeCFeInfCFeDetImpostoICMSICMSSN900)
                         {
                             notaSAT.envCFeCFeInfCFeDetImpostoICMSICMSSN900 icmsCase = (notaSAT.envCFeCFeInfCFeDetImpostoICMSICMSSN900)imposto.Item;
-                            produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, before).ToString("f2");
-                            produto.AliqICMS = decimal.Parse(icmsCase.pICMS, before).ToString("f2");
+                            produto.Valor_ICMS = decimal.Parse(icmsCase.vICMS, culturaEnUs).ToString("f2");
+                            produto.AliqICMS = decimal.Parse(icmsCase.pICMS, culturaEnUs).ToString("f2");
 
                             string cst = Util.ExtraiNumeros(icmsCase.CSOSN.ToString());
                             produto.CST = produto.origemProd + cst;
@@ -1509,14 +1509,14 @@ namespace SiLib
                     produto.CFOP = Util.ExtraiNumeros(det.prod.CFOP.ToString());
                     produto.Unidade = det.prod.uCom;
 
-                    produto.quant = decimal.Parse(det.prod.qCom, before);
+                    produto.quant = decimal.Parse(det.prod.qCom, culturaEnUs);
                     produto.Quantidade = produto.quant.ToString("f4");
 
-                    var valor = decimal.Parse(det.prod.vUnCom.ToString(), before);
+                    var valor = decimal.Parse(det.prod.vUnCom.ToString(), culturaEnUs);
                     string valConvertido = valor.ToString("f2");
                     produto.ValUnit = decimal.Parse(valConvertido);
 
-                    produto.ValTotal = decimal.Parse(det.prod.vProd, before);
+                    produto.ValTotal = decimal.Parse(det.prod.vProd, culturaEnUs);
 
 
                     id++;

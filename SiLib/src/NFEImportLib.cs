@@ -93,11 +93,11 @@ namespace SiLib
                 }
                 else
                 {
-                    long irie = 0;
+                    long inscricaoEstadual = 0;
                     // Any registration that is not numeric is stored as 0, because TryParse leaves
                     // the out value at 0 when it fails.
-                    long.TryParse(emitenteNFe.IE, out irie);
-                    empresaNota.inscricaoEstadual = irie;
+                    long.TryParse(emitenteNFe.IE, out inscricaoEstadual);
+                    empresaNota.inscricaoEstadual = inscricaoEstadual;
                     empresaNota.isentaContribuicao = false;
                 }
                 empresaNota.cnaeFiscal = emitenteNFe.CNAE;
@@ -223,9 +223,9 @@ namespace SiLib
                 // that reads "isento"/"isenta", are stored as exempt with a registration of 0.
                 if (clienteNFe.indIEDest == TNFeInfNFeDestIndIEDest.Item1) //contribuinte
                 {
-                    long db = 0;
-                    long.TryParse(clienteNFe.IE, out db);
-                    clienteNota.inscricaoEstadual = db;
+                    long inscricaoEstadual = 0;
+                    long.TryParse(clienteNFe.IE, out inscricaoEstadual);
+                    clienteNota.inscricaoEstadual = inscricaoEstadual;
                     clienteNota.isentaContribuicao = false;
                 }
                 else if (clienteNFe.indIEDest == TNFeInfNFeDestIndIEDest.Item2 ||
@@ -237,9 +237,9 @@ namespace SiLib
                 }
                 else
                 {
-                    long dt = 0;
-                    long.TryParse(clienteNFe.IE, out dt);
-                    clienteNota.inscricaoEstadual = dt;
+                    long inscricaoEstadual = 0;
+                    long.TryParse(clienteNFe.IE, out inscricaoEstadual);
+                    clienteNota.inscricaoEstadual = inscricaoEstadual;
                     clienteNota.isentaContribuicao = false;
                 }
                 if (clienteNFe.enderDest != null)

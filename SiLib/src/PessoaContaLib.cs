@@ -67,28 +67,28 @@ namespace SiLib
                     // date order, so older debits count as paid first.
                     var creditos = item.MovimentoContaPessoa.Where(it => it.credito).Sum(it => it.valor);
                     var val = 0M;
-                    MovimentoContaPessoa itemFatid = null;
-                    foreach (var deba in item.MovimentoContaPessoa.Where(it => !it.credito).OrderBy(it => it.dataMovimento))
+                    MovimentoContaPessoa primeiroDebitoDescoberto = null;
+                    foreach (var debito in item.MovimentoContaPessoa.Where(it => !it.credito).OrderBy(it => it.dataMovimento))
                     {
-                        val += deba.valor;
+                        val += debito.valor;
 
                         // Strictly greater, so a debit that brings the total exactly level with
                         // the credits counts as covered and the search moves on to the next one.
                         if (val > creditos)
                         {
-                            itemFatid = deba;
+                            primeiroDebitoDescoberto = debito;
                             break;
                         }
                     }
 
-                    if (itemFatid != null)
+                    if (primeiroDebitoDescoberto != null)
                     {
                         // An account qualifies only when the first debit that the total credits
                         // cannot cover is dated before the start of the day thirty days ago.
                         // Example: credits 100, debits 60 then 70 in date order; the running total
                         // reaches 130 on the second debit, so that debit's date is the one tested.
-                        if (itemFatid.dataMovimento < DateTime.Now.AddDays(-30).Date)
-                            listaIdsContas.Add(itemFatid.idPessoaConta);
+                        if (primeiroDebitoDescoberto.dataMovimento < DateTime.Now.AddDays(-30).Date)
+                            listaIdsContas.Add(primeiroDebitoDescoberto.idPessoaConta);
                     }
                 }
 
@@ -216,24 +216,24 @@ namespace SiLib
                 {
                     var creditos = item.MovimentoContaPessoa.Where(it => it.credito).Sum(it => it.valor);
                     var val = 0M;
-                    MovimentoContaPessoa itemFatid = null;
-                    foreach (var deba in item.MovimentoContaPessoa.Where(it => !it.credito).OrderBy(it => it.dataMovimento))
+                    MovimentoContaPessoa primeiroDebitoDescoberto = null;
+                    foreach (var debito in item.MovimentoContaPessoa.Where(it => !it.credito).OrderBy(it => it.dataMovimento))
                     {
-                        val += deba.valor;
+                        val += debito.valor;
 
                         if (val > creditos)
                         {
-                            itemFatid = deba;
+                            primeiroDebitoDescoberto = debito;
                             break;
                         }
                     }
 
-                    if (itemFatid != null)
+                    if (primeiroDebitoDescoberto != null)
                     {
                         // Same rule as in the report query: the first debit the credits do not
                         // cover must be older than thirty days.
-                        if (itemFatid.dataMovimento < DateTime.Now.AddDays(-30).Date)
-                            listaIdsContas.Add(itemFatid.idPessoaConta);
+                        if (primeiroDebitoDescoberto.dataMovimento < DateTime.Now.AddDays(-30).Date)
+                            listaIdsContas.Add(primeiroDebitoDescoberto.idPessoaConta);
                     }
                 }
 

@@ -60,15 +60,15 @@ namespace SiLib.Helpers
             if (dataAgoraRef > DateTime.Now)
             {
                 //tem que jogar pra trás
-                int minuo = Convert.ToInt32((dataAgoraRef - DateTime.Now).TotalMinutes);
-                minuo = minuo + 1;
-                data = data.AddMinutes(-minuo);
+                int minutos = Convert.ToInt32((dataAgoraRef - DateTime.Now).TotalMinutes);
+                minutos = minutos + 1;
+                data = data.AddMinutes(-minutos);
             }
             else if (dataAgoraRef < DateTime.Now)
             {
-                int minuo = Convert.ToInt32((DateTime.Now - dataAgoraRef).TotalMinutes);
-                minuo = minuo + 1;
-                data = data.AddMinutes(-minuo);
+                int minutos = Convert.ToInt32((DateTime.Now - dataAgoraRef).TotalMinutes);
+                minutos = minutos + 1;
+                data = data.AddMinutes(-minutos);
             }
 
             return data;
