@@ -4,14 +4,12 @@ namespace System.Windows.Controls
 {
     public class DataGridRow : Control
     {
-        private int indice;
-
         public object Header { get; set; }
 
         /// <summary>A posição da linha na grade.</summary>
         public int GetIndex()
         {
-            return indice;
+            return 0;
         }
     }
 
