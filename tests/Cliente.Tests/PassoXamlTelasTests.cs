@@ -241,11 +241,11 @@ namespace Cliente.Tests
 
             Campo<Button>(tela, "btnIncluirVenda").DisparaClick();
             Campo<Button>(tela, "button3").DisparaClick();
-            Assert.Empty((System.Collections.IEnumerable)itens.ItemsSource);
+            Assert.Empty(itens.ItemsSource);
 
             // A venda volta com os seus itens, e o total é o dela.
             Campo<Button>(tela, "btnIncluirVenda").DisparaClick();
-            Assert.Single((System.Collections.IEnumerable)itens.ItemsSource);
+            Assert.Single(itens.ItemsSource);
             Assert.Equal(30m.ToString("c2"), Campo<TextBox>(tela, "txtTot").Text);
         }
 
