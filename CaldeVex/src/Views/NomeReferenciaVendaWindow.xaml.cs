@@ -114,7 +114,7 @@ namespace CaldeVex.Views
         {
             var btn = sender as Button;
             this.textBoxNomePreVenda.Text = btn.Content.ToString();
-            ((Control)this.textBoxNomePreVenda).Focus();
+            this.textBoxNomePreVenda.Focus();
         }
 
         private void Button_KeyUp(object sender, KeyEventArgs e)
@@ -280,7 +280,7 @@ namespace CaldeVex.Views
         private void Button_Click_2(object sender, RoutedEventArgs e)
         {
             this.textBoxNomePreVenda.Text = "VIAGEM";
-            ((Control)this.textBoxNomePreVenda).Focus();
+            this.textBoxNomePreVenda.Focus();
             this.textBoxNomePreVenda.SelectAll();
         }
 

@@ -652,7 +652,7 @@ namespace CaldeVex.Controls.Malote
                     if (buscaVendAutoCompleteControl1.Current == null)
                     {
                         cupomFiscalVendaDomainDataSource.QueryParameters[0].Value = 0;
-                        cupomFiscalVendaDomainDataSource.QueryParameters[4].Value = (int)0;
+                        cupomFiscalVendaDomainDataSource.QueryParameters[4].Value = 0;
                     }
                     else
                     {
@@ -667,7 +667,7 @@ namespace CaldeVex.Controls.Malote
                     if (buscaPessoaAutoCompleteControl1.Current == null)
                     {
                         cupomFiscalVendaDomainDataSource.QueryParameters[0].Value = 1;
-                        cupomFiscalVendaDomainDataSource.QueryParameters[4].Value = (int)0;
+                        cupomFiscalVendaDomainDataSource.QueryParameters[4].Value = 0;
                     }
                     else
                     {
