@@ -535,7 +535,7 @@ namespace SiAdm
         {
             try
             {
-                textBlockTitulo.Text = (String)gerenciaAbas.ObtemTitulo();
+                textBlockTitulo.Text = gerenciaAbas.ObtemTitulo();
                 loginControl1.IdTela = gerenciaAbas.ObtemIdTela();
             }
             catch
