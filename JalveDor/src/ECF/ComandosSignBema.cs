@@ -37,8 +37,7 @@ namespace JalveDor.ECF
         public static int setLibType(int iTipo)
         {
             dynamic SignBema = AutomationFactory.CreateObject("SellaLor.IxbeZa.SignBemaECF");
-            int iRetorno = SignBema.setLibType(iTipo);
-            return iRetorno;
+            return SignBema.setLibType(iTipo);
         }
 
         public static int generateEAD(string cNomeArquivo, string cChavePublica, string cChavePrivada, ref string cEAD, int iSign)
@@ -49,8 +48,7 @@ namespace JalveDor.ECF
                 // cEAD must not be null on entry, since PadLeft is called on it. The padding only
                 // grows it to 256 characters and never trims a longer value.
                 cEAD = cEAD.PadLeft(256);
-                int iRetorno = SignBema.generateEAD(cNomeArquivo, cChavePublica, cChavePrivada, ref cEAD, iSign);
-                return iRetorno;
+                return SignBema.generateEAD(cNomeArquivo, cChavePublica, cChavePrivada, ref cEAD, iSign);
             }
             catch
             {
@@ -64,9 +62,7 @@ namespace JalveDor.ECF
         {
             dynamic SignBema = AutomationFactory.CreateObject("SellaLor.IxbeZa.SignBemaECF");
 
-            int iRetorno = SignBema.validateFile(cNomeArquivo, cChavePublica, cChavePrivada);
-
-            return iRetorno;
+            return SignBema.validateFile(cNomeArquivo, cChavePublica, cChavePrivada);
         }
 
         public static int md5FromFile(string cNomeArquivo, ref string MD5)
@@ -98,9 +94,7 @@ namespace JalveDor.ECF
         {
             dynamic SignBema = AutomationFactory.CreateObject("SellaLor.IxbeZa.SignBemaECF");
 
-            string MD5 = SignBema.LeArquivo(path);
-
-            return MD5;
+            return SignBema.LeArquivo(path);
         }
     }
 }
