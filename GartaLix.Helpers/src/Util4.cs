@@ -23,8 +23,7 @@ namespace GartaLix.Helpers
             {
                 StringReader sr = new StringReader(xml);
                 XmlSerializer s = new XmlSerializer(type);
-                object result = s.Deserialize(sr);
-                return result;
+                return s.Deserialize(sr);
             }
             catch
             {
@@ -55,8 +54,7 @@ namespace GartaLix.Helpers
         {
             StringReader sr = new StringReader(xml);
             XmlSerializer s = new XmlSerializer(type);
-            object result = s.Deserialize(sr);
-            return result;
+            return s.Deserialize(sr);
         }
 
         public static string SerializarMDFe(object algumObjeto)
@@ -75,8 +73,7 @@ namespace GartaLix.Helpers
         {
             StringReader sr = new StringReader(xml);
             XmlSerializer s = new XmlSerializer(type);
-            object result = s.Deserialize(sr);
-            return result;
+            return s.Deserialize(sr);
         }
 
 
