@@ -638,7 +638,7 @@ namespace JalveDor.Cupom
 
             if (!pvCurrent.usarECFDefault)
             {
-                ecfCurrent.idMarcaECF = 100;
+                ecfCurrent.idMarcaECF = (int)DicionariosCurrent.MarcaECF.Sale;
                 DicionariosCurrent.SetImpressoraCurrent(ecfCurrent);
             }
         }
@@ -800,7 +800,7 @@ namespace JalveDor.Cupom
             if (empresa != null && empresa.usaECF && precisaDesativar)
             {
                 precisaDesativar = false;
-                ecfCurrent.idMarcaECF = 100;
+                ecfCurrent.idMarcaECF = (int)DicionariosCurrent.MarcaECF.Sale;
                 DicionariosCurrent.SetImpressoraCurrent(ecfCurrent);
             }
         }
@@ -813,7 +813,7 @@ namespace JalveDor.Cupom
         {
             Empresas empresa = DicionariosCurrent.GetEmpresaCurrent();
             DraleRio.Models.ECF ecfCurrent = DicionariosCurrent.GetImpressoraCurrent();
-            if (empresa != null && empresa.usaECF && ecfCurrent.idMarcaECF == 100)
+            if (empresa != null && empresa.usaECF && ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 precisaDesativar = true;
                 ecfCurrent.idMarcaECF = ecfCurrent.idMarcaECFPadrao;
@@ -1232,7 +1232,7 @@ namespace JalveDor.Cupom
             // 100 it stays 0, so the item is sent again once the printer is enabled.
             if (ok)
             {
-                if (ecfCurrent.idMarcaECF == 100)
+                if (ecfCurrent.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                 {
                     item.info = 0;
                 }

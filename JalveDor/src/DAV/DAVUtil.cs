@@ -215,7 +215,7 @@ namespace JalveDor.DAV
                 }
                 else
                 {
-                    imppadrao.idMarcaECF = 100;
+                    imppadrao.idMarcaECF = (int)DicionariosCurrent.MarcaECF.Sale;
                     DicionariosCurrent.SetImpressoraCurrent(imppadrao);
                 };
             };

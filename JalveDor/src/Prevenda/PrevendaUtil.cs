@@ -125,7 +125,7 @@ namespace JalveDor.Prevenda
 					else //USAR NOVA ALIQUOTA COMPATIVEL COM IMPOSTO DA NOTA FISCAL
 					{
 						var impCurrent = FentaNia.Dicionarios.DicionariosCurrent.GetImpressoraCurrent();
-						impCurrent.idMarcaECF = 100;
+						impCurrent.idMarcaECF = (int)DicionariosCurrent.MarcaECF.Sale;
 						FentaNia.Dicionarios.DicionariosCurrent.SetImpressoraCurrent(impCurrent);
 					}
 				}
@@ -412,7 +412,7 @@ namespace JalveDor.Prevenda
 					else //USAR NOVA ALIQUOTA COMPATIVEL COM IMPOSTO DA NOTA FISCAL
 					{
 						var impCurrent = FentaNia.Dicionarios.DicionariosCurrent.GetImpressoraCurrent();
-						impCurrent.idMarcaECF = 100;
+						impCurrent.idMarcaECF = (int)DicionariosCurrent.MarcaECF.Sale;
 						FentaNia.Dicionarios.DicionariosCurrent.SetImpressoraCurrent(impCurrent);
 					}
 				}

@@ -72,7 +72,7 @@ namespace JalveDor.SiTef
                     // Setting idMarcaECF back to 100 returns the printer to the state it had
                     // before AtivarECF. This runs only when AtivarECF did the switch, so a printer
                     // that was already active is left alone.
-                    imp.idMarcaECF = 100;
+                    imp.idMarcaECF = (int)DicionariosCurrent.MarcaECF.Sale;
                     DicionariosCurrent.SetImpressoraCurrent(imp);
                 }
             }
@@ -83,7 +83,7 @@ namespace JalveDor.SiTef
             var imp = DicionariosCurrent.GetImpressoraCurrent();
             // AtivarECF acts only when idMarcaECF is 100. In that case the brand is taken from
             // idMarcaECFPadrao for the length of the TEF operation.
-            if (emp != null && emp.usaECF && imp.idMarcaECF == 100)
+            if (emp != null && emp.usaECF && imp.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
             {
                 // This records that this class switched the printer on, so DesativarECF later
                 // switches off only what was switched on here. Every early return in ComandoSitef
