@@ -1236,7 +1236,7 @@ namespace CaldeVex.Controls.Malote
                     else
                     {
                         var ecf = DicionariosCurrent.GetImpressoraCurrent();
-                        ecf.idMarcaECF = 100; // nenhum marca
+                        ecf.idMarcaECF = (int)DicionariosCurrent.MarcaECF.Sale; // nenhum marca
                         DicionariosCurrent.SetImpressoraCurrent(ecf);
                     }
                 }
@@ -1336,7 +1336,7 @@ namespace CaldeVex.Controls.Malote
                     else
                     {
                         var ecf = DicionariosCurrent.GetImpressoraCurrent();
-                        ecf.idMarcaECF = 100; // nenhum marca
+                        ecf.idMarcaECF = (int)DicionariosCurrent.MarcaECF.Sale; // nenhum marca
                         DicionariosCurrent.SetImpressoraCurrent(ecf);
                     }
                 }

@@ -337,7 +337,7 @@ namespace CaldeVex.Controls.Malote
                     // When the current brand id is 100 and the company uses an ECF, the default
                     // brand is set just for this command and 100 is restored right after, so the
                     // stored printer is left as before.
-                    if (emp != null && emp.usaECF && impr.idMarcaECF == 100)
+                    if (emp != null && emp.usaECF && impr.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                     {
                         impr.idMarcaECF = impr.idMarcaECFPadrao;
                         DicionariosCurrent.SetImpressoraCurrent(impr);
@@ -351,7 +351,7 @@ namespace CaldeVex.Controls.Malote
                             ok = JalveDor.ECF.ComandosImpressoraFiscal.Suprimento(movimento.valor, "");
                         }
 
-                        impr.idMarcaECF = 100;
+                        impr.idMarcaECF = (int)DicionariosCurrent.MarcaECF.Sale;
                         DicionariosCurrent.SetImpressoraCurrent(impr);
 
 
@@ -484,7 +484,7 @@ namespace CaldeVex.Controls.Malote
                         {
                             // Same temporary brand swap as in ImprimirMovimentoRemovido, restored
                             // before the result is checked.
-                            if (emp != null && emp.usaECF && impr.idMarcaECF == 100)
+                            if (emp != null && emp.usaECF && impr.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Sale)
                             {
                                 impr.idMarcaECF = impr.idMarcaECFPadrao;
                                 DicionariosCurrent.SetImpressoraCurrent(impr);
@@ -498,7 +498,7 @@ namespace CaldeVex.Controls.Malote
                                     ok = JalveDor.ECF.ComandosImpressoraFiscal.Sangria(this._malote.valor);
                                 }
 
-                                impr.idMarcaECF = 100;
+                                impr.idMarcaECF = (int)DicionariosCurrent.MarcaECF.Sale;
                                 DicionariosCurrent.SetImpressoraCurrent(impr);
 
 

@@ -92,11 +92,11 @@ namespace CaldeVex.Controls.MenuFiscal
                     // The file to sign depends on the printer brand: brand 1 writes Retorno.txt
                     // and brand 2 writes LeituraX.ser. Any other brand leaves path empty, and that
                     // empty path is passed to generateEAD.
-                    if (pv.ECF.idMarcaECF == 1)
+                    if (pv.ECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Bematech)
                     {
                         path = pv.pathApp + "/Retorno.txt";
                     }
-                    else if (pv.ECF.idMarcaECF == 2)
+                    else if (pv.ECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
                     {
                         path = pv.pathApp + "/LeituraX.ser";
                     }
@@ -303,7 +303,7 @@ namespace CaldeVex.Controls.MenuFiscal
                 // afterwards, and other brands count the mirror call alone as enough for success.
                 if (ComandosImpressoraFiscal.EspelhoMFD(pv.pathApp + "\\EspelhoMFD.txt", ini, fim, "D", "1", DicionariosMem.GetChavePublicaSoft(), DicionariosMem.GetChavePrivadaSoft()))
                 {
-                    if (pv.ECF.idMarcaECF == 2)
+                    if (pv.ECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
                     {
                         String pathFile;
                         String response = "";
@@ -351,7 +351,7 @@ namespace CaldeVex.Controls.MenuFiscal
                 // COO bounds are left-padded to six digits, for example 42 becomes 000042.
                 if (ComandosImpressoraFiscal.EspelhoMFD(pv.pathApp + "\\EspelhoMFD.txt", textBoxInicio.Text.PadLeft(6, '0'), textBoxFim.Text.PadLeft(6, '0'), "C", "1", DicionariosMem.GetChavePublicaSoft(), DicionariosMem.GetChavePrivadaSoft()))
                 {
-                    if (pv.ECF.idMarcaECF == 2)
+                    if (pv.ECF.idMarcaECF == (int)DicionariosCurrent.MarcaECF.Daruma)
                     {
                         String pathFile;
                         String response = "";

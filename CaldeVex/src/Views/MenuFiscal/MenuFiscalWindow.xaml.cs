@@ -32,7 +32,7 @@ namespace CaldeVex.Views.MenuFiscal
             var ecf = FentaNia.Dicionarios.DicionariosCurrent.GetImpressoraCurrent();
             // A printer marked with brand 100 gets its idMarcaECFPadrao brand while the fiscal
             // menu is open.
-            if (emp != null && emp.usaECF && ecf.idMarcaECF == 100)
+            if (emp != null && emp.usaECF && ecf.idMarcaECF == (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Sale)
             {
                 precisaDesativar = true;
                 ecf.idMarcaECF = ecf.idMarcaECFPadrao;
@@ -49,7 +49,7 @@ namespace CaldeVex.Views.MenuFiscal
             if (emp != null && emp.usaECF && precisaDesativar)
             {
                 precisaDesativar = false;
-                ecf.idMarcaECF = 100;
+                ecf.idMarcaECF = (int)FentaNia.Dicionarios.DicionariosCurrent.MarcaECF.Sale;
                 FentaNia.Dicionarios.DicionariosCurrent.SetImpressoraCurrent(ecf);
             }
         }
