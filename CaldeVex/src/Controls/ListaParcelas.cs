@@ -57,13 +57,13 @@ namespace CaldeVex.Controls
         public List<ParcelaDado> GetLista(FormaPagamento forma)
         {
             // Only items with idSituacoesItens 1 count, and the totals below use the same filter.
-            var listaIdsCateg = CupomCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == 1).Select(it => it.idCategoriaPagamento);
+            var listaIdsCateg = CupomCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo).Select(it => it.idCategoriaPagamento);
             var listaCategPagamento = _categoriasCadastradas.ListaTodasCategoriaPagamento.Where(it => listaIdsCateg.Contains(it.idCategoriasPagamento));
             var listaSomaCategoria = new List<CategoriaTemp>();
             foreach(var categoriaPagamento in listaCategPagamento)
             {
                 var item = new CategoriaTemp();
-                item.Total = CupomCurrent.ItensCupomFiscal.Where(it => it.idCategoriaPagamento == categoriaPagamento.idCategoriasPagamento && it.idSituacoesItens == 1).Sum(it => it.valorTotalLiquido);
+                item.Total = CupomCurrent.ItensCupomFiscal.Where(it => it.idCategoriaPagamento == categoriaPagamento.idCategoriasPagamento && it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo).Sum(it => it.valorTotalLiquido);
                 item.CategoriaPagamento = categoriaPagamento;
                 // The cap starts as the smaller of the form's and the category's maxParcelamento.
                 // Minimum instalment values may lower it further.

@@ -84,7 +84,7 @@ namespace CaldeVex.Controls
             {
                 return;
             }
-            var ativos = CupomCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == 1).ToList();
+            var ativos = CupomCurrent.ItensCupomFiscal.Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo).ToList();
             CupomCurrent.subtotal = Decimal.Round(ativos.Sum(it => it.quantidade * it.valorUnitario), 2);
             CupomCurrent.vTotTrib = Decimal.Round(ativos.Sum(it => it.vTotTrib ?? 0), 2);
             CupomCurrent.valorTotalLiquido = ativos.Sum(it => it.valorTotalLiquido) + CupomCurrent.acrescimo - CupomCurrent.desconto;
@@ -202,7 +202,7 @@ namespace CaldeVex.Controls
 
             var item = new ItensCupomFiscal
             {
-                idSituacoesItens = 1,
+                idSituacoesItens = (int)Utilidades.SituacoesItens.Ativo,
                 tabelaProdutos = BuscaProd.GetTabelaProdutoAtual(),
                 valorUnitario = valorUnitario,
                 precoCad = BuscaProd.PrecoProduto,
@@ -244,7 +244,7 @@ namespace CaldeVex.Controls
                 item.aliquota = p.ProdutosICMS.aliquota ?? 0;
             }
 
-            bool primeiro = !CupomCurrent.ItensCupomFiscal.Any(it => it.idSituacoesItens == 1);
+            bool primeiro = !CupomCurrent.ItensCupomFiscal.Any(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo);
 
             item.numeroItem = CupomCurrent.ItensCupomFiscal.Any() ? CupomCurrent.ItensCupomFiscal.Max(it => it.numeroItem) + 1 : 1;
             AtualizarSubTotalItem(item);

@@ -201,7 +201,7 @@ namespace CaldeVex.Controls.Malote
             {
                 idFormaPagamento = form.idFormaPagamento,
                 valor = valor,
-                idSituacoesItens = 1,
+                idSituacoesItens = (int)Utilidades.SituacoesItens.Ativo,
                 idECF = _idEcf
             };
             if ((formaPagamentoComboBox.SelectedItem as FormaPagamento).dinheiro)
@@ -210,7 +210,7 @@ namespace CaldeVex.Controls.Malote
             }
             mcf.MaloteValoresInformados.Add(a);
             _listaFormasPagamento.Remove(form);
-            maloteValoresInformadosDataGrid.ItemsSource = mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == 1).OrderBy(t => t.idFormaPagamento);
+            maloteValoresInformadosDataGrid.ItemsSource = mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo).OrderBy(t => t.idFormaPagamento);
             // Once every method has been entered, the cross check runs automatically.
             if (_listaFormasPagamento.Count == 0)
             {
@@ -261,7 +261,7 @@ namespace CaldeVex.Controls.Malote
                 idSituacoesItens = item.idSituacoesItens,
                 idECF = item.idECF
             });
-            maloteValoresInformadosDataGrid.ItemsSource = mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == 1).OrderBy(t => t.idFormaPagamento);
+            maloteValoresInformadosDataGrid.ItemsSource = mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo).OrderBy(t => t.idFormaPagamento);
         }
         private void maloteCuponsFiscaisDomainDataSource_LoadedData(object sender, System.Windows.Controls.LoadedDataEventArgs e)
         {
@@ -476,7 +476,7 @@ namespace CaldeVex.Controls.Malote
                 foreach (ListaDado item in e.Entities)
                 {
                     var valorInformado = mcf.MaloteValoresInformados
-                        .Where(it => it.idSituacoesItens == 1)
+                        .Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo)
                         .FirstOrDefault(y => y.idFormaPagamento == item.Id);
                     // System methods with no informed value are skipped and are left out of
                     // totalSistema.
@@ -509,7 +509,7 @@ namespace CaldeVex.Controls.Malote
                     totalSistema += item.Valor;
                 }
                 var totaInformado = 0.0M;
-                foreach (var item in mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == 1))
+                foreach (var item in mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo))
                 {
                     totaInformado += item.valor;
                 }
@@ -648,7 +648,7 @@ namespace CaldeVex.Controls.Malote
                 if (form != null && form.dinheiro) _totalDinheiroInformado -= valorInformado.valor;
 
             }
-            maloteValoresInformadosDataGrid.ItemsSource = mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == 1);
+            maloteValoresInformadosDataGrid.ItemsSource = mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo);
             if (listaDadoDomainDataSource.DataView.Count > 0)
                 listaDadoDomainDataSource.Clear();
             textBoxTotSis_n_.Text = "";

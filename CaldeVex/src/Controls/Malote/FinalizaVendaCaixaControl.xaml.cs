@@ -155,7 +155,7 @@ namespace CaldeVex.Controls.Malote {
             mcf.MaloteValoresInformados.Add(new MaloteValoresInformados {
                 idFormaPagamento = fpg.idFormaPagamento,
                 valor = valor,
-                idSituacoesItens = 1,
+                idSituacoesItens = (int)Utilidades.SituacoesItens.Ativo,
                 idECF = _idEcf
             });
 
@@ -164,7 +164,7 @@ namespace CaldeVex.Controls.Malote {
             _listaFormasPagamento.Remove(fpg);
 
 
-            maloteValoresInformadosDataGrid.ItemsSource = mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == 1).OrderBy(t => t.idFormaPagamento);
+            maloteValoresInformadosDataGrid.ItemsSource = mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo).OrderBy(t => t.idFormaPagamento);
 
 
             if (_listaFormasPagamento.Count == 0) {
@@ -339,7 +339,7 @@ namespace CaldeVex.Controls.Malote {
                     var s = (ListaDado)item;
 
                     var fa = mcf.MaloteValoresInformados
-                        .Where(it => it.idSituacoesItens == 1)
+                        .Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo)
                         .FirstOrDefault(y => y.idFormaPagamento == s.Id);
 
                     // System methods with no active informed entry are skipped and do not count
@@ -374,7 +374,7 @@ namespace CaldeVex.Controls.Malote {
                 decimal totInf = 0;
 
                 //listar valores informados
-                foreach (var item in mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == 1)) {
+                foreach (var item in mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo)) {
                     totInf += item.valor;
                 }
 
@@ -498,7 +498,7 @@ namespace CaldeVex.Controls.Malote {
                 if (f.dinheiro) _totalDinheiroInformado -= valorInformado.valor;
             }
 
-            maloteValoresInformadosDataGrid.ItemsSource = mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == 1);
+            maloteValoresInformadosDataGrid.ItemsSource = mcf.MaloteValoresInformados.Where(it => it.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo);
 
 
             // Clearing the crossed rows makes Concluir demand a new crossing after any removal.

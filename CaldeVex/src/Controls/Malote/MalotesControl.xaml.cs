@@ -262,7 +262,7 @@ namespace CaldeVex.Controls.Malote
 
                     // Only sales with situation 1 count in the totals. Cancelled, pending and
                     // other situations are listed but not summed.
-                    if (v.idSituacoesItens == 1)
+                    if (v.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo)
                     {
 
                         totVendido += v.valorTotalLiquido;

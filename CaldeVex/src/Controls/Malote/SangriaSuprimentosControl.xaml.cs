@@ -167,11 +167,11 @@ namespace CaldeVex.Controls.Malote
 
                 foreach (MaloteMovimentos item in col)
                 {
-                    if (item.Suprimento && item.idSituacoesItens == 1)
+                    if (item.Suprimento && item.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo)
                     {
                         totalSuprimento += item.valor;
                     }
-                    else if (!item.Suprimento && item.idSituacoesItens == 1)
+                    else if (!item.Suprimento && item.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo)
                     {
                         totalSangria += item.valor;
                     }
@@ -189,11 +189,11 @@ namespace CaldeVex.Controls.Malote
                 txtDadosOff.Text = "";
                 foreach (MaloteMovimentos item in e.Entities)
                 {
-                    if (item.Suprimento && item.idSituacoesItens == 1)
+                    if (item.Suprimento && item.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo)
                     {
                         totalSuprimento += item.valor;
                     }
-                    else if (!item.Suprimento && item.idSituacoesItens == 1)
+                    else if (!item.Suprimento && item.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo)
                     {
                         totalSangria += item.valor;
                     }
@@ -298,11 +298,11 @@ namespace CaldeVex.Controls.Malote
                 totalSangria = 0;
                 foreach (MaloteMovimentos item in maloteMovimentosDomainDataSource.DataView)
                 {
-                    if (item.Suprimento && item.idSituacoesItens == 1)
+                    if (item.Suprimento && item.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo)
                     {
                         totalSuprimento += item.valor;
                     }
-                    else if (!item.Suprimento && item.idSituacoesItens == 1)
+                    else if (!item.Suprimento && item.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo)
                     {
                         totalSangria += item.valor;
                     }
@@ -455,7 +455,7 @@ namespace CaldeVex.Controls.Malote
                         // Date and active state are set only at launch time, so movements are
                         // dated when printed, not when the form was filled.
                         this._malote.dataMovimento = DateTime.Now;
-                        this._malote.idSituacoesItens = 1; // ativo
+                        this._malote.idSituacoesItens = (int)Utilidades.SituacoesItens.Ativo; // ativo
 
                         bool ok = false;
                         Empresas emp = DicionariosCurrent.GetEmpresaCurrent();
@@ -1249,7 +1249,7 @@ namespace CaldeVex.Controls.Malote
             MaloteMovimentos movimentoPendAtiva = maloteMovimentosDataGrid.SelectedItem as MaloteMovimentos;
             // Only active (1) and pending (200) movements can switch; pending ones are left out of
             // the totals.
-            if (movimentoPendAtiva.idSituacoesItens == 1)
+            if (movimentoPendAtiva.idSituacoesItens == (int)Utilidades.SituacoesItens.Ativo)
             {
                 if (MessageBox.Show("Deseja marcar o movimento selecionado como pendente para o próximo caixa ?", "Confirmação", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel)
                 {
@@ -1263,7 +1263,7 @@ namespace CaldeVex.Controls.Malote
                 {
                     return;
                 }
-                movimentoPendAtiva.idSituacoesItens = 1; // ativa
+                movimentoPendAtiva.idSituacoesItens = (int)Utilidades.SituacoesItens.Ativo; // ativa
             }
             else
             {
