@@ -41,8 +41,8 @@ namespace SiAdm
 
             this.RootVisual = new MainPage();
 
-            FazLogin asq = new FazLogin();
-            Current.Resources.Add("fazLogin", asq);
+            FazLogin fazLogin = new FazLogin();
+            Current.Resources.Add("fazLogin", fazLogin);
 
             FentaNia.Erros.TrataErros.RegistraErros();
 

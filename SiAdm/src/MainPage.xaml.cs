@@ -784,8 +784,8 @@ namespace SiAdm
         private void miInicio_Click(object sender, RoutedEventArgs e)
         {
             MenuItem item = sender as MenuItem;
-            SiComponentes.Controls.FeedBack.HomeControl cup = new SiComponentes.Controls.FeedBack.HomeControl();
-            gerenciaAbas.NovaAbaExclusiva(item.MenuText, "", cup, 0);
+            SiComponentes.Controls.FeedBack.HomeControl tela = new SiComponentes.Controls.FeedBack.HomeControl();
+            gerenciaAbas.NovaAbaExclusiva(item.MenuText, "", tela, 0);
         }
         private void miGerNotas_Click(object sender, RoutedEventArgs e)
         {
@@ -864,8 +864,8 @@ namespace SiAdm
         }
         private void miUnd_Click2(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.MultiEmpresas.GeraEtiquetaRelatManualControl cup = new SiComponentes.Controls.MultiEmpresas.GeraEtiquetaRelatManualControl();
-            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Etiquetas Avulsas", "", cup, 0);
+            SiComponentes.Controls.MultiEmpresas.GeraEtiquetaRelatManualControl tela = new SiComponentes.Controls.MultiEmpresas.GeraEtiquetaRelatManualControl();
+            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Etiquetas Avulsas", "", tela, 0);
         }
         private void miProd_Click(object sender, RoutedEventArgs e)
         {
@@ -1292,9 +1292,9 @@ namespace SiAdm
         {
             try
             {
-                SiComponentes.Controls.Speed.SpeedPeriodoControl ape = new SiComponentes.Controls.Speed.SpeedPeriodoControl();
+                SiComponentes.Controls.Speed.SpeedPeriodoControl tela = new SiComponentes.Controls.Speed.SpeedPeriodoControl();
 
-                Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Sped Fiscal", ape, 0);
+                Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Sped Fiscal", tela, 0);
             }
             catch (Exception ex)
             {
@@ -1668,13 +1668,13 @@ namespace SiAdm
         }
         private void MenuItem_Click_14Cedentes(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.Empresas.CedentesControl imp = new SiComponentes.Controls.Empresas.CedentesControl();
-            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("CEDENTES", "", imp, 0);
+            SiComponentes.Controls.Empresas.CedentesControl tela = new SiComponentes.Controls.Empresas.CedentesControl();
+            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("CEDENTES", "", tela, 0);
         }
         private void MenuItem_Click_14Primeira(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.PontoVenda.PontoVendaControl imp = new SiComponentes.Controls.PontoVenda.PontoVendaControl();
-            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("PONTOS DE VENDA", "", imp, 0);
+            SiComponentes.Controls.PontoVenda.PontoVendaControl tela = new SiComponentes.Controls.PontoVenda.PontoVendaControl();
+            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("PONTOS DE VENDA", "", tela, 0);
         }
         /// <summary>
         /// Reports the result of a product load: the error message if it failed, otherwise a ready
@@ -1804,51 +1804,51 @@ namespace SiAdm
 
         private void MenuItem_Click_16(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.Transferencias.VisuTransfControl1 A4 = new SiComponentes.Controls.Transferencias.VisuTransfControl1();
-            gerenciaAbas.NovaAba("Transferencias feitas", "", A4, 0);
+            SiComponentes.Controls.Transferencias.VisuTransfControl1 tela = new SiComponentes.Controls.Transferencias.VisuTransfControl1();
+            gerenciaAbas.NovaAba("Transferencias feitas", "", tela, 0);
         }
 
         private void MenuItem_Click_123aa(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.MultiEmpresas.ComparaEstoquesMultiControl A4 = new SiComponentes.Controls.MultiEmpresas.ComparaEstoquesMultiControl();
-            gerenciaAbas.NovaAba("Comparar Estoques Empresas", "", A4, 0);
+            SiComponentes.Controls.MultiEmpresas.ComparaEstoquesMultiControl tela = new SiComponentes.Controls.MultiEmpresas.ComparaEstoquesMultiControl();
+            gerenciaAbas.NovaAba("Comparar Estoques Empresas", "", tela, 0);
         }
 
         private void MenuItem_Click_1611(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.MultiEmpresas.ProdAnaTransf2Control A4 = new SiComponentes.Controls.MultiEmpresas.ProdAnaTransf2Control();
-            gerenciaAbas.NovaAba("Nova Multi-Transferência", "", A4, 0);
+            SiComponentes.Controls.MultiEmpresas.ProdAnaTransf2Control tela = new SiComponentes.Controls.MultiEmpresas.ProdAnaTransf2Control();
+            gerenciaAbas.NovaAba("Nova Multi-Transferência", "", tela, 0);
         }
 
         private void MenuItem_Click_1612(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.MultiEmpresas.VisuMultiTransfControl A4 = new SiComponentes.Controls.MultiEmpresas.VisuMultiTransfControl();
-            gerenciaAbas.NovaAba("Multi-Transferências feitas", "", A4, 0);
+            SiComponentes.Controls.MultiEmpresas.VisuMultiTransfControl tela = new SiComponentes.Controls.MultiEmpresas.VisuMultiTransfControl();
+            gerenciaAbas.NovaAba("Multi-Transferências feitas", "", tela, 0);
         }
         private void MenuItem_Click_1613(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.MultiEmpresas.VisuUltimasMultiTransfControl A4 = new SiComponentes.Controls.MultiEmpresas.VisuUltimasMultiTransfControl();
-            gerenciaAbas.NovaAba("Ultimas Multi-Transferências feitas", "", A4, 0);
+            SiComponentes.Controls.MultiEmpresas.VisuUltimasMultiTransfControl tela = new SiComponentes.Controls.MultiEmpresas.VisuUltimasMultiTransfControl();
+            gerenciaAbas.NovaAba("Ultimas Multi-Transferências feitas", "", tela, 0);
         }
         private void MenuItem_Click_161(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.EntradaSaida.RelatEntradaSaidaControl A4 = new SiComponentes.Controls.EntradaSaida.RelatEntradaSaidaControl();
-            gerenciaAbas.NovaAba("Entrada/Saída Manual feitas", "", A4, 0);
+            SiComponentes.Controls.EntradaSaida.RelatEntradaSaidaControl tela = new SiComponentes.Controls.EntradaSaida.RelatEntradaSaidaControl();
+            gerenciaAbas.NovaAba("Entrada/Saída Manual feitas", "", tela, 0);
         }
         private void MenuItem_Click_161Despesas(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.Veiculos.RelatDespesasVeiculosControl A4 = new SiComponentes.Controls.Veiculos.RelatDespesasVeiculosControl();
-            gerenciaAbas.NovaAba("Despesas Veículos feitas", "", A4, 0);
+            SiComponentes.Controls.Veiculos.RelatDespesasVeiculosControl tela = new SiComponentes.Controls.Veiculos.RelatDespesasVeiculosControl();
+            gerenciaAbas.NovaAba("Despesas Veículos feitas", "", tela, 0);
         }
         private void MenuItem_Click_161DespesasFunc(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.DespesasFuncionarios.RelatDespesasFuncionarios A4 = new SiComponentes.Controls.DespesasFuncionarios.RelatDespesasFuncionarios();
-            gerenciaAbas.NovaAba("Despesas Funcionários feitas", "", A4, 0);
+            SiComponentes.Controls.DespesasFuncionarios.RelatDespesasFuncionarios tela = new SiComponentes.Controls.DespesasFuncionarios.RelatDespesasFuncionarios();
+            gerenciaAbas.NovaAba("Despesas Funcionários feitas", "", tela, 0);
         }
         private void MenuItem_Click_prodvend(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.Relatorios.RelatProdVendControl A4 = new SiComponentes.Controls.Relatorios.RelatProdVendControl();
-            gerenciaAbas.NovaAba("Produtos Vendidos", "", A4, 0);
+            SiComponentes.Controls.Relatorios.RelatProdVendControl tela = new SiComponentes.Controls.Relatorios.RelatProdVendControl();
+            gerenciaAbas.NovaAba("Produtos Vendidos", "", tela, 0);
         }
 
         private void MenuItem_Click_18(object sender, RoutedEventArgs e)
@@ -1874,13 +1874,13 @@ namespace SiAdm
         }
         private void MenuItem_Click_20Veiculos(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.Veiculos.VeiculosControl libe = new SiComponentes.Controls.Veiculos.VeiculosControl();
-            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Veiculos Cadastrados", "", libe, 0);
+            SiComponentes.Controls.Veiculos.VeiculosControl tela = new SiComponentes.Controls.Veiculos.VeiculosControl();
+            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Veiculos Cadastrados", "", tela, 0);
         }
         private void MenuItem_Click_17(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.Relatorios.RelatorioFornecedorControl A4 = new SiComponentes.Controls.Relatorios.RelatorioFornecedorControl();
-            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Relatório Fornecedor", "", A4, 0);
+            SiComponentes.Controls.Relatorios.RelatorioFornecedorControl tela = new SiComponentes.Controls.Relatorios.RelatorioFornecedorControl();
+            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Relatório Fornecedor", "", tela, 0);
         }
         private void MenuItem_Click_17parc(object sender, RoutedEventArgs e)
         {
@@ -1897,13 +1897,13 @@ namespace SiAdm
         }
         private void MenuItem_Click_21(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.MultiEmpresas.ProdutosDivergentesControl A4 = new SiComponentes.Controls.MultiEmpresas.ProdutosDivergentesControl();
-            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Produtos Divergentes", "", A4, 0);
+            SiComponentes.Controls.MultiEmpresas.ProdutosDivergentesControl tela = new SiComponentes.Controls.MultiEmpresas.ProdutosDivergentesControl();
+            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Produtos Divergentes", "", tela, 0);
         }
         private void MenuItem_Click_22(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.MultiEmpresas.ProdAnaTransf2Control A4 = new SiComponentes.Controls.MultiEmpresas.ProdAnaTransf2Control();
-            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Estoque Empresas", "", A4, 0);
+            SiComponentes.Controls.MultiEmpresas.ProdAnaTransf2Control tela = new SiComponentes.Controls.MultiEmpresas.ProdAnaTransf2Control();
+            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Estoque Empresas", "", tela, 0);
         }
         private void MenuItem_Click_22rr(object sender, RoutedEventArgs e)
         {
@@ -1919,13 +1919,13 @@ namespace SiAdm
 
         private void miVisuBalanco_Click_1(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.Balancos.VisualizaBalancosControl A4 = new SiComponentes.Controls.Balancos.VisualizaBalancosControl();
-            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Balanços Realizados", "", A4, 0);
+            SiComponentes.Controls.Balancos.VisualizaBalancosControl tela = new SiComponentes.Controls.Balancos.VisualizaBalancosControl();
+            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Balanços Realizados", "", tela, 0);
         }
         private void miVisuNao_Click_1(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.Pessoa.RelatPessoasInfoControl A4 = new SiComponentes.Controls.Pessoa.RelatPessoasInfoControl();
-            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Relatório Pessoas Não Compram", "", A4, 0);
+            SiComponentes.Controls.Pessoa.RelatPessoasInfoControl tela = new SiComponentes.Controls.Pessoa.RelatPessoasInfoControl();
+            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Relatório Pessoas Não Compram", "", tela, 0);
         }
         private void MenuItem_Click_23(object sender, RoutedEventArgs e)
         {
@@ -1935,14 +1935,14 @@ namespace SiAdm
             {
                 return;
             }
-            SiComponentes.Controls.BonusPessoa.BonusPessoaControl A4 = new SiComponentes.Controls.BonusPessoa.BonusPessoaControl();
-            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Relatório Bonus", "", A4, 0);
+            SiComponentes.Controls.BonusPessoa.BonusPessoaControl tela = new SiComponentes.Controls.BonusPessoa.BonusPessoaControl();
+            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Relatório Bonus", "", tela, 0);
         }
 
         private void MenuItem_Click_24(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.PagamentoComissao.PagamentoComissaoControl A4 = new SiComponentes.Controls.PagamentoComissao.PagamentoComissaoControl();
-            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Comissão Vendedores/Parceiros", "", A4, 0);
+            SiComponentes.Controls.PagamentoComissao.PagamentoComissaoControl tela = new SiComponentes.Controls.PagamentoComissao.PagamentoComissaoControl();
+            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("Comissão Vendedores/Parceiros", "", tela, 0);
         }
 
         private void MenuItem_Click_25(object sender, RoutedEventArgs e)
@@ -2125,8 +2125,8 @@ namespace SiAdm
         }
         private void miCorrecao_Click(object sender, RoutedEventArgs e)
         {
-            SiComponentes.Controls.CorrigeBalancoControl A4 = new SiComponentes.Controls.CorrigeBalancoControl();
-            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("CORREÇÃO", A4, 0);
+            SiComponentes.Controls.CorrigeBalancoControl tela = new SiComponentes.Controls.CorrigeBalancoControl();
+            Abas.GerenciaAbas.ObtemGerenciaAbas().NovaAba("CORREÇÃO", tela, 0);
         }
        
 
