@@ -1049,7 +1049,7 @@ namespace CaldeVex {
             }
 
             var parametrosGerais = new FentaNia.Dicionarios.ParametrosGeraisCadastrados();
-            var todosop = parametrosGerais.ListaTodosParametrosGerais.FirstOrDefault(it => it.padrao);
+            var parametrosPadrao = parametrosGerais.ListaTodosParametrosGerais.FirstOrDefault(it => it.padrao);
             PontoVenda pontoVenda = FentaNia.Dicionarios.DicionariosCurrent.GetPontoVendaCurrent();
             string txt = "";
             if (pontoVenda != null) {
@@ -1061,7 +1061,7 @@ namespace CaldeVex {
 
             // The second closing screen is used only when the default general parameters enable
             // it. If there are no default parameters, the original screen is used.
-            if (todosop == null || !todosop.usaFechamentoCaixa2) { 
+            if (parametrosPadrao == null || !parametrosPadrao.usaFechamentoCaixa2) { 
             FinalizaVendaCaixaControl fin = new FinalizaVendaCaixaControl();
             fin.Tag = "aberto";
             gerenciaAbas.NovaAbaExclusiva(txt, "/SiComponentes;component/Images/DAV Aba.png", fin);
@@ -1075,10 +1075,10 @@ namespace CaldeVex {
 
         private void MenuItem_Click_20ff(object sender, RoutedEventArgs e) {
             var parametrosGerais = new FentaNia.Dicionarios.ParametrosGeraisCadastrados();
-            var todosop = parametrosGerais.ListaTodosParametrosGerais.FirstOrDefault(it => it.padrao);
+            var parametrosPadrao = parametrosGerais.ListaTodosParametrosGerais.FirstOrDefault(it => it.padrao);
 
             // Reprinting is available only with the original closing screen.
-            if (todosop == null || !todosop.usaFechamentoCaixa2) {
+            if (parametrosPadrao == null || !parametrosPadrao.usaFechamentoCaixa2) {
             if (MessageBox.Show("DESEJA REIMPRIMIR O ULTIMO FECHAMENTO AGORA ?", "CONFIRMAÇÃO", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel) {
                 return;
             }

@@ -506,8 +506,8 @@ namespace CaldeVex.Controls.MenuFiscal
                 return;
             }
 
-            DetalhesAvisoControl avisw = new DetalhesAvisoControl();
-            avisw.ExibeAviso(parametrosRetorno);
+            DetalhesAvisoControl aviso = new DetalhesAvisoControl();
+            aviso.ExibeAviso(parametrosRetorno);
         }//end button10_Click
 
         private void button1_Copy_Click(object sender, RoutedEventArgs e)
