@@ -1132,8 +1132,8 @@ namespace JalveDor.Cupom
                 // first item, so that resuming a sale does not ask again.
                 if (cupomCurrent.ItensCupomFiscal.Count == 0)
                 {
-                    PontoVenda pfV = DicionariosCurrent.GetPontoVendaCurrent();
-                    if (pfV != null && pfV.confirmaDocNoCupom)
+                    PontoVenda pontoVenda = DicionariosCurrent.GetPontoVendaCurrent();
+                    if (pontoVenda != null && pontoVenda.confirmaDocNoCupom)
                     {
                         if (MessageBox.Show("Deseja emitir Cupom sem o Documento do Cliente ?", "Confirmação", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel)
                             return false;

@@ -672,10 +672,10 @@ namespace JalveDor.TEFDial
 
         private static int ProximoIdGP(ConfigTef config)
         {
-            Random rndMotivo = new Random();
+            Random aleatorio = new Random();
             // Next's upper bound is exclusive, so the id is 0 to 9998, and consecutive ids may
             // repeat.
-            int q = rndMotivo.Next(9999);
+            int q = aleatorio.Next(9999);
 
             return q;
         }
