@@ -1033,8 +1033,8 @@ namespace SiNFe
         /// </summary>
         private void UserControl_MouseRightButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            object kk = FocusManager.GetFocusedElement();
-            if (kk is TextBox)
+            object elementoFocado = FocusManager.GetFocusedElement();
+            if (elementoFocado is TextBox)
             {
                 Point position = e.GetPosition(null);
                 e.Handled = true;
