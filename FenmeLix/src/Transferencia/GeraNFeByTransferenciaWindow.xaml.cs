@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
-using e = System.Windows.RoutedEventArgs;
 using FentaNia.Dicionarios;
 using FentaNia.Abas;
 using DraleRio.Models;
@@ -55,7 +54,7 @@ namespace FenmeLix.Transferencia
             }
         }
 
-        private void OKButton_Click(object sender, e e)
+        private void OKButton_Click(object sender, RoutedEventArgs e)
         {
             string erros = "";
             if (buscaNaturezaOperacaoNFeAutoComplete1.Current == null)
@@ -129,12 +128,12 @@ namespace FenmeLix.Transferencia
             
         }
 
-        private void CancelButton_Click(object sender, e e)
+        private void CancelButton_Click(object sender, RoutedEventArgs e)
         {
             DialogResult = false;
         }
 
-        private void ChildWindow_Loaded(object sender, e e)
+        private void ChildWindow_Loaded(object sender, RoutedEventArgs e)
         {
             PontoVenda pontoVenda = DicionariosCurrent.GetPontoVendaCurrent();
             // The point of sale's default operation type is only a preselection; the user can
