@@ -1,5 +1,5 @@
 // Parte do substituto de "SellaLor.IxbeZa.Util": a compactação de texto com que o cliente guarda os XML das notas
-// (ArquivosXML.arquivoXML). O formato é o mesmo do servidor (016 UtilZip.CompactarTexto/DescompactarTexto): os 4 bytes
+// (ArquivosXML.arquivoXML). O formato é o mesmo do servidor (SiLib UtilZip.CompactarTexto/DescompactarTexto): os 4 bytes
 // do tamanho do texto em UTF-8, seguidos do GZip, tudo em base64. GetUnzip lê o texto de um arquivo compactado (ZIP:
 // o primeiro arquivo dele; ou GZip).
 using System;

@@ -1,4 +1,4 @@
-// Substituto de controles do Silverlight 5 SDK que as telas de NF-e (017) usam: DescriptionViewer (o "?" que mostra a
+// Substituto de controles do Silverlight 5 SDK que as telas de NF-e (FenmeLix) usam: DescriptionViewer (o "?" que mostra a
 // descrição de um campo). Nada é desenhado.
 namespace System.Windows.Controls
 {
