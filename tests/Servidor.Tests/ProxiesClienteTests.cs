@@ -8,7 +8,7 @@ using Xunit;
 namespace Servidor.Tests
 {
     /// <summary>
-    /// Os proxies do cliente (AcessoDados, 015) são gerados das entidades e DTOs do servidor: cada membro de dados e
+    /// Os proxies do cliente (AcessoDados) são gerados das entidades e DTOs do servidor: cada membro de dados e
     /// cada associação de um proxy tem de existir, com o mesmo nome e tipo, no tipo do servidor de mesmo nome; senão
     /// chega sempre vazio ao cliente. O AcessoDados é lido da sua pasta de saída (cliente e servidor não se referenciam).
     /// </summary>

@@ -1,4 +1,4 @@
-// Vendas e movimentos de caixa guardados no computador do ponto de venda, que o caixa (013 CaldeVex) grava quando
+// Vendas e movimentos de caixa guardados no computador do ponto de venda, que o caixa (CaldeVex) grava quando
 // termina uma venda ou uma sangria/suprimento e que precisam ir para o servidor.
 // As vendas terminadas ficam na pasta Vendas<id>/Vendas/ (os seis arquivos v, itens, pags, sitef, tef e seriais<idu>.xml
 // que DicionariosCurrent.FinalizaCupomFiscalVendaCurrent move para lá) ou no SQLite do ponto de venda; os movimentos

@@ -1,4 +1,4 @@
-// Tipos do leiaute de eventos da NF-e (versão 1.00) que a carta de correção do 017 (NFeMediator) grava e lê: o retorno
+// Tipos do leiaute de eventos da NF-e (versão 1.00) que a carta de correção do FenmeLix (NFeMediator) grava e lê: o retorno
 // do serviço RecepcaoEvento (retEnvEvento com um retEvento por evento) e o evento processado (procEventoNFe com o
 // pedido e o retorno). O pedido (evento) leva todos os campos do leiaute, para que o procEventoNFe guardado fique
 // completo. Só os grupos usados, com os nomes XML do leiaute.

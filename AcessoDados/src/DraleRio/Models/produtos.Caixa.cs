@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-// Membros do 'Produtos' que o caixa (013 PDVPage) lê; nos valores padrão o item compõe o total e sai no cupom.
+// Membros do 'Produtos' que o caixa (PDVPage do CaldeVex) lê; nos valores padrão o item compõe o total e sai no cupom.
 
 namespace DraleRio.Models
 {

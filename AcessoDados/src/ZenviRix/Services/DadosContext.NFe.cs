@@ -3,7 +3,7 @@ namespace ZenviRix.Services
     using System.ServiceModel.DomainServices.Client;
 
     /// <summary>
-    /// Os conjuntos de entidades da NF-e que as telas de nota (017) usam e que o código gerado do DadosContext não
+    /// Os conjuntos de entidades da NF-e que as telas de nota (FenmeLix) usam e que o código gerado do DadosContext não
     /// expunha: os pagamentos da NFC-e/NF-e (o serviço tem GetPagamentosNFCe, Insert, Update e Delete) e os volumes
     /// transportados.
     /// </summary>
