@@ -44,6 +44,7 @@ namespace ZenviRix.Services
 
         #endregion
 
+        [Query(HasSideEffects = true)]
         public List<ListaDado> GetAlterarSenhaPessoa(int idPessoa, string email, string usuario, string senha)
         {
 

@@ -365,6 +365,7 @@ namespace ZenviRix.Services
             FuncionariosLib.DeleteUsuarios(usuario);
         }
 
+        [Query(HasSideEffects = true)]
         public IQueryable<Funcionarios> MudarSenha(string nome, string senhaAntiga, string senha)
         {
             FuncionariosLib.MudarSenha(nome, senhaAntiga, senha);

@@ -125,6 +125,7 @@ namespace System.ServiceModel.DomainServices.Server
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false, Inherited = true)]
     public sealed class QueryAttribute : Attribute
     {
+        public bool HasSideEffects { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false, Inherited = true)]

@@ -62,9 +62,9 @@ namespace ZenviRix.Services
             // Validation sees the same dictionary that is sent, so any rule on nome, senhaAntiga
             // or senha is enforced before the request leaves the client.
             this.ValidateMethod("MudarSenhaQuery", __parameters);
-            // This is marked as having no side effects, so the arguments travel like those of any
-            // ordinary read query.
-            return base.CreateQuery<DraleRio.Models.Funcionarios>("MudarSenha", __parameters, false, true);
+            // This is marked as having side effects, so the arguments travel in the body of a POST
+            // and not in the request address.
+            return base.CreateQuery<DraleRio.Models.Funcionarios>("MudarSenha", __parameters, true, true);
         }
         
         /// <summary>

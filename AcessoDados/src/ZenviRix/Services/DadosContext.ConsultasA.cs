@@ -205,7 +205,7 @@ namespace ZenviRix.Services
             // usuario; it goes to the server exactly as the caller supplied it.
             parameters.Add("senha", senha);
             this.ValidateMethod("GetAlterarSenhaPessoaQuery", parameters);
-            return base.CreateQuery<DraleRio.MyModels.ListaDado>("GetAlterarSenhaPessoa", parameters, false, true);
+            return base.CreateQuery<DraleRio.MyModels.ListaDado>("GetAlterarSenhaPessoa", parameters, true, true);
         }
         
         /// <summary>

@@ -398,7 +398,7 @@ namespace ZenviRix.Services
             QueryResult<DraleRio.MyModels.ListaDado> EndGetAlterarFormaPagVenda(IAsyncResult result);
             
             [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/GetAlterarSenhaPessoa", ReplyAction = "http://tempuri.org/DadosService/GetAlterarSenhaPessoaResponse")]
-            [WebGet()]
+            [WebInvoke()]
             [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/DadosService/GetAlterarSenhaPessoaDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
             IAsyncResult BeginGetAlterarSenhaPessoa(int idPessoa, string email, string usuario, string senha, AsyncCallback callback, object asyncState);
             
@@ -4626,7 +4626,7 @@ namespace ZenviRix.Services
             QueryResult<DraleRio.Models.RegistroImportacao> EndIniciarImportacaoProdutosSimplesNascional(IAsyncResult result);
             
             [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/DadosService/MudarSenha", ReplyAction = "http://tempuri.org/DadosService/MudarSenhaResponse")]
-            [WebGet()]
+            [WebInvoke()]
             [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/DadosService/MudarSenhaDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
             IAsyncResult BeginMudarSenha(string nome, string senhaAntiga, string senha, AsyncCallback callback, object asyncState);
             
