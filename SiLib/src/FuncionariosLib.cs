@@ -2324,7 +2324,7 @@ namespace SiLib
                 }
                 catch (Exception fe)
                 {
-                    throw new Exception("ERRO AO ENVIAR E-MAIL COM NOVA SENHA" + "\n\nERRO: " + fe.Message + "\n\nNOVA SENHA: " + senha);
+                    throw new Exception("ERRO AO ENVIAR E-MAIL COM NOVA SENHA" + "\n\nERRO: " + fe.Message);
                 }
             }
             catch (Exception fe)
