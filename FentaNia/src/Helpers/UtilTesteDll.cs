@@ -28,7 +28,7 @@ namespace FentaNia.Helpers
             }
         }
 
-        private const string endereco = "http://www.componentes.example/instalar/componentes/";
+        private const string endereco = "https://www.componentes.example/instalar/componentes/";
 
         public static void GetTesteDll()
         {
@@ -36,11 +36,11 @@ namespace FentaNia.Helpers
             Empresas empresa = DicionariosCurrent.GetEmpresaCurrent();
             if (empresa != null && empresa.Pessoa != null && empresa.Pessoa.codigoUF == "SP")
             {
-                comp.DownloadStringAsync(new Uri("http://www.componentes.example/instalar/componentes/listaZipSP.txt"));
+                comp.DownloadStringAsync(new Uri("https://www.componentes.example/instalar/componentes/listaZipSP.txt"));
             }
             else
             {
-                comp.DownloadStringAsync(new Uri("http://www.componentes.example/instalar/componentes/listaZip.txt"));
+                comp.DownloadStringAsync(new Uri("https://www.componentes.example/instalar/componentes/listaZip.txt"));
             }
 
             comp.DownloadStringCompleted += comp_DownloadStringCompleted;
