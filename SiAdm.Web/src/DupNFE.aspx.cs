@@ -44,6 +44,13 @@ namespace SiAdm.Web
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (!Request.IsAuthenticated)
+            {
+                Response.StatusCode = 401;
+                GridView1.Visible = false;
+                return;
+            }
+
             DateTime datai, dataf;
             string valor = null;
             string valorLocal = null;
