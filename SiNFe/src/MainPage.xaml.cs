@@ -867,7 +867,7 @@ namespace SiNFe
         {
             try
             {
-                GerenciaAbas.ObtemGerenciaAbas().NovaAba("CEST Cadastrados", "", new NCMControl(), 0);
+                GerenciaAbas.ObtemGerenciaAbas().NovaAba("CEST Cadastrados", "", new CESTControl(), 0);
             }
             catch (Exception erro)
             { MessageBox.Show("ERRO: " + erro.Message); }

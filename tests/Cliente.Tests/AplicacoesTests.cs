@@ -90,6 +90,19 @@ namespace Cliente.Tests
             Assert.DoesNotContain("ERRO NÃO PREVISTO", saida);
         }
 
+        [Fact]
+        public void NFe_menu_CEST_abre_a_tela_dos_CEST_e_nao_a_dos_NCM()
+        {
+            IsolatedStorageSettings.ApplicationSettings["listaUsuarios"] = new ObservableCollection<Usuario>
+            {
+                new Usuario { Nome = "ADMIN", senhaHash = FentaNia.Criptografia.Criptografia.GetSHA1("1234"), Roles = new[] { "administrador" } }
+            };
+
+            string saida = Roda("SiNFe", new[] { "login", "ADMIN", "1234" }, new[] { "menu", "miCEST" });
+
+            Assert.Contains("aba aberta: CEST Cadastrados [SiComponentes.Controls.Produtos.CESTControl]", saida);
+        }
+
         /// <summary>
         /// Roda o hospedeiro com as ações, como os comandos do README: numa cópia nova do armazenamento local do exemplo
         /// (a pasta do caixa, devolvida), na cultura pt-BR, com a ECF substituta gravando em caixa/tmp. O caixa que
