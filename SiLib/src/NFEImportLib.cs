@@ -71,9 +71,9 @@ namespace SiLib
                     empresaNota.observacao = "Gerado pelo importador NFe";
                     empresaNota.PessoaFisica = new PessoaFisica();
                     empresaNota.PessoaFisica.dataUltUpdate = DateTime.Now;
+                    ObjectContext.Pessoa.AddObject(empresaNota);
                 }
                 empresaNota.PessoaFisica.cpf = doc;
-                ObjectContext.Pessoa.AddObject(empresaNota);
             }
             // Registration data from the XML is copied only for people created by this call.
             // Existing people keep their stored name, address and tax data.
