@@ -160,11 +160,6 @@ namespace SiLib
             }
 
             {
-                // The Clear call drops every row in the list at this point, including the
-                // method-of-payment rows built above, the manual exit rows and any rows the caller
-                // passed in. Only the two totals that follow remain. idDado is not rewound, so
-                // their Ids continue after the discarded ones.
-                listaListaDado.Clear();
                 // The grand totals come from the accumulated fiscal and non-fiscal sums. When
                 // nothing was found, both rows show zero.
                 var c = new ListaDado() { Id = idDado }; idDado++;
