@@ -602,7 +602,7 @@ namespace SiLib
                         enderecoEntrega.bairro = endEnt.xBairro;
                         enderecoEntrega.logradouro = endEnt.xLgr;
                         enderecoEntrega.numero = endEnt.nro;
-                        enderecoEntrega.idPessoa = empresaNota.idPessoa;
+                        enderecoEntrega.idPessoa = clienteNota.idPessoa;
                         enderecoEntrega.codigoUF = endEnt.UF.ToString();
                         Municipios mm = ObjectContext.Municipios.FirstOrDefault(it => it.codigoMunicipio == endEnt.cMun);
                         if (mm == null && enderecoEntrega.codigoUF != null)
