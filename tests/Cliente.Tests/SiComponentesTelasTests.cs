@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using DraleRio.Models;
+using SiComponentes.Controls.Contas;
 using SiComponentes.Controls.Produtos;
 using SiComponentes.Controls.Vendas;
 using SiComponentes.Views.PreVenda;
@@ -14,7 +15,8 @@ namespace Cliente.Tests
 {
     /// <summary>
     /// Telas do SiComponentes: a visualização de impressão da venda, as
-    /// categorias de produtos e a ordem dos códigos da pré-venda ágil.
+    /// categorias de produtos, a ordem dos códigos da pré-venda ágil e os
+    /// totais das contas e duplicatas do período.
     /// </summary>
     public class SiComponentesTelasTests : FentaNiaTestes
     {
@@ -64,6 +66,35 @@ namespace Cliente.Tests
             List<string> ordem = codigos.OrderBy(c => c, new CodigoProdComparer()).ToList();
 
             Assert.Equal(new[] { "1", "4", "B12", "30" }, ordem.Where(c => c.Any(char.IsDigit)));
+        }
+
+        [Fact]
+        public void Contas_e_duplicatas_exibindo_so_duplicatas_totalizam_so_as_duplicatas()
+        {
+            var tela = new VisualizaContasNotas();
+            var contas = Campo<DomainDataSource>(tela, "contasPagarDomainDataSource");
+            var duplicatas = Campo<DomainDataSource>(tela, "duplicatasNFEDomainDataSource");
+            Campo<ComboBox>(tela, "comboBox1").SelectedIndex = 1;
+            // As buscas do filtro terminam (em erro: não há servidor) antes de as respostas entrarem.
+            DateTime limite = DateTime.Now.AddSeconds(30);
+            while (!(contas.CanLoad && duplicatas.CanLoad) && DateTime.Now < limite)
+            {
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(contas.CanLoad && duplicatas.CanLoad);
+
+            // As respostas como o servidor as devolveria: uma conta a pagar de 100 e duas duplicatas de 30.
+            DateTime vencimento = DateTime.Today.AddDays(1);
+            var conta = new ContasPagar { valor = 100m, vencimento = vencimento, StatusContasPagar = new StatusContasPagar() };
+            var dup1 = new DuplicatasNFE { valor = 30m, dataVencimento = vencimento, StatusDuplicata = new StatusDuplicata() };
+            var dup2 = new DuplicatasNFE { valor = 30m, dataVencimento = vencimento, StatusDuplicata = new StatusDuplicata() };
+            typeof(VisualizaContasNotas).GetMethod("contasPagarDomainDataSource_LoadedData", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tela, new object[] { contas, new LoadedDataEventArgs(new object[] { conta }, null, false) });
+            typeof(VisualizaContasNotas).GetMethod("duplicatasNFEDomainDataSource_LoadedData", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tela, new object[] { duplicatas, new LoadedDataEventArgs(new object[] { dup1, dup2 }, null, false) });
+
+            Assert.Equal("2", Campo<TextBlock>(tela, "textBlockTotalContasNotas").Text);
+            Assert.Equal(60m.ToString("c2"), Campo<TextBlock>(tela, "textBlockValorContasNotas").Text);
         }
     }
 }

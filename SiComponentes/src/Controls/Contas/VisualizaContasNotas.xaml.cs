@@ -191,12 +191,12 @@ namespace SiComponentes.Controls.Contas
                     textBlockTotalContasNotas.Text = (quantBoletos + quantDuplicatas).ToString();
                     break;
                 case 1:
-                    textBlockTotalContasNotas.Text = (quantBoletos).ToString();
-                    quantBoletos -= contasPagarDomainDataSource.DataView.Count;
+                    textBlockTotalContasNotas.Text = (quantDuplicatas).ToString();
+                    valor -= _totalBoletos;
                     break;
                 case 2:
                     valor -= _totalDuplicatas;
-                    textBlockTotalContasNotas.Text = (quantDuplicatas).ToString();
+                    textBlockTotalContasNotas.Text = (quantBoletos).ToString();
                     break;
             }
 
