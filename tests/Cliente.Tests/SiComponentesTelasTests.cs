@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using DraleRio.Models;
+using SiComponentes.Controls.Animais;
 using SiComponentes.Controls.Contas;
 using SiComponentes.Controls.Produtos;
 using SiComponentes.Controls.Vendas;
@@ -15,8 +16,8 @@ namespace Cliente.Tests
 {
     /// <summary>
     /// Telas do SiComponentes: a visualização de impressão da venda, as
-    /// categorias de produtos, a ordem dos códigos da pré-venda ágil e os
-    /// totais das contas e duplicatas do período.
+    /// categorias de produtos, a ordem dos códigos da pré-venda ágil, os
+    /// totais das contas e duplicatas do período e a raça nova da ficha do animal.
     /// </summary>
     public class SiComponentesTelasTests : FentaNiaTestes
     {
@@ -95,6 +96,26 @@ namespace Cliente.Tests
 
             Assert.Equal("2", Campo<TextBlock>(tela, "textBlockTotalContasNotas").Text);
             Assert.Equal(60m.ToString("c2"), Campo<TextBlock>(tela, "textBlockValorContasNotas").Text);
+        }
+
+        [Fact]
+        public void Raca_nova_confirmada_sem_pet_shop_nos_parametros_vai_para_o_animal()
+        {
+            var tela = new AnimaisControl();
+            var animal = new Animais { nome = "REX" };
+            var pessoa = new Pessoa { idPessoa = 7 };
+            pessoa.Animais.Add(animal);
+            tela.PessoaCurrent = pessoa;
+            Campo<ListBox>(tela, "listBox").SelectedItem = animal;
+            var painel = (StackPanel)((ScrollViewer)Campo<Grid>(tela, "LayoutRoot").Children[0]).Content;
+            painel.Children.OfType<HyperlinkButton>().Single().DisparaClick();
+
+            // A janela fecha com OK depois de o servidor salvar a raça, que volta com o seu id.
+            var janela = ChildWindow.Abertas.OfType<RacaChildWindow>().Single();
+            typeof(RacaChildWindow).GetProperty("racaCurrent").SetValue(janela, new Racas { idRacas = 5, nome = "POODLE" });
+            janela.DialogResult = true;
+
+            Assert.Equal(5, animal.idRacas);
         }
     }
 }

@@ -294,7 +294,10 @@ namespace SiComponentes.Controls.Animais
             if (tela.DialogResult.HasValue && tela.DialogResult.Value)
             {
                 // Atualiza combo
-                this.racasCadastradas.ListaTodosRacas.Add(tela.racaCurrent); // OBS: A lista utilizada no CONTROLE é a carregada na inicializacao
+                if (this.racasCadastradas != null)
+                {
+                    this.racasCadastradas.ListaTodosRacas.Add(tela.racaCurrent); // OBS: A lista utilizada no CONTROLE é a carregada na inicializacao
+                }
                 this.comboRaca.SelectedItem = tela.racaCurrent;
                 // The id is also set on the entity directly, not only through the combo selection.
                 this.animaisCurrent.idRacas = tela.racaCurrent.idRacas;
