@@ -508,10 +508,10 @@ namespace SiComponentes.Views.Produtos
         public void Buscar()
         {
 
-            // CanLoad is false while there are pending edits. Those edits are discarded here so
-            // the search can run, so unsaved changes are lost without a prompt before the else
-            // branch below is reached.
-            if (!produtosDomainDataSource.CanLoad)
+            // CanLoad is false while there are pending edits. They are discarded so the search can
+            // run only when the user confirms, as with Desfazer; otherwise they stay and the else
+            // branch below asks to save or undo them first.
+            if (!produtosDomainDataSource.CanLoad && MessageBox.Show("Desfazer alterações agora ?", "Confirmação", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
             {
                 produtosDomainDataSource.RejectChanges();
             }
