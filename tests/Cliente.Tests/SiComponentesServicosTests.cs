@@ -154,6 +154,23 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void NotaDeServicoDeObra_LevaOCeiNoCodigoDaObraEAArtNoSeuCampo()
+        {
+            NaTela(() =>
+            {
+                Cadastros();
+                DraleRio.Models.RPS rps = NotaDaOrdem(150m);
+                rps.cei = "123456789012";
+                rps.art = "7700";
+
+                XElement obra = XElement.Parse(RPSUtil.GerarXML_NFSe(rps)).Descendants().First(e => e.Name.LocalName == "ConstrucaoCivil");
+
+                Assert.Equal("123456789012", obra.Elements().First(e => e.Name.LocalName == "CodigoObra").Value);
+                Assert.Equal("7700", obra.Elements().First(e => e.Name.LocalName == "Art").Value);
+            });
+        }
+
+        [Fact]
         public void NFSe_TransmiteConsultaECancelaPeloComponenteDeNotas()
         {
             NaTela(() =>

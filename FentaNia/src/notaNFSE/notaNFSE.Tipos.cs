@@ -105,6 +105,8 @@ namespace notaNFSE {
 
     [XmlType(Namespace="http://www.abrasf.org.br/nfse")]
     public class tcDadosConstrucaoCivil {
+        public string CodigoObra;
+
         public string Art;
     }
 

@@ -120,7 +120,7 @@ namespace SiComponentes.Controls.RPS
                 }
                 if (!string.IsNullOrEmpty(nRps.cei))
                 {
-                    rps.InfRps.ConstrucaoCivil.Art = nRps.cei;
+                    rps.InfRps.ConstrucaoCivil.CodigoObra = nRps.cei;
                 }
             }
 
