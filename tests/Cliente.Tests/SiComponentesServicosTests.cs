@@ -250,5 +250,24 @@ namespace Cliente.Tests
                 Assert.All(ordem.PagamentoOrdemServicoGenerica, p => Assert.Equal(3, p.idFormasPagamentoOrdemServico));
             });
         }
+
+        [Fact]
+        public void OrdemServicoGenericaAberta_MostraOsLancamentosMesmoComStatusQueFechaNoCadastro()
+        {
+            NaTela(() =>
+            {
+                Application.Current.Resources.Add("listaStatusOrdemServico", new ObservableCollection<StatusOrdemServico>
+                {
+                    new StatusOrdemServico { idStatusOrdemServico = 1, descricao = "ABERTA" },
+                    new StatusOrdemServico { idStatusOrdemServico = 2, descricao = "CONCLUÍDA", fechaOS = true }
+                });
+                var tela = new OrdemServicoGenericaControl();
+
+                // A ordem nova fica no status 1, que não fecha: os lançamentos continuam à vista.
+                tela.TipoTela = FentaNia.Enumerators.TipoTela.Inserir;
+                Assert.Equal(Visibility.Visible, Campo<Grid>(tela, "gridLancaServ").Visibility);
+                Assert.Equal(Visibility.Collapsed, Campo<Border>(tela, "borderSatisfacao").Visibility);
+            });
+        }
     }
 }

@@ -37,10 +37,9 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
             set
             {
                 tipoTela = value;
-                // The screen counts as closed when any status in the loaded list has fechaOS set,
-                // not the status of this order; sosc must be loaded before TipoTela is assigned or
-                // this line throws.
-                StatusOrdemServico status = sosc.ListaTodosStatusOrdemServico.FirstOrDefault(rd => rd.fechaOS == true);
+                // The screen counts as closed when the status of this order has fechaOS set; with
+                // no order, or its status not yet in the loaded list, it counts as open.
+                StatusOrdemServico status = ordemCurrent == null ? null : sosc.ListaTodosStatusOrdemServico.FirstOrDefault(rd => rd.idStatusOrdemServico == ordemCurrent.idStatusOrdemServico);
                 switch (tipoTela)
                 {
                     case FentaNia.Enumerators.TipoTela.Busca:
