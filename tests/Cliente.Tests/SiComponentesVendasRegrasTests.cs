@@ -126,6 +126,18 @@ namespace Cliente.Tests
             Assert.Equal(1234.50m, lido);
         }
 
+        [Fact]
+        public void Alterar_preco_mostra_a_margem_de_cada_preco_sobre_o_custo()
+        {
+            var tela = new AlterarPrecoProdWindow();
+
+            tela.ProdutoCurrent = new Produtos { valorCusto = 10m, valorVenda = 15m, valorAtacado = 12m, valorPromocional = 11m };
+
+            Assert.Equal(1.50m.ToString("n2"), Campo<TextBox>(tela, "txtMargemVendaAtual").Text);
+            Assert.Equal(1.20m.ToString("n2"), Campo<TextBox>(tela, "txtMargemAtacadoAtual").Text);
+            Assert.Equal(1.10m.ToString("n2"), Campo<TextBox>(tela, "txtMargemPromocionalAtual").Text);
+        }
+
         [Theory]
         // Bruto 100, usuário 5%, produto 10%: líquido 85 passa dos dois limites e pede permissão com 15%.
         [InlineData(100, 15, 85, 5, 10, PermissaoDescontoExigida.DescontoComPercentual, 15)]

@@ -47,14 +47,14 @@ namespace SiComponentes.Controls.Produtos
                     txtTitulo.Text = produtoCurrent.ProdutosBase.codigo + " - " + produtoCurrent.ProdutosBase.descricao;
 
                 }
-                // The margin is sale price divided by cost, rounded to 2 places. For example, cost
-                // 40 and sale 60 give 1.50. A zero cost is skipped, because decimal division by
-                // zero throws.
+                // Each margin is its own price (sale, wholesale, promotional) divided by cost,
+                // rounded to 2 places. For example, cost 40 and sale 60 give 1.50. A zero cost is
+                // skipped, because decimal division by zero throws.
                 if (produtoCurrent.valorCusto != 0)
                 {
                     txtMargemVendaAtual.Text = decimal.Round((produtoCurrent.valorVenda / produtoCurrent.valorCusto), 2).ToString("n2");
-                    txtMargemAtacadoAtual.Text = decimal.Round((produtoCurrent.valorVenda / produtoCurrent.valorCusto), 2).ToString("n2");
-                    txtMargemPromocionalAtual.Text = decimal.Round((produtoCurrent.valorVenda / produtoCurrent.valorCusto), 2).ToString("n2");
+                    txtMargemAtacadoAtual.Text = decimal.Round((produtoCurrent.valorAtacado / produtoCurrent.valorCusto), 2).ToString("n2");
+                    txtMargemPromocionalAtual.Text = decimal.Round((produtoCurrent.valorPromocional / produtoCurrent.valorCusto), 2).ToString("n2");
                 }
 
                 DataContext = produtoCurrent;
@@ -63,13 +63,13 @@ namespace SiComponentes.Controls.Produtos
 
         void produtoCurrent_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // Every property change recomputes the ratio, so edits to cost or sale in the form
+            // Every property change recomputes the ratios, so edits to cost or prices in the form
             // show at once.
             if (produtoCurrent != null && produtoCurrent.valorCusto != 0)
             {
                 txtMargemVendaAtual.Text = decimal.Round((produtoCurrent.valorVenda / produtoCurrent.valorCusto), 2).ToString("n2");
-                txtMargemAtacadoAtual.Text = decimal.Round((produtoCurrent.valorVenda / produtoCurrent.valorCusto), 2).ToString("n2");
-                txtMargemPromocionalAtual.Text = decimal.Round((produtoCurrent.valorVenda / produtoCurrent.valorCusto), 2).ToString("n2");
+                txtMargemAtacadoAtual.Text = decimal.Round((produtoCurrent.valorAtacado / produtoCurrent.valorCusto), 2).ToString("n2");
+                txtMargemPromocionalAtual.Text = decimal.Round((produtoCurrent.valorPromocional / produtoCurrent.valorCusto), 2).ToString("n2");
             }
         }
              
