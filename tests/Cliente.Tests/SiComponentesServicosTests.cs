@@ -10,6 +10,7 @@ using System.Xml.Linq;
 using DraleRio.Models;
 using FentaNia.Helpers;
 using SiComponentes.Controls.OrdemDeServicoGenerica;
+using SiComponentes.Controls.Planos;
 using SiComponentes.Controls.RPS;
 using Xunit;
 
@@ -267,6 +268,31 @@ namespace Cliente.Tests
                 tela.TipoTela = FentaNia.Enumerators.TipoTela.Inserir;
                 Assert.Equal(Visibility.Visible, Campo<Grid>(tela, "gridLancaServ").Visibility);
                 Assert.Equal(Visibility.Collapsed, Campo<Border>(tela, "borderSatisfacao").Visibility);
+            });
+        }
+
+        [Fact]
+        public void PlanoQueAJanelaNaoAchaNoDicionario_AvisaSemLancarNaVenda()
+        {
+            NaTela(() =>
+            {
+                Application.Current.Resources.Add("listaPlanos", new ObservableCollection<DraleRio.Models.Planos>
+                {
+                    new DraleRio.Models.Planos { idPlanos = 5, nome = "MENSAL", valorPlano = 100m, qtdMeses = 1 }
+                });
+                var venda = new CupomFiscalVenda();
+                Application.Current.Resources.Add("vendaCurrent0", venda);
+                Application.Current.Resources.Add("pdvAberto", true);
+                var tela = new SelecionarPlanosControl { IdPessoa = 7, IdPlanos = 5 };
+                Campo<ListBox>(tela, "listBoxProdutos").SelectedItem = new Produtos { idProdutos = 10, valorVenda = 100m };
+
+                // O dicionário local perdeu o plano depois que a tela abriu: a janela avisa e fecha.
+                Application.Current.Resources.Remove("listaPlanos");
+                var usar = Campo<Button>(tela, "btnUsarPlano");
+                usar.DisparaClick();
+
+                Assert.True(usar.IsEnabled);
+                Assert.Empty(venda.ItensCupomFiscal);
             });
         }
     }

@@ -190,6 +190,10 @@ namespace SiComponentes.Controls.Planos
             // Show does not block, so the following calls set up a window already on screen.
             telaPlanos.Show();
             telaPlanos.CarregarPlanos(Planos.idPlanos);
+            // A plan missing from the window's local dictionary leaves Current null: CarregarPlanos
+            // has already warned and closed the window.
+            if (telaPlanos.Current == null)
+                return;
             telaPlanos.PlanoCurrent = planosPessoa;
             // Must follow CarregarPlanos and PlanoCurrent, because it relies on both and
             // overwrites the due date and amount they set.
