@@ -120,10 +120,8 @@ namespace JalveDor
         {
             this.Tipo = tipo;
             this.Atual = 0;
-            OnPropertyChanged("mensagemExibida");
-            // Sender is assigned after the notification, so handlers of this call still see the
-            // previous Sender.
             this.Sender = sender;
+            OnPropertyChanged("mensagemExibida");
         }
 
         public MensagemControl()

@@ -242,5 +242,18 @@ namespace Cliente.Tests
             Assert.DoesNotContain("CANCELAMENTO ITEM 002", impresso);
             Assert.True(ComandosImpressoraFiscal.CancelaCupom());
         }
+
+        [Fact]
+        public void MensagemControl_IniciarComRemetenteJaOTemNoAviso()
+        {
+            var mensagem = new JalveDor.MensagemControl();
+            var remetente = new object();
+            object visto = null;
+            mensagem.PropertyChanged += (s, e) => visto = mensagem.Sender;
+
+            mensagem.Iniciar(JalveDor.TipoMensagem.MensagemImprimeGerencial, remetente);
+
+            Assert.Same(remetente, visto);
+        }
     }
 }
