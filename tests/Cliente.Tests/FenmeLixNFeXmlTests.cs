@@ -118,6 +118,20 @@ namespace Cliente.Tests
             Assert.Equal(9.95m, cab.totTributosNota);
             Assert.Contains("Total aproximado de tributos federais, estaduais e municipais: " + 9.95m.ToString("n2"), cab.obs1);
         }
+
+        [Fact]
+        public void DANFE_ConstrutorComAcaoExportaOPDFDasNotasDadas()
+        {
+            FentaNia.Dicionarios.DicionariosCurrent.SetEmpresaCurrent(new Empresas { idEmpresa = 10, Pessoa = Emitente() });
+            NFE nota = NotaComDoisItens();
+            nota.Pessoa1 = Destinatario();
+            nota.xmlNota = NFeUtil.GerarXML(nota, Emitente(), Destinatario(), null);
+
+            new VisualizarDANFEControl(1, new List<NFE> { nota });
+
+            string saida = Path.Combine(Path.GetTempPath(), "Cliente.Tests", "NotaFiscalNFE", "Saida");
+            Assert.Single(Directory.GetFiles(saida, "NF_1234_CLIENTE_COMPRADOR_SA_*"));
+        }
     }
 
     /// <summary>

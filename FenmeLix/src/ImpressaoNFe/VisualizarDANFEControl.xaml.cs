@@ -118,11 +118,12 @@ namespace FenmeLix.ImpressaoNFe
 
         /// <summary>
         /// acao 1 exports PDF and 2 prints, both through ExportarPDF. This constructor runs it at
-        /// once, so the notes list must already be set or it fails on the null list.
+        /// once on the notes it is given.
         /// </summary>
-        public VisualizarDANFEControl(int acao) //1-PDF / 2-IMPRIMIR
+        public VisualizarDANFEControl(int acao, List<NFE> notas) //1-PDF / 2-IMPRIMIR
         {
             InitializeComponent();
+            this.notas = notas;
             this.ExportarPDF(acao);
         }
 
