@@ -94,6 +94,17 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void OrdemServico_SemAgendamentoSaiComADataVazia()
+        {
+            var os = new OrdemServico { idOrdemServico = 31, dataAbertura = new DateTime(2024, 3, 5) };
+            os.Pessoa1 = new Pessoa { idPessoa = 42, nome = "MARIA SILVA" };
+
+            string html = new UtilImpressao().GetOrdemServico(os);
+
+            Assert.Contains("Aberta em: 05/03/2024 Agendamento:  </td>", html);
+        }
+
+        [Fact]
         public void ListaNotas_DuplicataSemVencimentoSaiComADataVazia()
         {
             var nota = new NFE();

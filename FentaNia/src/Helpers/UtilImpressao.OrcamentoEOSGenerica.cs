@@ -424,8 +424,7 @@ namespace FentaNia.Helpers
                 analistaInicial = osCurrent.Pessoa2.nome;
             }
 
-            // When dataAbertura or dataAgendamento is null, the current date prints in that header
-            // field.
+            // When dataAbertura is null, the current date prints in that header field.
             texto +=
                 "<table class=\"auto-style1\">" +
                     "        <caption>" +
@@ -441,7 +440,7 @@ namespace FentaNia.Helpers
                     "            </table>" +
                     "        </caption>" +
                     "        <tr>" +
-                    "            <td>Aberta em: " + (osCurrent.dataAbertura ?? DateTime.Now).ToString("dd/MM/yyyy") + " Agendamento: " + (osCurrent.dataAgendamento ?? DateTime.Now).ToString("dd/MM/yyyy") + " </td>" +
+                    "            <td>Aberta em: " + (osCurrent.dataAbertura ?? DateTime.Now).ToString("dd/MM/yyyy") + " Agendamento: " + dataAgendamento + " </td>" +
                     "            <td>Ident. manual: " + CodificaHtml(osCurrent.identManual) + "</td>" +
                     "        </tr>" +
                     "        <tr>" +

@@ -174,7 +174,7 @@ namespace FentaNia.Helpers
             </table>
         </caption>
         <tr>
-            <td>Aberta em: " + (osCurrent.dataAbertura ?? DateTime.Now).ToString("dd/MM/yyyy") + @" Agendamento: " + (osCurrent.dataAgendamento ?? DateTime.Now).ToString("dd/MM/yyyy") + @" </td>
+            <td>Aberta em: " + (osCurrent.dataAbertura ?? DateTime.Now).ToString("dd/MM/yyyy") + @" Agendamento: " + dataAgend + @" </td>
             <td>Ident. manual: " + TextoHtml(osCurrent.identManual) + @"</td>
         </tr>
         <tr>
