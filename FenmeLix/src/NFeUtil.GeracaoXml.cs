@@ -266,10 +266,10 @@ namespace FenmeLix
                 {
                     eenc = new EnderecosCadastrados();
                 }
-                // The delivery address is looked up among the issuer's registered addresses, while
-                // pickup below uses the recipient's. The same eenc instance is reused and reloaded
+                // The delivery address is looked up among the recipient's registered addresses, and
+                // pickup below among the issuer's. The same eenc instance is reused and reloaded
                 // each time.
-                eenc.BuscaEnderecos(notaFiscal.idPessoaEmitente.Value.ToString());
+                eenc.BuscaEnderecos(notaFiscal.idPessoaDestinatario.Value.ToString());
                 DraleRio.Models.Enderecos ender = eenc.ListaTodosEnderecos.FirstOrDefault(r => r.idEnderecos == idEnd);
                 if (ender != null)
                 {
@@ -330,7 +330,7 @@ namespace FenmeLix
                 {
                     eenc = new EnderecosCadastrados();
                 }
-                eenc.BuscaEnderecos(notaFiscal.idPessoaDestinatario.Value.ToString());
+                eenc.BuscaEnderecos(notaFiscal.idPessoaEmitente.Value.ToString());
                 DraleRio.Models.Enderecos ender = eenc.ListaTodosEnderecos.FirstOrDefault(r => r.idEnderecos == idEnd);
                 if (ender != null)
                 {

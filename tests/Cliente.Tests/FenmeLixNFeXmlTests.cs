@@ -132,6 +132,25 @@ namespace Cliente.Tests
             string saida = Path.Combine(Path.GetTempPath(), "Cliente.Tests", "NotaFiscalNFE", "Saida");
             Assert.Single(Directory.GetFiles(saida, "NF_1234_CLIENTE_COMPRADOR_SA_*"));
         }
+
+        [Fact]
+        public void NFCe_RetiradaNoEnderecoDoEmitenteSemDestinatario()
+        {
+            // O endereço de retirada, do emitente, como o caixa o guarda ao carregá-lo do servidor.
+            IsolatedStorageSettings.ApplicationSettings["listaEnderecos"] = new ObservableCollection<Enderecos>
+            {
+                new Enderecos { idEnderecos = 5, idPessoa = 10, logradouro = "RUA DO DEPOSITO", numero = "50", bairro = "DISTRITO", codigoMunicipio = "3550308", codigoUF = "SP" }
+            };
+            NFE nota = NotaComDoisItens("65");
+            nota.idLocalRetiradaEmitente = 5;
+            nota.docRetirada = "12345678000195";
+
+            string xml = NFeUtil.GerarXML(nota, Emitente(), null, null);
+
+            XElement retirada = XDocument.Parse(xml).Root.Element(Nfe + "infNFe").Element(Nfe + "retirada");
+            Assert.Equal("RUA DO DEPOSITO", Txt(retirada, "xLgr"));
+            Assert.Equal("12345678000195", Txt(retirada, "CNPJ"));
+        }
     }
 
     /// <summary>
