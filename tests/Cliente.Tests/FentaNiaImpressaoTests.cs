@@ -105,6 +105,18 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void ListaOS_ColunaIDComOIdDaOrdem()
+        {
+            var os = new OrdemServico { idOrdemServico = 31, idStatusOrdemServico = 2 };
+            var campos = new List<bool>(new bool[25]);
+            campos[1] = true;
+
+            string html = new UtilImpressao().GetListaOS(new List<OrdemServico> { os }, "MARÇO", "", campos, 0);
+
+            Assert.Contains("<tr><td>31</td> ", html);
+        }
+
+        [Fact]
         public void ListaNotas_DuplicataSemVencimentoSaiComADataVazia()
         {
             var nota = new NFE();

@@ -164,9 +164,7 @@ namespace FentaNia.Helpers
                         }
                         if (listaImprimir[1])
                         {
-                            // The header for this index reads ID, and the cell takes its value
-                            // from idStatusOrdemServico.
-                            resultado += "<td>" + os.idStatusOrdemServico + "</td> ";
+                            resultado += "<td>" + os.idOrdemServico + "</td> ";
                         }
                         if (listaImprimir[2])
                         {

@@ -188,9 +188,7 @@ namespace FentaNia.Helpers
                 }
                 if (listaImprimir[1])
                 {
-                    // Under the ID header this prints the status id of the order, not an order
-                    // identifier.
-                    resultado += "<td>" + item.idStatusOrdemServico + "</td> ";
+                    resultado += "<td>" + item.idOrdemServicoGenerica + "</td> ";
                 }
 
                 // Same pattern as the status: loaded type first, then lookup by idTipoOS, empty
