@@ -38,16 +38,6 @@ namespace Cliente.Tests
             }
         }
 
-        private static void EsperaAte(Func<bool> pronto)
-        {
-            DateTime limite = DateTime.Now.AddSeconds(30);
-            while (!pronto() && DateTime.Now < limite)
-            {
-                Thread.Sleep(10);
-            }
-            Assert.True(pronto());
-        }
-
         [Fact]
         public void SiConfig_entra_sem_servidor_com_o_usuario_do_armazenamento_local()
         {

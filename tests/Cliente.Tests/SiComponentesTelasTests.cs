@@ -77,12 +77,7 @@ namespace Cliente.Tests
             var duplicatas = Campo<DomainDataSource>(tela, "duplicatasNFEDomainDataSource");
             Campo<ComboBox>(tela, "comboBox1").SelectedIndex = 1;
             // As buscas do filtro terminam (em erro: não há servidor) antes de as respostas entrarem.
-            DateTime limite = DateTime.Now.AddSeconds(30);
-            while (!(contas.CanLoad && duplicatas.CanLoad) && DateTime.Now < limite)
-            {
-                System.Threading.Thread.Sleep(10);
-            }
-            Assert.True(contas.CanLoad && duplicatas.CanLoad);
+            EsperaAte(() => contas.CanLoad && duplicatas.CanLoad);
 
             // As respostas como o servidor as devolveria: uma conta a pagar de 100 e duas duplicatas de 30.
             DateTime vencimento = DateTime.Today.AddDays(1);
