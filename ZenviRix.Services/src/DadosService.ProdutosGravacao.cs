@@ -298,35 +298,38 @@ namespace ZenviRix.Services
             {
                 var numeros = Util.ExtraiNumeros(currentProdutos.hashMD5);
                 var idProd = 0;
-                // If no number can be parsed the id stays 0, and when no product matches, produto
-                // is null and the next line throws.
+                // If no number can be parsed the id stays 0; when no product matches, nothing is
+                // merged and this base record is saved as it came.
                 int.TryParse(numeros, out idProd);
                 DadosEntities ent = new DadosEntities();
                 var produto = ent.Produtos.Include("ProdutosBase").FirstOrDefault(it => it.idProdutos == idProd);
-                produto.ProdutosBase.idFornecedores = currentProdutos.idFornecedores;
-                produto.ProdutosBase.codigoFornecedor = currentProdutos.codigoFornecedor;
-                produto.ProdutosBase.descricaoFornecedor = currentProdutos.descricaoFornecedor;
-                produto.ProdutosBase.codigoUnidade = currentProdutos.codigoUnidade;
-                produto.ProdutosBase.codigoUnidadeTributada = currentProdutos.codigoUnidadeTributada;
-                produto.ProdutosBase.unidadeEstoque = currentProdutos.unidadeEstoque;
-                produto.ProdutosBase.codigoNCM = currentProdutos.codigoNCM;
-                produto.ProdutosBase.codigoEAN = currentProdutos.codigoEAN;
-                produto.ProdutosBase.codigoEANTributado = currentProdutos.codigoEANTributado;
-                produto.ProdutosBase.quantidadeUnidadeEntrada = currentProdutos.quantidadeUnidadeEntrada;
-                produto.ProdutosBase.quantidadeUnidadeEstoque = currentProdutos.quantidadeUnidadeEstoque;
+                if (produto != null)
+                {
+                    produto.ProdutosBase.idFornecedores = currentProdutos.idFornecedores;
+                    produto.ProdutosBase.codigoFornecedor = currentProdutos.codigoFornecedor;
+                    produto.ProdutosBase.descricaoFornecedor = currentProdutos.descricaoFornecedor;
+                    produto.ProdutosBase.codigoUnidade = currentProdutos.codigoUnidade;
+                    produto.ProdutosBase.codigoUnidadeTributada = currentProdutos.codigoUnidadeTributada;
+                    produto.ProdutosBase.unidadeEstoque = currentProdutos.unidadeEstoque;
+                    produto.ProdutosBase.codigoNCM = currentProdutos.codigoNCM;
+                    produto.ProdutosBase.codigoEAN = currentProdutos.codigoEAN;
+                    produto.ProdutosBase.codigoEANTributado = currentProdutos.codigoEANTributado;
+                    produto.ProdutosBase.quantidadeUnidadeEntrada = currentProdutos.quantidadeUnidadeEntrada;
+                    produto.ProdutosBase.quantidadeUnidadeEstoque = currentProdutos.quantidadeUnidadeEstoque;
 
-                // The target's supplier, unit, NCM and EAN data are saved in a separate context
-                // before this base record is emptied out.
-                ent.SaveChanges();
+                    // The target's supplier, unit, NCM and EAN data are saved in a separate context
+                    // before this base record is emptied out.
+                    ent.SaveChanges();
 
-                // After the merge this base record is tagged as merged, its EAN is cleared and its
-                // hash is emptied so the merge branch is not taken again.
-                currentProdutos.descricao = currentProdutos.descricao + " ";
-                currentProdutos.codigo = "MESCLADO";
-                currentProdutos.codigoFornecedor = "PRODUTO MESCLADO";
-                currentProdutos.descricaoFornecedor = "PRODUTO MESCLADO";
-                currentProdutos.codigoEAN = "";
-                currentProdutos.hashMD5 = "";
+                    // After the merge this base record is tagged as merged, its EAN is cleared and its
+                    // hash is emptied so the merge branch is not taken again.
+                    currentProdutos.descricao = currentProdutos.descricao + " ";
+                    currentProdutos.codigo = "MESCLADO";
+                    currentProdutos.codigoFornecedor = "PRODUTO MESCLADO";
+                    currentProdutos.descricaoFornecedor = "PRODUTO MESCLADO";
+                    currentProdutos.codigoEAN = "";
+                    currentProdutos.hashMD5 = "";
+                }
 
                 // When attaching to the service context throws, the record is attached to a fresh
                 // context and saved there instead.
