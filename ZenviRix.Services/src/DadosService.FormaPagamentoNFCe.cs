@@ -258,9 +258,10 @@ namespace ZenviRix.Services
                 foreach (var item in this.ObjectContext.FormaPagamento)
                 {
                     // The branches are tested in order and the first match wins. "Dinheiro" and
-                    // "cheque" are tested before any card word. A description that fits both the
-                    // credit and debit rules, such as one containing "visa" and "electron", falls
-                    // into the credit branch because credit is tested first.
+                    // "cheque" are tested before any card word. A brand name alone means credit
+                    // only when the description does not fit the debit rule, so "Cartão Débito
+                    // Visa" or "Visa Electron" is debit. A card described as both credit and debit
+                    // falls into the credit branch because credit is tested first.
                     if (item.descricao.ToLower().Contains("dinheiro"))
                     {
                         item.idFormaPagamentoNFCe = 1;//FormaPagamentoNFCe - Dinheiro(1)
@@ -269,7 +270,7 @@ namespace ZenviRix.Services
                     {
                         item.idFormaPagamentoNFCe = 2;//FormaPagamentoNFCe - Cheque(2)
                     }
-                    else if ((item.descricao.ToLower().Contains("cartão") && (item.descricao.ToLower().Contains("crédito") || item.descricao.ToLower().Contains("credito"))) || (item.descricao.ToLower().Contains("master") || item.descricao.ToLower().Contains("banese") || item.descricao.ToLower().Contains("visa") || item.descricao.ToLower().Contains("hipercard") || item.descricao.ToLower().Contains("cielo") || item.descricao.ToLower().Contains("sorocred")) || item.descricao.ToLower().Contains("america"))//FormaPagamentoNFCe - Cartão Crédito(3)
+                    else if ((item.descricao.ToLower().Contains("cartão") && (item.descricao.ToLower().Contains("crédito") || item.descricao.ToLower().Contains("credito"))) || (!((item.descricao.ToLower().Contains("cartão") && (item.descricao.ToLower().Contains("débito") || item.descricao.ToLower().Contains("debito"))) || item.descricao.ToLower().Contains("maestro") || item.descricao.ToLower().Contains("redeshop") || item.descricao.ToLower().Contains("electron")) && (item.descricao.ToLower().Contains("master") || item.descricao.ToLower().Contains("banese") || item.descricao.ToLower().Contains("visa") || item.descricao.ToLower().Contains("hipercard") || item.descricao.ToLower().Contains("cielo") || item.descricao.ToLower().Contains("sorocred"))) || item.descricao.ToLower().Contains("america"))//FormaPagamentoNFCe - Cartão Crédito(3)
                     {
                         item.idFormaPagamentoNFCe = 3;//FormaPagamentoNFCe - Cartão Crédito(3)
                         // The brand is tested in this order: visa, master, america, sorocred. The
