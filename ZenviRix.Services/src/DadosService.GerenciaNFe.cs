@@ -165,7 +165,7 @@ namespace ZenviRix.Services
             if (tipo == 0)
                 //Saídas
                 _query = ObjectContext.NFE.Include("ItensNFE").Include("ArquivosNFE")
-                    .Where(it => it.idPessoaEmitente == idEmpresas && (it.modelo == "55" || it.modelo == "65" || it.modelo == "59") && (it.idStatusNFE == 100 || it.idStatusNFE == 150));
+                    .Where(it => it.idPessoaEmitente == idEmpresas && (it.modelo == "55" || it.modelo == "65" || it.modelo == "59") && it.idTipoDocumentoNFE == 1 && (it.idStatusNFE == 100 || it.idStatusNFE == 150));
             else if (tipo == 1)
                 //Entradas
                 _query = ObjectContext.NFE.Include("ItensNFE").Include("ArquivosNFE")
@@ -173,7 +173,7 @@ namespace ZenviRix.Services
             else if (tipo == 2)
                 //Todas Emitidas
                 _query = ObjectContext.NFE.Include("ItensNFE").Include("ArquivosNFE")
-                    .Where(it => it.idPessoaEmitente == idEmpresas && (it.modelo == "55" || it.modelo == "65" || it.modelo == "59") && it.idTipoDocumentoNFE == 1 && (it.idStatusNFE == 100 || it.idStatusNFE == 150));
+                    .Where(it => it.idPessoaEmitente == idEmpresas && (it.modelo == "55" || it.modelo == "65" || it.modelo == "59") && (it.idStatusNFE == 100 || it.idStatusNFE == 150));
             else if (tipo == 3)
                 //Todas Importadas
                 _query = ObjectContext.NFE.Include("ItensNFE").Include("ArquivosNFE")
