@@ -467,9 +467,7 @@ namespace ZenviRix.Services
         public List<ListaDado> GetTotaisFormaPagamentoSistemaResumoByMalote(int idMalote)
         {
             Util.CrescerTempoQuery(ObjectContext);
-            // The malote id is passed to the same library call that
-            // GetTotaisFormaPagamentoSistemaResumo feeds with an ECF id.
-            return FormasPagamentoLib.GetTotaisFormaPagamentoSistemaResumo(idMalote, ObjectContext);
+            return FormasPagamentoLib.GetTotaisFormaPagamentoSistemaByMaloteId(idMalote, ObjectContext);
         }
 
         public List<ListaDado> GetResumoRapido(DateTime dInicio, DateTime dFim, int idEmpresa, int idResumoDesejado)
