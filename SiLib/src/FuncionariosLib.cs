@@ -2227,7 +2227,7 @@ namespace SiLib
             string senhaNova = SiLibUtil.Helpers.Criptografia.GerarSHA1(senha);
 
             //pegar o comentario do login
-            string[] campos = user.Comment.Split('\n');
+            string[] campos = string.IsNullOrEmpty(user.Comment) ? new string[11] : user.Comment.Split('\n');
 
             if (campos.Length == 6 || (campos.Length == 1))
             {
@@ -2289,7 +2289,7 @@ namespace SiLib
                 string senhaNova = SiLibUtil.Helpers.Criptografia.GerarSHA1(senha);
 
                 //pegar o comentario do login
-                string[] campos = user.Comment.Split('\n');
+                string[] campos = string.IsNullOrEmpty(user.Comment) ? new string[11] : user.Comment.Split('\n');
 
                 if (campos.Length == 6 || (campos.Length == 1))
                 {
