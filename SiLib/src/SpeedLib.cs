@@ -1072,7 +1072,7 @@ namespace SiLib
                                             var totAlqIcms = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && (it.aliquotaICMS == itemAliqIcms || it.aliquotaICMS == null)).Sum(it => (it.valorICMS ?? 0));
                                             var tBcIcmsSt = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && (it.aliquotaICMS == itemAliqIcms || it.aliquotaICMS == null)).Sum(it => (it.baseCalculoICMSST ?? 0));
                                             var tIcmsSt = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && (it.aliquotaICMS == itemAliqIcms || it.aliquotaICMS == null)).Sum(it => it.valorICMSST ?? 0);
-                                            var totRed = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && (it.aliquotaICMS == itemAliqIcms || it.aliquotaICMS == null)).Sum(it => (it.baseCalculoICMS ?? 0));
+                                            var totRed = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && (it.aliquotaICMS == itemAliqIcms || it.aliquotaICMS == null)).Sum(it => (it.reducaoBaseCalcICMS ?? 0));
                                             var totIpi = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && (it.aliquotaICMS == itemAliqIcms || it.aliquotaICMS == null)).Sum(it => it.valorIPI ?? 0);
                                             var sitTribIcms = itemCodIcms;
 
@@ -1091,7 +1091,7 @@ namespace SiLib
                                             var totAlqIcms = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && it.aliquotaICMS == itemAliqIcms).Sum(it => (it.valorICMS ?? 0));
                                             var tBcIcmsSt = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && it.aliquotaICMS == itemAliqIcms).Sum(it => (it.baseCalculoICMSST ?? 0));
                                             var tIcmsSt = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && it.aliquotaICMS == itemAliqIcms).Sum(it => it.valorICMSST ?? 0);
-                                            var totRed = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && it.aliquotaICMS == itemAliqIcms).Sum(it => (it.baseCalculoICMS ?? 0));
+                                            var totRed = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && it.aliquotaICMS == itemAliqIcms).Sum(it => (it.reducaoBaseCalcICMS ?? 0));
                                             var totIpi = item.ItensNFE.Where(it => it.codigoSituacaoTributariaICMS == itemCodIcms && it.codigoCFOP == itemCfopB && it.aliquotaICMS == itemAliqIcms).Sum(it => it.valorIPI ?? 0);
                                             var sitTribIcms = itemCodIcms;
 
