@@ -243,7 +243,7 @@ namespace SiLib
         /// </summary>
         private static int VendasPorDocumentoCliente(DadosEntities ObjectContext, List<ListaDado> listaListaDado, DateTime dInicio, DateTime dFim, int idDado, int idEmpresa)
         {
-            var queryTeste = ObjectContext.CupomFiscalVenda.Where(it => (it.idSituacoesItens == 1 || it.idSituacoesItens == 200) && it.idSituacoesItens == 1);
+            var queryTeste = ObjectContext.CupomFiscalVenda.Where(it => it.idSituacoesItens == 1 || it.idSituacoesItens == 200);
 
             if (idEmpresa > 0)
             {
