@@ -216,14 +216,14 @@ namespace SiLib
             List<string> codigosProd = new List<string>();
             List<string> codigosForn = new List<string>();
             int j = 0;
-            // j only advances for non-empty codes, while the default listaOrigemInt holds one
-            // entry for every code, empty ones included. When origins are passed explicitly, an
-            // empty code therefore shifts which origin the following codes use. Origin 0 means an
-            // internal product code and any other value means a supplier code.
+            // j advances for every code, empty ones included, because listaOrigemInt holds one
+            // entry per code. Origin 0 means an internal product code and any other value means a
+            // supplier code.
             foreach (var item in listaCodigos)
             {
                 if(string.IsNullOrEmpty(item))
                 {
+                    j++;
                     continue;
                 }
                 if (listaOrigemInt[j] == 0)
