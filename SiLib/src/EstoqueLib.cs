@@ -95,7 +95,7 @@ namespace SiLib
                         // and no history row.
                         if (produto.ProdutosEstoque.estoque != item.quantidade)
                         {
-                            produto.ProdutosEstoque.estoqueUsoConsumoAntes = 1000;
+                            produto.ProdutosEstoque.estoqueUsoConsumoAntes = produto.ProdutosEstoque.estoqueUsoConsumo;
 
                             ProdutosHistMudanca ProdutosHist = new ProdutosHistMudanca();
                             ObjectContext.ProdutosHistMudanca.AddObject(ProdutosHist);
