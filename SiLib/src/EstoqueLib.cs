@@ -106,7 +106,7 @@ namespace SiLib
 
                             ProdutosHist.estoqueAntes = produto.ProdutosEstoque.estoque;
                             ProdutosHist.estoqueReservadoAntes = produto.ProdutosEstoque.estoqueReservado;
-                            ProdutosHist.estoqueFiscalAntes = produto.ProdutosEstoque.estoqueReservado;
+                            ProdutosHist.estoqueFiscalAntes = produto.ProdutosEstoque.estoqueFiscal;
 
                             ProdutosHist.estoqueReservado = produto.ProdutosEstoque.estoqueReservado;
                             ProdutosHist.estoqueReservadoQuant = 0;
@@ -185,7 +185,7 @@ namespace SiLib
                 ProdutosHist.idProdutos = produto.idProdutos;
                 ProdutosHist.estoqueAntes = produto.ProdutosEstoque.estoque;
                 ProdutosHist.estoqueReservadoAntes = produto.ProdutosEstoque.estoqueReservado;
-                ProdutosHist.estoqueFiscalAntes = produto.ProdutosEstoque.estoqueReservado;
+                ProdutosHist.estoqueFiscalAntes = produto.ProdutosEstoque.estoqueFiscal;
                 ProdutosHist.estoqueReservado = produto.ProdutosEstoque.estoqueReservado;
                 ProdutosHist.estoqueReservadoQuant = 0;
                 ProdutosHist.descricao = "ABATE ESTOQUE POR BALANÇO (DESFAZER)";
@@ -219,7 +219,7 @@ namespace SiLib
                 ProdutosHist.idProdutos = produto.idProdutos;
                 ProdutosHist.estoqueAntes = produto.ProdutosEstoque.estoque;
                 ProdutosHist.estoqueReservadoAntes = produto.ProdutosEstoque.estoqueReservado;
-                ProdutosHist.estoqueFiscalAntes = produto.ProdutosEstoque.estoqueReservado;
+                ProdutosHist.estoqueFiscalAntes = produto.ProdutosEstoque.estoqueFiscal;
                 ProdutosHist.estoqueReservado = produto.ProdutosEstoque.estoqueReservado;
                 ProdutosHist.estoqueReservadoQuant = 0;
                 ProdutosHist.descricao = "INCREMENTO ESTOQUE POR BALANÇO (DESFAZER)";
