@@ -798,7 +798,7 @@ namespace SiLib
                             {
                                 // Each seal is written on its own line, and the final newline is
                                 // then removed.
-                                volume.lacres += l + "\n";
+                                volume.lacres += l.nLacre + "\n";
                             }
                             if (!string.IsNullOrEmpty(volume.lacres))
                             {

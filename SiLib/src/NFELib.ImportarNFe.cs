@@ -621,9 +621,9 @@ namespace SiLib
                             {
                                 foreach (notaNFE4.TNFeInfNFeTranspVolLacres l in v.lacres)
                                 {
-                                    // Each seal is written with ToString() on the seal object, one
-                                    // per line. The last line break is removed afterwards.
-                                    vol.lacres += l + "\n";
+                                    // Each seal number is written one per line. The last line
+                                    // break is removed afterwards.
+                                    vol.lacres += l.nLacre + "\n";
                                 }
 
                                 if (!string.IsNullOrEmpty(vol.lacres))

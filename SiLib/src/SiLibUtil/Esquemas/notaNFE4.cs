@@ -1399,7 +1399,7 @@ namespace notaNFE4
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TNFeInfNFeTranspVolLacres
     {
-
+        public string nLacre;
     }
 
     [XmlType(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
