@@ -838,7 +838,8 @@ namespace SiLib
                             else if (fpg.descricao.Contains("cheque")){ fpg.idFormaPagamentoNFCe = 2; }
                             else if(
                             ((fpg.descricao.Contains("cartão") && (fpg.descricao.Contains("crédito") || fpg.descricao.Contains("credito"))) ||
-                            (fpg.descricao.Contains("master") || fpg.descricao.Contains("banese") || fpg.descricao.Contains("visa") || fpg.descricao.Contains("hipercard") || fpg.descricao.Contains("cielo")) ||
+                            (!((fpg.descricao.Contains("cartão") && (fpg.descricao.Contains("débito") || fpg.descricao.Contains("debito"))) || fpg.descricao.Contains("maestro") || fpg.descricao.Contains("redeshop") || fpg.descricao.Contains("electron")) &&
+                            (fpg.descricao.Contains("master") || fpg.descricao.Contains("banese") || fpg.descricao.Contains("visa") || fpg.descricao.Contains("hipercard") || fpg.descricao.Contains("cielo"))) ||
                             fpg.descricao.Contains("amarica" )))
                             {
                                 fpg.idFormaPagamentoNFCe = 3;

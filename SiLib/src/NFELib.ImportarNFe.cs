@@ -671,7 +671,8 @@ namespace SiLib
                                     fp.idFormaPagamentoNFCe = 2;
                                 }
                                 else if ((fp.descricao.Contains("cartão") && (fp.descricao.Contains("crédito") || fp.descricao.Contains("credito")))
-                                    || ((fp.descricao.Contains("master") || fp.descricao.Contains("banese") || fp.descricao.Contains("visa") || fp.descricao.Contains("hipercard") || fp.descricao.Contains("cielo")) || fp.descricao.Contains("amarica")))
+                                    || (!((fp.descricao.Contains("cartão") && (fp.descricao.Contains("débito") || fp.descricao.Contains("debito"))) || fp.descricao.Contains("maestro") || fp.descricao.Contains("redeshop") || fp.descricao.Contains("electron"))
+                                        && (fp.descricao.Contains("master") || fp.descricao.Contains("banese") || fp.descricao.Contains("visa") || fp.descricao.Contains("hipercard") || fp.descricao.Contains("cielo"))) || fp.descricao.Contains("amarica"))
                                 {
                                     fp.idFormaPagamentoNFCe = 3;
                                 }
