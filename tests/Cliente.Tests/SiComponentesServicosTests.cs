@@ -172,6 +172,22 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void NotaDeServicoDeIncentivadoraCultural_InformaSim()
+        {
+            NaTela(() =>
+            {
+                Cadastros();
+                ((Empresas)Application.Current.Resources["empresaCurrent"]).insentivadora_cultural = true;
+                DraleRio.Models.RPS rps = NotaDaOrdem(150m);
+
+                XElement doc = XElement.Parse(RPSUtil.GerarXML_NFSe(rps));
+
+                // No leiaute ABRASF, 1 = sim e 2 = não.
+                Assert.Equal("1", doc.Descendants().First(e => e.Name.LocalName == "IncentivadorCultural").Value);
+            });
+        }
+
+        [Fact]
         public void NFSe_TransmiteConsultaECancelaPeloComponenteDeNotas()
         {
             NaTela(() =>

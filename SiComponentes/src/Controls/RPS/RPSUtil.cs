@@ -57,11 +57,11 @@ namespace SiComponentes.Controls.RPS
             nRps.id = rps.InfRps.Id;
             if (empresa.insentivadora_cultural)
             {
-                rps.InfRps.IncentivadorCultural = 2;
+                rps.InfRps.IncentivadorCultural = 1;
             }
             else
             {
-                rps.InfRps.IncentivadorCultural = 1;
+                rps.InfRps.IncentivadorCultural = 2;
             }
             rps.InfRps.NaturezaOperacao = (sbyte)(nRps.naturezaOperacao ?? 1);
 
