@@ -140,8 +140,8 @@ namespace Cliente.Tests
                 Assert.Equal("01234567890", el("Tomador").Descendants().First(e => e.Name.LocalName == "Cpf").Value);
                 Assert.Equal("JOSÉ DA SILVA", el("RazaoSocial").Value);
                 Assert.Equal("1001000", el("Cep").Value);
-                // Regime diferente de 3 não é do Simples (2); serviço da lista do ISSQN com a alíquota em fração.
-                Assert.Equal("2", el("OptanteSimplesNacional").Value);
+                // Regime 1 é o Simples Nacional (1 = sim); serviço da lista do ISSQN com a alíquota em fração.
+                Assert.Equal("1", el("OptanteSimplesNacional").Value);
                 Assert.Equal("14.01", el("ItemListaServico").Value);
                 Assert.Equal("Revisão e conserto de equipamento", el("Discriminacao").Value);
                 Assert.Equal(150m, (decimal)el("ValorServicos"));

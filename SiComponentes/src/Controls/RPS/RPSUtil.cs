@@ -67,11 +67,11 @@ namespace SiComponentes.Controls.RPS
 
             if (empresa.Pessoa.codigoRegimeTributario != 3)
             {
-                rps.InfRps.OptanteSimplesNacional = 2;
+                rps.InfRps.OptanteSimplesNacional = 1;
             }
             else
             {
-                rps.InfRps.OptanteSimplesNacional = 1;
+                rps.InfRps.OptanteSimplesNacional = 2;
             }
 
             if (nRps.regimeEspecialTributacao != null)
