@@ -29,6 +29,7 @@ namespace SiComponentes.Controls.Relatorios
             ecd.PropertyChanged += new PropertyChangedEventHandler(ecd_PropertyChanged);
             ecd.GetTodasEmpresas();
             ecfd.PropertyChanged += new PropertyChangedEventHandler(ecfd_PropertyChanged);
+            ecfd.GetTodasECF();
 
             // The designer has no service context, so paging setup is skipped there.
             if (DesignerProperties.GetIsInDesignMode(this))
