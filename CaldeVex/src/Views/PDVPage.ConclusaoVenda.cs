@@ -321,7 +321,7 @@ namespace CaldeVex.Views
                 MessageBox.Show("SITUAÇÃO ATUAL BONUS PESSOA" + "\n\n" + mensagemBonus);
             }
 
-            if (CupomCurrent.ItensCupomFiscal.Any(a => a.Produtos.emiteNfeCupom == (int)Produtos.kind_emiteNfeCupom.EMITE_NFE))
+            if (CupomCurrent.ItensCupomFiscal.Any(a => a.Produtos != null && a.Produtos.emiteNfeCupom == (int)Produtos.kind_emiteNfeCupom.EMITE_NFE))
             {
                 // When any item must be issued as NF-e, the fiscal key is cleared for this sale.
                 CupomCurrent.chaveNFe = null;
