@@ -123,7 +123,7 @@ namespace SiConfig
                 var usu = lista.FirstOrDefault(it => it.Nome.ToLower() == WebContext.Current.User.Name.ToLower());
                 if (usu != null)
                 {
-                    usuarioLocal = usu;
+                    lista[lista.IndexOf(usu)] = usuarioLocal;
                 }
             }
 
