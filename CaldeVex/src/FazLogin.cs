@@ -166,7 +166,7 @@ namespace CaldeVex
                 {
                     if (atualizaUsuario != null)
                     {
-                        usuarioLocal = atualizaUsuario;
+                        cacheListaUsuarios[cacheListaUsuarios.IndexOf(atualizaUsuario)] = usuarioLocal;
                     }
                 }
             }                           

@@ -164,7 +164,7 @@ namespace SiAdm
                 {
                     if (atualizaUsuario != null)
                     {
-                        usuarioLocal = atualizaUsuario;
+                        cacheListaUsuarios[cacheListaUsuarios.IndexOf(atualizaUsuario)] = usuarioLocal;
                     }
                 }
             }                           

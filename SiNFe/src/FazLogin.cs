@@ -166,7 +166,7 @@ namespace SiNFe
                 {
                     if (atualizaUsuario != null)
                     {
-                        usuarioLocal = atualizaUsuario;
+                        cacheListaUsuarios[cacheListaUsuarios.IndexOf(atualizaUsuario)] = usuarioLocal;
                     }
                 }
             }                           
