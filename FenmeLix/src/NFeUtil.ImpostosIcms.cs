@@ -130,9 +130,9 @@ namespace FenmeLix
                         ICMS20.pRedBC = ((decimal)item.reducaoBaseCalcICMS).ToString("f2", ci);
                     // The comparison is lifted over a nullable. A null code compares false against
                     // 0, so it falls into the else branch and resolves to Item1. A code of zero or
-                    // below goes through the converter. Any positive code always resolves to
-                    // Item9, whatever its value.
-                    if (item.codigoMotivoDesoneracaoICMS <= 0)
+                    // above goes through the converter (zero gives Item0, whose element is removed
+                    // from the XML later). A negative code resolves to Item9.
+                    if (item.codigoMotivoDesoneracaoICMS >= 0)
                         ICMS20.motDesICMS = MyConversor.GetTDetImpostoICMSICMS20MotDesICMS((int)item.codigoMotivoDesoneracaoICMS);
                     else
                         if (item.codigoMotivoDesoneracaoICMS == null)
@@ -165,8 +165,8 @@ namespace FenmeLix
                         ICMS30.vICMSST = ((decimal)item.valorICMSST).ToString("f2", ci);
 
                     // This follows the same lifted-null rule as variant 20. Null gives Item1, a
-                    // code of zero or below is converted, and a positive code gives Item9.
-                    if (item.codigoMotivoDesoneracaoICMS <= 0)
+                    // code of zero or above is converted, and a negative code gives Item9.
+                    if (item.codigoMotivoDesoneracaoICMS >= 0)
                         ICMS30.motDesICMS = MyConversor.GetTDetImpostoICMSICMS30MotDesICMS((int)item.codigoMotivoDesoneracaoICMS);
                     else
                         if (item.codigoMotivoDesoneracaoICMS == null)
@@ -185,9 +185,9 @@ namespace FenmeLix
                     icms.Item = ICMS40 = new notaNFE3.TNFeInfNFeDetImpostoICMSICMS40();
                     ICMS40.CST = MyConversor.GetTDetImpostoICMSICMS40CST(item.codigoSituacaoTributariaICMS);
                     ICMS40.orig = MyConversor.GetTOrigem((int)item.idOrigemICMS);
-                    // Here both the null branch and the positive-code branch yield Item1. Only a
-                    // code of zero or below reaches the converter.
-                    if (item.codigoMotivoDesoneracaoICMS <= 0)
+                    // Here both the null branch and the negative-code branch yield Item1. A code
+                    // of zero or above reaches the converter.
+                    if (item.codigoMotivoDesoneracaoICMS >= 0)
                         ICMS40.motDesICMS = MyConversor.GetTDetImpostoICMSICMS40MotDesICMS((int)item.codigoMotivoDesoneracaoICMS);
                     else
                         if (item.codigoMotivoDesoneracaoICMS == null)
@@ -301,9 +301,9 @@ namespace FenmeLix
                     ICMS70.vICMSST = ((decimal)item.valorICMSST).ToString("f2", ci);
 
                     // This uses the same relief-reason mapping as variants 20 and 30. Null gives
-                    // Item1, a code of zero or below is converted, and a positive code gives
+                    // Item1, a code of zero or above is converted, and a negative code gives
                     // Item9.
-                    if (item.codigoMotivoDesoneracaoICMS <= 0)
+                    if (item.codigoMotivoDesoneracaoICMS >= 0)
                         ICMS70.motDesICMS = MyConversor.GetTDetImpostoICMSICMS70MotDesICMS((int)item.codigoMotivoDesoneracaoICMS);
                     else
                         if (item.codigoMotivoDesoneracaoICMS == null)
@@ -350,7 +350,7 @@ namespace FenmeLix
                         ICMS90.pICMSST = ((decimal)item.aliquotaICMSST).ToString("f2", ci);
                     if (item.valorICMSST != null)
                         ICMS90.vICMSST = ((decimal)item.valorICMSST).ToString("f2", ci);
-                    if (item.codigoMotivoDesoneracaoICMS <= 0)
+                    if (item.codigoMotivoDesoneracaoICMS >= 0)
                         ICMS90.motDesICMS = MyConversor.GetTDetImpostoICMSICMS90MotDesICMS((int)item.codigoMotivoDesoneracaoICMS);
                     else
                         if (item.codigoMotivoDesoneracaoICMS == null)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO.IsolatedStorage;
 using System.Linq;
+using System.Xml.Linq;
 using DraleRio.Models;
 using DraleRio.MyModels;
 using FenmeLix;
@@ -171,6 +172,28 @@ namespace Cliente.Tests
             NFeUtil.CalcularTotaisNota(nota);
             Assert.Equal(90, nota.PagamentosNFCe.Single().idFormaPagamentoNFCe);
             Assert.Equal(0m, nota.PagamentosNFCe.Single().valorPago);
+        }
+
+        [Fact]
+        public void ICMSDesonerado_OMotivoEscolhidoVaiAoXML()
+        {
+            NFE nota = NotaComDoisItens();
+            ItensNFE reduzido = nota.ItensNFE.First();
+            reduzido.codigoSituacaoTributariaICMS = "20";
+            reduzido.reducaoBaseCalcICMS = 10m;
+            reduzido.codigoMotivoDesoneracaoICMS = 3;
+            reduzido.valorDesoneracaoICMS = 0.45m;
+            ItensNFE isento = nota.ItensNFE.Last();
+            isento.codigoSituacaoTributariaICMS = "40";
+            isento.codigoMotivoDesoneracaoICMS = 7;
+            isento.valorDesoneracaoICMS = 8.82m;
+
+            string xml = NFeUtil.GerarXML(nota, Emitente(), Destinatario(), null);
+
+            // Produtor agropecuário (3) no CST 20 e SUFRAMA (7) no CST 40, e não um código fixo.
+            var det = XDocument.Parse(xml).Root.Element(Nfe + "infNFe").Elements(Nfe + "det").ToList();
+            Assert.Equal("3", Txt(det[0], "imposto/ICMS/ICMS20/motDesICMS"));
+            Assert.Equal("7", Txt(det[1], "imposto/ICMS/ICMS40/motDesICMS"));
         }
 
         [Fact]
