@@ -5,6 +5,7 @@ using System.Windows.Media;
 using DraleRio.Models;
 using FentaNia.Dicionarios;
 using FentaNia.Helpers;
+using FentaNia.PromobModel.Xml2CSharp;
 using Xunit;
 
 namespace Cliente.Tests
@@ -103,6 +104,25 @@ namespace Cliente.Tests
         {
             // Como fazem as etiquetas com códigos longos; não vira o código de outro produto.
             Assert.Equal("1000000005", Util.GerarEAN13("1000000005"));
+        }
+
+        [Fact]
+        public void ListagemPromob_ComDoisAmbientesTrazOsDoisComOsSeusItens()
+        {
+            string xml = "<LISTING ID=\"1\"><AMBIENTS>" +
+                "<AMBIENT DESCRIPTION=\"COZINHA\"><CATEGORIES><CATEGORY DESCRIPTION=\"ARMARIOS\"><ITEMS>" +
+                "<ITEM ID=\"10\" DESCRIPTION=\"AEREO 2 PORTAS\"><METADATAS><METADATA ID=\"COR\" VALUE=\"BRANCO\" /><METADATA ID=\"PUXADOR\" VALUE=\"INOX\" /></METADATAS></ITEM>" +
+                "</ITEMS></CATEGORY></CATEGORIES></AMBIENT>" +
+                "<AMBIENT DESCRIPTION=\"DORMITORIO\"><CATEGORIES><CATEGORY DESCRIPTION=\"ROUPEIROS\"><ITEMS><ITEM ID=\"20\" DESCRIPTION=\"ROUPEIRO 3 PORTAS\" /></ITEMS></CATEGORY></CATEGORIES></AMBIENT>" +
+                "</AMBIENTS></LISTING>";
+
+            var listagem = (LISTING)GartaLix.Helpers.Util4.Deserializar(xml, typeof(LISTING));
+
+            // Cada ambiente (cômodo) do projeto fica com as suas categorias e itens, e cada item com todos os metadados.
+            Assert.Equal(new[] { "COZINHA", "DORMITORIO" }, listagem.AMBIENTS.AMBIENT.Select(a => a.DESCRIPTION));
+            Assert.Equal("20", listagem.AMBIENTS.AMBIENT[1].CATEGORIES.CATEGORY.Single().ITEMS.ITEM.Single().ID);
+            ITEM item = listagem.AMBIENTS.AMBIENT[0].CATEGORIES.CATEGORY.Single().ITEMS.ITEM.Single();
+            Assert.Equal(new[] { "BRANCO", "INOX" }, item.METADATAS.METADATA.Select(m => m.VALUE));
         }
 
         [Fact]

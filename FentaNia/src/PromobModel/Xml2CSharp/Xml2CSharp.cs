@@ -90,12 +90,8 @@ namespace FentaNia.PromobModel.Xml2CSharp
 	[System.Xml.Serialization.XmlRootAttribute(ElementName = "MODELTYPEINFORMATIONS")]
     public class MODELTYPEINFORMATIONS
     {
-        /// <summary>
-        /// This is a single property, not a list, so a MODELTYPEINFORMATIONS element with several
-        /// children still yields only one object here.
-        /// </summary>
         [System.Xml.Serialization.XmlElementAttribute(ElementName = "MODELTYPEINFORMATION")]
-        public MODELTYPEINFORMATION MODELTYPEINFORMATION { get; set; }
+        public List<MODELTYPEINFORMATION> MODELTYPEINFORMATION { get; set; }
     }
 
 	[System.Xml.Serialization.XmlRootAttribute(ElementName = "MODELINFORMATION")]
@@ -144,12 +140,8 @@ namespace FentaNia.PromobModel.Xml2CSharp
 	[System.Xml.Serialization.XmlRootAttribute(ElementName = "METADATAS")]
     public class METADATAS
     {
-        /// <summary>
-        /// This is a single property, not a list, so several METADATA children still yield only one
-        /// object here.
-        /// </summary>
         [System.Xml.Serialization.XmlElementAttribute(ElementName = "METADATA")]
-        public METADATA METADATA { get; set; }
+        public List<METADATA> METADATA { get; set; }
     }
 
 	/// <summary>
@@ -375,11 +367,11 @@ namespace FentaNia.PromobModel.Xml2CSharp
     public class AMBIENTS
     {
         /// <summary>
-        /// This is a single property, not a list, so a listing with several AMBIENT elements yields
-        /// only one of them here.
+        /// AMBIENT elements sit directly under AMBIENTS, one per room of the project, each with
+        /// its own CATEGORIES and TOTALPRICES.
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute(ElementName = "AMBIENT")]
-        public AMBIENT AMBIENT { get; set; }
+        public List<AMBIENT> AMBIENT { get; set; }
     }
 
 	/// <summary>
