@@ -114,6 +114,21 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void ComposicaoCadastradas_BuscaLocalPelaDescricao()
+        {
+            IsolatedStorageSettings.ApplicationSettings["listaComposicao"] = new ObservableCollection<Composicao>
+            {
+                new Composicao { idComposicao = 1, codigo = "K1", descricao = "KIT CHURRASCO" },
+                new Composicao { idComposicao = 2, codigo = "K2", descricao = "CESTA BASICA" },
+            };
+            var composicoes = new ComposicaoCadastradas(true);
+
+            composicoes.BuscaComposicao("churrasco");
+
+            Assert.Equal(1, composicoes.ListaComposicao.Single().idComposicao);
+        }
+
+        [Fact]
         public void PessoasCadastradas_CacheGuardadoIncompletoNaoImpedeABuscaPeloId()
         {
             // Pessoa guardada sem as listas relacionadas: a carga do cache no construtor lança.

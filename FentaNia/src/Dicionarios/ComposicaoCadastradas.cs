@@ -63,7 +63,7 @@ namespace FentaNia.Dicionarios
             try
             {
                 contexto = new DadosContext();
-                // Unlike the parameterless constructor, this one does not create ListaComposicao.
+                ListaComposicao = new ObservableCollection<Composicao>();
                 // The cache and the server load run only when carregarLista is true.
                 if (carregarLista)
                 {
