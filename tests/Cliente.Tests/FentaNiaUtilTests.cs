@@ -1,5 +1,11 @@
+using System;
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Media;
 using DraleRio.Models;
@@ -123,6 +129,57 @@ namespace Cliente.Tests
             Assert.Equal("20", listagem.AMBIENTS.AMBIENT[1].CATEGORIES.CATEGORY.Single().ITEMS.ITEM.Single().ID);
             ITEM item = listagem.AMBIENTS.AMBIENT[0].CATEGORIES.CATEGORY.Single().ITEMS.ITEM.Single();
             Assert.Equal(new[] { "BRANCO", "INOX" }, item.METADATAS.METADATA.Select(m => m.VALUE));
+        }
+
+        [Fact]
+        public void EnvioDeImagemENotificacao_ErroDoServidorEAvisadoEmVezDeDadoComoFeito()
+        {
+            var livre = new TcpListener(IPAddress.Loopback, 0);
+            livre.Start();
+            string endereco = "http://127.0.0.1:" + ((IPEndPoint)livre.LocalEndpoint).Port + "/";
+            livre.Stop();
+            var servidor = new HttpListener();
+            servidor.Prefixes.Add(endereco);
+            servidor.Start();
+            // O serviço recusa com 500 os quatro pedidos: a imagem e a miniatura do produto, a notificação e a imagem de um cadastro.
+            Task.Run(() =>
+            {
+                for (int i = 0; i < 4; i++)
+                {
+                    HttpListenerContext pedido = servidor.GetContext();
+                    pedido.Response.StatusCode = 500;
+                    pedido.Response.Close();
+                }
+            });
+            Application.Current.Resources.Add("listaParametrosGerais", new ObservableCollection<ParametrosGerais>
+            {
+                new ParametrosGerais { padrao = true, endServS3 = endereco, endServidorApp = endereco, tokenApp = "T" }
+            });
+            DicionariosCurrent.SetEmpresaCurrent(new Empresas { Pessoa = new Pessoa { PessoaJuridica = new PessoaJuridica { cnpj = 11222333000181 } } });
+            TextWriter console = Console.Out;
+            var saida = new StringWriter();
+            Console.SetOut(TextWriter.Synchronized(saida));
+            // Fora do contexto de sincronização do xunit, como as telas que chamam sem esperar.
+            SynchronizationContext anterior = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                DimencionaImgApiUtil.UploadImagemS3(new byte[] { 1 }, "prodImg/1.png");
+                DimencionaImgApiUtil.UploadImagemPeqS3(new byte[] { 1 }, "prodImg/min/1.png");
+                DimencionaImgApiUtil.EnviarNotificacao("Pedido", "Saiu para entrega", true, 5);
+
+                EsperaAte(() => saida.ToString().Split('\n').Count(l => l.StartsWith("[MessageBox] Dificuldade ao salvar imagem")) == 2);
+                EsperaAte(() => saida.ToString().Contains("[MessageBox] Dificuldade ao enviar notificação"));
+                // Quem espera o envio recebe o erro.
+                Exception erro = Record.Exception(() => DimencionaImgApiUtil.UploadS3(new byte[] { 1 }, "Cor/azul.png").Wait());
+                Assert.Equal("HttpRequestException", erro.InnerException.GetType().Name);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(anterior);
+                Console.SetOut(console);
+                servidor.Close();
+            }
         }
 
         [Fact]

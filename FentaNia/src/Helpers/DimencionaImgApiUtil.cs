@@ -74,8 +74,8 @@ namespace FentaNia.Helpers
             return null;
         }
         /// <summary>
-        /// Returns a task the caller can await; a failed upload is rethrown to it. The response is
-        /// not checked, so an error status is lost silently.
+        /// Returns a task the caller can await; a failed upload, an error status included, is
+        /// rethrown to it.
         /// </summary>
         public static async Task UploadS3(byte[] arq, string pathNuvem)
         {
@@ -103,6 +103,7 @@ namespace FentaNia.Helpers
                     var json = JsonConvert.SerializeObject(imgEntrada);
                     var Content = new StringContent(json, System.Text.Encoding.UTF8, "application/json");
                     var response = await http.PostAsync("Awss3/Upload", Content);
+                    response.EnsureSuccessStatusCode();
 
                 }
             }
@@ -114,8 +115,8 @@ namespace FentaNia.Helpers
 
 
         /// <summary>
-        /// Same flow as UploadS3, differing only in the service route; the folder prefix and public
-        /// flag are identical.
+        /// Same flow as UploadS3 posted to the image route; the folder prefix and public flag are
+        /// identical. Nothing awaits it, so a failed upload is shown in a message, not rethrown.
         /// </summary>
         public static async void UploadImagemS3(byte[] arq, string pathNuvem)
         {
@@ -141,15 +142,17 @@ namespace FentaNia.Helpers
                     var json = JsonConvert.SerializeObject(imgEntrada);
                     var Content = new StringContent(json, System.Text.Encoding.UTF8, "application/json");
                     var response = await http.PostAsync("Awss3/UploadImagem", Content);
+                    response.EnsureSuccessStatusCode();
 
                 }
             }
             catch (Exception ex)
             {
+                System.Windows.MessageBox.Show("Dificuldade ao salvar imagem\n\nERRO: " + ex.Message);
             }
         }
         /// <summary>
-        /// Same flow as UploadS3 posted to the small-image route.
+        /// Same flow as UploadImagemS3 posted to the small-image route.
         /// </summary>
         public static async void UploadImagemPeqS3(byte[] arq, string pathNuvem)
         {
@@ -175,11 +178,13 @@ namespace FentaNia.Helpers
                     var json = JsonConvert.SerializeObject(imgEntrada);
                     var Content = new StringContent(json, System.Text.Encoding.UTF8, "application/json");
                     var response = await http.PostAsync("Awss3/UploadImagemPeq", Content);
+                    response.EnsureSuccessStatusCode();
 
                 }
             }
             catch (Exception ex)
             {
+                System.Windows.MessageBox.Show("Dificuldade ao salvar imagem\n\nERRO: " + ex.Message);
             }
         }
 
@@ -219,8 +224,8 @@ namespace FentaNia.Helpers
         }
 
         /// <summary>
-        /// Pushes a notification to the person with idPessoa through the app server. Like the
-        /// uploads, it is fire-and-forget and every failure is swallowed.
+        /// Pushes a notification to the person with idPessoa through the app server. Like the image
+        /// uploads, nothing awaits it, so a failure is shown in a message.
         /// </summary>
         public static async void EnviarNotificacao(string titulo, string mensagem, bool exibir, int idPessoa)
         {
@@ -234,7 +239,7 @@ namespace FentaNia.Helpers
                 {
                     http.BaseAddress = new Uri(param.endServidorApp ?? "http://notificaapp.example:89/");
                     // The token travels as a custom header on every request from this client; a
-                    // null tokenApp makes Add throw, and the catch swallows it.
+                    // null tokenApp makes Add throw, and the catch shows it.
                     http.DefaultRequestHeaders.Add("tokenInfo", param.tokenApp);
                     // The generic query shape carries the fields: valor is the title, valor2 the
                     // message, podeBuscar whether it is shown, valorInt the person id.
@@ -249,11 +254,13 @@ namespace FentaNia.Helpers
                     var json = JsonConvert.SerializeObject(consulta);
                     var Content = new StringContent(json, System.Text.Encoding.UTF8, "application/json");
                     var response = await http.PostAsync("Notifica/SendEvent", Content);
+                    response.EnsureSuccessStatusCode();
 
                 }
             }
             catch (Exception ex)
             {
+                System.Windows.MessageBox.Show("Dificuldade ao enviar notificação\n\nERRO: " + ex.Message);
             }
         }
     }
