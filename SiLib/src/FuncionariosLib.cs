@@ -2224,6 +2224,12 @@ namespace SiLib
                 throw new ValidationException("A senha informada não é válida para o usuário." + '\n' + user.UserName);
             }
 
+            //troca a senha antes de gravar o hash no comentario, para o hash nao ficar com uma senha recusada
+            if (!user.ChangePassword(senhaAntiga, senha))
+            {
+                throw new ValidationException("A nova senha não foi aceita pelo sistema." + '\n' + user.UserName);
+            }
+
             string senhaNova = SiLibUtil.Helpers.Criptografia.GerarSHA1(senha);
 
             //pegar o comentario do login
@@ -2252,8 +2258,6 @@ namespace SiLib
 
             user.Comment = comment;
             System.Web.Security.Membership.UpdateUser(user);
-
-            bool result = user.ChangePassword(senhaAntiga, senha);
 
             return true;
         }
