@@ -186,10 +186,13 @@ namespace SiLib
             foreach (var it in produtos)
             {
                 if (string.IsNullOrEmpty(it))
+                {
+                    rr++;
                     continue;
+                }
                 
                 // Origin 0 means an internal code; any other value means a supplier code. rr moves
-                // only past non-empty codes.
+                // past empty codes too, as origens has one entry per code.
                 if (origens[rr] == 0)
                 {
                     // Duplicate codes are kept once. The order of codigosForn later decides each
