@@ -48,7 +48,7 @@ namespace ZenviRix.Services
             else if (tipo == 5)
                 //SAT
                 _query = ObjectContext.NFE.Include("ItensNFE").Include("ArquivosNFE")
-                    .Where(it => it.idPessoaEmitente == idEmpresas && (it.modelo == "55" || it.modelo == "65" || it.modelo == "59") && (it.idStatusNFE == 100 || it.idStatusNFE == 150) && it.idFormaEmissaoNFE == 1);
+                    .Where(it => it.idPessoaEmitente == idEmpresas && it.modelo == "59" && (it.idStatusNFE == 100 || it.idStatusNFE == 150));
 
             // Dropping the time part makes the range start at midnight of the first day, whatever
             // time the caller sent.
@@ -185,7 +185,7 @@ namespace ZenviRix.Services
             else if (tipo == 5)
                 //SAT
                 _query = ObjectContext.NFE.Include("ItensNFE").Include("ArquivosNFE")
-                    .Where(it => it.idPessoaEmitente == idEmpresas && (it.modelo == "55" || it.modelo == "65" || it.modelo == "59") && (it.idStatusNFE == 100 || it.idStatusNFE == 150) && it.idFormaEmissaoNFE == 9);
+                    .Where(it => it.idPessoaEmitente == idEmpresas && it.modelo == "59" && (it.idStatusNFE == 100 || it.idStatusNFE == 150));
 
             DataI = DataI.Date;
             _query = _query.Where(it => it.dataEmissao >= DataI);
