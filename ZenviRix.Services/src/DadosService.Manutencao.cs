@@ -382,7 +382,7 @@ namespace ZenviRix.Services
 
                 try
                 {
-                    if (nf.observacao.Contains(" #@"))
+                    if (nf.observacao != null && nf.observacao.Contains(" #@"))
                     {
                         nf.observacao = nf.observacao.Replace(" #@", "");
                     }
