@@ -230,6 +230,7 @@ namespace SiLib
                 JToken value = m_JObject["value"];
 
                 List<SiLib.ApoioWelreRenModels.NCMEAN> lista = JsonConvert.DeserializeObject<List<SiLib.ApoioWelreRenModels.NCMEAN>>(value.ToString());
+                int atualizados = 0;
                 if (lista.Count > 0)
                 {
                     DadosEntities ctx = new DadosEntities();
@@ -264,16 +265,17 @@ namespace SiLib
                                 // filter.
                                 prod.ProdutosBase.codigoNCM = resp.codigoNCM;
                                 prod.ProdutosBase.dataUltUpdate = DateTime.Now;
+                                atualizados++;
                             }
                         }
                     }
                     ctx.SaveChanges();
 
                 }
-                // The offset advances by a full batch even though updated products drop out of the
-                // filter (codigoNCM is now set), so with offset paging some still-unmatched
-                // products can be skipped on this pass.
-                posicao += tamanhoItens;
+                // Updated products drop out of the filter (codigoNCM is now set), so the offset
+                // advances only over the products of this batch that still match it; otherwise
+                // the next page would skip still-unmatched products.
+                posicao += tamanhoItens - atualizados;
                 GetProximoProduto();
             }
             catch (Exception ex)
