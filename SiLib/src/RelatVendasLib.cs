@@ -98,9 +98,9 @@ namespace SiLib {
             return resultado;
         }
         /// <summary>
-        /// Sales figures are set only when at least one coupon exists, and return figures and lucro
-        /// only when at least one return exists; otherwise those fields keep the defaults of a new
-        /// RelatVendasQV.
+        /// Sales figures are set only when at least one coupon exists, and return figures only when
+        /// at least one return exists; otherwise those fields keep the defaults of a new
+        /// RelatVendasQV. lucro is always sales minus cost after returns.
         /// </summary>
         private static RelatVendasQV GetTotais(DateTime dataI, DateTime dataF, DadosEntities contexto) {
             GetPeriodo(ref dataI, ref dataF);
@@ -154,10 +154,10 @@ namespace SiLib {
                       resultado.qtd -= resultado.qtdDevolucao;
                       resultado.vendido -= resultado.devolucao;
                       resultado.custo = resultado.custo - resultado.custoDevolucao;
-                      // lucro is assigned only inside this block, so a range with sales but no
-                      // returns leaves lucro unset.
-                      resultado.lucro = resultado.vendido - resultado.custo ?? 0; 
                   }
+                  // lucro is assigned after the returns block, so a range with sales but no
+                  // returns also gets sales minus cost.
+                  resultado.lucro = resultado.vendido - resultado.custo ?? 0; 
            
            
             return resultado;
@@ -212,8 +212,8 @@ namespace SiLib {
                       resultado.qtd -= resultado.qtdDevolucao;
                       resultado.vendido -= resultado.devolucao;
                       resultado.custo = resultado.custo - resultado.custoDevolucao;
-                      resultado.lucro = resultado.vendido - resultado.custo ?? 0;
                   }
+                  resultado.lucro = resultado.vendido - resultado.custo ?? 0;
 
 
                   return resultado;
