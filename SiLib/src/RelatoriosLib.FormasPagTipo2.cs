@@ -305,11 +305,8 @@ namespace SiLib
             parameter = System.Linq.Expressions.Expression.Parameter(typeof(DraleRio.Models.PessoaConta), "it");
             // The predicate keeps accounts whose saldo is below zero, whose Pessoa has pessoaRMA
             // false, and whose Pessoa either has neither Fornecedores nor Funcionarios, or has
-            // Clientes. It also keeps any account whose Pessoa has Clientes, whatever the balance
-            // or RMA flag. Because of that last branch, customers with a zero or positive saldo
-            // are included in the sum as well.
+            // Clientes. Customers with a zero or positive saldo are left out of the sum.
             var predicate1 = System.Linq.Expressions.Expression.Lambda<Func<DraleRio.Models.PessoaConta, bool>>(
-            System.Linq.Expressions.Expression.OrElse(
                 System.Linq.Expressions.Expression.AndAlso(
                     System.Linq.Expressions.Expression.AndAlso(
                         System.Linq.Expressions.Expression.LessThan(
@@ -382,22 +379,7 @@ namespace SiLib
                             System.Linq.Expressions.Expression.Constant(null, typeof(object))
                         )
                     )
-                ),
-                System.Linq.Expressions.Expression.NotEqual(
-                    System.Linq.Expressions.Expression.Property(
-                        System.Linq.Expressions.Expression.Property(
-                            parameter,
-                            typeof(DraleRio.Models.PessoaConta).GetMethod("get_Pessoa", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, new System.Type[]
-                            {
-                            }, null)
-                        ),
-                        typeof(DraleRio.Models.Pessoa).GetMethod("get_Clientes", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, new System.Type[]
-                        {
-                        }, null)
-                    ),
-                    System.Linq.Expressions.Expression.Constant(null, typeof(object))
-                )
-            ), new System.Linq.Expressions.ParameterExpression[]
+                ), new System.Linq.Expressions.ParameterExpression[]
             {
             parameter
             });
