@@ -21,7 +21,7 @@ namespace SiLib
         public static void DefineCustoProdutoImportacao(notaNFE4.TNFeInfNFeDet item, CultureInfo ci, DraleRio.Models.ParametrosGerais paramGerais, Produtos p)
         {
             
-            // This parse sits outside the try, so an unreadable unit price throws to the caller.
+            // An unreadable amount or a zero quantity throws to the caller before any cost is set.
             decimal valorItem = Decimal.Parse(item.prod.vUnCom, ci);
 
             try
@@ -95,12 +95,10 @@ namespace SiLib
             }
             catch
             {
-                
+                throw;
             }
 
-            // This captures freight plus insurance/other expenses as they stand after the try
-            // block. If a parse throws partway through, whatever was assigned before the failure
-            // is kept and the calculation continues.
+            // This captures freight plus insurance/other expenses as worked out above.
             decimal valorSeguroFreteOutras = p.valorFrete + p.valorSeguroOutros;
 
             // The cost without IPI is fixed here, after the discount but before the percentage
@@ -209,9 +207,8 @@ namespace SiLib
 
                     p.valorSeguroOutros = 0;
 
-                    // A zero quantidadeComercial makes these divisions throw. The empty catch
-                    // below then leaves the values assigned up to that point, and the rest of the
-                    // calculation still runs.
+                    // A zero quantidadeComercial makes these divisions throw to the caller before
+                    // any cost is set.
                     if (item.totalDesconto > 0)
                     {
                         decimal DescUnitario = decimal.Round(item.totalDesconto / item.quantidadeComercial, 2);
@@ -257,7 +254,7 @@ namespace SiLib
                 }
                 catch
                 {
-                    
+                    throw;
                 }
 
 

@@ -102,5 +102,23 @@ namespace Servidor.Tests
             Assert.Equal(new[] { 20, 20, 10, 3 }, texto.Split('\n').Where(l => l != "").Select(l => l.Length));
             Assert.EndsWith("FIM\n", texto);
         }
+
+        [Fact]
+        public void CustoDaImportacao_QuantidadeZeroComDescontoVaiAoChamador()
+        {
+            // O desconto por unidade de um item com quantidade zero não tem valor: o erro vai ao chamador, que o
+            // mostra na importação, e o custo do produto não é gravado com o valor pela metade.
+            var item = new notaNFE4.TNFeInfNFeDet
+            {
+                prod = new notaNFE4.TNFeInfNFeDetProd { vUnCom = "10.00", qCom = "0.0000", vDesc = "1.00" },
+                imposto = new notaNFE4.TNFeInfNFeDetImposto { Items = new object[0] }
+            };
+            var p = new Produtos();
+
+            Assert.Throws<DivideByZeroException>(() =>
+                NFECalculoCustoLib.DefineCustoProdutoImportacao(item, System.Globalization.CultureInfo.InvariantCulture, null, p));
+            Assert.Equal(0m, p.valorCusto);
+            Assert.Equal(0m, p.valorCustoSemIPI);
+        }
     }
 }
