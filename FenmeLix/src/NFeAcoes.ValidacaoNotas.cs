@@ -373,12 +373,11 @@ namespace FenmeLix
 
 						if (!String.IsNullOrEmpty(NfeCurrent.autXML))
 						{
-							// The list may be separated by commas or by semicolons. Split never
-							// returns null or an empty array, so the semicolon split is never
-							// reached. A list such as "a;b" is therefore checked as a single
-							// entry.
+							// The list may be separated by commas or by semicolons. A list with no
+							// comma is split again on ';', as GerarXML does, so "a;b" is checked as
+							// two entries.
 							var cnpjs = NfeCurrent.autXML.Split(',');
-							if (cnpjs == null || cnpjs.Length == 0)
+							if (cnpjs == null || cnpjs.Length <= 1)
 							{
 								cnpjs = NfeCurrent.autXML.Split(';');
 							}

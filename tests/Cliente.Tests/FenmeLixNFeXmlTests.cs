@@ -151,6 +151,18 @@ namespace Cliente.Tests
             Assert.Equal("RUA DO DEPOSITO", Txt(retirada, "xLgr"));
             Assert.Equal("12345678000195", Txt(retirada, "CNPJ"));
         }
+
+        [Fact]
+        public void Validacao_AutorizadosAoXMLSeparadosPorPontoEVirgula_CadaDocumentoConfereSozinho()
+        {
+            NFE nota = NotaComDoisItens();
+            nota.autXML = "11222333000181;52998224725";
+            var notas = new List<NFE> { nota };
+
+            List<string> avisos = NFeAcoes.ValidarNFe(ref notas, Emitente(), Destinatario());
+
+            Assert.DoesNotContain(avisos, a => a.Contains("baixar XML"));
+        }
     }
 
     /// <summary>
