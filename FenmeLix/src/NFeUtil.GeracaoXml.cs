@@ -303,17 +303,18 @@ namespace FenmeLix
                         MessageBox.Show("Municipio do endereço adicional indisponível. O mesmo esta sendo baixado. Tente novamente");
                     }
 
-                    // The raw document length decides the type before any non-digits are stripped.
-                    // A formatted CPF such as "123.456.789-01" is 14 characters, so it is treated
-                    // as a CNPJ. Anything longer than 14 characters leaves Item unset.
-                    if (notaFiscal.docEntrega.Length <= 11)
+                    // The number of digits decides the type, so a formatted CPF such as
+                    // "123.456.789-01" is a CPF and a formatted CNPJ is a CNPJ. More than 14 digits
+                    // leaves Item unset.
+                    String docEntrega = Util.ExtraiNumeros(notaFiscal.docEntrega);
+                    if (docEntrega.Length <= 11)
                     {
-                        xoInfNfe.entrega.Item = Util.ExtraiNumeros(notaFiscal.docEntrega).PadLeft(11, '0');
+                        xoInfNfe.entrega.Item = docEntrega.PadLeft(11, '0');
                         xoInfNfe.entrega.ItemElementName = ItemChoiceType4.CPF;
                     }
-                    else if (notaFiscal.docEntrega.Length <= 14)
+                    else if (docEntrega.Length <= 14)
                     {
-                        xoInfNfe.entrega.Item = Util.ExtraiNumeros(notaFiscal.docEntrega).PadLeft(14, '0');
+                        xoInfNfe.entrega.Item = docEntrega.PadLeft(14, '0');
                         xoInfNfe.entrega.ItemElementName = ItemChoiceType4.CNPJ;
                     }
                 }
@@ -361,15 +362,16 @@ namespace FenmeLix
                         MessageBox.Show("Municipio do endereço adicional indisponível. O mesmo esta sendo baixado. Tente novamente");
                     }
 
-                    // The same length rule as for delivery applies to the pickup document.
-                    if (notaFiscal.docRetirada.Length <= 11)
+                    // The same digit-count rule as for delivery applies to the pickup document.
+                    String docRetirada = Util.ExtraiNumeros(notaFiscal.docRetirada);
+                    if (docRetirada.Length <= 11)
                     {
-                        xoInfNfe.retirada.Item = Util.ExtraiNumeros(notaFiscal.docRetirada).PadLeft(11, '0');
+                        xoInfNfe.retirada.Item = docRetirada.PadLeft(11, '0');
                         xoInfNfe.retirada.ItemElementName = ItemChoiceType4.CPF;
                     }
-                    else if (notaFiscal.docRetirada.Length <= 14)
+                    else if (docRetirada.Length <= 14)
                     {
-                        xoInfNfe.retirada.Item = Util.ExtraiNumeros(notaFiscal.docRetirada).PadLeft(14, '0');
+                        xoInfNfe.retirada.Item = docRetirada.PadLeft(14, '0');
                         xoInfNfe.retirada.ItemElementName = ItemChoiceType4.CNPJ;
                     }
                 }

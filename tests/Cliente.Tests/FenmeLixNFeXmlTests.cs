@@ -153,6 +153,25 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void NFe_EntregaComCPFFormatado_SaiComoCPF()
+        {
+            // O endereço de entrega, do destinatário, e o CPF do recebedor digitado com pontos e traço.
+            IsolatedStorageSettings.ApplicationSettings["listaEnderecos"] = new ObservableCollection<Enderecos>
+            {
+                new Enderecos { idEnderecos = 6, idPessoa = 20, logradouro = "RUA DA OBRA", numero = "12", bairro = "VILA NOVA", codigoMunicipio = "3509502", codigoUF = "SP" }
+            };
+            NFE nota = NotaComDoisItens();
+            nota.idLocalEntregaDestinatario = 6;
+            nota.docEntrega = "529.982.247-25";
+
+            string xml = NFeUtil.GerarXML(nota, Emitente(), Destinatario(), null);
+
+            XElement entrega = XDocument.Parse(xml).Root.Element(Nfe + "infNFe").Element(Nfe + "entrega");
+            Assert.Equal("52998224725", Txt(entrega, "CPF"));
+            Assert.Null(entrega.Element(Nfe + "CNPJ"));
+        }
+
+        [Fact]
         public void Validacao_AutorizadosAoXMLSeparadosPorPontoEVirgula_CadaDocumentoConfereSozinho()
         {
             NFE nota = NotaComDoisItens();
