@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO.IsolatedStorage;
 using System.Linq;
+using System.Windows.Controls;
 using System.Xml.Linq;
 using DraleRio.Models;
 using DraleRio.MyModels;
@@ -95,6 +96,29 @@ namespace Cliente.Tests
             Assert.Equal(12m, item.valorUnitarioComercial);
             Assert.Equal(12m, item.valorUnitarioTributado);
             Assert.Equal(36m, item.totalComercial);
+        }
+
+        [Fact]
+        public void CustoEVenda_ProdutoDeNotaComOutrosItens_CustoSoComOsImpostosEODescontoDoProduto()
+        {
+            var empresa = new Empresas { Pessoa = new Pessoa { PessoaJuridica = new PessoaJuridica { cnpj = 27037406000103 } } };
+            DicionariosCurrent.SetEmpresaCurrent(empresa);
+            // Nota de compra com dois itens, cada um com o seu IPI, ICMS-ST e desconto.
+            var nota = new NFE { idNFE = 5, finalizada = true };
+            nota.ItensNFE.Add(new ItensNFE { codigoProduto = "1001", quantidadeComercial = 10m, totalComercial = 100m, totalDesconto = 5m, valorIPI = 10m, valorICMSST = 0m });
+            nota.ItensNFE.Add(new ItensNFE { codigoProduto = "1002", quantidadeComercial = 1m, totalComercial = 200m, totalDesconto = 15m, valorIPI = 30m, valorICMSST = 20m });
+            var tela = new FenmeLix.Produtos.CustoVendaProdutosControl { ListaNFe = new List<NFE> { nota } };
+            var produto = new DraleRio.Models.Produtos
+            {
+                ProdutosBase = new ProdutosBase { codigo = "1001", descricao = "CANETA AZUL" },
+                ProdutosEstoque = new ProdutosEstoque { estoque = 0m }
+            };
+            Campo<DomainDataSource>(tela, "produtosDomainDataSource").DataView.Add(produto);
+
+            Campo<DataGrid>(tela, "produtosDataGrid").SelectedItem = produto;
+
+            // Só o item da caneta: (100,00 - 5,00 de desconto + 10,00 de IPI) / 10 = 10,50.
+            Assert.Equal(10.5m.ToString("c2"), Campo<TextBox>(tela, "textBoxCustoMedio").Text);
         }
 
         /// <summary>

@@ -313,25 +313,26 @@ namespace FenmeLix.Produtos
                 {
                     // The first item of each invoice decides how the whole invoice is matched:
                     // origemCadastro 0 matches items by our product code, any other value by the
-                    // supplier code. An invoice with no items still adds its IPI, ICMS ST and
-                    // discount totals, which are summed over every item of the invoice, not only
-                    // the current product.
+                    // supplier code. IPI and ICMS ST are summed over the current product's items
+                    // only; their discount is already taken off the net total, so totalValorDesc
+                    // stays 0 and it is not taken off twice.
                     if (item.origemCadastro == 0)
                     {
                         // Despite its name, totalCustoItem accumulates quantities, not cost; it
                         // becomes qtd, which the split and grid buttons reuse later.
                         totalCustoItem += itemNfe.ItensNFE.Where(it => it.codigoProduto == this.ProdutoCurrent.ProdutosBase.codigo).Sum(it => it.quantidadeComercial);
                         totalItemLiqICMSEncFrete += itemNfe.ItensNFE.Where(it => it.codigoProduto == this.ProdutoCurrent.ProdutosBase.codigo).Sum(it => it.totalComercial - it.totalDesconto);
+                        totalValorIPI += itemNfe.ItensNFE.Where(it => it.codigoProduto == this.ProdutoCurrent.ProdutosBase.codigo).Sum(it => it.valorIPI) ?? 0;
+                        totalValorICMS_Frete += itemNfe.ItensNFE.Where(it => it.codigoProduto == this.ProdutoCurrent.ProdutosBase.codigo).Sum(it => it.valorICMSST) ?? 0;
                     }
                     else
                     {
                         totalCustoItem += itemNfe.ItensNFE.Where(it => it.codigoProduto == this.ProdutoCurrent.ProdutosBase.codigoFornecedor).Sum(it => it.quantidadeComercial);
                         totalItemLiqICMSEncFrete += itemNfe.ItensNFE.Where(it => it.codigoProduto == this.ProdutoCurrent.ProdutosBase.codigoFornecedor).Sum(it => it.totalComercial - it.totalDesconto);
+                        totalValorIPI += itemNfe.ItensNFE.Where(it => it.codigoProduto == this.ProdutoCurrent.ProdutosBase.codigoFornecedor).Sum(it => it.valorIPI) ?? 0;
+                        totalValorICMS_Frete += itemNfe.ItensNFE.Where(it => it.codigoProduto == this.ProdutoCurrent.ProdutosBase.codigoFornecedor).Sum(it => it.valorICMSST) ?? 0;
                     }
                 }
-                totalValorIPI += itemNfe.ItensNFE.Sum(it => it.valorIPI) ?? 0;
-                totalValorICMS_Frete += itemNfe.ItensNFE.Sum(it => it.valorICMSST) ?? 0;
-                totalValorDesc += itemNfe.ItensNFE.Sum(IT => IT.totalDesconto);
             }
             // qtd stays at the value of the last product shown; btnDivQuant and btnGradeQuant read
             // it, so they depend on ExibirProd having run for produtoCurrent.
