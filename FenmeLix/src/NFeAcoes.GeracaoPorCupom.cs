@@ -17,7 +17,7 @@ namespace FenmeLix
         /// <summary>
         /// Builds an unsaved draft invoice from a receipt: one item per receipt line, numbered from
         /// 1, then a single payment and the note totals. Returns null when no current company is
-        /// set.
+        /// set or when a receipt line has no matching product.
         /// </summary>
         public static NFE GerarNFeUsandoCupomVenda(int idDestinatario, NaturezaOperacaoNFE naturezaOperacao, List<ItensCupomFiscal> listaItens, List<DraleRio.Models.Produtos> listaProdutos, FormaPagamento fPag)
         {
@@ -112,10 +112,15 @@ namespace FenmeLix
             int ordemItem = 1;
             foreach (var item in listaItens)
             {
-                // Products are matched by their code against the receipt's product code. If no
-                // product matches, prod is null and the next lines throw, so every receipt line
-                // needs a matching product in listaProdutos.
+                // Products are matched by their code against the receipt's product code. A
+                // receipt line with no matching product in listaProdutos aborts the generation
+                // with a message, and no partial NFE is returned.
                 var prod = listaProdutos.FirstOrDefault(i => i.ProdutosBase.codigo == item.codigoProduto);
+                if (prod == null)
+                {
+                    MessageBox.Show("Produto " + item.codigoProduto + " não localizado no cadastro");
+                    return null;
+                }
                 ItensNFE itemnfe = new ItensNFE();
                 itemnfe.idItensNFE = ordemItem;
                 itemnfe.item = ordemItem;

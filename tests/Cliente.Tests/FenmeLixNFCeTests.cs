@@ -136,5 +136,27 @@ namespace Cliente.Tests
             XElement det = XDocument.Parse(xml).Root.Element(Nfe + "infNFe").Elements(Nfe + "det").First();
             Assert.Equal("3", Txt(det, "imposto/ICMS/ICMS70/modBC"));
         }
+
+        [Fact]
+        public void NotaPorCupom_LinhaSemProdutoNoCadastro_NaoGeraANota()
+        {
+            var empresa = new Empresas { idEmpresa = 10, tipoAmbienteNFe = 2, versaoXMLNFe = "4.00" };
+            empresa.Pessoa = Emitente();
+            DicionariosCurrent.SetEmpresaCurrent(empresa);
+            var itens = new List<ItensCupomFiscal>
+            {
+                new ItensCupomFiscal { codigoProduto = "1001", descricao = "CANETA AZUL", quantidade = 2m, valorUnitario = 2.50m },
+                // Um produto que não veio na lista (código trocado ou produto excluído depois da venda).
+                new ItensCupomFiscal { codigoProduto = "7891000100103", descricao = "BORRACHA", quantidade = 1m, valorUnitario = 1.00m }
+            };
+            var produtos = new List<DraleRio.Models.Produtos>
+            {
+                new DraleRio.Models.Produtos { ProdutosBase = new ProdutosBase { codigo = "1001", codigoNCM = "96081000", unidadeEstoque = "UN" } }
+            };
+
+            NFE nota = NFeAcoes.GerarNFeUsandoCupomVenda(0, new NaturezaOperacaoNFE { modelo = "65", codigoCFOP = "5102" }, itens, produtos, new FormaPagamento());
+
+            Assert.Null(nota);
+        }
     }
 }
