@@ -94,6 +94,28 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void Duplicata_sem_status_entra_nos_totais_do_dia_e_do_periodo()
+        {
+            var tela = new VisualizaContasNotas();
+            var contas = Campo<DomainDataSource>(tela, "contasPagarDomainDataSource");
+            var duplicatas = Campo<DomainDataSource>(tela, "duplicatasNFEDomainDataSource");
+            Campo<ComboBox>(tela, "comboBox1").SelectedIndex = 0;
+            // As buscas do filtro terminam (em erro: não há servidor) antes de as respostas entrarem.
+            EsperaAte(() => contas.CanLoad && duplicatas.CanLoad);
+
+            // Uma duplicata com status e outra sem (o status da duplicata é opcional).
+            DateTime vencimento = DateTime.Today.AddDays(1);
+            var dup1 = new DuplicatasNFE { valor = 30m, dataVencimento = vencimento, StatusDuplicata = new StatusDuplicata() };
+            var dup2 = new DuplicatasNFE { valor = 20m, dataVencimento = vencimento };
+            typeof(VisualizaContasNotas).GetMethod("duplicatasNFEDomainDataSource_LoadedData", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tela, new object[] { duplicatas, new LoadedDataEventArgs(new object[] { dup1, dup2 }, null, false) });
+
+            Assert.Equal(50m.ToString("c2"), Campo<TextBlock>(tela, "textBlockTotalDups").Text);
+            Assert.Equal("2", Campo<TextBlock>(tela, "textBlockTotalContasNotas").Text);
+            Assert.Equal(50m.ToString("c2"), Campo<TextBlock>(tela, "textBlockValorContasNotas").Text);
+        }
+
+        [Fact]
         public void Raca_nova_confirmada_sem_pet_shop_nos_parametros_vai_para_o_animal()
         {
             var tela = new AnimaisControl();

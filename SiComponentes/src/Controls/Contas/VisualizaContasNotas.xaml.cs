@@ -182,7 +182,7 @@ namespace SiComponentes.Controls.Contas
             if (listaContasGlobal.Count > 0)
                 quantBoletos = listaContasGlobal.Where(it => !it.StatusContasPagar.naoContabilizar).Count();
             if(listaDuplicatasGlobal.Count > 0)
-                quantDuplicatas = listaDuplicatasGlobal.Where(it => !it.StatusDuplicata.naoContabilizar).Count();
+                quantDuplicatas = listaDuplicatasGlobal.Where(it => it.StatusDuplicata == null || !it.StatusDuplicata.naoContabilizar).Count();
 
             // The index follows the "Exibir" items: 0 Tudo, 1 Duplicatas, 2 Contas a Pagar.
             switch (comboBox1.SelectedIndex)
@@ -402,7 +402,7 @@ namespace SiComponentes.Controls.Contas
                                       {
                                           var dateTime = item2.dataVencimento;
                                           var nullable = item.dataVencimento;
-                                          return (dateTime == nullable && !item2.StatusDuplicata.naoContabilizar);
+                                          return (dateTime == nullable && (item2.StatusDuplicata == null || !item2.StatusDuplicata.naoContabilizar));
                                       }).Sum(it => it.valor),
                               QuantidadaContas =
                                   list.Count(
