@@ -116,6 +116,28 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void Rodape_das_contas_a_pagar_soma_boletos_e_referencias_carregados_uma_vez_so()
+        {
+            var tela = new VisualizaContasNotas();
+            var contas = Campo<DomainDataSource>(tela, "contasPagarDomainDataSource");
+
+            // Boleto de 100, referência de 40, referência sem valor (indefinida) e boleto de 70 com status que não conta.
+            DateTime vencimento = DateTime.Today.AddDays(1);
+            var boleto = new ContasPagar { valor = 100m, vencimento = vencimento, StatusContasPagar = new StatusContasPagar() };
+            var referencia = new ContasPagar { valor = 40m, vencimento = vencimento, geracaoAutomatica = true, StatusContasPagar = new StatusContasPagar() };
+            var indefinida = new ContasPagar { valor = 0m, vencimento = vencimento, geracaoAutomatica = true, StatusContasPagar = new StatusContasPagar() };
+            var naoConta = new ContasPagar { valor = 70m, vencimento = vencimento, StatusContasPagar = new StatusContasPagar { naoContabilizar = true } };
+            MethodInfo carregou = typeof(VisualizaContasNotas).GetMethod("contasPagarDomainDataSource_LoadedData", BindingFlags.Instance | BindingFlags.NonPublic);
+            // A mesma resposta chega duas vezes (nova busca do mesmo período): o rodapé não acumula.
+            carregou.Invoke(tela, new object[] { contas, new LoadedDataEventArgs(new object[] { boleto, referencia, indefinida, naoConta }, null, false) });
+            carregou.Invoke(tela, new object[] { contas, new LoadedDataEventArgs(new object[] { boleto, referencia, indefinida, naoConta }, null, false) });
+
+            Assert.Equal(100m.ToString("c2"), Campo<TextBlock>(tela, "textBlockTotalBoletos").Text);
+            Assert.Equal(40m.ToString("c2"), Campo<TextBlock>(tela, "textBlockTotalReferencia").Text);
+            Assert.Equal(" INDEFINIDO", Campo<TextBlock>(tela, "textBlockExisteIndefinido").Text);
+        }
+
+        [Fact]
         public void Raca_nova_confirmada_sem_pet_shop_nos_parametros_vai_para_o_animal()
         {
             var tela = new AnimaisControl();

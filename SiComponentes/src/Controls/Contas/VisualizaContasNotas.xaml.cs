@@ -15,8 +15,9 @@ namespace SiComponentes.Controls.Contas
     public partial class VisualizaContasNotas : UserControl
     {
         /// <summary>
-        /// _totalBoleto and _totalReferencia build up row by row in contasPagarDataGrid_LoadingRow
-        /// and feed the footer under the payables grid. CarregaTabelas sets them back to zero.
+        /// _totalBoleto and _totalReferencia are worked out from the loaded payables in
+        /// contasPagarDomainDataSource_LoadedData and feed the footer under the payables grid, so
+        /// rows the grid loads again while scrolling do not change them.
         /// </summary>
         private decimal _totalBoleto;
         private decimal _totalReferencia;
@@ -126,6 +127,9 @@ namespace SiComponentes.Controls.Contas
             try
             {
                 _totalBoletos = 0;
+                _totalBoleto = 0;
+                _totalReferencia = 0;
+                _existeIndefinido = false;
                 foreach (ContasPagar entity in e.Entities)
                 {
                     var contasPagar = entity;
@@ -134,6 +138,17 @@ namespace SiComponentes.Controls.Contas
                     // of the value total.
                     if (!contasPagar.StatusContasPagar.naoContabilizar)
                         _totalBoletos += contasPagar.valor;
+                    // The footer splits the same items by the type the grid shows: BOLETO,
+                    // INDEFINIDO (generated with no value) or REFERÊNCIA.
+                    if (contasPagar.geracaoAutomatica == false || contasPagar.geracaoAutomatica == null)
+                    {
+                        if (!contasPagar.StatusContasPagar.naoContabilizar)
+                            _totalBoleto += contasPagar.valor;
+                    }
+                    else if (contasPagar.valor == decimal.Zero)
+                        _existeIndefinido = true;
+                    else if (!contasPagar.StatusContasPagar.naoContabilizar)
+                        _totalReferencia += contasPagar.valor;
                 }
 
 
@@ -142,6 +157,11 @@ namespace SiComponentes.Controls.Contas
             {
                 return;
             }
+
+            textBlockTotalBoletos.Text = _totalBoleto.ToString("c2");
+            textBlockTotalReferencia.Text = _totalReferencia.ToString("c2");
+            // Once any item is undefined, the marker stays until the next load.
+            textBlockExisteIndefinido.Text = _existeIndefinido ? " INDEFINIDO" : "";
 
             List<DetalhesDiasTotais> listDetalhesDiasTotais = new List<DetalhesDiasTotais>();
 
@@ -219,21 +239,16 @@ namespace SiComponentes.Controls.Contas
             {
                 txtTest.Text = "BOLETO";
                 txtTest.Foreground = new SolidColorBrush(Colors.Blue);
-                if (!_ecp.ListaTodosStatusContasPagar.FirstOrDefault(i => i.idStatusContasPagar == contaTemp.idStatusContasPagar).naoContabilizar)
-                    _totalBoleto += (contaTemp.valor / 2);
             }
             else if (contaTemp.geracaoAutomatica == true && contaTemp.valor == decimal.Zero)
             {
                 txtTest.Text = "INDEFINIDO";
                 txtTest.Foreground = new SolidColorBrush(Colors.Red);
-                _existeIndefinido = true;
             }
             else
             {
                 txtTest.Text = "REFERÊNCIA";
                 txtTest.Foreground = new SolidColorBrush(Colors.Green);
-                if (!_ecp.ListaTodosStatusContasPagar.FirstOrDefault(i => i.idStatusContasPagar == contaTemp.idStatusContasPagar).naoContabilizar)
-                    _totalReferencia += (contaTemp.valor / 2);
             }
 
             // Rows are recycled, so the status list is attached only to a combo that has none yet.
@@ -241,12 +256,6 @@ namespace SiComponentes.Controls.Contas
             {
                 cb.ItemsSource = _ecp.ListaTodosStatusContasPagar;
             }
-
-            textBlockTotalBoletos.Text = _totalBoleto.ToString("c2");
-            textBlockTotalReferencia.Text = _totalReferencia.ToString("c2");
-            // Once any row was undefined, the marker stays until the next search resets it.
-            if (_existeIndefinido)
-                textBlockExisteIndefinido.Text = " INDEFINIDO";
         }
 
         private void hyperlinkButton2_Click(object sender, RoutedEventArgs e)
