@@ -7,6 +7,8 @@ using System.Windows.Controls;
 using DraleRio.Models;
 using SiComponentes.Controls.Animais;
 using SiComponentes.Controls.Contas;
+using SiComponentes.Controls.Excursao;
+using SiComponentes.Controls.Pessoa;
 using SiComponentes.Controls.Produtos;
 using SiComponentes.Controls.Vendas;
 using SiComponentes.Views.PreVenda;
@@ -17,7 +19,8 @@ namespace Cliente.Tests
     /// <summary>
     /// Telas do SiComponentes: a visualização de impressão da venda, as
     /// categorias de produtos, a ordem dos códigos da pré-venda ágil, os
-    /// totais das contas e duplicatas do período e a raça nova da ficha do animal.
+    /// totais das contas e duplicatas do período, os clientes da excursão e a raça
+    /// nova da ficha do animal.
     /// </summary>
     public class SiComponentesTelasTests : FentaNiaTestes
     {
@@ -135,6 +138,38 @@ namespace Cliente.Tests
             Assert.Equal(100m.ToString("c2"), Campo<TextBlock>(tela, "textBlockTotalBoletos").Text);
             Assert.Equal(40m.ToString("c2"), Campo<TextBlock>(tela, "textBlockTotalReferencia").Text);
             Assert.Equal(" INDEFINIDO", Campo<TextBlock>(tela, "textBlockExisteIndefinido").Text);
+        }
+
+        [Fact]
+        public void Cliente_de_excursao_aerea_com_valor_invalido_nao_entra_e_o_da_passagem_fica_no_cliente()
+        {
+            // A excursão aberta (o contexto daqui não tem o conjunto de excursões para a NovaExcursao).
+            var tela = new ExcursaoControl { ExcursaoCurrent = new DraleRio.Models.Excursao() };
+            Campo<ComboBox>(tela, "comboTipo").SelectedItem = new TipoExcursao { descricao = "AÉREA", comAereo = true };
+            Campo<BuscaPessoaAutoCompleteControl>(tela, "buscaPessoa").Current = new Pessoa { idPessoa = 7, nome = "JOSÉ DA SILVA" };
+            var valorCliente = Campo<TextBox>(tela, "textBoxValorCliente");
+            var valorPassagem = Campo<TextBox>(tela, "textBoxValorPassagem");
+            var adicionar = Campo<Button>(tela, "buttonAddPessoa");
+            valorCliente.Text = "500";
+            Campo<TextBox>(tela, "textBoxTaxaPassagem").Text = "30";
+            Campo<TextBox>(tela, "textBoxTotalPassagem").Text = "480";
+
+            valorPassagem.Text = "ABC";
+            adicionar.DisparaClick();
+            Assert.Empty(tela.ExcursaoCurrent.ClienteExcursao);
+
+            valorPassagem.Text = "450";
+            valorCliente.Text = "-5";
+            adicionar.DisparaClick();
+            Assert.Empty(tela.ExcursaoCurrent.ClienteExcursao);
+
+            valorCliente.Text = "500";
+            adicionar.DisparaClick();
+            ClienteExcursao cliente = Assert.Single(tela.ExcursaoCurrent.ClienteExcursao);
+            Assert.Equal(500m, cliente.valorUnitario);
+            Assert.Equal(450m, cliente.valorAereo);
+            Assert.Equal(30m, cliente.taxaAereo);
+            Assert.Equal(480m, cliente.totalAereo);
         }
 
         [Fact]

@@ -253,6 +253,7 @@ namespace SiComponentes.Controls.Excursao
                     (valorPassagem < 0))
                 {
                     MessageBox.Show("VALOR DA PASSAGEM INVÁLIDO, INFORME UM NÚMERO MAIOR OU IGUAL A ZERO");
+                    return;
                 }
 
                 if (!string.IsNullOrEmpty(textBoxTaxaPassagem.Text))
@@ -260,6 +261,7 @@ namespace SiComponentes.Controls.Excursao
                         (taxaPassagem < 0))
                     {
                         MessageBox.Show("VALOR DA TAXA INVÁLIDO, INFORME UM NÚMERO MAIOR OU IGUAL A ZERO");
+                        return;
                     }
 
                 if (!string.IsNullOrEmpty(textBoxTotalPassagem.Text))
@@ -267,6 +269,7 @@ namespace SiComponentes.Controls.Excursao
                         (totalPassagem < 0))
                     {
                         MessageBox.Show("VALOR TOTAL DA PESSAGEM INVÁLIDO, INFORME UM NÚMERO MAIOR OU IGUAL A ZERO");
+                        return;
                     }
             }
 
@@ -276,6 +279,7 @@ namespace SiComponentes.Controls.Excursao
                 (valorPessoa < 0))
             {
                 MessageBox.Show("VALOR UNITÁRIO INVÁLIDO, INFORME UM NÚMERO MAIOR OU IGUAL A ZERO");
+                return;
             }
 
             decimal valorCusto = 0;
@@ -317,6 +321,9 @@ namespace SiComponentes.Controls.Excursao
                 cliente.horarioAereo = comboTime.Value;
                 cliente.localizadorAereo = textBoxLocalizador.Text;
                 cliente.reservaAereo = textBoxReserva.Text;
+                cliente.valorAereo = valorPassagem;
+                cliente.taxaAereo = taxaPassagem;
+                cliente.totalAereo = totalPassagem;
                 // This uses the same percentage rule as the vehicle commission, but with
                 // comissaoAereo. For example, 480.00 at 5 gives 24.00.
                 cliente.comissaoAereo = decimal.Round((cliente.valorUnitario * (tipoExcursao.comissaoAereo / 100)),2);
