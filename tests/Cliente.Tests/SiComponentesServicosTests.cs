@@ -288,6 +288,39 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void OrdemServicoGenericaEmAlteracao_ValorSoLeituraComoNosParametros()
+        {
+            NaTela(() =>
+            {
+                Application.Current.Resources.Add("listaStatusOrdemServico", new ObservableCollection<StatusOrdemServico>
+                {
+                    new StatusOrdemServico { idStatusOrdemServico = 1, descricao = "ABERTA" }
+                });
+                var parametros = new ParametrosGerais { padrao = true, converteOSGenericaPreVenda = true };
+                Application.Current.Resources.Add("listaParametrosGerais", new ObservableCollection<ParametrosGerais> { parametros });
+
+                // Com a conversão em pré-venda o valor é calculado: fica só leitura também em alteração.
+                var tela = new OrdemServicoGenericaControl();
+                var valor = Campo<TextBox>(tela, "valorTextBox");
+                Assert.True(valor.IsReadOnly);
+                tela.TipoTela = FentaNia.Enumerators.TipoTela.Alterar;
+                Assert.True(valor.IsReadOnly);
+                tela.TipoTela = FentaNia.Enumerators.TipoTela.AlterarSubordinado;
+                Assert.True(valor.IsReadOnly);
+
+                // Sem a conversão o valor é digitado.
+                parametros.converteOSGenericaPreVenda = false;
+                tela = new OrdemServicoGenericaControl();
+                valor = Campo<TextBox>(tela, "valorTextBox");
+                Assert.False(valor.IsReadOnly);
+                tela.TipoTela = FentaNia.Enumerators.TipoTela.Alterar;
+                Assert.False(valor.IsReadOnly);
+                tela.TipoTela = FentaNia.Enumerators.TipoTela.AlterarSubordinado;
+                Assert.False(valor.IsReadOnly);
+            });
+        }
+
+        [Fact]
         public void PlanoQueAJanelaNaoAchaNoDicionario_AvisaSemLancarNaVenda()
         {
             NaTela(() =>

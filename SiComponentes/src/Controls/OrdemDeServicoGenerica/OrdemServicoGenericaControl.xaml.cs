@@ -89,15 +89,16 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                         hyperlinkButtonClose.Visibility = Visibility.Visible;
                         hyperlinkButtonSalvar.Visibility = Visibility.Visible;
                         buscaPessoaAutoCompleteControl1_n_.IsEnabled = true;
-                        // With no parameters loaded the value field is read-only, the same as when
-                        // pre-sale conversion is off.
+                        // As in CarregaParametrosGeraisPadrao, the value field is read-only only with
+                        // pre-sale conversion on; with no parameters loaded it is editable, the same
+                        // as when conversion is off.
                         if (parametrosCurrent == null || parametrosCurrent.converteOSGenericaPreVenda == false)
                         {
-                            valorTextBox.IsReadOnly = true;
+                            valorTextBox.IsReadOnly = false;
                         }
                         else
                         {
-                            valorTextBox.IsReadOnly = false;
+                            valorTextBox.IsReadOnly = true;
                         }
 
                         break;
@@ -162,11 +163,11 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                         hyperlinkButtonSalvar.Visibility = Visibility.Visible;
                         if (parametrosCurrent == null || parametrosCurrent.converteOSGenericaPreVenda == false)
                         {
-                            valorTextBox.IsReadOnly = true;
+                            valorTextBox.IsReadOnly = false;
                         }
                         else
                         {
-                            valorTextBox.IsReadOnly = false;
+                            valorTextBox.IsReadOnly = true;
                         }
 
                         break;
@@ -294,8 +295,8 @@ namespace SiComponentes.Controls.OrdemDeServicoGenerica
                 txtAvisoOS.Text = "GERAR PRÉ-VENDA AO CONCLUIR";
                 txtDesconto.Visibility = Visibility.Visible;
                 descontoTextBox.Visibility = Visibility.Visible;
-                // TipoTela sets valorTextBox.IsReadOnly the opposite way for the same flag in the
-                // edit modes, so the last of the two to run decides the final state.
+                // TipoTela sets valorTextBox.IsReadOnly the same way for this flag in the edit
+                // modes.
                 valorTextBox.IsReadOnly = true;
             }
             else
