@@ -168,6 +168,48 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void Caixa_sem_ponto_de_venda_corrente_conclui_a_venda_e_libera_a_proxima()
+        {
+            // Sem ponto de venda corrente, o caixa usa a pasta e a ECF do caixa 0 (aqui a ECF do PDV, sem impressora).
+            Application.Current.Resources.Add("ecfCurrent0", new DraleRio.Models.ECF { idECF = 1, idMarcaECF = 100, idMarcaECFPadrao = 100 });
+            var venda = new DraleRio.Models.CupomFiscalVenda { subtotal = 10m, valorTotalLiquido = 10m };
+            venda.ItensCupomFiscal.Add(new DraleRio.Models.ItensCupomFiscal { numeroItem = 1, descricao = "CAFE TORRADO 500G", quantidade = 1m, valorUnitario = 10m, valorTotalLiquido = 10m, idSituacoesItens = 1 });
+            venda.PagamentosCupomFiscal.Add(new DraleRio.Models.PagamentosCupomFiscal { meioPagamento = "Dinheiro", valorPago = 10m, parcelas = 1 });
+            string pastaAnterior = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Cliente.Tests", "caixa-sem-pdv")).FullName;
+            var erros = new System.Collections.Generic.List<Exception>();
+            EventHandler<ApplicationUnhandledExceptionEventArgs> naoTratada = (s, e) => { erros.Add(e.ExceptionObject); e.Handled = true; };
+            Application.Current.UnhandledException += naoTratada;
+            System.Windows.Threading.Dispatcher interfaceUsuario = Deployment.Current.Dispatcher;
+            var iniciou = new System.Threading.ManualResetEventSlim();
+            var linha = new System.Threading.Thread(() => interfaceUsuario.Executa(() =>
+            {
+                iniciou.Set();
+                var pdv = new CaldeVex.Views.PDVPage();
+                typeof(CaldeVex.Views.PDVPage).GetProperty("CupomCurrent", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(pdv, venda, null);
+                Campo<CaldeVex.Controls.PagamentoCupomControl>(pdv, "pagamentoCupomControl1").CupomCurrent = venda;
+                pdv.IniciaConclusaoVenda();
+            }));
+            try
+            {
+                linha.Start();
+                iniciou.Wait();
+                interfaceUsuario.EsperaOcioso(TimeSpan.FromSeconds(2));
+            }
+            finally
+            {
+                interfaceUsuario.Encerra();
+                linha.Join();
+                Application.Current.UnhandledException -= naoTratada;
+                Environment.CurrentDirectory = pastaAnterior;
+            }
+
+            // A conclusão vai até o fim (mensagens, finalização) e a próxima venda pode ser concluída.
+            Assert.Empty(erros);
+            Assert.Equal(0, FentaNia.Dicionarios.DicionariosCurrent.GetConcluindoVenda());
+        }
+
+        [Fact]
         public void Caixa_nao_oferece_parcelamento_com_parcela_abaixo_do_minimo_da_categoria()
         {
             // Total 260 com parcela mínima de 100 na categoria: 2 parcelas de 130; 3 seriam de 86,67.

@@ -436,7 +436,7 @@ namespace CaldeVex.Views
 
             // The non-fiscal receipt is printed only when there is a default printer, no COO and
             // no NF-e key, and the one-shot resource does not ask to suppress it.
-            if (pdv.idImpNaoFiscaisPadrao != null && CupomCurrent.COO == 0 && String.IsNullOrEmpty(CupomCurrent.chaveNFe) && !Application.Current.Resources.Contains("naoImprimirNaoFiscal"))
+            if (pdv != null && pdv.idImpNaoFiscaisPadrao != null && CupomCurrent.COO == 0 && String.IsNullOrEmpty(CupomCurrent.chaveNFe) && !Application.Current.Resources.Contains("naoImprimirNaoFiscal"))
             {
                 ImprimirComprovanteNaoFiscal();
             }

@@ -96,7 +96,7 @@ namespace CaldeVex.Views
 
                         // Extra non-fiscal copies are printed only when there is a default
                         // non-fiscal printer and a real key, meaning not empty and not "0".
-                        if (pdv.idImpNaoFiscaisPadrao != null && !String.IsNullOrEmpty(CupomCurrent.chaveNFe) && CupomCurrent.chaveNFe != "0")
+                        if (pdv != null && pdv.idImpNaoFiscaisPadrao != null && !String.IsNullOrEmpty(CupomCurrent.chaveNFe) && CupomCurrent.chaveNFe != "0")
                         {
                             ImpNaoFiscais iNaoFiscal = ImpressoraNaoFiscal.GetImpressoraNaoFiscal();
 

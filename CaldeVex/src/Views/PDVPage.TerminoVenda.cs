@@ -153,7 +153,7 @@ namespace CaldeVex.Views
                 // non-fiscal printer, no fiscal COO was issued (COO == 0), and there is no NF-e
                 // key. It is also skipped when the one-shot "naoImprimirNaoFiscal" resource flag
                 // is set.
-                if (pdv.idImpNaoFiscaisPadrao.HasValue && CupomCurrent.COO == 0 && string.IsNullOrEmpty(CupomCurrent.chaveNFe) && !Application.Current.Resources.Contains("naoImprimirNaoFiscal"))
+                if (pdv != null && pdv.idImpNaoFiscaisPadrao.HasValue && CupomCurrent.COO == 0 && string.IsNullOrEmpty(CupomCurrent.chaveNFe) && !Application.Current.Resources.Contains("naoImprimirNaoFiscal"))
                 {
                     ImprimirComprovanteNaoFiscal();
                 }
@@ -199,7 +199,7 @@ namespace CaldeVex.Views
 
             // When the register forces choosing a salesperson first, the screen is disabled
             // instead of starting a new sale at once.
-            if (pdv.forcarEscolhaVendedorPrimeiro)
+            if (pdv != null && pdv.forcarEscolhaVendedorPrimeiro)
             {
                 TelaAtiva = false;
             }
@@ -209,7 +209,7 @@ namespace CaldeVex.Views
             }
             // The local-sales warning is driven by the "erro" and "sucesso" notifications from
             // this Dicionarios instance; see dic_PropertyChanged.
-            if (pdv.persisteVendaCurrent)
+            if (pdv != null && pdv.persisteVendaCurrent)
             {
                 var dic = new Dicionarios();
                 dic.PropertyChanged += new PropertyChangedEventHandler(dic_PropertyChanged);
