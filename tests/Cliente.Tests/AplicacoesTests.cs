@@ -225,5 +225,23 @@ namespace Cliente.Tests
             Assert.Equal(new byte[] { 1, 2 }, parcelas.Select(it => it.Parcela));
             Assert.All(parcelas, it => Assert.True(it.Valor >= 100m));
         }
+
+        [Fact]
+        public void Caixa_com_desconto_na_venda_de_duas_categorias_conta_o_desconto_uma_vez_no_parcelamento()
+        {
+            // Categoria A até 2 parcelas (100), B até 5 (200); o desconto de 30 da venda se divide entre as duas (90 e 180).
+            IsolatedStorageSettings.ApplicationSettings["listaCategoriasPagamento"] = new ObservableCollection<DraleRio.Models.CategoriaPagamento>
+            {
+                new DraleRio.Models.CategoriaPagamento { idCategoriasPagamento = 1, descricao = "A", maxParcelamento = 2 },
+                new DraleRio.Models.CategoriaPagamento { idCategoriasPagamento = 2, descricao = "B", maxParcelamento = 5 }
+            };
+            var venda = new DraleRio.Models.CupomFiscalVenda { desconto = 30m };
+            venda.ItensCupomFiscal.Add(new DraleRio.Models.ItensCupomFiscal { idSituacoesItens = 1, idCategoriaPagamento = 1, valorTotalLiquido = 100m });
+            venda.ItensCupomFiscal.Add(new DraleRio.Models.ItensCupomFiscal { idSituacoesItens = 1, idCategoriaPagamento = 2, valorTotalLiquido = 200m });
+
+            var parcelas = new CaldeVex.Controls.ListaParcelas(venda).GetLista(new DraleRio.Models.FormaPagamento { maxParcelamento = 10 });
+
+            Assert.Equal(new[] { 270m, 270m, 180m, 180m, 180m }, parcelas.Select(it => it.ValorMaximo));
+        }
     }
 }

@@ -102,11 +102,18 @@ namespace CaldeVex.Controls
             // Ascending cap order makes payments use up categories with fewer allowed instalments
             // first.
             listaSomaCategoria = listaSomaCategoria.OrderBy(it => it.MaxParcela).ToList();
+            // Receipt surcharge and discount are shared among the categories in proportion to their
+            // totals, rounded to cents, so the summed totals shift by their full amount only once.
+            // The last category takes what is left. For example, A 100 and B 200 with a discount of
+            // 30 become 90 and 180.
+            decimal ajuste = CupomCurrent.acrescimo - CupomCurrent.desconto;
+            decimal totalRestante = listaSomaCategoria.Sum(it => it.Total);
             foreach (var item in listaSomaCategoria)
             {
-                // Receipt surcharge and discount shift every category total by their full amount.
-                item.Total += CupomCurrent.acrescimo;
-                item.Total -= CupomCurrent.desconto;
+                decimal parte = totalRestante != 0 ? Math.Round(ajuste * item.Total / totalRestante, 2) : ajuste;
+                totalRestante -= item.Total;
+                ajuste -= parte;
+                item.Total += parte;
             }
             ListaParcelasDisponiveis = new List<ParcelaDado>();
             // Index i holds instalment count i + 1.
