@@ -106,6 +106,18 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void ImagemReduzida_SaiNoTamanhoPedido()
+        {
+            // Como a foto do cadastro: 800x600 pedida em 300x300 (a miniatura, em 70x70).
+            byte[] png = Util.ObtemImagemArray(new System.Windows.Media.Imaging.WriteableBitmap(800, 600), 300, 300);
+
+            // Largura e altura do cabeçalho IHDR do PNG, em big-endian.
+            Assert.Equal(300, (png[16] << 24) | (png[17] << 16) | (png[18] << 8) | png[19]);
+            Assert.Equal(300, (png[20] << 24) | (png[21] << 16) | (png[22] << 8) | png[23]);
+            Assert.Equal(70, Util.ObtemNovoTamanho(800, 70));
+        }
+
+        [Fact]
         public void EAN13_CodigoComMaisDeNoveDigitosVoltaComoEsta()
         {
             // Como fazem as etiquetas com códigos longos; não vira o código de outro produto.

@@ -643,18 +643,15 @@ namespace FentaNia.Helpers
 
         public static int ObtemNovoTamanho(int atual, int novo)
         {
-            // A zero on either side returns 0 so the division above cannot divide by zero.
+            // A zero on either side returns 0.
             if (atual == 0 || novo == 0)
             {
                 return 0;
             }
 
-            // Integer arithmetic makes (100*atual/novo)/100 equal to atual/novo truncated. The
-            // result is atual plus that ratio, not a scale to novo. Example: atual 800, novo 200
-            // gives 800 + 4 = 804. Values where atual < novo add 0.
-            int valorDif = (100 * atual / novo) / 100;
-
-            return Convert.ToInt32(atual + valorDif);
+            // The new size is the desired one, for smaller or larger images. Example: atual 800,
+            // novo 200 gives 200.
+            return novo;
         }
 
         public static byte[] ObtemImagemArray(FileInfo arquivo)
