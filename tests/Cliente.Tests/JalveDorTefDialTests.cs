@@ -103,6 +103,31 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void ComprovantesTefDial_DoisPagamentosComCartaoSaemCadaUmNoSeuVinculado()
+        {
+            AutorizaECFConectada();
+            CupomFiscalVenda cupom = NovaVenda();
+            Assert.True(JalveDor.Cupom.CupomUtil.LancaPendenciaECF(cupom, true, false));
+            cupom.PagamentosCupomFiscal.Add(new PagamentosCupomFiscal { meioPagamento = "Cartao", valorPago = 10m, parcelas = 1, TEFDial = new TEFDial() });
+            cupom.PagamentosCupomFiscal.Add(new PagamentosCupomFiscal { meioPagamento = "Cartao", valorPago = 15m, parcelas = 1, TEFDial = new TEFDial() });
+            Assert.True(JalveDor.Cupom.CupomUtil.FecharCupom("", cupom));
+            ManipulaCupom.SalvaCupom("PRIMEIRO CARTAO\r\nAUT 111");
+            ManipulaCupom.SalvaCupom("SEGUNDO CARTAO\r\nAUT 222");
+            long papel = InicioPapel();
+
+            Assert.True(ImpressaoRelatorios.ImprimirRelatorioVinculadoTefDial(cupom));
+
+            // Cada pagamento no seu comprovante vinculado, fechado antes de abrir o do pagamento seguinte.
+            string impresso = Impresso(papel);
+            int fimPrimeiro = impresso.IndexOf("FIM COMPROVANTE");
+            int segundo = impresso.IndexOf("COMPROVANTE CRÉDITO OU DÉBITO", fimPrimeiro + 1);
+            Assert.True(fimPrimeiro > impresso.IndexOf("PRIMEIRO CARTAO") && segundo > fimPrimeiro, impresso);
+            Assert.Contains("Cartao  15.00", impresso.Substring(segundo));
+            Assert.Contains("SEGUNDO CARTAO", impresso.Substring(segundo));
+            Assert.Contains("FIM COMPROVANTE", impresso.Substring(segundo));
+        }
+
+        [Fact]
         public void VerificaRespostaSTS_DescartaRespostaDeOutraRequisicao()
         {
             ComandosTEFDial.GravaATV(config);

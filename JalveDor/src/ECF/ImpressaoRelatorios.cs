@@ -333,28 +333,29 @@ namespace JalveDor.ECF
                         }
                     }
 
+                    // Each payment's linked voucher is closed before the next one is opened, since
+                    // the printer keeps only one open at a time.
+                    var retornoFechaVinculado = ComandosImpressoraFiscal.FechaComprovanteNaoFiscalVinculado();
+                    // A 0 on the close sends all slips to the management report as a fallback.
+                    if (retornoFechaVinculado == 0)
+                    {
+                        if (!ImprimirGerencialTefDial(viasOriginais))
+                        {
+                            return false;
+                        }
+                        return true;
+                    }
+
+                    else if(retornoFechaVinculado == 2)
+                        return false;
+
                     i++;
                 }
             }
 
-           // The linked voucher is closed only after every TEF Dial payment is printed. When none
-           // were printed, nothing is closed and true is returned.
+           // Each voucher was closed above, so true is returned with or without TEF Dial payments.
            if (i == 0)//nao imprimiu com o procedimento acima
                 return true;
-
-            var retornoFechaVinculado = ComandosImpressoraFiscal.FechaComprovanteNaoFiscalVinculado();
-            // A 0 on the close sends all slips to the management report as a fallback.
-            if (retornoFechaVinculado == 0)
-            {
-                if (!ImprimirGerencialTefDial(viasOriginais))
-                {
-                    return false;
-                }
-                return true;
-            }
-
-            else if(retornoFechaVinculado == 2)
-                return false;
 
            return true;
         }
