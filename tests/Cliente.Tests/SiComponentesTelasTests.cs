@@ -82,40 +82,20 @@ namespace Cliente.Tests
             // As buscas do filtro terminam (em erro: não há servidor) antes de as respostas entrarem.
             EsperaAte(() => contas.CanLoad && duplicatas.CanLoad);
 
-            // As respostas como o servidor as devolveria: uma conta a pagar de 100 e duas duplicatas de 30.
+            // As respostas como o servidor as devolveria: uma conta a pagar de 100 e duas duplicatas de 30, a segunda
+            // sem status (o status da duplicata é opcional).
             DateTime vencimento = DateTime.Today.AddDays(1);
             var conta = new ContasPagar { valor = 100m, vencimento = vencimento, StatusContasPagar = new StatusContasPagar() };
             var dup1 = new DuplicatasNFE { valor = 30m, dataVencimento = vencimento, StatusDuplicata = new StatusDuplicata() };
-            var dup2 = new DuplicatasNFE { valor = 30m, dataVencimento = vencimento, StatusDuplicata = new StatusDuplicata() };
+            var dup2 = new DuplicatasNFE { valor = 30m, dataVencimento = vencimento };
             typeof(VisualizaContasNotas).GetMethod("contasPagarDomainDataSource_LoadedData", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(tela, new object[] { contas, new LoadedDataEventArgs(new object[] { conta }, null, false) });
             typeof(VisualizaContasNotas).GetMethod("duplicatasNFEDomainDataSource_LoadedData", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(tela, new object[] { duplicatas, new LoadedDataEventArgs(new object[] { dup1, dup2 }, null, false) });
 
+            Assert.Equal(60m.ToString("c2"), Campo<TextBlock>(tela, "textBlockTotalDups").Text);
             Assert.Equal("2", Campo<TextBlock>(tela, "textBlockTotalContasNotas").Text);
             Assert.Equal(60m.ToString("c2"), Campo<TextBlock>(tela, "textBlockValorContasNotas").Text);
-        }
-
-        [Fact]
-        public void Duplicata_sem_status_entra_nos_totais_do_dia_e_do_periodo()
-        {
-            var tela = new VisualizaContasNotas();
-            var contas = Campo<DomainDataSource>(tela, "contasPagarDomainDataSource");
-            var duplicatas = Campo<DomainDataSource>(tela, "duplicatasNFEDomainDataSource");
-            Campo<ComboBox>(tela, "comboBox1").SelectedIndex = 0;
-            // As buscas do filtro terminam (em erro: não há servidor) antes de as respostas entrarem.
-            EsperaAte(() => contas.CanLoad && duplicatas.CanLoad);
-
-            // Uma duplicata com status e outra sem (o status da duplicata é opcional).
-            DateTime vencimento = DateTime.Today.AddDays(1);
-            var dup1 = new DuplicatasNFE { valor = 30m, dataVencimento = vencimento, StatusDuplicata = new StatusDuplicata() };
-            var dup2 = new DuplicatasNFE { valor = 20m, dataVencimento = vencimento };
-            typeof(VisualizaContasNotas).GetMethod("duplicatasNFEDomainDataSource_LoadedData", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(tela, new object[] { duplicatas, new LoadedDataEventArgs(new object[] { dup1, dup2 }, null, false) });
-
-            Assert.Equal(50m.ToString("c2"), Campo<TextBlock>(tela, "textBlockTotalDups").Text);
-            Assert.Equal("2", Campo<TextBlock>(tela, "textBlockTotalContasNotas").Text);
-            Assert.Equal(50m.ToString("c2"), Campo<TextBlock>(tela, "textBlockValorContasNotas").Text);
         }
 
         [Fact]
