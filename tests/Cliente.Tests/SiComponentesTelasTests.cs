@@ -99,6 +99,20 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void Duplicatas_sem_vencimento_entram_numa_linha_so_do_total_por_dia()
+        {
+            var tela = new VisualizaContasNotas();
+            var duplicatas = Campo<DomainDataSource>(tela, "duplicatasNFEDomainDataSource");
+
+            var dup1 = new DuplicatasNFE { valor = 30m, StatusDuplicata = new StatusDuplicata() };
+            var dup2 = new DuplicatasNFE { valor = 20m, StatusDuplicata = new StatusDuplicata() };
+            typeof(VisualizaContasNotas).GetMethod("duplicatasNFEDomainDataSource_LoadedData", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tela, new object[] { duplicatas, new LoadedDataEventArgs(new object[] { dup1, dup2 }, null, false) });
+
+            Assert.Equal(50m.ToString("c2"), Campo<TextBlock>(tela, "textBlockTotalDups").Text);
+        }
+
+        [Fact]
         public void Rodape_das_contas_a_pagar_soma_boletos_e_referencias_carregados_uma_vez_so()
         {
             var tela = new VisualizaContasNotas();

@@ -393,14 +393,13 @@ namespace SiComponentes.Controls.Contas
 
             List<DetalhesDiasTotais> lista = new List<DetalhesDiasTotais>();
 
-            // This keeps one row per distinct due date. A duplicata with no dataVencimento always
-            // passes, so each one adds its own row dated now, and each of those rows counts every
-            // undated duplicata.
+            // This keeps one row per distinct due date. Only the first duplicata with no
+            // dataVencimento passes, so the undated ones share a single row dated now.
             foreach (var item in list.Where(item => lista.All(it =>
                                                           {
                                                               var date = it.Data;
                                                               var nullable = item.dataVencimento;
-                                                              return nullable == null || date != nullable.GetValueOrDefault();
+                                                              return nullable == null ? list.First(it2 => it2.dataVencimento == null) == item : date != nullable.GetValueOrDefault();
                                                           })))
             {
                 lista.Add(new DetalhesDiasTotais
