@@ -117,6 +117,16 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void ListaPessoas_PessoaSemAtualizacaoSaiComADataVazia()
+        {
+            var pessoa = new Pessoa { idPessoa = 42, nome = "MARIA SILVA" };
+
+            string html = new UtilImpressao().GetImpressaoListaPessoa(new List<Pessoa> { pessoa });
+
+            Assert.Contains("<tr><td></td>   <td>42</td>  <td>MARIA SILVA</td> ", html);
+        }
+
+        [Fact]
         public void ListaNotas_DuplicataSemVencimentoSaiComADataVazia()
         {
             var nota = new NFE();

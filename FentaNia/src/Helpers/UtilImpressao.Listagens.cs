@@ -223,7 +223,7 @@ namespace FentaNia.Helpers
                     grupo = item.GruposPessoa.nome;
                 texto +=
                     "<tr>" +
-                "<td>" + item.dataUltUpdate.Value.ToString("dd/MM/yyyy HH:mm") + "</td> " +
+                "<td>" + (item.dataUltUpdate != null ? item.dataUltUpdate.Value.ToString("dd/MM/yyyy HH:mm") : "") + "</td> " +
                  "  <td>" + item.idPessoa + "</td> " +
                  " <td>" + item.nome + "</td> " +
                  "<td>" + item.telefone + "</td> " +
