@@ -117,6 +117,17 @@ namespace Cliente.Tests
         }
 
         [Fact]
+        public void ListaProdutos_ProdutoSemFornecedorSaiNumaTabelaSemTitulo()
+        {
+            var produto = new Produtos { ProdutosBase = new ProdutosBase { codigo = "10", descricao = "café" }, ProdutosEstoque = new ProdutosEstoque { estoque = 4m } };
+
+            string html = new UtilImpressao().GetImpressaoProdutos(new List<Produtos> { produto }, false, false, false, false, false, false, true, false);
+
+            Assert.Contains("<h2></h2>", html);
+            Assert.Contains("<tr><td>10</td><td>CAFÉ</td><td></td> <td>4.000</td>", html);
+        }
+
+        [Fact]
         public void ListaPessoas_PessoaSemAtualizacaoSaiComADataVazia()
         {
             var pessoa = new Pessoa { idPessoa = 42, nome = "MARIA SILVA" };

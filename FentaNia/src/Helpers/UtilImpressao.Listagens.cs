@@ -27,11 +27,11 @@ namespace FentaNia.Helpers
             var listaFornecedores = listaProdutos.OrderBy(p => p.ProdutosBase.descricao).Select(p => p.ProdutosBase.idFornecedores).Distinct();
             foreach (var item in listaFornecedores)
             {
-                // item.Value throws if a product has no supplier id (null idFornecedores), so
-                // every product passed in needs a supplier.
-                var pessoaForn = pessoasCadastradas.BuscaPessoaByIdLocal(item.Value);
+                // Products with no supplier id (null idFornecedores) share one table with an
+                // empty caption.
+                var pessoaForn = pessoasCadastradas.BuscaPessoaByIdLocal(item);
                 // If no person matches the id, the caption shows the numeric id instead of a name.
-                string descForn = item.Value.ToString();
+                string descForn = item.ToString();
                 if (pessoaForn != null)
                     descForn = pessoaForn.nome;
                 // Comparing nullable values with == matches on the value. Each supplier's products
