@@ -1454,8 +1454,9 @@ namespace SiLib
                     NFEImportadas imp = new NFEImportadas();
                     imp.data = DateTime.Now;
                     ObjectContext.NFEImportadas.AddObject(imp);
-                    // idNFE is still 0 here. The key is generated only when SaveChanges runs.
-                    imp.idNFE = nf.idNFE;
+                    // idNFE is still 0 here. The key is generated only when SaveChanges runs, and
+                    // the navigation carries it to the log row.
+                    imp.NFE = nf;
                     imp.chaveAcesso = nf.chaveAcesso;
                     imp.resultado = "Importação xml apenas realizada.";
                     imp.corFonte = "Green";
