@@ -186,14 +186,13 @@ namespace SiLib
                     // not by its own key. When two receivables share all three, FirstOrDefault
                     // picks one of them and only that one is reversed and deleted.
                     var boletoRecebive = ObjectContext.DuplicatasRecebimento.Include("StatusDuplicata").FirstOrDefault(it => it.valor == pagInfo.valor
-                                                                                                    && it.integraContaPessoa == pagInfo.integraContaPessoaBoleto
+                                                                                                    && it.integraContaPessoa == (pagInfo.integraContaPessoaBoleto ?? 0)
                                                                                                     && it.idOrdemServicoGenerica == pagInfo.idOrdemServicoGenerica);
-                    // Mode 0 never touched the customer account, so neither account entries nor
-                    // the receivable deletion happen for it. A mode-0 receivable stays in place
-                    // after the payment is removed.
-                    if (boletoRecebive != null && boletoRecebive.integraContaPessoa > 0)
+                    // Mode 0 never touched the customer account, so it posts no account entries
+                    // and only the receivable is deleted.
+                    if (boletoRecebive != null)
                     {
-                        PessoaConta pessoaConta = EstoqueLib.ObtemPessoaConta((int)pagInfo.OrdemServicoGenerica.idDestinatario, ObjectContext);
+                        PessoaConta pessoaConta = boletoRecebive.integraContaPessoa > 0 ? EstoqueLib.ObtemPessoaConta((int)pagInfo.OrdemServicoGenerica.idDestinatario, ObjectContext) : null;
                         var status = boletoRecebive.StatusDuplicata;
                         var ordemServicoGenerica = pagInfo.OrdemServicoGenerica;
 
