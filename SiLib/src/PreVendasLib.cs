@@ -216,12 +216,12 @@ namespace SiLib
                 FormaPagamento forma1 = null; decimal valorPago1 = 0;
                 if (preVendas.idFormaPagamento.HasValue)
                 {
-                    // forma1 is dereferenced unconditionally below. A pre-sale with no first
-                    // payment form, or with an id that does not exist, ends in a
-                    // NullReferenceException, which is then wrapped as "DIFICULDADE AO GERAR
-                    // VENDA".
                     forma1 = db.FormaPagamento.FirstOrDefault(it => it.idFormaPagamento == preVendas.idFormaPagamento.Value);
                 }
+                // A pre-sale with no first payment form, or with an id that does not exist, stops
+                // here with a message that says so.
+                if (forma1 == null)
+                    throw new ValidationException("FORMA DE PAGAMENTO NÃO ENCONTRADA");
                 if (preVendas.valorFormaPag1.HasValue)
                 {
                     valorPago1 = preVendas.valorFormaPag1.Value;
