@@ -1786,7 +1786,10 @@ namespace SiLib
             if (string.IsNullOrEmpty(nome))
                 return null;
 
-            return RetorneUsuario(Membership.GetUser(nome));
+            MembershipUser user = Membership.GetUser(nome);
+            if (user == null)
+                return null;
+            return RetorneUsuario(user);
         }
 
         private static Usuario RetorneUsuario(MembershipUser item)
