@@ -2500,7 +2500,10 @@ namespace SiLib
         public static void UpdateRole(RolesDados Role)
         {
             string[] users = Roles.GetUsersInRole(Role.Nome);
-            Roles.DeleteRole(Role.Nome);
+            Roles.DeleteRole(Role.Nome, false);
+            Roles.CreateRole(Role.Nome);
+            if (users.Length > 0)
+                Roles.AddUsersToRole(users, Role.Nome);
         }
 
         #endregion
